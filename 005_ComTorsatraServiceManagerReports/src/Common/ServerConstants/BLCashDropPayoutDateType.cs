@@ -1,0 +1,22 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants {
+  /// <summary>
+  /// Cash drop payout timing options wrapped from the server transport values.
+  /// </summary>
+  public class BLCashDropPayoutDateType {
+    public BLCashDropPayoutDateType( TCashDropPayoutDateType transport ) {
+      // The transport fields are camelCase here, unlike most other transports.
+      Immediate = new BLBaseGUID( 0, transport.immediate );
+      Manual = new BLBaseGUID( 0, transport.manual );
+      NearestWeekday = new BLBaseGUID( 0, transport.nearestWeekday );
+      NextDay = new BLBaseGUID( 0, transport.nextDay );
+    }
+
+    public BLBaseGUID Immediate { get; }
+    public BLBaseGUID Manual { get; }
+    public BLBaseGUID NearestWeekday { get; }
+    public BLBaseGUID NextDay { get; }
+  }
+}

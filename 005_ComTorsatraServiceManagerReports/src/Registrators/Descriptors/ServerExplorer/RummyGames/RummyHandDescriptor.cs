@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+using System.Windows;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.HandsHistory;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames
+{
+    /// <summary>
+    /// Report node for rummy hand history; it is not placed in the folder and is reached as a child
+    /// of the rummy tables history node.
+    /// </summary>
+    public class RummyHandDescriptor : ReportDescriptor, ITreeConfigReportItem
+    {
+        public override string Title
+        {
+            get
+            {
+                return "Rummy hands history";
+            }
+        }
+
+        public override MethodId LoadingMethodId
+        {
+            get
+            {
+                return MethodIdCM.GET_RUMMY_HANDS_HISTORY;
+            }
+        }
+
+        public override Type TargetObjectType
+        {
+            get
+            {
+                return typeof(BLRummyHand);
+            }
+        }
+
+        public override Type FilterReportType
+        {
+            get { return typeof(BLRummyHandFilter); }
+        }
+
+        public override PermissionsInfo PermissionsInfo
+        {
+            get
+            {
+                return new PermissionsInfo("Rummy hands history (Server Explorer)");
+            }
+        }
+
+        /// <summary>
+        /// Double-click runs the same detailed hand history action that is the only menu item.
+        /// </summary>
+        public override Type DefaultActionType
+        {
+            get { return typeof(ViewDetailedHandHistoryForRummyAction); }
+        }
+
+        public override IList<ITreeConfigActionItem> ActionTree
+        {
+            get
+            {
+                return new ITreeConfigActionItem[]
+                {
+                  new ViewDetailedHandHistoryForRummyAction()
+                };
+            }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Text;
+
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formats;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Enums;
+
+using BaseUI.DebugLogger;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.BonusReward
+{
+    /// <summary>
+    /// Describes interface for bonus reward formatter
+    /// </summary>
+    internal interface IBonusRewardRowFormatter
+    {
+        /// <summary>
+        /// Provides common method for all bonus reward formats
+        /// </summary>
+        /// <param name="bonusReward">Bonus reward entity</param>
+        /// <param name="builder">String builder</param>
+        void Format(BLBonusReward bonusReward, StringBuilder builder);
+    }
+}

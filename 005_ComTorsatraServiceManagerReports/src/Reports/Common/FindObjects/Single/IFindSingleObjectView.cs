@@ -1,0 +1,25 @@
+using System;
+using Com.Torsatra.ServiceManager.Reports.Common.Enums;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common;
+using BaseUI.Mvvm;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Single
+{
+	/// <summary>
+	/// Interface for finding single entity.
+	/// </summary>
+	/// <typeparam name="T">Entity type.</typeparam>
+	internal interface IFindSingleObjectView<T> : IFindObjectView
+	{
+		/// <summary>
+		/// Gets or sets the value of selected entity.
+		/// </summary>
+		T Selected { get; set; }
+
+        /// <summary>
+        /// Sets the action expression indicating selected entity.
+        /// </summary>
+        Action<T> Select { set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Controls;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Additional
+{
+    /// <summary>
+    /// Interaction logic for OptionsView.xaml
+    /// </summary>
+    public partial class OptionsView : UserControl
+    {
+        /// <summary>
+        /// Hosts the additional table options; its bindings come from OptionsViewModel.
+        /// </summary>
+        public OptionsView()
+        {
+            InitializeComponent();
+        }
+    }
+}

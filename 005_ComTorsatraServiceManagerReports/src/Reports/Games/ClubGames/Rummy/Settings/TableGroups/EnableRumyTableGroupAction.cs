@@ -1,0 +1,24 @@
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
+using Com.Torsatra.ServiceManager.Reports.Properties;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups
+{
+    internal class EnableRumyTableGroupAction : EnableDisableRumyTableGroupAction
+    {
+        /// <summary>
+        /// Passing true sets Active and allows the action only on disabled groups.
+        /// </summary>
+        public EnableRumyTableGroupAction()
+            : base(true, Resources.QUESTION_ENABLE_TABLE_GROUP)
+        {
+        }
+
+        public override string GetCaption()
+        {
+            return "Enable table group";
+        }
+
+        protected override string Permission => "Enable Rummy table group";
+    }
+}

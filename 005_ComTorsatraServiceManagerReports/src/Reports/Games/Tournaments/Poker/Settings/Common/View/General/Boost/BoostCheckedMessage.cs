@@ -1,0 +1,14 @@
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common.View.General.Boost
+{
+	/// <summary>
+	/// Sent when boost is checked or unchecked so that other options can react.
+	/// </summary>
+	internal class BoostCheckedMessage : BaseTournamentSettingOptionCheckedMessage
+	{
+		public BoostCheckedMessage(bool optionChecked) : base(TounamentSettingOptionType.Boost, optionChecked)
+		{
+		}
+	}
+}

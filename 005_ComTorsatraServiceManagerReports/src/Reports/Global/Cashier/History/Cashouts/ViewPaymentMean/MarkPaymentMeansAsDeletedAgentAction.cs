@@ -1,0 +1,16 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts.ViewPaymentMean
+{
+    /// <summary>
+    /// Agent Explorer variant. Only the permission name differs from the base action.
+    /// </summary>
+    public class MarkPaymentMeansAsDeletedAgentAction : MarkPaymentMeansAsDeletedBaseAction
+    {
+        protected override string Permission
+        {
+            get { return "Mark payment means as deleted (Agent Explorer)"; }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.eWalletXpress
+{
+	/// <summary>
+	/// Sets the Processed processing status on the current selection.
+	/// </summary>
+	class MarkPaymentProcessedAction : SetPaymentOpStatusAction
+	{
+		public override string GetCaption() => "Mark as processed";
+		protected override string Permission => "ecoPayz withdrawals export";
+		/// <summary>
+		/// selectedObjects is not used here. The base method reads the selection from the
+		/// controller.
+		/// </summary>
+		protected override void Execute(IReadOnlyList<BLBase> selectedObjects, IController controller)
+		{
+			Execute(controller, SessionDataCache.Instance[controller.CurrentServer].Constants.PaymentProcessingStatus.Processed);
+		}
+	}
+}

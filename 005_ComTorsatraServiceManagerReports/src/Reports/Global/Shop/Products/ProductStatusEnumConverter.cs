@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
+{
+  /// <summary>
+  /// Maps product status values to the server GUIDs held in the session constants; only Active and
+  /// Disabled are mapped.
+  /// </summary>
+  public class ProductStatusEnumConverter : GuidEnumConverter<ProductStatus>
+  {
+    public ProductStatusEnumConverter(ProductStatusIds productStatusIds)
+      : base((IReadOnlyDictionary<ProductStatus, BLBaseGUID>) new Dictionary<ProductStatus, BLBaseGUID>()
+      {
+        [ProductStatus.Active] = productStatusIds.Active,
+        [ProductStatus.Disabled] = productStatusIds.Disabled
+      })
+    {
+    }
+  }
+}

@@ -1,0 +1,11 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer {
+
+public class TBonusAbuseGameSettings: TIdentifiableTransportObject {
+
+  public string gameName;
+  public bool @protected;
+  public bool remote;
+  public string remoteSystemName;
+
+}
+}

@@ -1,0 +1,11 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer {
+
+/// <summary>
+/// Purchase details naming a clan by GUID.
+/// </summary>
+public class TClcProductPurchaseProperties: TProductPurchaseProperties {
+
+  public TGuid clanGuid;
+
+}
+}

@@ -1,0 +1,18 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer {
+
+/// <summary>
+/// Purchase list filter by date, face, player and types.
+/// </summary>
+public class TPurchaseListFilter: TBaseFilter {
+
+  public TDateRange date;
+  public string[] face;
+  public TGuid[] playerGuids;
+  public string playerLogin;
+  public TGuid playerLoginFilterGuid;
+  public TGuid[] priceType;
+  public TGuid[] productType;
+  public TGuid[] status;
+
+}
+}

@@ -1,0 +1,18 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+	/// <summary>
+	/// Webmaster account, alias, status and affiliate wallet.
+	/// </summary>
+	public class TWebmaster : TIdentifiableTransportObject
+	{
+		public string account;
+		public TGuid affiliateWallet;
+		public string alias;
+		public string fullName;
+		public TGuid status;
+
+		public TWebmaster()
+		{
+		}
+	}
+}
