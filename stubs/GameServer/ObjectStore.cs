@@ -1,0 +1,87 @@
+// Stand-in for the gaming platform's server: the in-memory store behind every generic call.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace GameServer
+{
+    /// <summary>
+    /// Keeps the transport objects that calls send, per kind (the noun of the method name, e.g.
+    /// "Promotion" for setPromotion), and answers reads and removals from them.
+    /// </summary>
+    public class ObjectStore
+    {
+        private readonly Dictionary<string, List<object>> kinds = new Dictionary<string, List<object>>();
+
+        /// <summary>
+        /// Stores each object under the kind, giving it a new id when it has none, and replacing
+        /// a kept object of the same kind with the same id.
+        /// </summary>
+        public void Put(string kind, object obj)
+        {
+            if (!kinds.TryGetValue(kind, out var list))
+                kinds[kind] = list = new List<object>();
+            var idField = IdField(obj.GetType());
+            if (idField != null && string.IsNullOrEmpty((idField.GetValue(obj) as TGuid)?.value))
+                idField.SetValue(obj, new TGuid { value = Guid.NewGuid().ToString() });
+            var id = IdOf(obj);
+            var index = id == null ? -1 : list.FindIndex(kept => IdOf(kept) == id);
+            if (index >= 0)
+                list[index] = obj;
+            else
+                list.Add(obj);
+        }
+
+        /// <summary>
+        /// Objects of the kind that best fits the read's noun, of the given type, and, when ids are
+        /// given, only those with one of them in a TGuid field of their own.
+        /// </summary>
+        public List<object> Find(string noun, Type type, ICollection<string> ids)
+        {
+            var best = kinds
+                .Select(k => new { k.Key, Objects = k.Value.Where(type.IsInstanceOfType).ToList() })
+                .Where(k => k.Objects.Count > 0 && noun.IndexOf(Stem(k.Key), StringComparison.OrdinalIgnoreCase) >= 0)
+                .OrderByDescending(k => Stem(k.Key).Length)
+                .FirstOrDefault();
+            if (best == null)
+                return new List<object>();
+            if (ids.Count == 0)
+                return best.Objects;
+            return best.Objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
+        }
+
+        /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>
+        public int Remove(ICollection<string> ids)
+        {
+            return kinds.Values.Sum(list => list.RemoveAll(obj => ids.Contains(IdOf(obj))));
+        }
+
+        /// <summary>The id of a transport object: its TGuid field named guid or id.</summary>
+        public static string IdOf(object obj)
+        {
+            return (IdField(obj.GetType())?.GetValue(obj) as TGuid)?.value;
+        }
+
+        private static FieldInfo IdField(Type type)
+        {
+            return new[] { "guid", "id" }.Select(type.GetField)
+                .FirstOrDefault(f => f != null && f.FieldType == typeof(TGuid));
+        }
+
+        private static IEnumerable<string> GuidsOf(object obj)
+        {
+            return obj.GetType().GetFields()
+                .Where(f => f.FieldType == typeof(TGuid))
+                .Select(f => (f.GetValue(obj) as TGuid)?.value)
+                .Where(v => v != null);
+        }
+
+        // "PrepaidCards" is kept under the stem "PrepaidCard", so that getPrepaidCardList finds it.
+        private static string Stem(string kind)
+        {
+            return kind.EndsWith("s") ? kind.Substring(0, kind.Length - 1) : kind;
+        }
+    }
+}

@@ -1,0 +1,176 @@
+// Stand-in for the gaming platform's server: sessions and the generic serving of every method.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace GameServer
+{
+    /// <summary>
+    /// What the server holds: the accounts of the data file, the open sessions and the store. A
+    /// method is served by the verb its name starts with, with no code of its own.
+    /// </summary>
+    public class Platform
+    {
+        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view" };
+        private static readonly string[] RemoveVerbs = { "delete", "remove" };
+
+        private readonly ServerData data;
+        private readonly Dictionary<string, TAdminLogin> sessions = new Dictionary<string, TAdminLogin>();
+
+        public Platform(ServerData data)
+        {
+            this.data = data;
+            Store = data.Seed();
+        }
+
+        public ObjectStore Store { get; }
+
+        public object Invoke(MethodInfo method, object[] args)
+        {
+            var parameters = method.GetParameters();
+            var resultType = method.ReturnType.IsGenericType ? method.ReturnType.GetGenericArguments()[0] : null;
+            switch (method.Name)
+            {
+                case "login":
+                    return Login((string)args[0], (string)args[1]);
+                case "dummyOp":
+                    return null;
+            }
+            if (parameters.Length > 0 && parameters[0].Name == "sessionId")
+            {
+                var sessionId = (string)args[0];
+                if (sessionId == null || !sessions.ContainsKey(sessionId))
+                    throw new RefusedException("SESSION_NOT_FOUND", "Unknown session: " + sessionId);
+                if (method.Name == "logout")
+                    sessions.Remove(sessionId);
+                args = args.Skip(1).ToArray();
+            }
+
+            // "CanceledTournament_getPlayers" reads the kind "CanceledTournamentPlayers".
+            var name = method.Name;
+            var prefix = name.Contains("_") ? name.Substring(0, name.IndexOf('_')) : "";
+            name = name.Substring(prefix.Length).TrimStart('_');
+            var verb = new string(name.TakeWhile(char.IsLower).ToArray());
+            var noun = prefix + name.Substring(verb.Length);
+
+            if (ReadVerbs.Contains(verb))
+                return Answer(resultType, Store.Find(noun, ElementType(resultType), Ids(args)), args);
+            if (RemoveVerbs.Contains(verb))
+            {
+                Store.Remove(Ids(args));
+                return Answer(resultType, new List<object>(), args);
+            }
+            var sent = TransportObjects(args).ToList();
+            foreach (var obj in sent)
+                Store.Put(noun, obj);
+            return Answer(resultType, sent, args);
+        }
+
+        private TAdminLogin Login(string loginName, string password)
+        {
+            var account = data.Admins.FirstOrDefault(a => a.loginName == loginName);
+            if (account == null || account.password != password)
+                throw new RefusedException("INVALID_LOGIN_OR_PASSWORD", "Wrong login name or password");
+            var login = new TAdminLogin
+            {
+                adminId = account.adminId,
+                loginName = account.loginName,
+                permissions = account.permissions,
+                faces = account.faces,
+                sessionId = Guid.NewGuid().ToString(),
+                sessionTimeout = data.SessionTimeout
+            };
+            sessions[login.sessionId] = login;
+            return login;
+        }
+
+        /// <summary>
+        /// The method's result built from the objects: one of them, an array of them, or the
+        /// TReturnObjects holding them, paged by the filter's firstRecord
+        /// and maxCountRecord when one is sent.
+        /// </summary>
+        private static object Answer(Type resultType, List<object> objects, object[] args)
+        {
+            if (resultType == null)
+                return null;
+            var filter = args.FirstOrDefault(a => a is TBaseFilter) as TBaseFilter;
+            if (filter != null)
+                objects = objects.Skip((int)(filter.firstRecord ?? 0)).Take((int)(filter.maxCountRecord ?? int.MaxValue)).ToList();
+            if (resultType.IsArray)
+                return ToArray(resultType.GetElementType(), objects);
+            if (resultType != typeof(TReturnObjects))
+                return objects.FirstOrDefault(resultType.IsInstanceOfType);
+            return new TReturnObjects { objects = objects.OfType<TBaseTransportObject>().ToArray() };
+        }
+
+        private static Array ToArray(Type elementType, List<object> objects)
+        {
+            var items = objects.Where(elementType.IsInstanceOfType).ToList();
+            var array = Array.CreateInstance(elementType, items.Count);
+            for (var i = 0; i < items.Count; i++)
+                array.SetValue(items[i], i);
+            return array;
+        }
+
+        private static Type ElementType(Type resultType)
+        {
+            if (resultType == null || resultType == typeof(TReturnObjects))
+                return typeof(TBaseTransportObject);
+            return resultType.IsArray ? resultType.GetElementType() : resultType;
+        }
+
+        /// <summary>
+        /// The ids a call names: its TGuid arguments, TGuid arrays, and the idList of an id-list
+        /// filter.
+        /// </summary>
+        private static HashSet<string> Ids(object[] args)
+        {
+            var ids = new HashSet<string>();
+            foreach (var arg in args)
+            {
+                IEnumerable<TGuid> guids;
+                switch (arg)
+                {
+                    case TGuid guid: guids = new[] { guid }; break;
+                    case TGuid[] array: guids = array; break;
+                    case TIdListFilter filter: guids = filter.idList ?? new TGuid[0]; break;
+                    default:
+                        var id = arg == null ? null : ObjectStore.IdOf(arg);
+                        guids = id == null ? new TGuid[0] : new[] { new TGuid { value = id } };
+                        break;
+                }
+                foreach (var g in guids)
+                    if (g?.value != null)
+                        ids.Add(g.value);
+            }
+            return ids;
+        }
+
+        /// <summary>The transport objects among the arguments, and the items of their arrays.</summary>
+        private static IEnumerable<object> TransportObjects(object[] args)
+        {
+            foreach (var arg in args)
+            {
+                var items = arg is Array array ? array.Cast<object>() : new[] { arg };
+                foreach (var item in items)
+                    if (item is TBaseTransportObject && !(item is TGuid))
+                        yield return item;
+            }
+        }
+    }
+
+    /// <summary>A call the server refuses; sent back as a JSON-RPC error with the code as data.</summary>
+    public class RefusedException : Exception
+    {
+        public RefusedException(string code, string message) : base(message)
+        {
+            Code = code;
+        }
+
+        public string Code { get; }
+    }
+}
