@@ -198,6 +198,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
         }
     }
 
+    public class ConnectionManagerService : JsonRpcService<IConnectionManagerService>
+    {
+        public ConnectionManagerService(string url) : base(url, "connection")
+        {
+        }
+    }
+
     public class RpcLogger : TraceListener
     {
         private readonly string serviceUrl;

@@ -1,0 +1,69 @@
+using System;
+using System.Configuration;
+using System.Globalization;
+
+namespace Com.Torsatra.ServiceManager.Config
+{
+    /// <summary>
+    /// Base of the program's settings: values are read from and saved to the appSettings section
+    /// of the program's config file (&lt;program&gt;.exe.config); a missing key reads as its default.
+    /// </summary>
+    public abstract class BaseConfig
+    {
+        private readonly System.Configuration.Configuration configuration;
+
+        protected BaseConfig()
+        {
+            var map = new ExeConfigurationFileMap
+            {
+                ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+            };
+            configuration = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+        }
+
+        public void Save()
+        {
+            configuration.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        protected string GetValue(string key, string defaultValue)
+        {
+            var element = configuration.AppSettings.Settings[key];
+            return element == null ? defaultValue : element.Value;
+        }
+
+        protected void SetValue(string key, string value)
+        {
+            var settings = configuration.AppSettings.Settings;
+            if (settings[key] == null)
+                settings.Add(key, value);
+            else
+                settings[key].Value = value;
+        }
+
+        protected bool GetBool(string key, bool defaultValue)
+        {
+            bool value;
+            return bool.TryParse(GetValue(key, null), out value) ? value : defaultValue;
+        }
+
+        protected int GetInt(string key, int defaultValue)
+        {
+            int value;
+            return int.TryParse(GetValue(key, null), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+                ? value
+                : defaultValue;
+        }
+
+        protected void SetValue(string key, bool value)
+        {
+            SetValue(key, value ? "true" : "false");
+        }
+
+        protected void SetValue(string key, int value)
+        {
+            SetValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+    }
+}
