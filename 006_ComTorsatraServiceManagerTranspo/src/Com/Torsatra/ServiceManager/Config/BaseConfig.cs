@@ -1,22 +1,26 @@
 using System;
 using System.Configuration;
 using System.Globalization;
+using System.IO;
 
 namespace Com.Torsatra.ServiceManager.Config
 {
     /// <summary>
     /// Base of the program's settings: values are read from and saved to the appSettings section
-    /// of the program's config file (&lt;program&gt;.exe.config); a missing key reads as its default.
+    /// of the program's settings file, Settings.config beside the program; a missing key reads as
+    /// its default.
     /// </summary>
     public abstract class BaseConfig
     {
+        public const string FileName = "Settings.config";
+
         private readonly System.Configuration.Configuration configuration;
 
         protected BaseConfig()
         {
             var map = new ExeConfigurationFileMap
             {
-                ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+                ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName)
             };
             configuration = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
