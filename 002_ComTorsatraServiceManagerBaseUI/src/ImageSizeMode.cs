@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.BaseUI
+{
+    public enum ImageSizeMode
+    {
+        Normal,
+        AutoSize
+    }
+}

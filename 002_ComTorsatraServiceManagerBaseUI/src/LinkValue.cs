@@ -1,0 +1,24 @@
+namespace Com.Torsatra.ServiceManager.BaseUI
+{
+    /// <summary>
+    /// Cell value that the grid shows as a link; the link button is shown only when ShowButton is
+    /// true.
+    /// </summary>
+    public class LinkValue
+    {
+        public LinkValue(object value, bool showButton)
+        {
+            Value = value;
+            ShowButton = showButton;
+        }
+
+        public object Value { get; }
+
+        public bool ShowButton { get; }
+
+        public override string ToString()
+        {
+            return Value?.ToString() ?? string.Empty;
+        }
+    }
+}
