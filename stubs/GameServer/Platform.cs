@@ -1,10 +1,8 @@
 // Stand-in for the gaming platform's server: sessions and the generic serving of every method.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace GameServer
@@ -19,15 +17,14 @@ namespace GameServer
         private static readonly string[] RemoveVerbs = { "delete", "remove" };
 
         private readonly ServerData data;
+        private readonly ObjectStore store;
         private readonly Dictionary<string, TAdminLogin> sessions = new Dictionary<string, TAdminLogin>();
 
         public Platform(ServerData data)
         {
             this.data = data;
-            Store = data.Seed();
+            store = data.Seed();
         }
-
-        public ObjectStore Store { get; }
 
         public object Invoke(MethodInfo method, object[] args)
         {
@@ -58,15 +55,15 @@ namespace GameServer
             var noun = prefix + name.Substring(verb.Length);
 
             if (ReadVerbs.Contains(verb))
-                return Answer(resultType, Store.Find(noun, ElementType(resultType), Ids(args)), args);
+                return Answer(resultType, store.Find(noun, ElementType(resultType), Ids(args)), args);
             if (RemoveVerbs.Contains(verb))
             {
-                Store.Remove(Ids(args));
+                store.Remove(Ids(args));
                 return Answer(resultType, new List<object>(), args);
             }
             var sent = TransportObjects(args).ToList();
             foreach (var obj in sent)
-                Store.Put(noun, obj);
+                store.Put(noun, obj);
             return Answer(resultType, sent, args);
         }
 
@@ -90,8 +87,8 @@ namespace GameServer
 
         /// <summary>
         /// The method's result built from the objects: one of them, an array of them, or the
-        /// TReturnObjects holding them, paged by the filter's firstRecord
-        /// and maxCountRecord when one is sent.
+        /// TReturnObjects holding them, paged by the filter's firstRecord and maxCountRecord when
+        /// one is sent.
         /// </summary>
         private static object Answer(Type resultType, List<object> objects, object[] args)
         {
@@ -139,7 +136,7 @@ namespace GameServer
                     case TGuid[] array: guids = array; break;
                     case TIdListFilter filter: guids = filter.idList ?? new TGuid[0]; break;
                     default:
-                        var id = arg == null ? null : ObjectStore.IdOf(arg);
+                        var id = arg == null ? null : Objectstore.IdOf(arg);
                         guids = id == null ? new TGuid[0] : new[] { new TGuid { value = id } };
                         break;
                 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -31,14 +30,13 @@ namespace GameServer
 
         private readonly HttpListener listener = new HttpListener();
         private readonly object sync = new object();
+        private readonly Platform platform;
 
         public RpcHost(int port, string dataFile)
         {
-            Platform = new Platform(ServerData.Load(dataFile));
+            platform = new Platform(ServerData.Load(dataFile));
             listener.Prefixes.Add($"http://127.0.0.1:{port}/smservices/jsonrpc/");
         }
-
-        public Platform Platform { get; }
 
         /// <summary>Where each call is written, when set.</summary>
         public TextWriter Log { get; set; }
@@ -119,7 +117,7 @@ namespace GameServer
                     request.TryGetArgumentByNameOrIndex(parameters[i].Name, i, parameters[i].ParameterType, out args[i]);
                 try
                 {
-                    var result = Platform.Invoke(method, args);
+                    var result = platform.Invoke(method, args);
                     answer = new JsonRpcResult { RequestId = request.RequestId, Result = result };
                     Log?.WriteLine($"{service}/{request.Method}: ok");
                 }

@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Com.Torsatra.ServiceManager.Config.Settings;
+
+namespace Com.Torsatra.ServiceManager.Tests.Support
+{
+    /// <summary>
+    /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with its data.json,
+    /// and points the client's ServerUrl setting at it (in memory, the file is left as it is).
+    /// </summary>
+    public sealed class GameServerFixture : IDisposable
+    {
+        /// <summary>An admin account of data.json.</summary>
+        public const string AdminLogin = "admin";
+        public const string AdminPassword = "admin";
+
+        private readonly global::GameServer.RpcHost host;
+
+        public GameServerFixture()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint) probe.LocalEndpoint).Port;
+            probe.Stop();
+            host = new global::GameServer.RpcHost(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+            host.Start();
+            Url = "http://127.0.0.1:" + port + "/";
+            ClientSettingsConfig.Instance.ServerUrl = Url;
+        }
+
+        public string Url { get; }
+
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+    }
+}
