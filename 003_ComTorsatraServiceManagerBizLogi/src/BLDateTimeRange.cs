@@ -1,0 +1,84 @@
+using System;
+using Com.Torsatra.ServiceManager.BizLogic.DateRange;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.BizLogic
+{
+    /// <summary>
+    /// Period of a filter, from From up to To; a bound left null leaves that side open.
+    /// </summary>
+    [Serializable]
+    public class BLDateTimeRange
+    {
+        public BLDateTimeRange()
+        {
+        }
+
+        public BLDateTimeRange(DateTime? from, DateTime? to)
+        {
+            From = from;
+            To = to;
+        }
+
+        /// <summary>
+        /// The period of the given kind that ends with today: it starts at midnight of its first
+        /// day and ends at midnight after today.
+        /// </summary>
+        public BLDateTimeRange(RollingPeriodType period)
+        {
+            DateTime tomorrow = DateTime.Today.AddDays(1);
+            To = tomorrow;
+            switch (period)
+            {
+                case RollingPeriodType.Today:
+                    From = DateTime.Today;
+                    break;
+                case RollingPeriodType.LastWeek:
+                    From = tomorrow.AddDays(-7);
+                    break;
+                case RollingPeriodType.LastMonth:
+                    From = tomorrow.AddMonths(-1);
+                    break;
+                case RollingPeriodType.Last90Days:
+                    From = tomorrow.AddDays(-90);
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(period), period, null);
+            }
+        }
+
+        public BLDateTimeRange(TDateRange transport)
+            : this(transport?.start, transport?.end)
+        {
+        }
+
+        public DateTime? From { get; set; }
+
+        public DateTime? To { get; set; }
+
+        public bool IsEmpty => From == null && To == null;
+
+        /// <summary>
+        /// The range a new report filter starts with: the last seven days.
+        /// </summary>
+        public static BLDateTimeRange CreateDefaultRange()
+        {
+            return new BLDateTimeRange(RollingPeriodType.LastWeek);
+        }
+
+        public static BLDateTimeRange CreateTodayRange()
+        {
+            return new BLDateTimeRange(RollingPeriodType.Today);
+        }
+
+        public TDateRange CreateTransport()
+        {
+            return new TDateRange { start = From, end = To };
+        }
+
+        public override string ToString()
+        {
+            return From + " - " + To;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Com.Torsatra.ServiceManager.BizLogic
+{
+    /// <summary>
+    /// Ids that a report filter sends, e.g. the players whose rows are wanted.
+    /// </summary>
+    [Serializable]
+    public class BLGUIDList : List<BLBaseGUID>
+    {
+        public BLGUIDList()
+        {
+        }
+
+        public BLGUIDList(BLBaseGUID guid)
+        {
+            Add(guid);
+        }
+
+        /// <summary>
+        /// Takes the ids among the objects; anything else in the sequence is an error.
+        /// </summary>
+        public BLGUIDList(IEnumerable guids)
+            : base(guids.Cast<BLBaseGUID>())
+        {
+        }
+    }
+}
