@@ -1,0 +1,35 @@
+// Stands in for DevExpress (Utils): written from the callers in this project, not the vendor's code.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace DevExpress.Utils
+{
+    /// <summary>Images addressed by index, filled from a resource stream.</summary>
+    public class ImageCollection : Component
+    {
+        public ImageCollection()
+        {
+        }
+
+        public ImageCollection(IContainer container)
+        {
+            container?.Add(this);
+        }
+
+        public List<Image> Images { get; } = new List<Image>();
+
+        public ImageCollectionStreamer ImageStream
+        {
+            get => new ImageCollectionStreamer(Images);
+            set
+            {
+                Images.Clear();
+                if (value != null)
+                {
+                    Images.AddRange(value.Images);
+                }
+            }
+        }
+    }
+}
