@@ -1,0 +1,16 @@
+// Stands in for DevExpress (Xpf.Bars): written from the callers in this project, not the vendor's code.
+using System;
+
+namespace DevExpress.Xpf.Bars
+{
+    /// <summary>The bar item that was clicked.</summary>
+    public class ItemClickEventArgs : EventArgs
+    {
+        public ItemClickEventArgs(BarItem item)
+        {
+            Item = item;
+        }
+
+        public BarItem Item { get; }
+    }
+}
