@@ -11,20 +11,15 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
     /// </summary>
     public abstract class AsyncSaveViewModel : DialogViewModel
     {
-        private bool isSaving;
-
         protected AsyncSaveViewModel()
         {
-            SaveCommand = new AsyncCommand(SaveIfValid, () => !IsSaving);
+            SaveCommand = new AsyncCommand<object>(parameter => SaveIfValid());
         }
 
-        public AsyncCommand SaveCommand { get; }
-
-        public bool IsSaving
-        {
-            get => isSaving;
-            private set => SetPropertyValue(ref isSaving, value);
-        }
+        /// <summary>
+        /// Cannot run again while a save is under way.
+        /// </summary>
+        public AsyncCommand<object> SaveCommand { get; }
 
         protected override void Ok()
         {
@@ -38,7 +33,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
                 return;
             }
 
-            IsSaving = true;
             try
             {
                 await Save();
@@ -46,10 +40,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
             catch (Exception error)
             {
                 MessageHelper.ProcessError(error);
-            }
-            finally
-            {
-                IsSaving = false;
             }
         }
 
