@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
+{
+    /// <summary>
+    /// The dictionaries of every logged-in server.
+    /// </summary>
+    public class AllDictionaries
+    {
+        private static readonly AllDictionaries instance = new AllDictionaries();
+
+        private readonly Dictionary<IServer, ServerDictionaries> servers = new Dictionary<IServer, ServerDictionaries>();
+
+        public static AllDictionaries Instance => instance;
+
+        /// <summary>
+        /// The server's dictionaries, empty until its session data fills them.
+        /// </summary>
+        public ServerDictionaries GetDictionaries(IServer server)
+        {
+            lock (servers)
+            {
+                if (!servers.TryGetValue(server, out ServerDictionaries dictionaries))
+                {
+                    dictionaries = new ServerDictionaries();
+                    servers.Add(server, dictionaries);
+                }
+                return dictionaries;
+            }
+        }
+
+        public GUIDDictionary GetDictionary(string dictionaryId, IServer server)
+        {
+            return GetDictionaries(server).GetDictionary(dictionaryId);
+        }
+
+        public void Remove(IServer server)
+        {
+            lock (servers)
+                servers.Remove(server);
+        }
+    }
+}

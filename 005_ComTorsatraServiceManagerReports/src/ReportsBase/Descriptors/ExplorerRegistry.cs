@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
+{
+    /// <summary>
+    /// The explorers of the Reports assembly by Id, so that links and the console open an explorer
+    /// by name.
+    /// </summary>
+    public class ExplorerRegistry
+    {
+        private static readonly Lazy<ExplorerRegistry> instance = new Lazy<ExplorerRegistry>(() => new ExplorerRegistry());
+
+        private readonly IDictionary<string, ExplorerDescriptor> explorers;
+
+        private ExplorerRegistry()
+        {
+            explorers = typeof(ExplorerRegistry).Assembly.GetTypes()
+                .Where(type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
+                               && type.GetConstructor(Type.EmptyTypes) != null)
+                .Select(type => (ExplorerDescriptor)Activator.CreateInstance(type))
+                .ToDictionary(explorer => explorer.Id);
+        }
+
+        public static ExplorerRegistry Instance => instance.Value;
+
+        public IEnumerable<ExplorerDescriptor> Explorers => explorers.Values;
+
+        /// <summary>
+        /// Returns the explorer with this Id, or null when there is none.
+        /// </summary>
+        public ExplorerDescriptor GetExplorer(string id)
+        {
+            return id != null && explorers.TryGetValue(id, out ExplorerDescriptor explorer) ? explorer : null;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
+{
+    /// <summary>
+    /// Describes a report: the server method that loads it, the filter it sends, the type of its
+    /// rows, who may open it and the actions on its rows. ReportContext runs it.
+    /// </summary>
+    public abstract class ReportDescriptor
+    {
+        public abstract string Title { get; }
+
+        public abstract MethodId LoadingMethodId { get; }
+
+        /// <summary>
+        /// The type of the rows, built from the transport objects that the loading method returns.
+        /// </summary>
+        public abstract Type TargetObjectType { get; }
+
+        /// <summary>
+        /// The filter type; the report creates it for the server and turns it into the transport
+        /// filter that the loading method takes.
+        /// </summary>
+        public abstract Type FilterReportType { get; }
+
+        public abstract PermissionsInfo PermissionsInfo { get; }
+
+        public virtual IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[0];
+
+        /// <summary>
+        /// The action run by a double click on a row; null when there is none.
+        /// </summary>
+        public virtual Type DefaultActionType => null;
+
+        public virtual ICollection<ITreeConfigReportItem> ReportTree => new ITreeConfigReportItem[0];
+
+        public virtual bool VisibleFilter => true;
+
+        /// <summary>
+        /// Shows the first row as a card of its properties instead of a grid.
+        /// </summary>
+        public virtual bool IsShowAsCard => false;
+
+        /// <summary>
+        /// Whether the whole report is reloaded after an action that reports changed objects,
+        /// rather than only the changed rows.
+        /// </summary>
+        public virtual bool FullReloadByChangedObjects => false;
+
+        /// <summary>
+        /// The report context class that runs this report.
+        /// </summary>
+        public virtual Type ReportContexType => typeof(ReportGridContext);
+
+        /// <summary>
+        /// The list object that holds the rows, for reports whose method returns one list; null
+        /// when the method returns the rows themselves.
+        /// </summary>
+        public virtual Type ListType => null;
+    }
+}
