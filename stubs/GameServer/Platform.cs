@@ -136,7 +136,7 @@ namespace GameServer
                     case TGuid[] array: guids = array; break;
                     case TIdListFilter filter: guids = filter.idList ?? new TGuid[0]; break;
                     default:
-                        var id = arg == null ? null : Objectstore.IdOf(arg);
+                        var id = arg == null ? null : ObjectStore.IdOf(arg);
                         guids = id == null ? new TGuid[0] : new[] { new TGuid { value = id } };
                         break;
                 }
