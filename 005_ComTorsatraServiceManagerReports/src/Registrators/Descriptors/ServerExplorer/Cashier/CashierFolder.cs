@@ -162,3 +162,36 @@ public class WalletExchangeSettingsDescriptor : ReportDescriptor, ITreeConfigRep
 
     public override Type DefaultActionType => typeof(EditWalletSettingsAction);
 }
+
+/// <summary>
+/// Top-level "Cashier" folder: the history reports first, then the "Settings" subfolder.
+/// </summary>
+public class CashierFolder : ReportFolder
+{
+    public CashierFolder()
+        : base("Cashier",
+            new TransactionDescriptor(),
+            new DepositDescriptor(),
+            new PaymentMeansDescriptor(),
+            new ExportWithdrawalsDescriptor(),
+            new EcopaysWithdrawalsExportDescriptor(),
+            new DataImportBatchDescriptor(),
+            new CurrencyExchangeDescriptor(),
+            new GameBonusDescriptor(),
+            new GameBonusExchangeDescriptor(),
+            new PlayerToPlayerTransferDescriptor(),
+            new PlayerRevenuePaymentDescriptor(),
+            new TransfersToAgentDescriptor(),
+            new TransfersToPlayerDescriptor(),
+            new TournamentMoneyAdjustmentsDescriptor(),
+            new SimulatorStrategyAdjustmentsDescriptor(),
+            new ReportFolder("Settings",
+                new PaymentSystemSettingsDescriptor(),
+                new CurrencyExchangeRateDescriptor(),
+                new DepositLimitsDescriptor(),
+                new TransactionFeeFromPlayersDescriptor(),
+                new TransferLimitsDescriptor(),
+                new WalletExchangeSettingsDescriptor()))
+    {
+    }
+}
