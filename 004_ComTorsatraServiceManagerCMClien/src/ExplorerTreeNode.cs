@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.CMClient
+{
+    /// <summary>
+    /// A node of an explorer's tree as the admin of a server sees it: a folder, or a report with
+    /// the reports beneath it.
+    /// </summary>
+    public class ExplorerTreeNode
+    {
+        private ExplorerTreeNode(ITreeConfigReportItem item, IReadOnlyList<ExplorerTreeNode> children)
+        {
+            Title = item.Title;
+            Report = item as ReportDescriptor;
+            Children = children;
+        }
+
+        public string Title { get; }
+
+        /// <summary>
+        /// The report that the node opens; null for a folder.
+        /// </summary>
+        public ReportDescriptor Report { get; }
+
+        public IReadOnlyList<ExplorerTreeNode> Children { get; }
+
+        /// <summary>
+        /// The nodes of the explorer's tree that the admin logged in to the server may open: a
+        /// report needs one of its permissions, and a folder is shown while it shows a node.
+        /// </summary>
+        public static IReadOnlyList<ExplorerTreeNode> Build(ExplorerDescriptor explorer, IServer server)
+        {
+            return Build(explorer.ReportTree, server);
+        }
+
+        private static IReadOnlyList<ExplorerTreeNode> Build(IEnumerable<ITreeConfigReportItem> items, IServer server)
+        {
+            var nodes = new List<ExplorerTreeNode>();
+            foreach (ITreeConfigReportItem item in items ?? Enumerable.Empty<ITreeConfigReportItem>())
+            {
+                if (item == null)
+                    continue;
+                var report = item as ReportDescriptor;
+                if (report != null && !PermissionsUtils.Check(report.PermissionsInfo, server))
+                    continue;
+                IReadOnlyList<ExplorerTreeNode> children = Build(item.ReportTree, server);
+                if (report == null && children.Count == 0)
+                    continue;
+                nodes.Add(new ExplorerTreeNode(item, children));
+            }
+            return nodes;
+        }
+    }
+}

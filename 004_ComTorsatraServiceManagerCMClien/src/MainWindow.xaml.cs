@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.ReportsBase;
+
+namespace Com.Torsatra.ServiceManager.CMClient
+{
+    /// <summary>
+    /// The main window: the Server Explorer on the left, the open reports as tabs on the right;
+    /// a report's actions are in its grid's context menu, a double click runs the default one.
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        private readonly MainViewModel viewModel;
+
+        public MainWindow(MainViewModel viewModel)
+        {
+            InitializeComponent();
+            this.viewModel = viewModel;
+            DataContext = viewModel;
+            viewModel.CloseRequested += (sender, args) => Close();
+        }
+
+        public bool RestartOnExit => viewModel.RestartOnExit;
+
+        private void OnTreeDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            if (explorerTree.SelectedItem is ExplorerTreeNode node && viewModel.OpenReportCommand.CanExecute(node))
+                viewModel.OpenReportCommand.Execute(node);
+        }
+
+        /// <summary>
+        /// Shows the report's rows, again each time they are reloaded, while the grid is shown.
+        /// </summary>
+        private void OnReportGridLoaded(object sender, RoutedEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            if (!(grid.DataContext is ReportContext report))
+                return;
+            EventHandler showRows = (s, args) => grid.Dispatcher.Invoke(() =>
+            {
+                grid.ItemsSource = null;
+                grid.ItemsSource = report.Rows;
+            });
+            grid.Tag = showRows;
+            report.RowsChanged += showRows;
+            showRows(report, EventArgs.Empty);
+        }
+
+        private void OnReportGridUnloaded(object sender, RoutedEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            if (grid.DataContext is ReportContext report && grid.Tag is EventHandler showRows)
+                report.RowsChanged -= showRows;
+        }
+
+        private void OnReportSelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            (grid.DataContext as ReportContext)?.Select(grid.SelectedItems.OfType<BLBase>());
+        }
+
+        private void OnReportDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+            Run(() => ((sender as FrameworkElement)?.DataContext as ReportContext)?.RunDefaultAction());
+        }
+
+        private void OnReportContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            if (!(grid.DataContext is ReportContext report))
+                return;
+            grid.ContextMenu.Items.Clear();
+            foreach (var item in report.GetActions())
+            {
+                if (!(item is IAction action))
+                {
+                    grid.ContextMenu.Items.Add(new Separator());
+                    continue;
+                }
+                var menuItem = new MenuItem
+                {
+                    Header = action.GetCaption(),
+                    IsEnabled = report.GetActionState(action) == ActionState.Enabled
+                };
+                menuItem.Click += (s, args) => Run(() => report.RunAction(action));
+                grid.ContextMenu.Items.Add(menuItem);
+            }
+            if (grid.ContextMenu.Items.Count == 0)
+                e.Handled = true;
+        }
+
+        private static void Run(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception error)
+            {
+                MessageHelper.ProcessError(error);
+            }
+        }
+    }
+}
