@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using Timer = System.Threading.Timer;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
