@@ -12,19 +12,24 @@ namespace Com.Torsatra.ServiceManager.Tests.GameServer
         [Fact]
         public async Task LogIn_StorePromotion_ReadItBack()
         {
-            var caller = new MethodCaller(ClientSettingsConfig.Instance.ServerUrl);
-            var login = (TAdminLogin) await caller.GetService(ServiceType.Connection)
-                .Call("login", new object[] {GameServerFixture.AdminLogin, GameServerFixture.AdminPassword, "tests"});
-            var promotion = new TPromotion {usageNumber = 3, depositsToPayBonus = "1,2"};
+            var server = await ServerManager.Instance.Login(ClientSettingsConfig.Instance.ServerUrl,
+                GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                var stored = await server.CallAsync(MethodIdCM.SET_PROMOTION,
+                    new object[] {new TPromotion {usageNumber = 3, depositsToPayBonus = "1,2"}});
+                var id = Assert.IsType<TPromotion>(Assert.Single(stored.Objects)).guid;
+                var read = await server.CallAsync(MethodIdCM.GET_PROMOTION_FOR_EDIT, new object[] {id});
 
-            var stored = await caller.Call(MethodIdCM.SET_PROMOTION, login.sessionId, promotion);
-            var id = ((TPromotion) stored.objects[0]).guid;
-            var read = await caller.Call(MethodIdCM.GET_PROMOTION_FOR_EDIT, login.sessionId, id);
-
-            var readBack = Assert.IsType<TPromotion>(Assert.Single(read.objects));
-            Assert.Equal(id.value, readBack.guid.value);
-            Assert.Equal(3, readBack.usageNumber);
-            Assert.Equal("1,2", readBack.depositsToPayBonus);
+                var readBack = Assert.IsType<TPromotion>(Assert.Single(read.Objects));
+                Assert.Equal(id.value, readBack.guid.value);
+                Assert.Equal(3, readBack.usageNumber);
+                Assert.Equal("1,2", readBack.depositsToPayBonus);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(server);
+            }
         }
     }
 }
