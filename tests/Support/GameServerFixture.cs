@@ -7,34 +7,33 @@ using Com.Torsatra.ServiceManager.Config.Settings;
 namespace Com.Torsatra.ServiceManager.Tests.Support
 {
     /// <summary>
-    /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with its data.json,
+    /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with its data.json, once
+    /// for the whole test run (test classes run side by side and share the one ServerUrl setting),
     /// and points the client's ServerUrl setting at it (in memory, the file is left as it is).
     /// </summary>
-    public sealed class GameServerFixture : IDisposable
+    public sealed class GameServerFixture
     {
         /// <summary>An admin account of data.json.</summary>
         public const string AdminLogin = "admin";
         public const string AdminPassword = "admin";
 
-        private readonly global::GameServer.RpcHost host;
+        private static readonly Lazy<string> url = new Lazy<string>(Start);
 
         public GameServerFixture()
+        {
+            ClientSettingsConfig.Instance.ServerUrl = url.Value;
+        }
+
+        public string Url => url.Value;
+
+        private static string Start()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint) probe.LocalEndpoint).Port;
             probe.Stop();
-            host = new global::GameServer.RpcHost(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
-            host.Start();
-            Url = "http://127.0.0.1:" + port + "/";
-            ClientSettingsConfig.Instance.ServerUrl = Url;
-        }
-
-        public string Url { get; }
-
-        public void Dispose()
-        {
-            host.Dispose();
+            new global::GameServer.RpcHost(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")).Start();
+            return "http://127.0.0.1:" + port + "/";
         }
     }
 }
