@@ -20,6 +20,10 @@ namespace DevExpress.Mvvm
             set => defaultMessenger = value;
         }
 
+        public void Register<TMessage>(object recipient, Action<TMessage> action) => Register(recipient, null, action);
+
+        public void Send<TMessage>(TMessage message) => Send(message, null);
+
         public void Register<TMessage>(object recipient, object token, Action<TMessage> action)
         {
             lock (registrations)

@@ -67,7 +67,10 @@ namespace DevExpress.Utils
                 control.BackColor = backColor;
             }
             if (Options.UseForeColor) control.ForeColor = foreColor;
-            control.Font = Font;
+            if (Options.UseFont)
+            {
+                control.Font = Font;
+            }
         }
 
         protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);

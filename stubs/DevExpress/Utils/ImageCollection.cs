@@ -17,7 +17,7 @@ namespace DevExpress.Utils
             container?.Add(this);
         }
 
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageList Images { get; } = new ImageList();
 
         public ImageCollectionStreamer ImageStream
         {

@@ -32,6 +32,8 @@ namespace DevExpress.XtraEditors
 
         public event ChangingEventHandler EditValueChanging;
 
+        public event CustomDisplayTextEventHandler CustomDisplayText;
+
         public RepositoryItem Properties
         {
             get
@@ -44,6 +46,14 @@ namespace DevExpress.XtraEditors
                 }
                 return properties;
             }
+        }
+
+        /// <summary>Makes the editor use a repository's settings, as a cell editor does.</summary>
+        internal void SetRepositoryItem(RepositoryItem item)
+        {
+            properties = item;
+            properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
+            OnPropertiesChanged();
         }
 
         public virtual object EditValue
@@ -72,6 +82,14 @@ namespace DevExpress.XtraEditors
         }
 
         public bool IsModified { get; set; }
+
+        public bool ReadOnly
+        {
+            get => Properties.ReadOnly;
+            set => Properties.ReadOnly = value;
+        }
+
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
 
         /// <summary>The text the editor shows.</summary>
         public virtual string EditText => InnerControl?.Text ?? string.Empty;
@@ -131,6 +149,26 @@ namespace DevExpress.XtraEditors
             {
                 updating = false;
             }
+        }
+
+        /// <summary>Runs validation as leaving the editor does; false when a handler cancelled it.</summary>
+        public bool DoValidate()
+        {
+            var args = new System.ComponentModel.CancelEventArgs();
+            OnValidating(args);
+            if (!args.Cancel)
+            {
+                OnValidated(EventArgs.Empty);
+            }
+            return !args.Cancel;
+        }
+
+        /// <summary>The text shown for a value while the editor is not being edited.</summary>
+        protected string GetDisplayText(object value, string text)
+        {
+            var args = new CustomDisplayTextEventArgs(value, text);
+            CustomDisplayText?.Invoke(this, args);
+            return args.DisplayText;
         }
 
         /// <summary>Shows EditValue in the hosted control.</summary>

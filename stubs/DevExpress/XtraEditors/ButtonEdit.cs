@@ -37,6 +37,7 @@ namespace DevExpress.XtraEditors
 
         protected virtual void OnClickButton(EditorButton button)
         {
+            button.RaiseClick();
             var args = new ButtonPressedEventArgs(button);
             ButtonClick?.Invoke(this, args);
             Properties.RaiseButtonClick(this, args);

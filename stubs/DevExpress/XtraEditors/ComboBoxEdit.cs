@@ -24,7 +24,15 @@ namespace DevExpress.XtraEditors
             set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null;
         }
 
+        public event System.EventHandler SelectedValueChanged;
+
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            SelectedValueChanged?.Invoke(this, System.EventArgs.Empty);
+        }
 
         protected override Control GetPopupContent()
         {

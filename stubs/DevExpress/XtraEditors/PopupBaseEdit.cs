@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors
         {
             TextBox.Click += (s, e) =>
             {
-                if (Properties.TextEditStyle != TextEditStyles.Standard)
+                if (Properties.TextEditStyle != TextEditStyles.Standard && Properties.ShowDropDown != ShowDropDown.Never)
                 {
                     ShowPopup();
                 }
@@ -32,6 +32,12 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler Popup;
 
+        /// <summary>Raised before the popup opens; cancelling keeps it closed.</summary>
+        public event System.ComponentModel.CancelEventHandler QueryPopUp;
+
+        /// <summary>Raised before the popup closes; cancelling keeps it open.</summary>
+        public event System.ComponentModel.CancelEventHandler QueryCloseUp;
+
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
 
         public bool IsPopupOpen => dropDown != null && dropDown.Visible;
@@ -39,6 +45,12 @@ namespace DevExpress.XtraEditors
         public void ShowPopup()
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled)
+            {
+                return;
+            }
+            var query = new System.ComponentModel.CancelEventArgs();
+            QueryPopUp?.Invoke(this, query);
+            if (query.Cancel)
             {
                 return;
             }
@@ -52,11 +64,16 @@ namespace DevExpress.XtraEditors
             popupContent.Size = size;
             accepting = false;
             var host = new ToolStripControlHost(popupContent) { AutoSize = false, Size = size, Margin = Padding.Empty, Padding = Padding.Empty };
-            dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+            dropDown = new ToolStripDropDown { AutoClose = Properties.CloseOnOuterMouseClick, Padding = Padding.Empty };
+            dropDown.Closing += OnDropDownClosing;
             dropDown.Items.Add(host);
             dropDown.KeyDown += OnPopupKeyDown;
             dropDown.Closed += OnDropDownClosed;
             dropDown.Show(this, new Point(0, Height));
+            if (!Properties.FocusPopupControl)
+            {
+                TextBox.Focus();
+            }
             Popup?.Invoke(this, EventArgs.Empty);
         }
 
@@ -81,7 +98,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnClickButton(EditorButton button)
         {
-            if (button.Kind == ButtonPredefines.Combo)
+            bool isActionButton = Properties.ActionButtonIndex >= 0 ? button.Index == Properties.ActionButtonIndex : button.Kind == ButtonPredefines.Combo;
+            if (isActionButton)
             {
                 if (IsPopupOpen) ClosePopup(); else ShowPopup();
                 return;
@@ -101,11 +119,19 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        private void OnDropDownClosing(object sender, ToolStripDropDownClosingEventArgs e)
+        {
+            var query = new System.ComponentModel.CancelEventArgs();
+            QueryCloseUp?.Invoke(this, query);
+            e.Cancel = query.Cancel;
+        }
+
         private void OnDropDownClosed(object sender, ToolStripDropDownClosedEventArgs e)
         {
             var closing = dropDown;
             dropDown = null;
-            var args = new CloseUpEventArgs(GetPopupValue(), accepting || e.CloseReason != ToolStripDropDownCloseReason.Keyboard);
+            bool accept = accepting || e.CloseReason != ToolStripDropDownCloseReason.Keyboard;
+            var args = new CloseUpEventArgs(GetPopupValue(), accept, accept ? PopupCloseMode.Normal : PopupCloseMode.Cancel);
             accepting = false;
             CloseUp?.Invoke(this, args);
             if (args.AcceptValue)

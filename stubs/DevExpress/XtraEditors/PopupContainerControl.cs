@@ -1,6 +1,7 @@
 // Stands in for DevExpress (XtraEditors): written from the callers in this project, not the vendor's code.
 using System.ComponentModel;
 using System.Windows.Forms;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
@@ -10,7 +11,10 @@ namespace DevExpress.XtraEditors
         public PopupContainerControl()
         {
             Visible = false;
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         void ISupportInitialize.BeginInit()
         {

@@ -3,6 +3,7 @@ using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
@@ -11,17 +12,27 @@ namespace DevExpress.XtraEditors
     /// <summary>
     /// Single-line text editor hosting a TextBox. What the user types becomes EditValue: as the
     /// type of the previous value where the text converts to it (a number stays a number), else
-    /// as text.
+    /// as text. While not focused it shows the CustomDisplayText answer, or NullText for no value.
     /// </summary>
     public class TextEdit : BaseEdit
     {
         private readonly PictureBox contextImageBox = new PictureBox { SizeMode = PictureBoxSizeMode.CenterImage, Width = 20, Dock = DockStyle.Left, Visible = false };
+        private bool settingText;
 
         public TextEdit()
         {
             var textBox = CreateTextBox();
             textBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             textBox.TextChanged += (s, e) => OnTextBoxChanged();
+            textBox.Enter += (s, e) => UpdateEditor();
+            textBox.Leave += (s, e) => UpdateEditor();
+            textBox.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Return && Properties.ValidateOnEnterKey)
+                {
+                    DoValidate();
+                }
+            };
             SetInnerControl(textBox);
             Controls.Add(contextImageBox);
         }
@@ -48,9 +59,26 @@ namespace DevExpress.XtraEditors
 
         protected override void UpdateEditor()
         {
-            if (InnerControl != null)
+            if (InnerControl == null)
             {
-                InnerControl.Text = FormatEditValue(EditValue);
+                return;
+            }
+            string text = FormatEditValue(EditValue);
+            bool showNull = false;
+            if (!InnerControl.Focused)
+            {
+                text = GetDisplayText(EditValue, text);
+                showNull = string.IsNullOrEmpty(text) && (EditValue == null || EditValue is DBNull) && !string.IsNullOrEmpty(Properties.NullText);
+            }
+            settingText = true;
+            try
+            {
+                InnerControl.Text = showNull ? Properties.NullText : text;
+                InnerControl.ForeColor = showNull ? SystemColors.GrayText : Properties.Appearance.Options.UseForeColor ? Properties.Appearance.ForeColor : ForeColor;
+            }
+            finally
+            {
+                settingText = false;
             }
         }
 
@@ -66,7 +94,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Turns the typed text into a value; null for empty text when the editor allows null.</summary>
         protected virtual object ParseEditValue(string text)
         {
-            if (text.Length == 0 && Properties.AllowNullInput && !(EditValue is string))
+            if (text.Length == 0 && Properties.AllowNullInput != DefaultBoolean.False && !(EditValue is string))
             {
                 return null;
             }
@@ -101,11 +129,12 @@ namespace DevExpress.XtraEditors
             contextImageBox.Image = properties.ContextImage;
             contextImageBox.Visible = properties.ContextImage != null;
             contextImageBox.Dock = properties.ContextImageAlignment == ContextImageAlignment.Right ? DockStyle.Right : DockStyle.Left;
+            UpdateEditor();
         }
 
         private void OnTextBoxChanged()
         {
-            if (FormatEditValue(EditValue) != TextBox.Text)
+            if (!settingText && FormatEditValue(EditValue) != TextBox.Text)
             {
                 SetEditValueFromEditor(ParseEditValue(TextBox.Text));
             }

@@ -99,6 +99,12 @@ namespace DevExpress.XtraLayout
             EndUpdate();
         }
 
+        public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
+
+        public Control GetControlByName(string name) => Controls.Find(name, true).FirstOrDefault();
+
+        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(item => item.Control == control);
+
         public void HideItem(BaseLayoutItem item) => item.Visibility = Utils.LayoutVisibility.OnlyInCustomization;
 
         /// <summary>The innermost shown item at a point of this control.</summary>

@@ -9,6 +9,7 @@ namespace DevExpress.XtraLayout
     public class LayoutControlItem : BaseLayoutItem
     {
         private Control control;
+        private bool contentVisible = true;
 
         public LayoutControlItem()
         {
@@ -33,6 +34,23 @@ namespace DevExpress.XtraLayout
                 Owner?.Relayout();
             }
         }
+
+        /// <summary>Whether the control is shown; a hidden control keeps its cell, caption included.</summary>
+        public bool ContentVisible
+        {
+            get => contentVisible;
+            set
+            {
+                contentVisible = value;
+                SetShown(!IsHidden);
+                Owner?.Relayout();
+            }
+        }
+
+        /// <summary>Whether the cell keeps to the control's size instead of stretching it.</summary>
+        public bool TrimClientAreaToControl { get; set; }
+
+        public LayoutItemImageOptions ImageOptions => new LayoutItemImageOptions(this);
 
         /// <summary>Alignment of the control in its cell when the cell is larger than the control may grow.</summary>
         public ContentAlignment ControlAlignment { get; set; } = ContentAlignment.MiddleLeft;
@@ -64,6 +82,10 @@ namespace DevExpress.XtraLayout
             int top = bounds.Y + Padding.Top;
             int width = Math.Max(0, bounds.Right - Padding.Right - left);
             int height = Math.Max(0, bounds.Height - Padding.Height);
+            if (TrimClientAreaToControl && width > control.Width)
+            {
+                width = Math.Max(control.Width, control.MinimumSize.Width);
+            }
             if (control.MaximumSize.Width > 0 && width > control.MaximumSize.Width)
             {
                 width = control.MaximumSize.Width;
@@ -80,7 +102,7 @@ namespace DevExpress.XtraLayout
         {
             if (control != null)
             {
-                control.Visible = shown;
+                control.Visible = shown && contentVisible;
             }
         }
 

@@ -8,6 +8,7 @@ namespace DevExpress.XtraEditors.Controls
         Combo,
         Plus,
         Search,
+        Delete,
         Glyph
     }
 }

@@ -8,11 +8,14 @@ namespace DevExpress.XtraEditors.Controls
     /// <summary>A popup closing with the value it chose; clearing AcceptValue keeps the old value.</summary>
     public class CloseUpEventArgs : EventArgs
     {
-        public CloseUpEventArgs(object value, bool acceptValue)
+        public CloseUpEventArgs(object value, bool acceptValue, PopupCloseMode closeMode)
         {
             Value = value;
             AcceptValue = acceptValue;
+            CloseMode = closeMode;
         }
+
+        public PopupCloseMode CloseMode { get; }
 
         public object Value { get; set; }
 

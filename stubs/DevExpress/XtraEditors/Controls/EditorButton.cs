@@ -36,6 +36,9 @@ namespace DevExpress.XtraEditors.Controls
             Tag = tag;
         }
 
+        /// <summary>Raised when the button is clicked, before the editor's ButtonClick.</summary>
+        public event EventHandler Click;
+
         /// <summary>Raised when a shown setting changes, so the editor redraws the button.</summary>
         public event EventHandler Changed;
 
@@ -55,6 +58,16 @@ namespace DevExpress.XtraEditors.Controls
 
         public object Tag { get; set; }
 
+        /// <summary>Whether this is the button that opens the editor's popup.</summary>
+        public bool IsDefaultButton { get; set; }
+
+        /// <summary>Position in the editor's buttons; -1 when in none.</summary>
+        public int Index => Collection?.IndexOf(this) ?? -1;
+
+        internal EditorButtonCollection Collection { get; set; }
+
+        internal void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
+
         /// <summary>Text drawn on the button: the caption, else a sign for its kind.</summary>
         public string DisplayText
         {
@@ -69,6 +82,7 @@ namespace DevExpress.XtraEditors.Controls
                     case ButtonPredefines.Combo: return "\u25BE";
                     case ButtonPredefines.Plus: return "+";
                     case ButtonPredefines.Search: return "\u2315";
+                    case ButtonPredefines.Delete: return "\u2715";
                     case ButtonPredefines.Ellipsis: return "...";
                     default: return string.Empty;
                 }

@@ -21,12 +21,14 @@ namespace DevExpress.XtraEditors.Controls
         {
             base.InsertItem(index, item);
             item.Changed += OnButtonChanged;
+            item.Collection = this;
             OnButtonChanged(this, EventArgs.Empty);
         }
 
         protected override void RemoveItem(int index)
         {
             this[index].Changed -= OnButtonChanged;
+            this[index].Collection = null;
             base.RemoveItem(index);
             OnButtonChanged(this, EventArgs.Empty);
         }
@@ -36,6 +38,7 @@ namespace DevExpress.XtraEditors.Controls
             foreach (var button in this)
             {
                 button.Changed -= OnButtonChanged;
+                button.Collection = null;
             }
             base.ClearItems();
             OnButtonChanged(this, EventArgs.Empty);

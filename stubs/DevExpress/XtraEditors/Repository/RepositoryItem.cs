@@ -38,6 +38,14 @@ namespace DevExpress.XtraEditors.Repository
 
         public string Name { get; set; }
 
+        /// <summary>Text shown while the value is null.</summary>
+        public string NullText { get; set; }
+
+        /// <summary>Whether HTML tags in the value are drawn as formatting rather than shown.</summary>
+        public DefaultBoolean AllowHtmlDraw { get; set; }
+
+        public System.Windows.Forms.Padding Padding { get; set; }
+
         /// <summary>Creates an editor that uses these settings, for a cell being edited.</summary>
         public virtual BaseEdit CreateEditor() => new TextEdit();
 

@@ -11,12 +11,18 @@ namespace DevExpress.XtraEditors.Repository
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
         }
 
+        public event ButtonPressedEventHandler ButtonPressed;
+
         public event ButtonPressedEventHandler ButtonClick;
 
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
 
         public override BaseEdit CreateEditor() => new ButtonEdit();
 
-        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) => ButtonClick?.Invoke(sender, e);
+        internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e)
+        {
+            ButtonPressed?.Invoke(sender, e);
+            ButtonClick?.Invoke(sender, e);
+        }
     }
 }

@@ -1,5 +1,6 @@
 // Stands in for DevExpress (XtraEditors.Repository): written from the callers in this project, not the vendor's code.
 using System.Drawing;
+using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
 
@@ -17,10 +18,11 @@ namespace DevExpress.XtraEditors.Repository
 
         public MaskProperties Mask { get; } = new MaskProperties();
 
-        /// <summary>Text shown while the value is null.</summary>
-        public string NullText { get; set; }
+        /// <summary>Whether clearing the text sets the value to null; Default and True allow it.</summary>
+        public DefaultBoolean AllowNullInput { get; set; }
 
-        public bool AllowNullInput { get; set; } = true;
+        /// <summary>Whether Enter validates the value, as leaving the editor does.</summary>
+        public bool ValidateOnEnterKey { get; set; }
 
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
 
