@@ -188,6 +188,13 @@ namespace DevExpress.XtraEditors
             Properties.RaiseEditValueChanged(this);
         }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            // The hosted control may reset its own height when its handle is made; dock it again.
+            BeginInvoke(new Action(PerformLayout));
+        }
+
         protected override void OnGotFocus(EventArgs e)
         {
             base.OnGotFocus(e);

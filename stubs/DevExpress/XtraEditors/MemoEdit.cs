@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors
 
         public string[] Lines { get => TextBox.Lines; set => EditValue = string.Join("\r\n", value); }
 
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = true };
+        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = true, AutoSize = false };
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 

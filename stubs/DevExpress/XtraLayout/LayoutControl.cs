@@ -131,10 +131,15 @@ namespace DevExpress.XtraLayout
             arranging = true;
             try
             {
-                int width = ClientSize.Width;
-                int height = Math.Max(ClientSize.Height, root.GetPreferredHeight(width));
-                AutoScrollMinSize = height > ClientSize.Height ? new Size(0, height) : Size.Empty;
-                width = ClientSize.Width;
+                int width = Width - (BorderStyle == BorderStyle.None ? 0 : 2);
+                int preferred = root.GetPreferredHeight(width);
+                if (preferred > Height)
+                {
+                    width -= SystemInformation.VerticalScrollBarWidth;
+                    preferred = root.GetPreferredHeight(width);
+                }
+                int height = Math.Max(Height, preferred);
+                AutoScrollMinSize = preferred > Height ? new Size(0, preferred) : Size.Empty;
                 var scroll = AutoScrollPosition;
                 root.Arrange(new Rectangle(scroll.X, scroll.Y, width, height), 0);
             }

@@ -79,10 +79,10 @@ namespace DevExpress.XtraEditors.Controls
                 }
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: return "\u25BE";
+                    case ButtonPredefines.Combo: return "v";
                     case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Search: return "\u2315";
-                    case ButtonPredefines.Delete: return "\u2715";
+                    case ButtonPredefines.Search: return "Go";
+                    case ButtonPredefines.Delete: return "x";
                     case ButtonPredefines.Ellipsis: return "...";
                     default: return string.Empty;
                 }
