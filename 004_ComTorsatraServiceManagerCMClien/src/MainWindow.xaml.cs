@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -6,6 +8,7 @@ using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 
 namespace Com.Torsatra.ServiceManager.CMClient
 {
@@ -23,9 +26,27 @@ namespace Com.Torsatra.ServiceManager.CMClient
             this.viewModel = viewModel;
             DataContext = viewModel;
             viewModel.CloseRequested += (sender, args) => Close();
+            PreferenceManager preferences = PreferenceManager.Instance;
+            Width = double.Parse(preferences.GetPreference("MainWindow.Width", "1200"), CultureInfo.InvariantCulture);
+            Height = double.Parse(preferences.GetPreference("MainWindow.Height", "800"), CultureInfo.InvariantCulture);
+            WindowState = (WindowState)Enum.Parse(typeof(WindowState), preferences.GetPreference("MainWindow.State", "Normal"));
         }
 
         public bool RestartOnExit => viewModel.RestartOnExit;
+
+        /// <summary>
+        /// The window's size is kept among the preferences, which are saved when the program ends.
+        /// </summary>
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            if (e.Cancel || RestoreBounds.IsEmpty)
+                return;
+            PreferenceManager preferences = PreferenceManager.Instance;
+            preferences.SetPreference("MainWindow.State", (WindowState == WindowState.Minimized ? WindowState.Normal : WindowState).ToString());
+            preferences.SetPreference("MainWindow.Width", RestoreBounds.Width.ToString(CultureInfo.InvariantCulture));
+            preferences.SetPreference("MainWindow.Height", RestoreBounds.Height.ToString(CultureInfo.InvariantCulture));
+        }
 
         private void OnTreeDoubleClick(object sender, MouseButtonEventArgs e)
         {
