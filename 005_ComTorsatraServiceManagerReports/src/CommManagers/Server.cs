@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// Builds the first of the types whose constructor takes this transport object (with or
         /// without the server); a transport object that no type takes is returned as it is.
         /// </summary>
-        internal static object CreateObject(object transport, IServer server, IReadOnlyList<Type> types)
+        public static object CreateObject(object transport, IServer server, IReadOnlyList<Type> types)
         {
             if (transport == null || types == null)
                 return transport;

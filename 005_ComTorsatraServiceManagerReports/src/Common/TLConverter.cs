@@ -1,0 +1,90 @@
+using System.Collections.Generic;
+using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common
+{
+    /// <summary>
+    /// Turns the values of the reports' filters and objects into the transport values the server
+    /// takes, and server ids into selectors. An empty choice goes as null: no restriction.
+    /// </summary>
+    public static class TLConverter
+    {
+        /// <summary>
+        /// The selected ids; null when none is selected.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(ListSelector selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
+        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBaseGUID> ids)
+        {
+            TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
+            return guids == null || guids.Length == 0 ? null : guids;
+        }
+
+        public static TGuid[] PrepareGUIDArray(this BLBaseGUID id)
+        {
+            return id == null ? null : new[] { id.CreateTransport() };
+        }
+
+        /// <summary>
+        /// The ids of the objects.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBase> objects)
+        {
+            return PrepareGUIDArray(objects?.Select(obj => (BLBaseGUID)obj.Guid));
+        }
+
+        public static TGuid[] PrepareGuidArray(IEnumerable<BLBaseGUID> ids)
+        {
+            return PrepareGUIDArray(ids);
+        }
+
+        /// <summary>
+        /// The trimmed text; null for an empty one.
+        /// </summary>
+        public static string PrepareString(string value)
+        {
+            return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
+        }
+
+        public static TGuid PrepareGuid(BLBaseGUID id)
+        {
+            return id?.CreateTransport();
+        }
+
+        /// <summary>
+        /// The id typed in a filter; null for an empty text.
+        /// </summary>
+        public static TGuid PrepareGuid(string id)
+        {
+            string text = PrepareString(id);
+            return text == null ? null : new BLBaseGUID(text).CreateTransport();
+        }
+
+        public static TGuid PrepareSelected(TypesSelector selector)
+        {
+            return selector?.Selected?.CreateTransport();
+        }
+
+        public static TypesSelector GetTypesSelector(string dictionaryId, IServer server, TGuid id)
+        {
+            return GetTypesSelector(dictionaryId, server, TLConverterBase.GetBaseGUID(id));
+        }
+
+        public static TypesSelector GetTypesSelector<T>(string dictionaryId, IServer server, T id) where T : BLBaseGUID
+        {
+            return new TypesSelector(dictionaryId, server, id);
+        }
+
+        public static ListSelector GetListSelector(string dictionaryId, IServer server)
+        {
+            return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
+{
+    /// <summary>
+    /// A report of the shape of the first commit's descriptors (the report areas are not built
+    /// yet): campaigns loaded by getCampaigns with a campaign filter.
+    /// </summary>
+    public class CampaignDescriptor : ReportDescriptor, ITreeConfigReportItem
+    {
+        public override string Title => "Campaigns";
+        public override MethodId LoadingMethodId => MethodIdCM.GET_CAMPAIGNS;
+        public override Type TargetObjectType => typeof(CampaignRow);
+        public override Type FilterReportType => typeof(CampaignFilter);
+        public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Deposits (Server Explorer)");
+        public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new RenameCampaignAction(), new ActionSeparator() };
+        public override Type DefaultActionType => typeof(RenameCampaignAction);
+        public bool FullReload { get; set; }
+        public override bool FullReloadByChangedObjects => FullReload;
+    }
+
+    public class CampaignRow : BLBase
+    {
+        protected CampaignRow(TCampaign transport, IServer server)
+            : base(transport, server)
+        {
+            Name = transport.name;
+            Url = transport.url;
+            StartDate = transport.startDate;
+        }
+
+        [CommonCategory, DisplayText("Url")]
+        public string Url { get; }
+
+        [CommonCategory, DisplayText("Name")]
+        public string Name { get; }
+
+        [CommonCategory, DisplayText("Start date"), DefaultHidden]
+        public DateTime? StartDate { get; }
+
+        [CommonCategory, DisplayText("Not listed")]
+        public string NotListed => Name;
+
+        public string NoDisplayText => Name;
+
+        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(Url), nameof(NoDisplayText) };
+    }
+
+    [Paging]
+    public class CampaignFilter
+    {
+        [DictionarySelector("DYID_CAMPAIGN_TYPE", true)]
+        private ListSelector types;
+
+        [BooleanSelector("Referred", "Not referred")]
+        private BooleanSelector referred;
+
+        protected CampaignFilter(IServer server)
+        {
+            Server = server;
+        }
+
+        public IServer Server { get; }
+
+        [FilterCategory, DisplayText("Type")]
+        public ListSelector Types => types;
+
+        [FilterCategory, DisplayText("Referred")]
+        public BooleanSelector Referred => referred;
+
+        public object GetTransport()
+        {
+            return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types) };
+        }
+    }
+
+    public class RenameCampaignAction : SingleSelectionAction
+    {
+        public override string GetCaption() => "Rename campaign";
+
+        protected override string Permission => "Edit payment system settings";
+
+        public string AllowedName { get; set; }
+
+        protected override bool CheckState(BLBase selectedObject) => AllowedName == null || ((CampaignRow)selectedObject).Name == AllowedName;
+
+        protected override void Execute(BLBase selectedObject)
+        {
+        }
+    }
+}

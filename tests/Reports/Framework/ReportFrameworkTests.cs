@@ -1,0 +1,144 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
+{
+    public class ReportFrameworkTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly BLBaseGUID Referral = new BLBaseGUID(1L, 1L);
+        private static readonly BLBaseGUID Revenue = new BLBaseGUID(1L, 2L);
+
+        private readonly GameServerFixture server;
+
+        public ReportFrameworkTests(GameServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private async Task<IServer> Login(string login = GameServerFixture.AdminLogin, string password = GameServerFixture.AdminPassword)
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, login, password);
+            var types = new GUIDDictionary { { Referral, "Referral" }, { Revenue, "Revenue share" } };
+            AllDictionaries.Instance.GetDictionaries(logged).SetDictionary("DYID_CAMPAIGN_TYPE", types);
+            return logged;
+        }
+
+        private static async Task Store(IServer logged, params string[] names)
+        {
+            foreach (string name in names)
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_CAMPAIGN, logged,
+                    new object[] { new TCampaign { name = name, url = "http://" + name } }, null);
+        }
+
+        [Fact]
+        public async Task Report_LoadsRowsFromServer_WithItsFilter()
+        {
+            IServer logged = await Login();
+            await Store(logged, "spring", "summer");
+            var report = new ReportGridContext(new CampaignDescriptor(), logged);
+            ((CampaignFilter)report.CurrentFilter).Types.SelectItems(Revenue);
+
+            AsyncCallEventArgs args = await report.LoadAsync();
+
+            Assert.True(args.IsLoaded);
+            Assert.True(report.IsAllowed);
+            Assert.Subset(report.Rows.Cast<CampaignRow>().Select(row => row.Name).ToHashSet(), new[] { "spring", "summer" }.ToHashSet());
+            Assert.All(report.Rows, row => Assert.Same(logged, row.Server));
+            Assert.NotNull(report.Rows[0].Guid);
+        }
+
+        [Fact]
+        public async Task Filter_GetsSelectorsFromFieldAttributes_AndPagesItsTransport()
+        {
+            IServer logged = await Login();
+            var report = new ReportGridContext(new CampaignDescriptor(), logged);
+            var filter = (CampaignFilter)report.CurrentFilter;
+
+            Assert.Equal(new[] { Referral, Revenue }, filter.Types.Items.Keys);
+            Assert.Equal("Not referred", new BooleanSelector(filter.Referred.EnabledMessage, filter.Referred.DisabledMessage) { Selected = false }.ToString());
+            var empty = (TCampaignFilter)report.GetTransportFilter();
+            Assert.Null(empty.campaignType);
+            Assert.Equal(0, empty.firstRecord);
+            Assert.Equal(ReportContext.PAGE_SIZE, empty.maxCountRecord);
+            filter.Types.SelectItems(Revenue, new BLBaseGUID(9L, 9L));
+            Assert.Equal(Revenue.CreateTransport().value, Assert.Single(((TCampaignFilter)report.GetTransportFilter()).campaignType).value);
+            Assert.Equal(new[] { "Type", "Referred" }, report.FilterFields.Select(field => field.Caption));
+        }
+
+        [Fact]
+        public async Task Columns_FollowOrderProperties_AndRowsAreBuiltFromTheirTransport()
+        {
+            IServer logged = await Login();
+            var report = new ReportGridContext(new CampaignDescriptor(), logged);
+
+            Assert.Equal(new[] { "Name", "StartDate", "Url" }, report.Columns.Select(column => column.Name));
+            Assert.False(report.Columns[1].Visible);
+            var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "n", url = "u" }, logged, new[] { typeof(CampaignRow) });
+            Assert.Equal("u", report.Columns[2].GetValue(row));
+            var other = new TWebmaster();
+            Assert.Same(other, Server.CreateObject(other, logged, new[] { typeof(CampaignRow) }));
+        }
+
+        [Fact]
+        public async Task Action_IsEnabledBySelection_AndHiddenWithoutPermission()
+        {
+            IServer admin = await Login();
+            await Store(admin, "one", "two");
+            var report = new ReportGridContext(new CampaignDescriptor(), admin);
+            await report.LoadAsync();
+            var action = (RenameCampaignAction)report.Descriptor.ActionTree[0];
+            action.AllowedName = "one";
+            var one = report.Rows.Cast<CampaignRow>().First(row => row.Name == "one");
+            var two = report.Rows.Cast<CampaignRow>().First(row => row.Name == "two");
+
+            Assert.Equal(ActionState.Disabled, report.GetActionState(action));
+            report.Select(new[] { one, two });
+            Assert.Equal(ActionState.Disabled, report.GetActionState(action));
+            report.Select(new[] { two });
+            Assert.Equal(ActionState.Disabled, report.GetActionState(action));
+            report.Select(new[] { one });
+            Assert.Equal(ActionState.Enabled, report.GetActionState(action));
+
+            IServer support = await Login("support", "support");
+            var forbidden = new ReportGridContext(new CampaignDescriptor(), support);
+            forbidden.Select(new[] { one });
+            Assert.False(forbidden.IsAllowed);
+            Assert.Equal(ActionState.Hidden, forbidden.GetActionState(action));
+            Assert.DoesNotContain(forbidden.GetActions(), item => item is IAction);
+        }
+
+        [Fact]
+        public async Task ChangedRows_AreReplaced_OrTheWholeReportReloaded()
+        {
+            IServer logged = await Login();
+            await Store(logged, "old");
+            var descriptor = new CampaignDescriptor();
+            var report = new ReportGridContext(descriptor, logged);
+            await report.LoadAsync();
+            var old = (CampaignRow)report.Rows.First(row => ((CampaignRow)row).Name == "old");
+            int count = report.Rows.Count;
+
+            var changed = new TCampaign { guid = old.Guid.CreateTransport(), name = "renamed" };
+            await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_CAMPAIGN, logged, new object[] { changed }, typeof(CampaignRow));
+
+            Assert.Equal(count, report.Rows.Count);
+            Assert.Contains(report.Rows, row => ((CampaignRow)row).Name == "renamed" && row.Guid.Equals(old.Guid));
+
+            descriptor.FullReload = true;
+            var reloaded = new TaskCompletionSource<bool>();
+            report.RowsChanged += (sender, e) => reloaded.TrySetResult(true);
+            await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_CAMPAIGN, logged, new object[] { new TCampaign { name = "added" } }, typeof(CampaignRow));
+            await Task.WhenAny(reloaded.Task, Task.Delay(5000));
+            Assert.Contains(report.Rows, row => ((CampaignRow)row).Name == "added");
+            report.Dispose();
+        }
+    }
+}
