@@ -5,19 +5,18 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.BizLogic
 {
     /// <summary>
-    /// Period of a filter, from From up to To; a bound left null leaves that side open.
+    /// Period of a filter; it travels as the start and end of a TDateRange.
     /// </summary>
     [Serializable]
-    public class BLDateTimeRange
+    public class BLDateTimeRange : BaseRange<DateTime>
     {
         public BLDateTimeRange()
         {
         }
 
         public BLDateTimeRange(DateTime? from, DateTime? to)
+            : base(from, to)
         {
-            From = from;
-            To = to;
         }
 
         /// <summary>
@@ -52,12 +51,6 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         {
         }
 
-        public DateTime? From { get; set; }
-
-        public DateTime? To { get; set; }
-
-        public bool IsEmpty => From == null && To == null;
-
         /// <summary>
         /// The range a new report filter starts with: the last seven days.
         /// </summary>
@@ -74,11 +67,6 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         public TDateRange CreateTransport()
         {
             return new TDateRange { start = From, end = To };
-        }
-
-        public override string ToString()
-        {
-            return From + " - " + To;
         }
     }
 }

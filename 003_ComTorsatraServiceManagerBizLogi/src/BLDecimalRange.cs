@@ -4,44 +4,28 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.BizLogic
 {
     /// <summary>
-    /// Amount bounds of a filter, Low up to High; a null bound leaves that side open.
+    /// Amount bounds of a filter; they travel as the low and high of a TDecimalRange.
     /// </summary>
     [Serializable]
-    public class BLDecimalRange
+    public class BLDecimalRange : BaseRange<decimal>
     {
         public BLDecimalRange()
         {
         }
 
-        public BLDecimalRange(decimal? low, decimal? high)
+        public BLDecimalRange(decimal? from, decimal? to)
+            : base(from, to)
         {
-            Low = low;
-            High = high;
         }
 
         public BLDecimalRange(TDecimalRange transport)
-            : this(TLConverterBase.GetDecimalNullable(transport?.low), TLConverterBase.GetDecimalNullable(transport?.high))
+            : base(transport?.low.GetDecimalNullable(), transport?.high.GetDecimalNullable())
         {
         }
-
-        public decimal? Low { get; set; }
-
-        public decimal? High { get; set; }
-
-        public bool IsEmpty => Low == null && High == null;
 
         public TDecimalRange CreateTransport()
         {
-            return new TDecimalRange
-            {
-                low = TLConverterBase.PrepareDecimal(Low),
-                high = TLConverterBase.PrepareDecimal(High)
-            };
-        }
-
-        public override string ToString()
-        {
-            return Low + " - " + High;
+            return new TDecimalRange { low = From.PrepareDecimal(), high = To.PrepareDecimal() };
         }
     }
 }

@@ -4,35 +4,23 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.BizLogic
 {
     /// <summary>
-    /// Count bounds of a filter, From up to To; a null bound leaves that side open.
+    /// Count bounds of a filter; they travel as the from and to of a TIntRange.
     /// </summary>
     [Serializable]
-    public class BLIntRangeFilter
+    public class BLIntRangeFilter : BaseRange<int>
     {
         public BLIntRangeFilter()
         {
         }
 
         public BLIntRangeFilter(int? from, int? to)
+            : base(from, to)
         {
-            From = from;
-            To = to;
         }
-
-        public int? From { get; set; }
-
-        public int? To { get; set; }
-
-        public bool IsEmpty => From == null && To == null;
 
         public TIntRange CreateTransport()
         {
             return new TIntRange { from = From, to = To };
-        }
-
-        public override string ToString()
-        {
-            return From + " - " + To;
         }
     }
 }

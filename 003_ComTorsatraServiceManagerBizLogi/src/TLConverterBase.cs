@@ -70,9 +70,14 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return decimal.Parse(value.value, NumberStyles.Number | NumberStyles.AllowExponent, CultureInfo.InvariantCulture);
         }
 
-        public static TDecimal PrepareDecimal(decimal? value)
+        public static TDecimal PrepareDecimal(this decimal? value)
         {
-            return value == null ? null : new TDecimal { value = value.Value.ToString(CultureInfo.InvariantCulture) };
+            return value == null ? null : PrepareDecimal(value.Value);
+        }
+
+        public static TDecimal PrepareDecimal(this decimal value)
+        {
+            return new TDecimal { value = value.ToString(CultureInfo.InvariantCulture) };
         }
 
         /// <summary>

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -21,8 +23,8 @@ namespace Com.Torsatra.ServiceManager.Tests.BizLogic
             Assert.Equal("-1.5", transport.low.value);
             Assert.Null(transport.high);
             var back = new BLDecimalRange(transport);
-            Assert.Equal(-1.5m, back.Low);
-            Assert.Null(back.High);
+            Assert.Equal(-1.5m, back.From);
+            Assert.Null(back.To);
         }
 
         [Fact]
@@ -51,6 +53,23 @@ namespace Com.Torsatra.ServiceManager.Tests.BizLogic
 
             var ninety = new BLDateRange(RollingPeriodType.Last90Days);
             Assert.Equal(TimeSpan.FromDays(90), ninety.To - ninety.From);
+        }
+
+        [Fact]
+        public void RangesSortByStartThenEndWithOpenSidesFirst()
+        {
+            var list = new List<BLDecimalPair>
+            {
+                new BLDecimalPair(5, null),
+                new BLDecimalPair(1, 4),
+                new BLDecimalPair(null, 9),
+                new BLDecimalPair(1, 2)
+            };
+
+            list.Sort();
+
+            Assert.Equal(new decimal?[] { null, 1, 1, 5 }, list.Select(range => range.From).ToArray());
+            Assert.Equal(2, list[1].To);
         }
 
         [Fact]
