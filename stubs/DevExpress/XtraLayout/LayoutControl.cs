@@ -99,6 +99,12 @@ namespace DevExpress.XtraLayout
             EndUpdate();
         }
 
+        public LayoutControlItem AddItem(string text, Control control) => root.AddItem(text, control);
+
+        public Control GetControlByName(string name) => Controls.Find(name, true).FirstOrDefault();
+
+        public LayoutControlItem GetItemByControl(Control control) => Items.OfType<LayoutControlItem>().FirstOrDefault(item => item.Control == control);
+
         public void HideItem(BaseLayoutItem item) => item.Visibility = Utils.LayoutVisibility.OnlyInCustomization;
 
         /// <summary>The innermost shown item at a point of this control.</summary>
@@ -125,10 +131,15 @@ namespace DevExpress.XtraLayout
             arranging = true;
             try
             {
-                int width = ClientSize.Width;
-                int height = Math.Max(ClientSize.Height, root.GetPreferredHeight(width));
-                AutoScrollMinSize = height > ClientSize.Height ? new Size(0, height) : Size.Empty;
-                width = ClientSize.Width;
+                int width = Width - (BorderStyle == BorderStyle.None ? 0 : 2);
+                int preferred = root.GetPreferredHeight(width);
+                if (preferred > Height)
+                {
+                    width -= SystemInformation.VerticalScrollBarWidth;
+                    preferred = root.GetPreferredHeight(width);
+                }
+                int height = Math.Max(Height, preferred);
+                AutoScrollMinSize = preferred > Height ? new Size(0, preferred) : Size.Empty;
                 var scroll = AutoScrollPosition;
                 root.Arrange(new Rectangle(scroll.X, scroll.Y, width, height), 0);
             }
