@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows.Input;
 using DevExpress.Mvvm;
@@ -25,6 +26,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
 
         private readonly MainManager mainManager;
         private readonly ControllersManager controllersManager;
+        private ExplorerContext selectedExplorer;
         private ReportContext selectedReport;
 
         public MainViewModel(MainManager mainManager, ControllersManager controllersManager,
@@ -32,19 +34,32 @@ namespace Com.Torsatra.ServiceManager.CMClient
         {
             this.mainManager = mainManager;
             this.controllersManager = controllersManager;
-            ExplorerDescriptor serverExplorer = ExplorerRegistry.Instance.GetExplorer(SERVER_EXPLORER_ID);
-            ServerExplorerTree = serverExplorer == null
-                ? new ExplorerTreeNode[0]
-                : ExplorerTreeNode.Build(serverExplorer, mainManager.Server);
-            OpenReportCommand = new DelegateCommand<ExplorerTreeNode>(node => OpenReport(node), node => node?.Report != null);
+            OpenReportCommand = new DelegateCommand<ExplorerTreeNode>(OpenReport, node => node?.Report != null);
             CloseReportCommand = new DelegateCommand<ReportContext>(controllersManager.CloseReport);
+            CloseExplorerCommand = new DelegateCommand<ExplorerContext>(controllersManager.CloseExplorer, explorer => explorer?.RootId != null);
             RestartCommand = new DelegateCommand(Restart);
             SimplifiedServiceCall.CallFailed += OnCallFailed;
+            ((INotifyCollectionChanged)controllersManager.Explorers).CollectionChanged += (sender, args) =>
+                SelectedExplorer = args.NewItems?.OfType<ExplorerContext>().LastOrDefault() ?? SelectedExplorer;
+            ((INotifyCollectionChanged)controllersManager.Controllers).CollectionChanged += (sender, args) =>
+                SelectedReport = args.NewItems?.OfType<ReportContext>().LastOrDefault() ?? SelectedReport;
+            ExplorerDescriptor serverExplorer = ExplorerRegistry.Instance.GetExplorer(SERVER_EXPLORER_ID);
+            if (serverExplorer != null)
+                _ = controllersManager.OpenExplorer(serverExplorer, mainManager.Server, null);
         }
 
         public string Title => "Service Manager - " + mainManager.Server.Admin.LoginName + " on " + mainManager.Server.ServerName;
 
-        public IReadOnlyList<ExplorerTreeNode> ServerExplorerTree { get; }
+        /// <summary>
+        /// The Server Explorer first, then the explorers opened for objects.
+        /// </summary>
+        public ReadOnlyObservableCollection<ExplorerContext> Explorers => controllersManager.Explorers;
+
+        public ExplorerContext SelectedExplorer
+        {
+            get => selectedExplorer;
+            set => SetPropertyValue(ref selectedExplorer, value);
+        }
 
         public ReadOnlyObservableCollection<ReportContext> OpenReports => controllersManager.Controllers;
 
@@ -58,6 +73,8 @@ namespace Com.Torsatra.ServiceManager.CMClient
 
         public ICommand CloseReportCommand { get; }
 
+        public ICommand CloseExplorerCommand { get; }
+
         public ICommand RestartCommand { get; }
 
         /// <summary>
@@ -70,11 +87,14 @@ namespace Com.Torsatra.ServiceManager.CMClient
         /// </summary>
         public event EventHandler CloseRequested;
 
+        /// <summary>
+        /// Opens the node's report in the selected explorer, for that explorer's object.
+        /// </summary>
         public async void OpenReport(ExplorerTreeNode node)
         {
             try
             {
-                SelectedReport = await controllersManager.OpenReport(node.Report, mainManager.Server);
+                await controllersManager.OpenReport(node.Report, SelectedExplorer);
             }
             catch (Exception e)
             {

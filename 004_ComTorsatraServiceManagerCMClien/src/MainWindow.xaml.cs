@@ -13,8 +13,9 @@ using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 namespace Com.Torsatra.ServiceManager.CMClient
 {
     /// <summary>
-    /// The main window: the Server Explorer on the left, the open reports as tabs on the right;
-    /// a report's actions are in its grid's context menu, a double click runs the default one.
+    /// The main window: the explorers on the left (the Server Explorer first), the open reports as
+    /// tabs on the right; a report's actions are in its grid's context menu, a double click on a
+    /// row runs the default one.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -50,7 +51,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
 
         private void OnTreeDoubleClick(object sender, MouseButtonEventArgs e)
         {
-            if (explorerTree.SelectedItem is ExplorerTreeNode node && viewModel.OpenReportCommand.CanExecute(node))
+            if (((TreeView)sender).SelectedItem is ExplorerTreeNode node && viewModel.OpenReportCommand.CanExecute(node))
                 viewModel.OpenReportCommand.Execute(node);
         }
 

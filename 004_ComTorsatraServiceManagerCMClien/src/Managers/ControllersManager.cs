@@ -1,39 +1,73 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Managers
 {
     /// <summary>
-    /// The reports open in the main window, each run by its report context (the controller that
-    /// its actions see).
+    /// The explorers and reports open in the main window; each report is run by its report context,
+    /// the controller that its actions see.
     /// </summary>
     public class ControllersManager
     {
+        private readonly ObservableCollection<ExplorerContext> explorers = new ObservableCollection<ExplorerContext>();
         private readonly ObservableCollection<ReportContext> controllers = new ObservableCollection<ReportContext>();
 
         public ControllersManager()
         {
+            Explorers = new ReadOnlyObservableCollection<ExplorerContext>(explorers);
             Controllers = new ReadOnlyObservableCollection<ReportContext>(controllers);
         }
 
-        public static ControllersManager Instance { get; } = new ControllersManager();
+        /// <summary>
+        /// The program's one manager; it shows the explorers that links and reports open by Id.
+        /// </summary>
+        public static ControllersManager Instance { get; } = CreateInstance();
+
+        public ReadOnlyObservableCollection<ExplorerContext> Explorers { get; }
 
         public ReadOnlyObservableCollection<ReportContext> Controllers { get; }
 
         /// <summary>
-        /// Opens the report on the server, in the context class that its descriptor names, and
+        /// Opens the explorer for the object with rootId (for the server itself when null) and
+        /// loads its root report, whose row becomes the explorer's root object.
+        /// </summary>
+        public async Task<ExplorerContext> OpenExplorer(ExplorerDescriptor descriptor, IServer server, BLGUID rootId)
+        {
+            var explorer = new ExplorerContext(descriptor, server, rootId);
+            explorers.Add(explorer);
+            if (rootId != null && descriptor.RootReport != null)
+            {
+                ReportContext root = await OpenReport(descriptor.RootReport, explorer);
+                explorer.RootObject = root.Rows.FirstOrDefault();
+            }
+            return explorer;
+        }
+
+        public void CloseExplorer(ExplorerContext explorer)
+        {
+            explorers.Remove(explorer);
+            foreach (ReportContext report in controllers.Where(report => report.GetRootObject() != null
+                         && report.GetRootObject() == explorer.RootObject).ToList())
+                CloseReport(report);
+        }
+
+        /// <summary>
+        /// Opens one of the explorer's reports, in the context class that its descriptor names, and
         /// loads its rows; an admin without its permission is refused. A failed load leaves the
         /// report open and empty, and the shell shows the error (SimplifiedServiceCall.CallFailed).
         /// </summary>
-        public async Task<ReportContext> OpenReport(ReportDescriptor descriptor, IServer server, BLBase rootObject = null)
+        public async Task<ReportContext> OpenReport(ReportDescriptor descriptor, ExplorerContext explorer)
         {
             var context = (ReportContext)Activator.CreateInstance(descriptor.ReportContexType ?? typeof(ReportGridContext),
-                descriptor, server, rootObject);
+                descriptor, explorer.Server, explorer.RootObject);
             if (!context.IsAllowed)
             {
                 context.Dispose();
@@ -48,6 +82,23 @@ namespace Com.Torsatra.ServiceManager.Managers
         {
             if (controllers.Remove(context))
                 context.Dispose();
+        }
+
+        private static ControllersManager CreateInstance()
+        {
+            var manager = new ControllersManager();
+            ExplorerRegistry.Instance.ExplorerOpening += async (descriptor, guid) =>
+            {
+                try
+                {
+                    await manager.OpenExplorer(descriptor, guid.Server, guid);
+                }
+                catch (Exception e)
+                {
+                    MessageHelper.ProcessError(e);
+                }
+            };
+            return manager;
         }
     }
 }

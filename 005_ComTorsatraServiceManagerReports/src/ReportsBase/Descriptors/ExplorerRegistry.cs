@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.General;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
 {
@@ -33,6 +35,20 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         public ExplorerDescriptor GetExplorer(string id)
         {
             return id != null && explorers.TryGetValue(id, out ExplorerDescriptor explorer) ? explorer : null;
+        }
+
+        /// <summary>
+        /// Raised when an explorer is asked for an object; the program's shell shows it.
+        /// </summary>
+        public event Action<ExplorerDescriptor, BLGUID> ExplorerOpening;
+
+        /// <summary>
+        /// Opens the explorer with this Id for the object with this id, through the shell.
+        /// </summary>
+        public void OpenExplorer(string id, BLGUID guid)
+        {
+            ExplorerDescriptor explorer = GetExplorer(id) ?? throw new TorsatraException("There is no explorer " + id + ".");
+            ExplorerOpening?.Invoke(explorer, guid);
         }
     }
 }

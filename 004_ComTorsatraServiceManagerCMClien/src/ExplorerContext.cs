@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+namespace Com.Torsatra.ServiceManager.CMClient
+{
+    /// <summary>
+    /// An explorer open in the main window: the Server Explorer, or an explorer opened for an
+    /// object (a player, an agent...), whose reports then show that object's data.
+    /// </summary>
+    public class ExplorerContext
+    {
+        public ExplorerContext(ExplorerDescriptor descriptor, IServer server, BLGUID rootId)
+        {
+            Descriptor = descriptor;
+            Server = server;
+            RootId = rootId;
+            Tree = ExplorerTreeNode.Build(descriptor, server);
+        }
+
+        public ExplorerDescriptor Descriptor { get; }
+
+        public IServer Server { get; }
+
+        /// <summary>
+        /// The id of the object the explorer is open for; null in the Server Explorer.
+        /// </summary>
+        public BLGUID RootId { get; }
+
+        /// <summary>
+        /// The object as the explorer's root report shows it, once that report has loaded.
+        /// </summary>
+        public BLBase RootObject { get; internal set; }
+
+        public IReadOnlyList<ExplorerTreeNode> Tree { get; }
+
+        public string Title => RootId == null ? Descriptor.Name : Descriptor.ShortName + ": " + (RootObject ?? (object)RootId);
+    }
+}
