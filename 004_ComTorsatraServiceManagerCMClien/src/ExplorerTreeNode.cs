@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -29,8 +30,9 @@ namespace Com.Torsatra.ServiceManager.CMClient
         public IReadOnlyList<ExplorerTreeNode> Children { get; }
 
         /// <summary>
-        /// The nodes of the explorer's tree that the admin logged in to the server may open: a
-        /// report needs one of its permissions, and a folder is shown while it shows a node.
+        /// The nodes of the explorer's tree that the admin logged in to the server may open: a node
+        /// whose class names features needs them on the server, a report needs one of its
+        /// permissions, and a folder is shown while it shows a node.
         /// </summary>
         public static IReadOnlyList<ExplorerTreeNode> Build(ExplorerDescriptor explorer, IServer server)
         {
@@ -42,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
             var nodes = new List<ExplorerTreeNode>();
             foreach (ITreeConfigReportItem item in items ?? Enumerable.Empty<ITreeConfigReportItem>())
             {
-                if (item == null)
+                if (item == null || !FeatureVisibility.IsVisible(item.GetType(), server))
                     continue;
                 var report = item as ReportDescriptor;
                 if (report != null && !PermissionsUtils.Check(report.PermissionsInfo, server))
