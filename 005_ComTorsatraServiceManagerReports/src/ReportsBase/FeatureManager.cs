@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -56,6 +57,19 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             if (!GetFeatures(server).TryGetValue(key, out IReadOnlyCollection<string> faces))
                 return false;
             return face == null || faces.Count == 0 || faces.Contains(face);
+        }
+
+        public bool HasFeature(IFeatureCondition feature, IServer server, string face = null)
+        {
+            return feature.IsEnabled(key => HasFeature(key, server, face));
+        }
+
+        /// <summary>
+        /// True when any of the set's features is enabled.
+        /// </summary>
+        public bool HasFeatures(FeaturesSet features, IServer server, string face = null)
+        {
+            return HasFeature(features, server, face);
         }
 
         private IDictionary<FeatureKeys, IReadOnlyCollection<string>> GetFeatures(IServer server)

@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -49,12 +50,21 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [CommonCategory, DisplayText("Start date"), DefaultHidden]
         public DateTime? StartDate { get; }
 
+        [CommonCategory, DisplayText("Hidden feature"), Feature(FeatureKeys.HIDDEN_REPORTS)]
+        public string HiddenFeature => Name;
+
+        [CommonCategory, DisplayText("Either feature"), Feature(FeatureOperator.Or, FeatureKeys.HIDDEN_REPORTS, FeatureKeys.AGENTS)]
+        public string EitherFeature => Name;
+
+        [CommonCategory, DisplayText("Without agents"), FeatureNot(FeatureKeys.AGENTS)]
+        public string WithoutAgents => Name;
+
         [CommonCategory, DisplayText("Not listed")]
         public string NotListed => Name;
 
         public string NoDisplayText => Name;
 
-        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(Url), nameof(NoDisplayText) };
+        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
     }
 
     [Paging]

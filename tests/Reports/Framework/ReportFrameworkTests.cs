@@ -74,12 +74,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
-        public async Task Columns_FollowOrderProperties_AndRowsAreBuiltFromTheirTransport()
+        public async Task Columns_FollowOrderProperties_WithoutThoseOfDisabledFeatures_AndRowsAreBuiltFromTheirTransport()
         {
             IServer logged = await Login();
             var report = new ReportGridContext(new CampaignDescriptor(), logged);
 
-            Assert.Equal(new[] { "Name", "StartDate", "Url" }, report.Columns.Select(column => column.Name));
+            Assert.Equal(new[] { "Name", "StartDate", "Url", "EitherFeature" }, report.Columns.Select(column => column.Name));
             Assert.False(report.Columns[1].Visible);
             var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "n", url = "u" }, logged, new[] { typeof(CampaignRow) });
             Assert.Equal("u", report.Columns[2].GetValue(row));
