@@ -13,6 +13,18 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         {
         }
 
+        /// <summary>
+        /// With textInEditor the text is written in the editor itself, as the caption of a check
+        /// box, instead of a label beside it.
+        /// </summary>
+        public DisplayTextAttribute(string text, bool textInEditor)
+            : base(text)
+        {
+            TextInEditor = textInEditor;
+        }
+
+        public bool TextInEditor { get; }
+
         public string Text => DisplayName;
     }
 }

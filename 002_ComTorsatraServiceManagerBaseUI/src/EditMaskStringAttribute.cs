@@ -9,10 +9,21 @@ namespace Com.Torsatra.ServiceManager.BaseUI
     public class EditMaskStringAttribute : Attribute
     {
         public EditMaskStringAttribute(EditMaskKeys key)
+            : this(key, true)
+        {
+        }
+
+        /// <summary>
+        /// Without validate the mask only guides the typing; the text is not checked against it.
+        /// </summary>
+        public EditMaskStringAttribute(EditMaskKeys key, bool validate)
         {
             Key = key;
+            Validate = validate;
         }
 
         public EditMaskKeys Key { get; }
+
+        public bool Validate { get; }
     }
 }

@@ -3,9 +3,9 @@ using System;
 namespace Com.Torsatra.ServiceManager.BaseUI
 {
     /// <summary>
-    /// The editor does not accept an empty value.
+    /// Marks a parameter that must not be null.
     /// </summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Parameter)]
     public class NotNullAttribute : Attribute
     {
     }
