@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BaseUI;
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -24,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 /// The order of constructor arguments sets the order of the child reports in the "Casino games"
 /// folder.
 /// </summary>
+[Feature(FeatureKeys.CASINO_GAMES)]
 public class CasinoGamesFolder : ReportFolder
 {
     public CasinoGamesFolder()

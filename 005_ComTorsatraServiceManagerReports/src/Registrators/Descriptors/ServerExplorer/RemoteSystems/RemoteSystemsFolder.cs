@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RemoteSystems
 {
@@ -5,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
     /// Folder grouping the remote-system reports; the array order is the order the nodes appear in
     /// the tree.
     /// </summary>
+    [Feature(FeatureKeys.REMOTE_GAMES_BASE)]
     public class RemoteSystemsFolder : ReportFolder
     {
         public RemoteSystemsFolder()

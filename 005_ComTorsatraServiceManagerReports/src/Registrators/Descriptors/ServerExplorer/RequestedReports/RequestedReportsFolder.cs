@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RequestedReports
@@ -5,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
     /// <summary>
     /// Folder holding the requested reports list and the statistics node, shown in this order.
     /// </summary>
+    [Feature(FeatureKeys.REQUESTED_REPORTS)]
     public class RequestedReportsFolder : ReportFolder
     {
         public RequestedReportsFolder()

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames
@@ -6,6 +7,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
     /// Top-level rummy folder with a nested "Settings" subfolder first, then the history reports in
     /// display order.
     /// </summary>
+    [Feature(FeatureKeys.RUMMY_BASE)]
     public class RummyGamesFolder : ReportFolder
     {
         public RummyGamesFolder()

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Shop
@@ -5,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 	/// <summary>
 	/// Groups the two shop reports under one "Shop" folder, with products listed above purchases.
 	/// </summary>
+	[Feature(FeatureKeys.SHOP)]
 	class ShopFolder: ReportFolder
 	{
 		public ShopFolder()	: base( "Shop", new ITreeConfigReportItem[] { new ProductListDescriptor(), new PurchasesDescriptor() } ){}
