@@ -6,9 +6,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
     public enum PocketType
     {
         Cash,
-        CASH = Cash,
         Bonus,
-        GB = Bonus,
         Tm
     }
 }
