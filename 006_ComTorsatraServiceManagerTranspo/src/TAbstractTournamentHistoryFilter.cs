@@ -1,6 +1,8 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAbstractTournamentHistoryFilter : TBaseFilter
+  public class TAbstractTournamentHistoryFilter : TAbstractTournamentFilter
   {
+    public TAttributeState[] attributes;
+    public string[] gameNames;
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAccumulateWinningsInCasinoGamesMission : TBaseTransportObject
+  public class TAccumulateWinningsInCasinoGamesMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,9 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAgentCashoutRequest : TIdentifiableTransportObject
+  public class TAgentCashoutRequest : TAbstractCashoutRequest
   {
+    public TAgentInfo agent;
+    public bool blackList;
+    public TMoney pendingAmount;
   }
 }

@@ -2,5 +2,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TAgentRevenuePaymentFilter : TBaseFilter
   {
+    public TGuid[] agentIds;
+    public string[] agentNetwork;
+    public string loginMask;
+    public TDateRange reportDate;
   }
 }

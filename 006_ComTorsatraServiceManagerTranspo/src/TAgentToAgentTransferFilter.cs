@@ -2,5 +2,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TAgentToAgentTransferFilter : TBaseFilter
   {
+    public TGuid[] agentIds;
+    public string agentLoginMask;
+    public TDecimalRange amountRange;
+    public TDateRange datePeriod;
+    public string[] faces;
+    public string initiatorLoginMask;
+    public string refAgentLoginMask;
+    public TGuid[] transferDirection;
   }
 }

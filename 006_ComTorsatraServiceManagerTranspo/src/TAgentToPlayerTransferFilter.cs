@@ -2,5 +2,15 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TAgentToPlayerTransferFilter : TBaseFilter
   {
+    public TGuid[] agentIds;
+    public string agentLoginMask;
+    public TDecimalRange amountRange;
+    public TDateRange datePeriod;
+    public string[] faces;
+    public string initiatorLoginMask;
+    public TGuid[] playerIds;
+    public TPlayerLogin playerLogin;
+    public TGuid[] transferDirection;
+    public TGuid transferId;
   }
 }

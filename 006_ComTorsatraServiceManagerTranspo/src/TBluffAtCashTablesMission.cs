@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TBluffAtCashTablesMission : TBaseTransportObject
+  public class TBluffAtCashTablesMission : TAbstractMission
   {
   }
 }

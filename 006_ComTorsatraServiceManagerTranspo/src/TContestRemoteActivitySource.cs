@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TContestRemoteActivitySource : TBaseTransportObject
+  public class TContestRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

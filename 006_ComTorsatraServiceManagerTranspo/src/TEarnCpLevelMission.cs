@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TEarnCpLevelMission : TBaseTransportObject
+  public class TEarnCpLevelMission : TAbstractMission
   {
   }
 }

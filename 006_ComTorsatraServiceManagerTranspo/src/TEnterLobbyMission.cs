@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TEnterLobbyMission : TBaseTransportObject
+  public class TEnterLobbyMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TExchangeCpMission : TBaseTransportObject
+  public class TExchangeCpMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TGameBonusRemoteActivitySource : TBaseTransportObject
+  public class TGameBonusRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TGameSessionRemoteActivitySource : TBaseTransportObject
+  public class TGameSessionRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TGenerateRakeMission : TBaseTransportObject
+  public class TGenerateRakeMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TGetWinningStreakInCasinoGamesMission : TBaseTransportObject
+  public class TGetWinningStreakInCasinoGamesMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TGoAllInAtCashTablesMission : TBaseTransportObject
+  public class TGoAllInAtCashTablesMission : TAbstractMission
   {
   }
 }

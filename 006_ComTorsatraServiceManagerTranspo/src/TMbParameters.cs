@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TMbParameters : TBaseTransportObject
   {
+    public bool hideLeaderboard;
+    public TAbstractMission[] missions;
   }
 }

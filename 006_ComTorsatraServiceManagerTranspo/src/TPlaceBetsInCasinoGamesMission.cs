@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TPlaceBetsInCasinoGamesMission : TBaseTransportObject
+  public class TPlaceBetsInCasinoGamesMission : TAbstractMission
   {
   }
 }

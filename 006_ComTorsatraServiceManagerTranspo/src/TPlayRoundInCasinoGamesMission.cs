@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TPlayRoundInCasinoGamesMission : TBaseTransportObject
+  public class TPlayRoundInCasinoGamesMission : TAbstractMission
   {
   }
 }

@@ -1,6 +1,15 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TPlayerCashoutRequest : TIdentifiableTransportObject
+  public class TPlayerCashoutRequest : TAbstractCashoutRequest
   {
+    public bool? largeTotalCashoutThresholdExceeded;
+    public string network;
+    public TMoney pendingAmount;
+    public TUser player;
+    public bool playerSuspicious;
+    public bool playerSuspiciousByBlackList;
+    public bool? playerTrusted;
+    public TMoney taxAmount;
+    public TMoney totalCashout;
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TPokerGameRemoteActivitySource : TBaseTransportObject
+  public class TPokerGameRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TPromotionRemoteActivitySource : TBaseTransportObject
+  public class TPromotionRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TRemoteSystemItem : TIdentifiableTransportObject
   {
+    public TGuid integrationType;
+    public string name;
   }
 }

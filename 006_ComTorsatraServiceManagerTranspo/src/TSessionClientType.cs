@@ -2,5 +2,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSessionClientType : TIdentifiableTransportObject
   {
+    public TGuid categoryId;
+    public TGuid id;
+    public string name;
   }
 }

@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetContestParticipantPointsArgs : TBaseTransportObject
   {
+    public TGuid participantGuid;
+    public TDecimal points;
   }
 }

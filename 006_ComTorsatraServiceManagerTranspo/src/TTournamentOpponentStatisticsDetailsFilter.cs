@@ -2,5 +2,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TTournamentOpponentStatisticsDetailsFilter : TBaseFilter
   {
+    public TDateRange period;
+    public TGuid resultId;
+    public string resultQueryId;
   }
 }

@@ -2,5 +2,14 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TTournamentOpponentStatisticsFilter : TBaseFilter
   {
+    public TLongRange gamesNumber;
+    public string nickname;
+    public TPlayerLogin nicknameFilterGuid;
+    public TDateRange period;
+    public string playerLogin;
+    public TPlayerLogin playerLoginFilterGuid;
+    public TGuid[] suspicions;
+    public TGuid[] tournamentType;
+    public TGuid[] walletType;
   }
 }

@@ -2,5 +2,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TTournamentOpponentTournamentsFilter : TBaseFilter
   {
+    public TAttributeState[] attributes;
+    public string[] gameNames;
+    public TDateRange period;
+    public string seriesName;
+    public TGuid[] settingsIds;
+    public string[] tags;
+    public TGuid[] tournamentIds;
+    public string tournamentName;
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TTournamentRemoteActivitySource : TBaseTransportObject
+  public class TTournamentRemoteActivitySource : TRemoteActivitySource
   {
   }
 }

@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TWeightTable : TIdentifiableTransportObject
   {
+    public string gameName;
+    public TWeightTableParameter[] parameters;
   }
 }

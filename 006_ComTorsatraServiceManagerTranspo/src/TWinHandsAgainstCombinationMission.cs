@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TWinHandsAgainstCombinationMission : TBaseTransportObject
+  public class TWinHandsAgainstCombinationMission : TAbstractMission
   {
   }
 }

@@ -1,7 +1,7 @@
 using System.Diagnostics;
-using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Logging;
 
-namespace Com.Torsatra.ServiceManager.Logging
+namespace Com.Torsatra.ServiceManager.General
 {
     /// <summary>
     /// Writes timing marks to the performance log: milliseconds since the tracer started, the

@@ -1,6 +1,6 @@
-using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Logging;
 
-namespace Com.Torsatra.ServiceManager.Logging
+namespace Com.Torsatra.ServiceManager.General
 {
     /// <summary>
     /// Sets up the program's logs at start.

@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TAccUserBalance : TAccBalanceRow
+  {
+    public string loginName;
+  }
+}

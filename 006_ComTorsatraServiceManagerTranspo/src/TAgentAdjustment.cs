@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TAgentAdjustment : TBaseAdjustment
+  {
+    public TAgentInfo agent;
+    public string face;
+  }
+}

@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TBalanceAdjustment : TAdjustment
+  {
+    public string face;
+    public TGuid type;
+  }
+}

@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TChinesePokerTournamentInfo : TAbstractTournamentInfo
+  {
+    public TAbstractTournamentHistory history;
+    public int objState;
+  }
+}

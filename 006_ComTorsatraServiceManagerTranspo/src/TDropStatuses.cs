@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TDropStatuses : TBaseTransportObject
+  {
+    public int left;
+    public int missed;
+    public int paid;
+  }
+}

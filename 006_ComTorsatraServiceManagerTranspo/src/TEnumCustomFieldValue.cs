@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TEnumCustomFieldValue : TCustomFieldValue
+  {
+    public int value;
+  }
+}

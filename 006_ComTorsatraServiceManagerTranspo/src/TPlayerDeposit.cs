@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TPlayerDeposit : TAbstractDeposit
+  {
+    public TUser player;
+    public TGuid transType;
+  }
+}

@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TPlayerDisconnectionProtectionSetting : TIdentifiableTransportObject
+  {
+    public System.DateTime? periodEnd;
+    public int protectionsLeft;
+    public int resetsLeft;
+  }
+}

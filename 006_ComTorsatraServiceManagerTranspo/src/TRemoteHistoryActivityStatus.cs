@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TRemoteHistoryActivityStatus : TBaseTransportObject
+  {
+    public int complete;
+    public int error;
+  }
+}

@@ -1,0 +1,6 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TRummyAction : TBaseTransportObject
+  {
+  }
+}

@@ -1,0 +1,8 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TRummyTourneyHandDetails : TBaseTransportObject
+  {
+    public TRummyRound[] rounds;
+    public TRummyPlayerTourneySummary[] summaries;
+  }
+}

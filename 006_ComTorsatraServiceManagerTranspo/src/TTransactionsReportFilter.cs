@@ -1,0 +1,19 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TTransactionsReportFilter : TBaseFilter
+  {
+    public TGuid[] currency;
+    public string externalId;
+    public string[] face;
+    public string initiatorAccountMask;
+    public TGuid[] operationType;
+    public string paymentMeansNumber;
+    public TGuid[] paymentSystems;
+    public TDateRange reportPeriod;
+    public int? shortId;
+    public TGuid[] statuses;
+    public TGuid trackId;
+    public string userLoginMask;
+    public TGuid[] userTypes;
+  }
+}
