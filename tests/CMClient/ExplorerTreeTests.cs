@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Reports.Framework;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.CMClient
+{
+    /// <summary>
+    /// The explorer tree as the main window shows it, and the reports opened from it, against the
+    /// server stand-in: "admin" holds the campaigns' permission, "support" holds none.
+    /// </summary>
+    public class ExplorerTreeTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public ExplorerTreeTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        [Fact]
+        public async Task Tree_shows_the_nodes_whose_features_and_permissions_the_admin_has()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            IServer support = await ServerManager.Instance.Login(gameServer.Url, "support", "support");
+            try
+            {
+                IReadOnlyList<ExplorerTreeNode> tree = ExplorerTreeNode.Build(new TestExplorer(), admin);
+
+                Assert.Equal(new[] { "Shop", "Campaigns" }, tree.Select(node => node.Title));
+                Assert.Equal(new[] { "Campaigns" }, tree[0].Children.Select(node => node.Title));
+                Assert.Null(tree[0].Report);
+                Assert.IsType<CampaignDescriptor>(tree[1].Report);
+                Assert.Empty(ExplorerTreeNode.Build(new TestExplorer(), support));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+                await ServerManager.Instance.Logout(support);
+            }
+        }
+
+        [Fact]
+        public async Task Report_opened_from_the_tree_loads_its_rows_and_is_refused_without_permission()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            IServer support = await ServerManager.Instance.Login(gameServer.Url, "support", "support");
+            AllDictionaries.Instance.GetDictionaries(admin).SetDictionary("DYID_CAMPAIGN_TYPE", new GUIDDictionary());
+            AllDictionaries.Instance.GetDictionaries(support).SetDictionary("DYID_CAMPAIGN_TYPE", new GUIDDictionary());
+            var manager = new ControllersManager();
+            try
+            {
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_CAMPAIGN, admin,
+                    new object[] { new TCampaign { name = "autumn", url = "http://autumn" } }, null);
+                ExplorerContext explorer = await manager.OpenExplorer(new TestExplorer(), admin, null);
+
+                ReportContext report = await manager.OpenReport(explorer.Tree[1].Report, explorer);
+
+                Assert.Same(explorer, Assert.Single(manager.Explorers));
+                Assert.Same(report, Assert.Single(manager.Controllers));
+                Assert.Contains(report.Rows, row => ((CampaignRow)row).Name == "autumn");
+                ExplorerContext supportExplorer = await manager.OpenExplorer(new TestExplorer(), support, null);
+                await Assert.ThrowsAsync<TorsatraException>(() => manager.OpenReport(new CampaignDescriptor(), supportExplorer));
+                Assert.Single(manager.Controllers);
+                manager.CloseReport(report);
+                Assert.Empty(manager.Controllers);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+                await ServerManager.Instance.Logout(support);
+            }
+        }
+
+        private class TestExplorer : ExplorerDescriptor
+        {
+            public override string Id => "TestExplorer";
+            public override string Name => "Test Explorer";
+            public override string ShortName => "TE";
+
+            public override ICollection<ITreeConfigReportItem> ReportTree => new ITreeConfigReportItem[]
+            {
+                new ShopFolder(), new HiddenFolder(), new ReportFolder("Nobody's", new NobodysCampaigns()), new CampaignDescriptor()
+            };
+        }
+
+        [Feature(FeatureKeys.SHOP)]
+        private class ShopFolder : ReportFolder
+        {
+            public ShopFolder() : base("Shop", new CampaignDescriptor(), new NobodysCampaigns()) { }
+        }
+
+        /// <summary>
+        /// The server stand-in has no HIDDEN_REPORTS feature.
+        /// </summary>
+        [Feature(FeatureKeys.HIDDEN_REPORTS)]
+        private class HiddenFolder : ReportFolder
+        {
+            public HiddenFolder() : base("Hidden", new CampaignDescriptor()) { }
+        }
+
+        private class NobodysCampaigns : CampaignDescriptor
+        {
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Permission that nobody holds");
+        }
+    }
+}
