@@ -1,0 +1,51 @@
+using System;
+using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.UIComponents
+{
+    public class DateTests
+    {
+        /// <summary>
+        /// The date field keeps UTC while the user edits the time of the chosen offset; no date
+        /// and the min and max dates read as null, and a month mask edits the first of the month.
+        /// </summary>
+        [Fact]
+        public void Date_field_edits_local_time_and_keeps_utc()
+        {
+            var manager = TimeZoneManager.Instance;
+            var offset = manager.Offset;
+            try
+            {
+                manager.Offset = TimeSpan.FromHours(-5.5);
+                Assert.Equal("UTC-05:30", manager.OffsetString);
+
+                var field = new DateTimeLayoutItemValueViewModel(null, true, DateTimeGuiConverterOptions.Default);
+                field.SetValue(DateTime.MaxValue);
+                Assert.Null(field.GetValue());
+                Assert.False(field.DateTimeSaveViewModel.DateTimeViewModel.Validate());
+
+                field.SetValue(new DateTime(2026, 3, 1, 2, 0, 0));
+                var editor = field.DateTimeSaveViewModel.DateTimeViewModel;
+                Assert.Equal(new DateTime(2026, 2, 28, 20, 30, 0), editor.DateTime);
+                Assert.False(field.IsChanged);
+
+                editor.ChangeDateCommand.Execute(new DateTime(2026, 3, 10));
+                Assert.Equal(new DateTime(2026, 3, 11, 2, 0, 0), field.GetValue());
+                Assert.Equal(DateTimeKind.Unspecified, field.GetValue().Value.Kind);
+                Assert.True(field.IsChanged);
+
+                var month = new DateTimeLayoutItemValueViewModel("MMMM yyyy", false, DateTimeGuiConverterOptions.IsReadOnly);
+                month.DateTimeSaveViewModel.DateTimeViewModel.DateTime = new DateTime(2026, 7, 19, 13, 0, 0);
+                Assert.Equal(new DateTime(2026, 7, 1, 5, 30, 0), month.GetValue());
+                Assert.False(month.DateTimeSaveViewModel.DateTimeViewModel.ChangeDateCommand.CanExecute(DateTime.Today));
+            }
+            finally
+            {
+                manager.Offset = offset;
+            }
+        }
+    }
+}
