@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using TransportLayer = Com.Torsatra.ServiceManager.TransportLayer;
@@ -12,8 +13,9 @@ using TransportLayer = Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {
     /// <summary>
-    /// Runs a report descriptor on a server: builds its filter, loads the rows through the
-    /// descriptor's loading method, and offers the descriptor's actions on the selected rows.
+    /// Runs a report descriptor on a server: builds its filter (limited to the explorer's root
+    /// object when the filter takes a list of ids), loads the rows through the descriptor's
+    /// loading method, and offers the descriptor's actions on the selected rows.
     /// After a call that changed objects of the report's row type, it reloads the whole report or
     /// only the changed rows (FullReloadByChangedObjects).
     /// </summary>
@@ -34,6 +36,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             CurrentServer = server;
             this.rootObject = rootObject;
             CurrentFilter = ReportFilterFactory.CreateFilter(descriptor.FilterReportType, server);
+            if (rootObject != null && CurrentFilter is IGUIDListFilter listFilter)
+                listFilter.Ids = new BLGUIDList { (rootObject as INewContextObject)?.ContextId ?? rootObject.Guid };
             SimplifiedServiceCall.ObjectsChanged += OnObjectsChanged;
         }
 

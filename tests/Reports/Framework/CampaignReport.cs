@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -68,7 +69,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
     }
 
     [Paging]
-    public class CampaignFilter
+    public class CampaignFilter : IGUIDListFilter
     {
         [DictionarySelector("DYID_CAMPAIGN_TYPE", true)]
         private ListSelector types;
@@ -83,6 +84,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         public IServer Server { get; }
 
+        public BLGUIDList Ids { get; set; }
+
         [FilterCategory, DisplayText("Type")]
         public ListSelector Types => types;
 
@@ -91,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         public object GetTransport()
         {
-            return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types) };
+            return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types), webmasterId = TLConverter.PrepareGUIDArray(Ids) };
         }
     }
 

@@ -56,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
-        public async Task Filter_GetsSelectorsFromFieldAttributes_AndPagesItsTransport()
+        public async Task Filter_GetsSelectorsFromFieldAttributes_IsLimitedToTheRootObject_AndPagesItsTransport()
         {
             IServer logged = await Login();
             var report = new ReportGridContext(new CampaignDescriptor(), logged);
@@ -71,6 +71,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             filter.Types.SelectItems(Revenue, new BLBaseGUID(9L, 9L));
             Assert.Equal(Revenue.CreateTransport().value, Assert.Single(((TCampaignFilter)report.GetTransportFilter()).campaignType).value);
             Assert.Equal(new[] { "Type", "Referred" }, report.FilterFields.Select(field => field.Caption));
+            Assert.Null(((TCampaignFilter)report.GetTransportFilter()).webmasterId);
+
+            await Store(logged, "root");
+            await report.LoadAsync();
+            BLBase root = report.Rows.First();
+            var explorerReport = new ReportGridContext(new CampaignDescriptor(), logged, root);
+            Assert.Same(root, explorerReport.GetRootObject());
+            Assert.Equal(root.Guid.CreateTransport().value, Assert.Single(((TCampaignFilter)explorerReport.GetTransportFilter()).webmasterId).value);
         }
 
         [Fact]

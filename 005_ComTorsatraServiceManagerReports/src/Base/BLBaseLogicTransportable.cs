@@ -1,0 +1,38 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Base
+{
+    /// <summary>
+    /// A business object that is sent back to the server as the transport type it came in.
+    /// </summary>
+    public abstract class BLBaseLogicTransportable<T> : BLBase, ITransportable<T> where T : TBaseTransportObject
+    {
+        protected BLBaseLogicTransportable()
+        {
+        }
+
+        protected BLBaseLogicTransportable(BLBaseGUID guid)
+        {
+            Guid = guid == null ? null : new BLGUID(guid);
+        }
+
+        protected BLBaseLogicTransportable(T transport)
+            : base(transport, null)
+        {
+        }
+
+        protected BLBaseLogicTransportable(T transport, IServer server)
+            : base(transport, server)
+        {
+        }
+
+        public T CreateTransport()
+        {
+            return ConverToTransport();
+        }
+
+        protected abstract T ConverToTransport();
+    }
+}
