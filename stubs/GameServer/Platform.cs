@@ -147,14 +147,18 @@ namespace GameServer
             return ids;
         }
 
-        /// <summary>The transport objects among the arguments, and the items of their arrays.</summary>
+        /// <summary>
+        /// The transport objects among the arguments, and the items of their arrays; the
+        /// arguments of the call itself (…Args, …Filter) are not things the server holds.
+        /// </summary>
         private static IEnumerable<object> TransportObjects(object[] args)
         {
             foreach (var arg in args)
             {
                 var items = arg is Array array ? array.Cast<object>() : new[] { arg };
                 foreach (var item in items)
-                    if (item is TBaseTransportObject && !(item is TGuid))
+                    if (item is TBaseTransportObject && !(item is TGuid)
+                        && !item.GetType().Name.EndsWith("Args") && !item.GetType().Name.EndsWith("Filter"))
                         yield return item;
             }
         }
