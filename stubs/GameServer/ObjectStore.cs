@@ -24,8 +24,8 @@ namespace GameServer
             if (!kinds.TryGetValue(kind, out var list))
                 kinds[kind] = list = new List<object>();
             var idField = IdField(obj.GetType());
-            if (idField != null && string.IsNullOrEmpty((idField.GetValue(obj) as TGuid)?.value))
-                idField.SetValue(obj, new TGuid { value = Guid.NewGuid().ToString() });
+            if (idField != null && string.IsNullOrEmpty(Key(idField.GetValue(obj) as TGuid)?.Trim('0')))
+                idField.SetValue(obj, new TGuid { value = Guid.NewGuid().ToString("N") });
             var id = IdOf(obj);
             var index = id == null ? -1 : list.FindIndex(kept => IdOf(kept) == id);
             if (index >= 0)
@@ -58,10 +58,19 @@ namespace GameServer
             return kinds.Values.Sum(list => list.RemoveAll(obj => ids.Contains(IdOf(obj))));
         }
 
-        /// <summary>The id of a transport object: its TGuid field named guid or id.</summary>
+        /// <summary>The id of a transport object: its TGuid field named guid or id, as a Key.</summary>
         public static string IdOf(object obj)
         {
-            return (IdField(obj.GetType())?.GetValue(obj) as TGuid)?.value;
+            return Key(IdField(obj.GetType())?.GetValue(obj) as TGuid);
+        }
+
+        /// <summary>
+        /// An id as 32 lower-case hex digits, so that "0000-…-0003", "{…}" and "3" name the same
+        /// id, as they do for the client; null for none.
+        /// </summary>
+        public static string Key(TGuid guid)
+        {
+            return guid?.value?.Replace("-", "").Trim().TrimStart('{').TrimEnd('}').ToLowerInvariant().PadLeft(32, '0');
         }
 
         private static FieldInfo IdField(Type type)
@@ -74,7 +83,7 @@ namespace GameServer
         {
             return obj.GetType().GetFields()
                 .Where(f => f.FieldType == typeof(TGuid))
-                .Select(f => (f.GetValue(obj) as TGuid)?.value)
+                .Select(f => Key(f.GetValue(obj) as TGuid))
                 .Where(v => v != null);
         }
 

@@ -78,7 +78,7 @@ namespace GameServer
                 loginName = account.loginName,
                 permissions = account.permissions,
                 faces = account.faces,
-                sessionId = Guid.NewGuid().ToString(),
+                sessionId = Guid.NewGuid().ToString("N"),
                 sessionTimeout = data.SessionTimeout
             };
             sessions[login.sessionId] = login;
@@ -137,12 +137,13 @@ namespace GameServer
                     case TIdListFilter filter: guids = filter.idList ?? new TGuid[0]; break;
                     default:
                         var id = arg == null ? null : ObjectStore.IdOf(arg);
-                        guids = id == null ? new TGuid[0] : new[] { new TGuid { value = id } };
-                        break;
+                        if (id != null)
+                            ids.Add(id);
+                        continue;
                 }
                 foreach (var g in guids)
-                    if (g?.value != null)
-                        ids.Add(g.value);
+                    if (ObjectStore.Key(g) != null)
+                        ids.Add(ObjectStore.Key(g));
             }
             return ids;
         }

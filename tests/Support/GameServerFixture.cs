@@ -3,6 +3,11 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using Com.Torsatra.ServiceManager.Config.Settings;
+using Xunit;
+
+// Tests that log in share process-wide state (ServerManager's servers, FeatureManager, the one
+// ServerUrl setting), so the run goes one test class at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Com.Torsatra.ServiceManager.Tests.Support
 {
