@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
-
     /// <summary>
     /// Shows hints over controls. Controls that have a ToolTip text register here; while the mouse
     /// rests over such a control, GetActiveObjectInfo may supply a text for the point under it.
@@ -17,6 +15,7 @@ namespace DevExpress.Utils
         private static ToolTipController defaultController;
         private readonly ToolTip toolTip = new ToolTip();
         private Control hintControl;
+        private object shownObject;
 
         public ToolTipController()
         {
@@ -62,7 +61,7 @@ namespace DevExpress.Utils
         public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
 
         /// <summary>Asks GetActiveObjectInfo for the hint at a point of a control and shows it.</summary>
-        public void ShowHintAt(Control control, Point point)
+        internal void ShowHintAt(Control control, Point point)
         {
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, point);
             GetActiveObjectInfo?.Invoke(this, args);
@@ -81,8 +80,6 @@ namespace DevExpress.Utils
                 HideHint();
             }
         }
-
-        private object shownObject;
 
         protected override void Dispose(bool disposing)
         {

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
+
     /// <summary>Request for the hint at a point of a control; a handler answers through Info.</summary>
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {

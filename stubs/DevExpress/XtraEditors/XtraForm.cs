@@ -9,6 +9,9 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             Font = Utils.AppearanceObject.DefaultFont;
+            IconOptions = new FormIconOptions(this);
         }
+
+        public FormIconOptions IconOptions { get; }
     }
 }

@@ -302,6 +302,12 @@ namespace DevExpress.XtraTreeList
             }
         }
 
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            ToolTipController?.ShowHintAt(this, e.Location);
+        }
+
         protected override void OnScroll(ScrollEventArgs e)
         {
             base.OnScroll(e);

@@ -4,8 +4,6 @@ using System.Windows.Input;
 
 namespace DevExpress.Xpf.Bars
 {
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
     /// <summary>An item of a bar or menu; a left click raises ItemClick.</summary>
     public abstract class BarItem : ContentControl
     {

@@ -3,6 +3,8 @@ using System;
 
 namespace DevExpress.Xpf.Bars
 {
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
     /// <summary>The bar item that was clicked.</summary>
     public class ItemClickEventArgs : EventArgs
     {

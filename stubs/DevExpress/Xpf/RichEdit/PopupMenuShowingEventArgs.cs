@@ -4,6 +4,8 @@ using System.Windows.Controls;
 
 namespace DevExpress.Xpf.RichEdit
 {
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+
     /// <summary>The context menu about to open; a handler may change its items.</summary>
     public class PopupMenuShowingEventArgs : EventArgs
     {

@@ -9,8 +9,6 @@ using Keys = System.Windows.Forms.Keys;
 
 namespace DevExpress.Xpf.RichEdit
 {
-    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
-
     /// <summary>
     /// WPF rich text editor over a Document. OnLoaded runs when the control is loaded, after which
     /// Views are in place; DocumentLoaded follows each time a new document text is loaded.

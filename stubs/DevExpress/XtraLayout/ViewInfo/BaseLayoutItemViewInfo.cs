@@ -12,18 +12,4 @@ namespace DevExpress.XtraLayout.ViewInfo
 
         public BorderInfo BorderInfo { get; } = new BorderInfo();
     }
-
-    /// <summary>Where an item's caption text and image were drawn.</summary>
-    public class LabelInfo
-    {
-        public Rectangle TextBounds { get; internal set; }
-
-        public Rectangle ImageBounds { get; internal set; }
-    }
-
-    /// <summary>Where a group's border caption image was drawn.</summary>
-    public class BorderInfo
-    {
-        public Rectangle CaptionImageBounds { get; internal set; }
-    }
 }
