@@ -14,32 +14,33 @@ namespace Com.Torsatra.ServiceManager.Config
     {
         public const string FileName = "Settings.config";
 
-        private readonly System.Configuration.Configuration configuration;
-
-        protected BaseConfig()
-        {
-            var map = new ExeConfigurationFileMap
-            {
-                ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName)
-            };
-            configuration = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-        }
+        /// <summary>
+        /// One copy of the file for all the settings classes, so that a save by one of them keeps
+        /// what the others changed.
+        /// </summary>
+        private static readonly Lazy<System.Configuration.Configuration> configuration =
+            new Lazy<System.Configuration.Configuration>(() => ConfigurationManager.OpenMappedExeConfiguration(
+                new ExeConfigurationFileMap
+                {
+                    ExeConfigFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, FileName)
+                },
+                ConfigurationUserLevel.None));
 
         public void Save()
         {
-            configuration.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("appSettings");
+            lock (configuration)
+                configuration.Value.Save(ConfigurationSaveMode.Modified);
         }
 
         protected string GetValue(string key, string defaultValue)
         {
-            var element = configuration.AppSettings.Settings[key];
+            var element = configuration.Value.AppSettings.Settings[key];
             return element == null ? defaultValue : element.Value;
         }
 
         protected void SetValue(string key, string value)
         {
-            var settings = configuration.AppSettings.Settings;
+            var settings = configuration.Value.AppSettings.Settings;
             if (settings[key] == null)
                 settings.Add(key, value);
             else
