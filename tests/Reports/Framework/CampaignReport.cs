@@ -4,7 +4,9 @@ using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -49,16 +51,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [CommonCategory, DisplayText("Start date"), DefaultHidden]
         public DateTime? StartDate { get; }
 
+        [CommonCategory, DisplayText("Hidden feature"), Feature(FeatureKeys.HIDDEN_REPORTS)]
+        public string HiddenFeature => Name;
+
+        [CommonCategory, DisplayText("Either feature"), Feature(FeatureOperator.Or, FeatureKeys.HIDDEN_REPORTS, FeatureKeys.AGENTS)]
+        public string EitherFeature => Name;
+
+        [CommonCategory, DisplayText("Without agents"), FeatureNot(FeatureKeys.AGENTS)]
+        public string WithoutAgents => Name;
+
         [CommonCategory, DisplayText("Not listed")]
         public string NotListed => Name;
 
         public string NoDisplayText => Name;
 
-        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(Url), nameof(NoDisplayText) };
+        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
     }
 
     [Paging]
-    public class CampaignFilter
+    public class CampaignFilter : IGUIDListFilter
     {
         [DictionarySelector("DYID_CAMPAIGN_TYPE", true)]
         private ListSelector types;
@@ -73,6 +84,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         public IServer Server { get; }
 
+        public BLGUIDList Ids { get; set; }
+
         [FilterCategory, DisplayText("Type")]
         public ListSelector Types => types;
 
@@ -81,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         public object GetTransport()
         {
-            return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types) };
+            return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types), webmasterId = TLConverter.PrepareGUIDArray(Ids) };
         }
     }
 

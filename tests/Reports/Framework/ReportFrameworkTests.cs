@@ -56,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
-        public async Task Filter_GetsSelectorsFromFieldAttributes_AndPagesItsTransport()
+        public async Task Filter_GetsSelectorsFromFieldAttributes_IsLimitedToTheRootObject_AndPagesItsTransport()
         {
             IServer logged = await Login();
             var report = new ReportGridContext(new CampaignDescriptor(), logged);
@@ -71,15 +71,23 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             filter.Types.SelectItems(Revenue, new BLBaseGUID(9L, 9L));
             Assert.Equal(Revenue.CreateTransport().value, Assert.Single(((TCampaignFilter)report.GetTransportFilter()).campaignType).value);
             Assert.Equal(new[] { "Type", "Referred" }, report.FilterFields.Select(field => field.Caption));
+            Assert.Null(((TCampaignFilter)report.GetTransportFilter()).webmasterId);
+
+            await Store(logged, "root");
+            await report.LoadAsync();
+            BLBase root = report.Rows.First();
+            var explorerReport = new ReportGridContext(new CampaignDescriptor(), logged, root);
+            Assert.Same(root, explorerReport.GetRootObject());
+            Assert.Equal(root.Guid.CreateTransport().value, Assert.Single(((TCampaignFilter)explorerReport.GetTransportFilter()).webmasterId).value);
         }
 
         [Fact]
-        public async Task Columns_FollowOrderProperties_AndRowsAreBuiltFromTheirTransport()
+        public async Task Columns_FollowOrderProperties_WithoutThoseOfDisabledFeatures_AndRowsAreBuiltFromTheirTransport()
         {
             IServer logged = await Login();
             var report = new ReportGridContext(new CampaignDescriptor(), logged);
 
-            Assert.Equal(new[] { "Name", "StartDate", "Url" }, report.Columns.Select(column => column.Name));
+            Assert.Equal(new[] { "Name", "StartDate", "Url", "EitherFeature" }, report.Columns.Select(column => column.Name));
             Assert.False(report.Columns[1].Visible);
             var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "n", url = "u" }, logged, new[] { typeof(CampaignRow) });
             Assert.Equal("u", report.Columns[2].GetValue(row));
