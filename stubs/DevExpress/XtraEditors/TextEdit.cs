@@ -13,11 +13,14 @@ namespace DevExpress.XtraEditors
     /// Single-line text editor hosting a TextBox. What the user types becomes EditValue: as the
     /// type of the previous value where the text converts to it (a number stays a number), else
     /// as text. While not focused it shows the CustomDisplayText answer, or NullText for no value.
+    /// With a RegEx mask, text that does not match the whole expression when the editor is left
+    /// goes back to the last text that did.
     /// </summary>
     public class TextEdit : BaseEdit
     {
         private readonly PictureBox contextImageBox = new PictureBox { SizeMode = PictureBoxSizeMode.CenterImage, Width = 20, Dock = DockStyle.Left, Visible = false };
         private bool settingText;
+        private string lastValidText = string.Empty;
 
         public TextEdit()
         {
@@ -25,7 +28,14 @@ namespace DevExpress.XtraEditors
             textBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             textBox.TextChanged += (s, e) => OnTextBoxChanged();
             textBox.Enter += (s, e) => UpdateEditor();
-            textBox.Leave += (s, e) => UpdateEditor();
+            textBox.Leave += (s, e) =>
+            {
+                if (!IsMaskMatch(TextBox.Text))
+                {
+                    TextBox.Text = lastValidText;
+                }
+                UpdateEditor();
+            };
             textBox.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Return && Properties.ValidateOnEnterKey)
@@ -74,6 +84,10 @@ namespace DevExpress.XtraEditors
             try
             {
                 InnerControl.Text = showNull ? Properties.NullText : text;
+                if (!showNull && InnerControl.Focused)
+                {
+                    lastValidText = text;
+                }
                 InnerControl.ForeColor = showNull ? SystemColors.GrayText : Properties.Appearance.Options.UseForeColor ? Properties.Appearance.ForeColor : ForeColor;
             }
             finally
@@ -132,8 +146,19 @@ namespace DevExpress.XtraEditors
             UpdateEditor();
         }
 
+        private bool IsMaskMatch(string text)
+        {
+            var mask = Properties.Mask;
+            return mask.MaskType != Mask.MaskType.RegEx || string.IsNullOrEmpty(mask.EditMask) || text.Length == 0
+                || System.Text.RegularExpressions.Regex.IsMatch(text, "^(?:" + mask.EditMask + ")$");
+        }
+
         private void OnTextBoxChanged()
         {
+            if (!settingText && IsMaskMatch(TextBox.Text))
+            {
+                lastValidText = TextBox.Text;
+            }
             if (!settingText && FormatEditValue(EditValue) != TextBox.Text)
             {
                 SetEditValueFromEditor(ParseEditValue(TextBox.Text));
