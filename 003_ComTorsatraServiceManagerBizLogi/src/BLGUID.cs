@@ -41,5 +41,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         }
 
         public IServer Server => server;
+
+        /// <summary>
+        /// The id as the transport object that the server takes.
+        /// </summary>
+        public TGuid GetGuid()
+        {
+            return CreateTransport();
+        }
     }
 }

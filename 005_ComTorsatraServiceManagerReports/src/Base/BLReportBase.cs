@@ -1,0 +1,56 @@
+using System;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Base
+{
+    /// <summary>
+    /// Row of a report: the columns are its displayed properties, in the order of
+    /// GetOrderProperties when the row lists them.
+    /// </summary>
+    [Serializable]
+    public class BLReportBase : BLBaseSMObject
+    {
+        protected BLReportBase()
+        {
+        }
+
+        protected BLReportBase(IServer server)
+            : base(server)
+        {
+        }
+
+        protected BLReportBase(TBaseTransportObject transport, IServer server)
+            : base(transport, server)
+        {
+        }
+
+        /// <summary>
+        /// Names of the columns in display order; null shows them in declaration order.
+        /// </summary>
+        public virtual string[] GetOrderProperties()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Name of the column whose link a double click on the row opens; null for none.
+        /// </summary>
+        public virtual string DefaultExplorer => null;
+
+        /// <summary>
+        /// The row as the transport object that actions send back to the server.
+        /// </summary>
+        public virtual object GetTransport()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Takes the values of a newer copy of this row that the server sent.
+        /// </summary>
+        public virtual void UpdateProperties(TIdentifiableTransportObject baseObj)
+        {
+        }
+    }
+}
