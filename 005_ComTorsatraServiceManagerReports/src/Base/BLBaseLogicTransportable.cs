@@ -1,4 +1,3 @@
-using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -6,35 +5,34 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Base
 {
     /// <summary>
-    /// Value object of one server (a setting, a level, a field value) known by its id alone: the
-    /// subclass builds the transport object from its values, this class gives it the id.
+    /// A business object that is sent back to the server as the transport type it came in.
     /// </summary>
-    [Serializable]
-    public abstract class BLBaseLogicTransportable<T> : ITransportable<T>
-        where T : TBaseTransportObject
+    public abstract class BLBaseLogicTransportable<T> : BLBase, ITransportable<T> where T : TBaseTransportObject
     {
+        protected BLBaseLogicTransportable()
+        {
+        }
+
         protected BLBaseLogicTransportable(BLBaseGUID guid)
         {
-            Guid = guid;
+            Guid = guid == null ? null : new BLGUID(guid);
         }
 
         protected BLBaseLogicTransportable(T transport)
+            : base(transport, null)
         {
-            TGuid guid = (transport as TIdentifiableTransportObject)?.guid;
-            if (guid != null)
-                Guid = new BLBaseGUID(guid);
         }
 
-        public BLBaseGUID Guid { get; protected set; }
-
-        protected abstract T ConverToTransport();
+        protected BLBaseLogicTransportable(T transport, IServer server)
+            : base(transport, server)
+        {
+        }
 
         public T CreateTransport()
         {
-            T transport = ConverToTransport();
-            if (transport is TIdentifiableTransportObject identifiable && Guid != null)
-                identifiable.guid = Guid.CreateTransport();
-            return transport;
+            return ConverToTransport();
         }
+
+        protected abstract T ConverToTransport();
     }
 }
