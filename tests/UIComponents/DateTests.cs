@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Tests.UIComponents
 
                 var month = new DateTimeLayoutItemValueViewModel("MMMM yyyy", false, DateTimeGuiConverterOptions.IsReadOnly);
                 month.DateTimeSaveViewModel.DateTimeViewModel.DateTime = new DateTime(2026, 7, 19, 13, 0, 0);
-                Assert.Equal(new DateTime(2026, 7, 1, 5, 30, 0), month.GetValue());
+                Assert.Equal(new DateTime(2026, 7, 1), month.GetValue());
                 Assert.False(month.DateTimeSaveViewModel.DateTimeViewModel.ChangeDateCommand.CanExecute(DateTime.Today));
             }
             finally

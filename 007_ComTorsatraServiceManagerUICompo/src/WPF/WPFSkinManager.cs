@@ -15,8 +15,6 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
         {
         }
 
-        public string ThemeName => ThemeManager.ActualApplicationThemeName;
-
         /// <summary>
         /// Puts the default theme in place unless one was chosen already.
         /// </summary>
@@ -24,13 +22,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
         {
             if (ThemeManager.ApplicationThemeName == null)
             {
-                Instance.SetTheme(DEFAULT_THEME_NAME);
+                ThemeManager.ApplicationThemeName = DEFAULT_THEME_NAME;
             }
-        }
-
-        public void SetTheme(string themeName)
-        {
-            ThemeManager.ApplicationThemeName = themeName;
         }
     }
 }

@@ -6,7 +6,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
 {
     /// <summary>
     /// A date kept in UTC and edited in the user's time offset: DateTime and SetDateTime speak
-    /// UTC, the DateTimeViewModel shows local time.
+    /// UTC, the DateTimeViewModel shows local time. A mask without a time of day edits a calendar
+    /// date, which is kept as it is.
     /// </summary>
     public class DateTimeSaveViewModel : BaseValidateViewModel
     {
@@ -48,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
             DateTimeViewModel.ValueChanged -= OnLocalValueChanged;
             try
             {
-                DateTimeViewModel.DateTime = utc == null ? (DateTime?)null : timeZoneManager.GetLocal(utc.Value);
+                DateTimeViewModel.DateTime = utc == null || !HasTime ? utc : timeZoneManager.GetLocal(utc.Value);
             }
             finally
             {
@@ -56,9 +57,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
             }
         }
 
+        private bool HasTime => DateTimeViewModel.Mask.IndexOfAny(new[] { 'H', 'h' }) >= 0;
+
         private DateTime? ToUtc(DateTime? local)
         {
-            return local == null ? (DateTime?)null : timeZoneManager.GetUtc(local.Value);
+            return local == null || !HasTime ? local : timeZoneManager.GetUtc(local.Value);
         }
 
         private void OnLocalValueChanged(DateTime? local)
