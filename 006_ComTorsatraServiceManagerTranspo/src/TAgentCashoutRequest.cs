@@ -4,6 +4,5 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public TAgentInfo agent;
     public bool blackList;
-    public TMoney pendingAmount;
   }
 }

@@ -3,6 +3,5 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   public class TChinesePokerTournamentInfo : TAbstractTournamentInfo
   {
     public TAbstractTournamentHistory history;
-    public int objState;
   }
 }

@@ -4,7 +4,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public bool? largeTotalCashoutThresholdExceeded;
     public string network;
-    public TMoney pendingAmount;
     public TUser player;
     public bool playerSuspicious;
     public bool playerSuspiciousByBlackList;
