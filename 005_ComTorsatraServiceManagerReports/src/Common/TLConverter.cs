@@ -86,5 +86,36 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
         }
+
+        public static BLGUID GetGUID(IServer server, TGuid guid)
+        {
+            return guid == null ? null : new BLGUID(guid, server);
+        }
+
+        /// <summary>
+        /// Zero with no wallet for a null amount; isWPNId marks an amount shown with extended
+        /// precision.
+        /// </summary>
+        public static Money GetMoney(TMoney money, bool isWPNId = false)
+        {
+            return GetMoneyNullable(money, isWPNId) ?? Money.ZERO;
+        }
+
+        public static Money? GetMoneyNullable(TMoney money, bool isWPNId = false)
+        {
+            if (money == null)
+                return null;
+            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), null, isWPNId);
+        }
+
+        public static TMoney PrepareMoney(Money money)
+        {
+            return money.CreateTransport();
+        }
+
+        public static TMoney PrepareMoney(Money? money)
+        {
+            return money?.CreateTransport();
+        }
     }
 }
