@@ -1,0 +1,12 @@
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.CommManagers.DictionaryService
+{
+    /// <summary>
+    /// The methods of the dictionary (info) service that the reports call.
+    /// </summary>
+    public static class DictionaryServiceMethodIdCM
+    {
+        public static readonly MethodId GET_MAIL_TEMPLATE_ITEMS = new MethodId("getMailTemplateItems", ServiceType.Dictionary);
+    }
+}
