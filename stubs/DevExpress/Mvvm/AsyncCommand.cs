@@ -20,8 +20,6 @@ namespace DevExpress.Mvvm
 
         public event EventHandler CanExecuteChanged;
 
-        public bool IsExecuting => isExecuting;
-
         public bool CanExecute(object parameter) => !isExecuting && (canExecute == null || canExecute((T)parameter));
 
         public async void Execute(object parameter)

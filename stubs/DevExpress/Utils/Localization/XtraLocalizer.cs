@@ -19,8 +19,6 @@ namespace DevExpress.Utils.Localization
             set => active = value;
         }
 
-        public virtual string Language => "English";
-
         public virtual string GetLocalizedString(T id)
         {
             var name = id.ToString();

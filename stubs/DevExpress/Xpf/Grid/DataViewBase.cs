@@ -11,26 +11,9 @@ namespace DevExpress.Xpf.Grid
     /// <summary>How a data control shows its rows: the focused row and editing.</summary>
     public abstract class DataViewBase : Control
     {
-        private int focusedRowHandle;
-
-        public event EventHandler FocusedRowHandleChanged;
-
         public DataControlBase DataControl { get; internal set; }
 
-        public int FocusedRowHandle
-        {
-            get => focusedRowHandle;
-            set
-            {
-                if (focusedRowHandle != value)
-                {
-                    focusedRowHandle = value;
-                    FocusedRowHandleChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
-        }
-
-        public object FocusedRow => DataControl?.GetRow(focusedRowHandle);
+        public int FocusedRowHandle { get; set; }
 
         /// <summary>Ends editing of the focused cell, keeping the typed value.</summary>
         public virtual void CommitEditing()

@@ -1,6 +1,5 @@
 // Stands in for DevExpress (Xpf.Grid): written from the callers in this project, not the vendor's code.
 using System.Windows;
-using DevExpress.Data;
 
 namespace DevExpress.Xpf.Grid
 {
@@ -11,8 +10,6 @@ namespace DevExpress.Xpf.Grid
 
         /// <summary>Position among the grouping columns; -1 when the column does not group.</summary>
         public int GroupIndex { get; set; } = -1;
-
-        public ColumnSortOrder SortOrder { get; set; }
 
         public bool AllowFocus { get; set; } = true;
 

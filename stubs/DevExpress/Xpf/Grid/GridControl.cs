@@ -4,12 +4,11 @@ using System.Collections.Generic;
 namespace DevExpress.Xpf.Grid
 {
     /// <summary>
-    /// WPF grid. Master rows can be expanded to show a detail grid registered for them with
-    /// SetDetail; a grid without details has none to show.
+    /// WPF grid. Master rows can be expanded and collapsed; this grid defines no detail grids, so
+    /// an expanded row has no detail to show.
     /// </summary>
     public class GridControl : DataControlBase
     {
-        private readonly Dictionary<int, DataControlBase> details = new Dictionary<int, DataControlBase>();
         private readonly HashSet<int> expandedRows = new HashSet<int>();
 
         public GridControl()
@@ -23,16 +22,12 @@ namespace DevExpress.Xpf.Grid
             set => base.View = value;
         }
 
-        public void SetDetail(int rowHandle, DataControlBase detail) => details[rowHandle] = detail;
-
         public void ExpandMasterRow(int rowHandle) => expandedRows.Add(rowHandle);
 
         public void CollapseMasterRow(int rowHandle) => expandedRows.Remove(rowHandle);
 
-        public bool IsMasterRowExpanded(int rowHandle) => expandedRows.Contains(rowHandle);
-
-        /// <summary>The detail of an expanded master row; null when it is collapsed or has none.</summary>
-        public DataControlBase GetDetail(int rowHandle) => expandedRows.Contains(rowHandle) && details.TryGetValue(rowHandle, out var detail) ? detail : null;
+        /// <summary>The detail of an expanded master row; null, as no detail grids are defined.</summary>
+        public DataControlBase GetDetail(int rowHandle) => null;
 
         /// <summary>Group rows have negative handles; this grid does not group, so none is expanded.</summary>
         public bool IsGroupRowExpanded(int rowHandle) => false;

@@ -21,14 +21,6 @@ namespace DevExpress.Xpf.Grid
 
         public PasteMode PasteMode { get; set; }
 
-        /// <summary>Asks whether a group row's footer is shown.</summary>
-        public bool CanShowGroupFooter(int rowHandle)
-        {
-            var args = new ShowingGroupFooterEventArgs(this, rowHandle);
-            ShowingGroupFooter?.Invoke(this, args);
-            return args.Allow;
-        }
-
         /// <summary>Sizes each column to its widest text.</summary>
         public void BestFitColumns()
         {

@@ -1,9 +1,7 @@
 // Stands in for DevExpress (Xpf.Grid): written from the callers in this project, not the vendor's code.
-using System.Collections.Generic;
-
 namespace DevExpress.Xpf.Grid
 {
-    /// <summary>A node of a WPF tree list: its row object and child nodes.</summary>
+    /// <summary>A node of a WPF tree list: its row object.</summary>
     public class TreeListNode
     {
         public TreeListNode(object content)
@@ -12,9 +10,5 @@ namespace DevExpress.Xpf.Grid
         }
 
         public object Content { get; }
-
-        public List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
-
-        public bool IsExpanded { get; set; }
     }
 }

@@ -1,5 +1,4 @@
 // Stands in for DevExpress (Xpf.Grid): written from the callers in this project, not the vendor's code.
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
@@ -8,22 +7,20 @@ using DevExpress.Xpf.Grid.TreeList;
 
 namespace DevExpress.Xpf.Grid
 {
-    /// <summary>View showing a data control's rows as a tree of nodes, one node per row handle.</summary>
+    /// <summary>View showing a data control's rows as a tree, one node per row handle.</summary>
     public class TreeListView : DataViewBase
     {
-        public List<TreeListNode> Nodes { get; } = new List<TreeListNode>();
-
         public bool IsSearchPanelVisible { get; private set; }
 
         public void ShowSearchPanel(bool moveFocusToSearch) => IsSearchPanelVisible = true;
 
         public void HideSearchPanel() => IsSearchPanelVisible = false;
 
-        /// <summary>The node of a row handle, searching the tree depth first in shown order.</summary>
+        /// <summary>The node of a row handle; null when the handle names no row.</summary>
         public TreeListNode GetNodeByRowHandle(int rowHandle)
         {
             var row = DataControl?.GetRow(rowHandle);
-            return row == null ? null : Flatten(Nodes).FirstOrDefault(node => Equals(node.Content, row));
+            return row == null ? null : new TreeListNode(row);
         }
 
         /// <summary>The row whose element holds the given element, and whether it is the expand toggle.</summary>
@@ -35,16 +32,5 @@ namespace DevExpress.Xpf.Grid
             return new TreeListViewHitInfo(handle, parents.OfType<ToggleButton>().Any());
         }
 
-        private static IEnumerable<TreeListNode> Flatten(IEnumerable<TreeListNode> nodes)
-        {
-            foreach (var node in nodes)
-            {
-                yield return node;
-                foreach (var child in Flatten(node.Nodes))
-                {
-                    yield return child;
-                }
-            }
-        }
     }
 }

@@ -10,8 +10,7 @@ using Keys = System.Windows.Forms.Keys;
 namespace DevExpress.Xpf.RichEdit
 {
     /// <summary>
-    /// WPF rich text editor over a Document. OnLoaded runs when the control is loaded, after which
-    /// Views are in place; DocumentLoaded follows each time a new document text is loaded.
+    /// WPF rich text editor over a Document. OnLoaded runs when the control is loaded.
     /// </summary>
     public class RichEditControl : Control
     {
@@ -26,7 +25,7 @@ namespace DevExpress.Xpf.RichEdit
 
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
-        public Document Document { get; private set; } = new Document();
+        public Document Document { get; } = new Document();
 
         public RichEditViews Views { get; } = new RichEditViews();
 
@@ -35,13 +34,6 @@ namespace DevExpress.Xpf.RichEdit
         public float DpiX => (float)(96 * VisualTreeHelper.GetDpi(this).DpiScaleX);
 
         public float DpiY => (float)(96 * VisualTreeHelper.GetDpi(this).DpiScaleY);
-
-        /// <summary>Replaces the document with plain text and raises DocumentLoaded.</summary>
-        public void LoadDocument(string text)
-        {
-            Document = new Document { Text = text };
-            DocumentLoaded?.Invoke(this, EventArgs.Empty);
-        }
 
         /// <summary>Stops a key combination from running its editor command.</summary>
         public void RemoveShortcutKey(Keys key, Keys modifier) => removedShortcuts.Add((key, modifier));

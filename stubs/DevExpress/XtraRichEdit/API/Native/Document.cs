@@ -24,8 +24,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             Selection = Track(0, 0);
         }
 
-        public event EventHandler ContentChanged;
-
         public HyperlinkCollection Hyperlinks { get; }
 
         public ShapeCollection Shapes { get; }
@@ -34,7 +32,7 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         public ParagraphProperties DefaultParagraphProperties { get; } = new ParagraphProperties();
 
-        public DocumentRange Range => new DocumentRange(0, text.Length);
+        internal DocumentRange Range => new DocumentRange(0, text.Length);
 
         public string Text
         {
@@ -68,12 +66,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             return Track(start, (value ?? string.Empty).Length);
         }
 
-        public DocumentRange InsertText(DocumentPosition position, string value)
-        {
-            InsertText(position.ToInt(), value ?? string.Empty);
-            return Track(position.ToInt(), (value ?? string.Empty).Length);
-        }
-
         /// <summary>Replaces the text of a range; the range then covers the new text.</summary>
         public void Replace(DocumentRange range, string value)
         {
@@ -97,7 +89,6 @@ namespace DevExpress.XtraRichEdit.API.Native
                 }
             }
             Shapes.RemoveEmpty();
-            OnContentChanged();
         }
 
         public void Delete(DocumentRange range)
@@ -111,7 +102,6 @@ namespace DevExpress.XtraRichEdit.API.Native
                 tracked.Shift(start, -length);
             }
             Shapes.RemoveEmpty();
-            OnContentChanged();
         }
 
         /// <summary>Starts changing the formatting of a range; EndUpdateCharacters applies the changes.</summary>
@@ -134,7 +124,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             {
                 fontSizes[i] = properties.FontSize.Value;
             }
-            OnContentChanged();
         }
 
         /// <summary>The font size of each character, for a view to draw.</summary>
@@ -149,7 +138,6 @@ namespace DevExpress.XtraRichEdit.API.Native
             {
                 tracked.Shift(offset, value.Length);
             }
-            OnContentChanged();
         }
 
         internal DocumentRange Track(int start, int length)
@@ -175,7 +163,5 @@ namespace DevExpress.XtraRichEdit.API.Native
             trackedRanges.RemoveAll(r => !r.IsAlive);
             return trackedRanges.Select(r => r.Target as DocumentRange).Where(r => r != null).ToList();
         }
-
-        private void OnContentChanged() => ContentChanged?.Invoke(this, EventArgs.Empty);
     }
 }
