@@ -14,15 +14,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
     public abstract class BaseValidateViewModel : BaseViewModel, INotifyDataErrorInfo
     {
         private readonly Dictionary<string, List<ValidationError>> errors = new Dictionary<string, List<ValidationError>>();
-        private bool isReadOnly;
-
         public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
-
-        public bool IsReadOnly
-        {
-            get => isReadOnly;
-            set => SetPropertyValue(ref isReadOnly, value);
-        }
 
         public bool HasErrors => errors.Values.Any(list => list.Count > 0);
 

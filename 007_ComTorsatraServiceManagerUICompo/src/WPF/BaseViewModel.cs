@@ -11,7 +11,18 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
     /// </summary>
     public abstract class BaseViewModel : INotifyPropertyChanged
     {
+        private bool isReadOnly;
+
         public event PropertyChangedEventHandler PropertyChanged;
+
+        /// <summary>
+        /// Whether the views bound to this view model only show it.
+        /// </summary>
+        public bool IsReadOnly
+        {
+            get => isReadOnly;
+            set => SetPropertyValue(ref isReadOnly, value);
+        }
 
         /// <summary>
         /// Stores the value and raises PropertyChanged only when it differs from the stored one.
