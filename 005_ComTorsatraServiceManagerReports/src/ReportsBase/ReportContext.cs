@@ -85,9 +85,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public async Task<AsyncCallEventArgs> LoadAsync()
         {
+            // A filter with nothing to send (no transport) calls a loading method without arguments.
             object filter = GetTransportFilter();
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
-                new[] { filter }, new[] { Descriptor.TargetObjectType });
+                filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
             if (args.IsLoaded)
             {
                 rows = args.Objects.OfType<BLBase>().Where(Descriptor.TargetObjectType.IsInstanceOfType).ToList();
