@@ -75,9 +75,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public bool IsAllowed => PermissionsUtils.Check(Descriptor.PermissionsInfo, CurrentServer);
 
-        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer);
+        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer, rows.FirstOrDefault());
 
-        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer);
+        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer, CurrentFilter);
 
         /// <summary>
         /// Sends the filter to the loading method and shows the rows it returns; the rows are kept

@@ -15,10 +15,16 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     {
         private const BindingFlags FIELDS = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
+        /// <summary>
+        /// The filter made for the server, or with no arguments when its type takes none.
+        /// </summary>
         public static object CreateFilter(Type filterType, IServer server)
         {
-            object filter = Activator.CreateInstance(filterType,
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { server }, null);
+            const BindingFlags constructors = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            ConstructorInfo forServer = filterType.GetConstructor(constructors, null, new[] { typeof(IServer) }, null);
+            object filter = forServer != null
+                ? forServer.Invoke(new object[] { server })
+                : Activator.CreateInstance(filterType, true);
             InitSelectors(filter, server);
             return filter;
         }

@@ -21,20 +21,20 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// <summary>
         /// The columns of the rows of this type.
         /// </summary>
-        public static IReadOnlyList<ReportProperty> GetColumns(Type rowType, IServer server)
+        public static IReadOnlyList<ReportProperty> GetColumns(Type rowType, IServer server, object row = null)
         {
-            return GetProperties(rowType, server, property => true);
+            return GetProperties(rowType, row, server, property => true);
         }
 
         /// <summary>
         /// The fields of this filter type that the filter editor shows (those in the filter category).
         /// </summary>
-        public static IReadOnlyList<ReportProperty> GetFilterFields(Type filterType, IServer server)
+        public static IReadOnlyList<ReportProperty> GetFilterFields(Type filterType, IServer server, object filter = null)
         {
-            return GetProperties(filterType, server, property => property.GetCustomAttribute<FilterCategoryAttribute>() != null);
+            return GetProperties(filterType, filter, server, property => property.GetCustomAttribute<FilterCategoryAttribute>() != null);
         }
 
-        private static IReadOnlyList<ReportProperty> GetProperties(Type type, IServer server, Func<PropertyInfo, bool> shown)
+        private static IReadOnlyList<ReportProperty> GetProperties(Type type, object instance, IServer server, Func<PropertyInfo, bool> shown)
         {
             Dictionary<string, PropertyInfo> properties = type.GetProperties(PUBLIC)
                 .Where(property => property.GetIndexParameters().Length == 0
@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                                    && shown(property))
                 .GroupBy(property => property.Name)
                 .ToDictionary(group => group.Key, group => group.First());
-            string[] order = GetOrderProperties(type);
+            string[] order = GetOrderProperties(type, instance);
             IEnumerable<PropertyInfo> ordered = order.Length == 0
                 ? properties.Values.OrderBy(property => property.MetadataToken)
                 : order.Where(properties.ContainsKey).Distinct().Select(name => properties[name]);
@@ -52,16 +52,23 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// The type's GetOrderProperties, read from an instance built without a constructor since
-        /// the order depends on the type alone; empty when the type has none.
+        /// The GetOrderProperties of the instance, or of one built without a constructor when
+        /// there is none yet (the order rarely depends on the state); empty when the type has none.
         /// </summary>
-        public static string[] GetOrderProperties(Type type)
+        public static string[] GetOrderProperties(Type type, object instance = null)
         {
             MethodInfo method = type.GetMethod("GetOrderProperties", PUBLIC, null, Type.EmptyTypes, null);
             if (method == null || type.IsAbstract)
                 return new string[0];
-            object instance = FormatterServices.GetUninitializedObject(type);
-            return (string[])method.Invoke(instance, null) ?? new string[0];
+            try
+            {
+                return (string[])method.Invoke(instance ?? FormatterServices.GetUninitializedObject(type), null) ?? new string[0];
+            }
+            catch (TargetInvocationException)
+            {
+                // An order that needs the object's state is not known from the type.
+                return new string[0];
+            }
         }
     }
 }
