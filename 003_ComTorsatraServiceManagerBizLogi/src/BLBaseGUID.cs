@@ -52,6 +52,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             isNumber = guid.isNumber;
         }
 
+        /// <summary>
+        /// The high and low 64 bits of the id's number.
+        /// </summary>
+        public long High => high;
+
+        public long Low => low;
+
         public bool IsEmpty => isNumber && high == 0 && low == 0;
 
         /// <summary>

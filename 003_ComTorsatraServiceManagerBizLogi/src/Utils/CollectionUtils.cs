@@ -39,6 +39,14 @@ namespace Com.Torsatra.ServiceManager.Utils
         /// <summary>
         /// The pairs ordered by their values, e.g. ids by the names shown for them.
         /// </summary>
+        /// <summary>
+        /// The items' texts joined by the separator, e.g. "a, b".
+        /// </summary>
+        public static string GetSeparatedString<T>(this IEnumerable<T> collection, string separator)
+        {
+            return string.Join(separator, collection);
+        }
+
         public static IReadOnlyDictionary<TKey, TValue> SortByValues<TKey, TValue>(IDictionary<TKey, TValue> dictionary)
         {
             var sorted = new OrderedDictionary<TKey, TValue>();

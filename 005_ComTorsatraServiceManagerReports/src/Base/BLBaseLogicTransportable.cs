@@ -28,6 +28,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         {
         }
 
+        /// <summary>
+        /// The id alone, as these objects are keyed by it whatever server they came from.
+        /// </summary>
+        public new BLBaseGUID Guid
+        {
+            get => base.Guid;
+            set => base.Guid = value == null ? null : new BLGUID(value);
+        }
+
         public T CreateTransport()
         {
             return ConverToTransport();

@@ -82,6 +82,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new TypesSelector(dictionaryId, server, id);
         }
 
+        /// <summary>
+        /// A selector of the dictionary with nothing selected yet, for a new object.
+        /// </summary>
+        public static TypesSelector GetTypesSelector(string dictionaryId, IServer server, bool emptyAllowed)
+        {
+            return new TypesSelector(dictionaryId, server, null, emptyAllowed);
+        }
+
         public static ListSelector GetListSelector(string dictionaryId, IServer server)
         {
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
