@@ -75,9 +75,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public bool IsAllowed => PermissionsUtils.Check(Descriptor.PermissionsInfo, CurrentServer);
 
-        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer);
+        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer, rows.FirstOrDefault());
 
-        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer);
+        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer, CurrentFilter);
 
         /// <summary>
         /// Sends the filter to the loading method and shows the rows it returns; the rows are kept
@@ -85,9 +85,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public async Task<AsyncCallEventArgs> LoadAsync()
         {
+            // A filter with nothing to send (no transport) calls a loading method without arguments.
             object filter = GetTransportFilter();
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
-                new[] { filter }, new[] { Descriptor.TargetObjectType });
+                filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
             if (args.IsLoaded)
             {
                 rows = args.Objects.OfType<BLBase>().Where(Descriptor.TargetObjectType.IsInstanceOfType).ToList();
