@@ -74,12 +74,17 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
                     // A notification expects no reply, whatever the server answers.
                     if (requestId == null)
                         return;
-                    if (responseBody.Length == 0)
-                        throw new HttpRequestException(
-                            $"No reply from {serviceUri}: {(int) response.StatusCode} {response.ReasonPhrase}");
                     // The server may answer an error status with a JSON-RPC error body; that body
                     // is the reply then.
-                    reply = formatter.Deserialize(new ReadOnlySequence<byte>(responseBody), formatter.Encoding);
+                    try
+                    {
+                        reply = formatter.Deserialize(new ReadOnlySequence<byte>(responseBody), formatter.Encoding);
+                    }
+                    catch (Exception) when (!response.IsSuccessStatusCode || responseBody.Length == 0)
+                    {
+                        throw new HttpRequestException(
+                            $"No reply from {serviceUri}: {(int) response.StatusCode} {response.ReasonPhrase}");
+                    }
                 }
             }
             catch (Exception e)
