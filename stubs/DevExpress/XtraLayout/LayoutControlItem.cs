@@ -10,6 +10,7 @@ namespace DevExpress.XtraLayout
     {
         private Control control;
         private bool contentVisible = true;
+        private bool hiddenByLayout;
 
         public LayoutControlItem()
         {
@@ -100,9 +101,20 @@ namespace DevExpress.XtraLayout
 
         internal override void SetShown(bool shown)
         {
-            if (control != null)
+            if (control == null)
             {
-                control.Visible = shown && contentVisible;
+                return;
+            }
+            // Only a control this item hid is shown again, so the caller's own Visible stays in force.
+            if (!(shown && contentVisible))
+            {
+                hiddenByLayout = true;
+                control.Visible = false;
+            }
+            else if (hiddenByLayout)
+            {
+                hiddenByLayout = false;
+                control.Visible = true;
             }
         }
 
