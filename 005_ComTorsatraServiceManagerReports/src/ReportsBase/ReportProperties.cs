@@ -47,7 +47,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 ? properties.Values.OrderBy(property => property.MetadataToken)
                 : order.Where(properties.ContainsKey).Distinct().Select(name => properties[name]);
             return ordered.Where(property => FeatureVisibility.IsVisible(property, server))
-                .Select(property => new ReportProperty(property))
+                .Select(property => new ReportProperty(property, type))
                 .ToList();
         }
 

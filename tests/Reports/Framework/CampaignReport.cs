@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -32,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         public override bool FullReloadByChangedObjects => FullReload;
     }
 
-    public class CampaignRow : BLBase
+    public class CampaignRow : BLReportBase
     {
         protected CampaignRow(TCampaign transport, IServer server)
             : base(transport, server)
@@ -65,7 +67,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         public string NoDisplayText => Name;
 
-        public string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
+        public override string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
+    }
+
+    public class CampaignRowPropertiesDescriptor : ReportObjectPropertiesDescriptor<CampaignRow>
+    {
+        public override void Configure()
+        {
+            WithProperty(row => row.Url).HasValueFormatter(url => url.ToUpperInvariant()).HasColorFormatter(row => row.Name == "red" ? Color.Red : (Color?)null);
+        }
     }
 
     [Paging]

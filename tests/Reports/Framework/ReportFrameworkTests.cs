@@ -82,15 +82,18 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
-        public async Task Columns_FollowOrderProperties_WithoutThoseOfDisabledFeatures_AndRowsAreBuiltFromTheirTransport()
+        public async Task Columns_FollowOrderProperties_WithoutThoseOfDisabledFeatures_FormattedByTheirDescriptor()
         {
             IServer logged = await Login();
             var report = new ReportGridContext(new CampaignDescriptor(), logged);
 
             Assert.Equal(new[] { "Name", "StartDate", "Url", "EitherFeature" }, report.Columns.Select(column => column.Name));
             Assert.False(report.Columns[1].Visible);
-            var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "n", url = "u" }, logged, new[] { typeof(CampaignRow) });
+            var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "red", url = "u" }, logged, new[] { typeof(CampaignRow) });
             Assert.Equal("u", report.Columns[2].GetValue(row));
+            Assert.Equal("U", report.Columns[2].GetDisplayValue(row));
+            Assert.Equal(System.Drawing.Color.Red, report.Columns[2].GetColor(row));
+            Assert.Equal("red", report.Columns[0].GetDisplayValue(row));
             var other = new TWebmaster();
             Assert.Same(other, Server.CreateObject(other, logged, new[] { typeof(CampaignRow) }));
         }

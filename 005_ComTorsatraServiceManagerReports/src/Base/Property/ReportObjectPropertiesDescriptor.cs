@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Reflection;
+
+namespace Com.Torsatra.ServiceManager.Reports.Base.Property
+{
+    /// <summary>
+    /// How a report shows the properties of its rows of type T; Configure sets the properties up.
+    /// The descriptors of the Reports assembly are found by their row type (For).
+    /// </summary>
+    public abstract class ReportObjectPropertiesDescriptor<T> : IReportObjectPropertiesDescriptor where T : BLReportBase
+    {
+        private readonly Dictionary<string, IReportPropertyDescriptor> properties = new Dictionary<string, IReportPropertyDescriptor>();
+
+        public Type ObjectType => typeof(T);
+
+        /// <summary>
+        /// Whether every second row is drawn with a highlighted background.
+        /// </summary>
+        public bool HighlightEvenBand { get; private set; }
+
+        public abstract void Configure();
+
+        public IReportPropertyDescriptor GetPropertyDescriptor(string propertyName)
+        {
+            return properties.TryGetValue(propertyName, out IReportPropertyDescriptor descriptor) ? descriptor : null;
+        }
+
+        protected ReportPropertyDescriptor<TValue, T> WithProperty<TValue>(Expression<Func<T, TValue>> property)
+        {
+            string name = GetName(property);
+            if (!(properties.TryGetValue(name, out IReportPropertyDescriptor descriptor) && descriptor is ReportPropertyDescriptor<TValue, T> typed))
+                properties[name] = typed = new ReportPropertyDescriptor<TValue, T>();
+            return typed;
+        }
+
+        /// <summary>
+        /// A time span shown as its number of seconds.
+        /// </summary>
+        protected ReportPropertyDescriptor<TValue, T> WithSecondsProperty<TValue>(Expression<Func<T, TValue>> property)
+        {
+            return WithProperty(property).As(PropertyView.Seconds);
+        }
+
+        /// <summary>
+        /// A flag shown as a check box.
+        /// </summary>
+        protected ReportPropertyDescriptor<TValue, T> WithBoolProperty<TValue>(Expression<Func<T, TValue>> property)
+        {
+            return WithProperty(property).As(PropertyView.CheckBox);
+        }
+
+        protected void SetPropertyDescriptor<TValue>(Expression<Func<T, TValue>> property, ReportPropertyDescriptor<TValue> descriptor)
+        {
+            properties[GetName(property)] = descriptor;
+        }
+
+        protected void HasHighlightEvenBand()
+        {
+            HighlightEvenBand = true;
+        }
+
+        private static string GetName(LambdaExpression property)
+        {
+            Expression body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
+            return ((MemberExpression)body).Member.Name;
+        }
+    }
+
+    public interface IReportObjectPropertiesDescriptor
+    {
+        Type ObjectType { get; }
+
+        bool HighlightEvenBand { get; }
+
+        void Configure();
+
+        IReportPropertyDescriptor GetPropertyDescriptor(string propertyName);
+    }
+}
