@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
@@ -54,6 +55,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         /// The report context class that runs this report.
         /// </summary>
         public virtual Type ReportContexType => typeof(ReportGridContext);
+
+        /// <summary>
+        /// The help page of the report; null when it has none.
+        /// </summary>
+        public virtual WebDocPage WebDocPage => null;
 
         /// <summary>
         /// The list object that holds the rows, for reports whose method returns one list; null
