@@ -6,7 +6,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    /// <summary>Label whose Appearance sets its colours, font, image and text alignment, optionally drawing a line.</summary>
+    /// <summary>
+    /// Label whose Appearance sets its colours, font, image and text alignment, optionally drawing a
+    /// line. In Vertical size mode it keeps its width and grows to the height of its wrapped text.
+    /// </summary>
     public class LabelControl : Label
     {
         private LabelAutoSizeMode autoSizeMode;
@@ -35,6 +38,7 @@ namespace DevExpress.XtraEditors
             {
                 autoSizeMode = value;
                 AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal;
+                FitHeight();
             }
         }
 
@@ -46,6 +50,18 @@ namespace DevExpress.XtraEditors
 
         public Color LineColor { get => lineColor; set { lineColor = value; Invalidate(); } }
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            FitHeight();
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            FitHeight();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -56,6 +72,15 @@ namespace DevExpress.XtraEditors
                 {
                     e.Graphics.DrawLine(pen, 0, y, Width, y);
                 }
+            }
+        }
+
+        private void FitHeight()
+        {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical && Width > 0)
+            {
+                var size = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak);
+                Height = size.Height + Padding.Vertical;
             }
         }
 
