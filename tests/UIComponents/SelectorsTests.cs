@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
 using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.GroupedMultiSelectorControl;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.GroupedSingleSelectorControl;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.ThreeStatesSelector;
@@ -21,6 +23,13 @@ namespace Com.Torsatra.ServiceManager.Tests.UIComponents
             public IReadOnlyDictionary<object, string> Dictionary { get; set; }
 
             public IReadOnlyDictionary<object, bool?> States { get; set; }
+        }
+
+        private class GroupedField : IGroupedMultiSelector
+        {
+            public IReadOnlyDictionary<object, IReadOnlyList<object>> Dictionary { get; set; }
+
+            public IReadOnlyList<object> SelectedItems { get; set; }
         }
 
         private class TreeField : ITreeMultiSelector
@@ -133,6 +142,26 @@ namespace Com.Torsatra.ServiceManager.Tests.UIComponents
             selector.Init(new Dictionary<string, IReadOnlyList<int>> { { "all", Enumerable.Range(1, 9).ToList() } });
 
             Assert.True(selector.IsVisibleSearchBox);
+        }
+
+        /// <summary>
+        /// The Windows Forms grouped check list gives the chosen items back in list order and drops
+        /// those it does not list.
+        /// </summary>
+        [Fact]
+        public void Grouped_check_list_gives_back_listed_items_in_list_order()
+        {
+            var field = new GroupedField
+            {
+                Dictionary = new Dictionary<object, IReadOnlyList<object>> { { "cards", new object[] { "poker", "gin" } }, { "slots", new object[] { "fruits" } } },
+                SelectedItems = new object[] { "fruits", "removed", "poker" }
+            };
+            var converter = new GroupedMultiSelectorGuiConverter();
+
+            ((IGUIConverter)converter).Value = field;
+
+            Assert.Same(field, converter.Value);
+            Assert.Equal(new object[] { "poker", "fruits" }, field.SelectedItems);
         }
     }
 }
