@@ -7,4 +7,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic.Interfaces
     {
         T CreateTransport();
     }
+
+    /// <summary>
+    /// Business object that gives the transport object the server takes, of a type known only to
+    /// it.
+    /// </summary>
+    public interface ITransportable
+    {
+        object GetTransport();
+    }
 }
