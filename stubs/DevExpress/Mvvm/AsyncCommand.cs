@@ -20,7 +20,7 @@ namespace DevExpress.Mvvm
 
         public event EventHandler CanExecuteChanged;
 
-        public bool CanExecute(object parameter) => !isExecuting && (canExecute == null || canExecute((T)parameter));
+        public bool CanExecute(object parameter) => !isExecuting && (canExecute == null || canExecute(Convert(parameter)));
 
         public async void Execute(object parameter)
         {
@@ -31,7 +31,7 @@ namespace DevExpress.Mvvm
             SetExecuting(true);
             try
             {
-                await execute((T)parameter);
+                await execute(Convert(parameter));
             }
             finally
             {
@@ -40,6 +40,8 @@ namespace DevExpress.Mvvm
         }
 
         public void RaiseCanExecuteChanged() => CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+
+        private static T Convert(object parameter) => parameter is T value ? value : default(T);
 
         private void SetExecuting(bool value)
         {
