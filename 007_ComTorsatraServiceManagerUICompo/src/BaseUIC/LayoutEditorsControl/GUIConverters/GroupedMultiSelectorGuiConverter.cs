@@ -1,21 +1,22 @@
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBoxControl;
 
 namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters
 {
     /// <summary>
     /// Field choosing several items out of groups, edited as a grouped check list.
     /// </summary>
-    public class GroupedMultiSelectorGuiConverter : BaseGUIConverter<IGroupedMultiSelector, GroupedCheckedListBoxControl>
+    public class GroupedMultiSelectorGuiConverter : BaseGUIConverter<IGroupedMultiSelector, GroupedCheckListControl>
     {
         private const string ITEMS_NOT_FOUND_TEXT = "No items match current filter";
 
-        protected readonly GroupedCheckedListBoxControl checkedListBoxControl;
+        protected readonly GroupedCheckListControl checkedListBoxControl;
 
         private IGroupedMultiSelector selector;
 
         public GroupedMultiSelectorGuiConverter()
         {
-            checkedListBoxControl = new GroupedCheckedListBoxControl { ItemsNotFoundText = ITEMS_NOT_FOUND_TEXT };
+            checkedListBoxControl = new GroupedCheckListControl { ItemsNotFoundText = ITEMS_NOT_FOUND_TEXT };
             checkedListBoxControl.ItemCheckChanged += (sender, args) => OnEditValueChanged();
             control = checkedListBoxControl;
         }

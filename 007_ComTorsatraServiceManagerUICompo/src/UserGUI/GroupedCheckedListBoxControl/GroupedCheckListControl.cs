@@ -3,15 +3,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl;
 using DevExpress.XtraEditors;
 
-namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters
+namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.GroupedCheckedListBoxControl
 {
     /// <summary>
     /// Check list of items in groups: checking a group checks all its items, and ItemsNotFoundText
     /// stands in place of the list when there is nothing to choose.
     /// </summary>
-    public class GroupedCheckedListBoxControl : XtraUserControl, ILayoutIntegratedControl
+    public class GroupedCheckListControl : XtraUserControl, ILayoutIntegratedControl
     {
         private const int LIST_HEIGHT = 150;
 
@@ -19,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.
         private readonly Label emptyLabel;
         private bool updating;
 
-        public GroupedCheckedListBoxControl()
+        public GroupedCheckListControl()
         {
             treeView = new TreeView { CheckBoxes = true, Dock = DockStyle.Fill, HideSelection = false };
             treeView.AfterCheck += OnAfterCheck;
