@@ -1,3 +1,5 @@
+using Com.Torsatra.ServiceManager.Reports.Base;
+
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {
     /// <summary>
@@ -5,10 +7,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     /// </summary>
     public interface IReportContext
     {
-        /// <summary>
-        /// The report's filter, a BLReportBaseFilter of the descriptor's FilterReportType.
-        /// </summary>
-        object CurrentFilter { get; }
+        BLReportBaseFilter CurrentFilter { get; }
 
         void ReloadReport();
     }

@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         public IServer CurrentServer { get; }
 
-        public object CurrentFilter { get; set; }
+        public BLReportBaseFilter CurrentFilter { get; set; }
 
         public IReportContext CurrentReportContext => this;
 
@@ -86,6 +86,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         public async Task<AsyncCallEventArgs> LoadAsync()
         {
             // A filter with nothing to send (no transport) calls a loading method without arguments.
+            if (!CurrentFilter.IsAppliable())
+                return new AsyncCallEventArgs(new object[0], null, 0, null);
             object filter = GetTransportFilter();
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
                 filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
@@ -105,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public object GetTransportFilter()
         {
-            object transport = CurrentFilter.GetType().GetMethod("GetTransport", Type.EmptyTypes).Invoke(CurrentFilter, null);
+            object transport = CurrentFilter.GetTransport();
             if (transport is TransportLayer.TBaseFilter baseFilter
                 && Attribute.IsDefined(Descriptor.FilterReportType, typeof(PagingAttribute))
                 && baseFilter.maxCountRecord == null)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
@@ -18,13 +19,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// <summary>
         /// The filter made for the server, or with no arguments when its type takes none.
         /// </summary>
-        public static object CreateFilter(Type filterType, IServer server)
+        public static BLReportBaseFilter CreateFilter(Type filterType, IServer server)
         {
             const BindingFlags constructors = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
             ConstructorInfo forServer = filterType.GetConstructor(constructors, null, new[] { typeof(IServer) }, null);
-            object filter = forServer != null
+            var filter = (BLReportBaseFilter)(forServer != null
                 ? forServer.Invoke(new object[] { server })
-                : Activator.CreateInstance(filterType, true);
+                : Activator.CreateInstance(filterType, true));
+            if (filter.Server == null)
+                filter.Server = server;
             InitSelectors(filter, server);
             return filter;
         }

@@ -79,7 +79,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
     }
 
     [Paging]
-    public class CampaignFilter : IGUIDListFilter
+    public class CampaignFilter : BLReportBaseFilter, IGUIDListFilter
     {
         [DictionarySelector("DYID_CAMPAIGN_TYPE", true)]
         private ListSelector types;
@@ -88,11 +88,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         private BooleanSelector referred;
 
         protected CampaignFilter(IServer server)
+            : base(server)
         {
-            Server = server;
         }
-
-        public IServer Server { get; }
 
         public BLGUIDList Ids { get; set; }
 
@@ -102,7 +100,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [FilterCategory, DisplayText("Referred")]
         public BooleanSelector Referred => referred;
 
-        public object GetTransport()
+        public override object GetTransport()
         {
             return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types), webmasterId = TLConverter.PrepareGUIDArray(Ids) };
         }

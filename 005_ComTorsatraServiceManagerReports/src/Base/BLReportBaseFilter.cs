@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Base
+{
+    /// <summary>
+    /// Filter of a report: its fields are edited by the admin and GetTransport turns them into
+    /// the transport filter that the report's loading method takes (null: the method takes none).
+    /// Saved filters keep their fields through serialization.
+    /// </summary>
+    [Serializable]
+    public abstract class BLReportBaseFilter : ISerializable
+    {
+        [NonSerialized]
+        private IServer server;
+
+        protected BLReportBaseFilter()
+        {
+        }
+
+        protected BLReportBaseFilter(IServer server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>
+        /// Restores the serializable fields of every class of the filter.
+        /// </summary>
+        protected BLReportBaseFilter(SerializationInfo si, StreamingContext ctx)
+        {
+            MemberInfo[] members = FormatterServices.GetSerializableMembers(GetType(), ctx);
+            object[] values = members.Select(member => si.GetValue(Name(member), ((FieldInfo)member).FieldType)).ToArray();
+            FormatterServices.PopulateObjectMembers(this, members, values);
+        }
+
+        public IServer Server
+        {
+            get { return server; }
+            set { server = value; }
+        }
+
+        public virtual object GetTransport()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Names of the filter fields in display order; null shows them in declaration order.
+        /// </summary>
+        public virtual string[] GetOrderProperties()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Whether the report can be loaded with this filter; a report whose filter is not
+        /// appliable sends no request.
+        /// </summary>
+        public virtual bool IsAppliable()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Fills the fields that the classes of the filter share into the transport filter.
+        /// </summary>
+        protected virtual TBaseFilter InitFilter(TBaseFilter baseFilter)
+        {
+            return baseFilter;
+        }
+
+        /// <summary>
+        /// Puts an uploadable value into its transport: the uploaded list's id, or the typed value
+        /// in the transport's own value field.
+        /// </summary>
+        protected void SetUploadFilterData<T>(UploadFilterData<T> data, TUploadableFilterGuid transport)
+        {
+            if (data == null || transport == null)
+                return;
+            transport.filterGuid = data.FilterGuid?.CreateTransport();
+            FieldInfo valueField = transport.GetType().GetFields()
+                .FirstOrDefault(field => field.DeclaringType != typeof(TUploadableFilterGuid) && field.FieldType.IsAssignableFrom(typeof(T)));
+            valueField?.SetValue(transport, data.FilterGuid == null ? data.Value : default(T));
+        }
+
+        protected void SetUploadFilterData(UploadFilterData<string> data, ref TGuid filterGuid, ref string value)
+        {
+            filterGuid = data?.FilterGuid?.CreateTransport();
+            value = data?.FilterGuid == null ? data?.Value : null;
+        }
+
+        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            MemberInfo[] members = FormatterServices.GetSerializableMembers(GetType(), context);
+            object[] values = FormatterServices.GetObjectData(this, members);
+            for (int i = 0; i < members.Length; i++)
+                info.AddValue(Name(members[i]), values[i]);
+        }
+
+        private static string Name(MemberInfo member)
+        {
+            return member.DeclaringType.Name + "." + member.Name;
+        }
+    }
+}
