@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         public IServer CurrentServer { get; }
 
-        public object CurrentFilter { get; set; }
+        public BLReportBaseFilter CurrentFilter { get; set; }
 
         public IReportContext CurrentReportContext => this;
 
@@ -75,9 +75,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public bool IsAllowed => PermissionsUtils.Check(Descriptor.PermissionsInfo, CurrentServer);
 
-        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer);
+        public IReadOnlyList<ReportProperty> Columns => ReportProperties.GetColumns(Descriptor.TargetObjectType, CurrentServer, rows.FirstOrDefault());
 
-        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer);
+        public IReadOnlyList<ReportProperty> FilterFields => ReportProperties.GetFilterFields(Descriptor.FilterReportType, CurrentServer, CurrentFilter);
 
         /// <summary>
         /// Sends the filter to the loading method and shows the rows it returns; the rows are kept
@@ -85,9 +85,12 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public async Task<AsyncCallEventArgs> LoadAsync()
         {
+            // A filter with nothing to send (no transport) calls a loading method without arguments.
+            if (!CurrentFilter.IsAppliable())
+                return new AsyncCallEventArgs(new object[0], null, 0, null);
             object filter = GetTransportFilter();
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
-                new[] { filter }, new[] { Descriptor.TargetObjectType });
+                filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
             if (args.IsLoaded)
             {
                 rows = args.Objects.OfType<BLBase>().Where(Descriptor.TargetObjectType.IsInstanceOfType).ToList();
@@ -104,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public object GetTransportFilter()
         {
-            object transport = CurrentFilter.GetType().GetMethod("GetTransport", Type.EmptyTypes).Invoke(CurrentFilter, null);
+            object transport = CurrentFilter.GetTransport();
             if (transport is TransportLayer.TBaseFilter baseFilter
                 && Attribute.IsDefined(Descriptor.FilterReportType, typeof(PagingAttribute))
                 && baseFilter.maxCountRecord == null)
