@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace GameServer
@@ -35,21 +36,19 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Objects of the kind that best fits the read's noun, of the given type, and, when ids are
-        /// given, only those with one of them in a TGuid field of their own.
+        /// Objects of the kind that the read's noun names (getPromotionForEdit, listMedals and
+        /// getNewsList read the kinds Promotion, Medal and News), of the given type, and, when ids
+        /// are given, only those with one of them in a TGuid field of their own.
         /// </summary>
         public List<object> Find(string noun, Type type, ICollection<string> ids)
         {
-            var best = kinds
-                .Select(k => new { k.Key, Objects = k.Value.Where(type.IsInstanceOfType).ToList() })
-                .Where(k => k.Objects.Count > 0 && noun.IndexOf(Stem(k.Key), StringComparison.OrdinalIgnoreCase) >= 0)
-                .OrderByDescending(k => Stem(k.Key).Length)
-                .FirstOrDefault();
-            if (best == null)
-                return new List<object>();
+            var objects = kinds
+                .Where(k => Names(noun, k.Key))
+                .SelectMany(k => k.Value.Where(type.IsInstanceOfType))
+                .ToList();
             if (ids.Count == 0)
-                return best.Objects;
-            return best.Objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
+                return objects;
+            return objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
         }
 
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>
@@ -87,10 +86,12 @@ namespace GameServer
                 .Where(v => v != null);
         }
 
-        // "PrepaidCards" is kept under the stem "PrepaidCard", so that getPrepaidCardList finds it.
-        private static string Stem(string kind)
+        // The noun names the kind itself, its plural, a list of it, or it for some use or by some key.
+        private static bool Names(string noun, string kind)
         {
-            return kind.EndsWith("s") ? kind.Substring(0, kind.Length - 1) : kind;
+            var stem = kind.EndsWith("s") ? kind.Substring(0, kind.Length - 1) : kind;
+            return noun.StartsWith(stem, StringComparison.OrdinalIgnoreCase)
+                && Regex.IsMatch(noun.Substring(stem.Length), "^(e?s)?(List|For[A-Z].*|By[A-Z].*)?$");
         }
     }
 }
