@@ -1,6 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Logging;
 
 namespace Com.Torsatra.ServiceManager.Helpers
 {
@@ -53,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
         }
 
         /// <summary>
-        /// Logs an error that reached the top of a call and shows its message.
+        /// Writes an error that reached the top of a call to the main log and shows its message.
         /// </summary>
         public static void ProcessError(Exception error)
         {
@@ -63,7 +64,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
             }
 
             var shown = GetShownError(error);
-            Trace.TraceError(error.ToString());
+            Logger.Instance.GetLog(AppConstants.LogName_Main).error(shown.Message, error);
             ShowErrorMessage(GetErrorMessage(shown));
         }
 
