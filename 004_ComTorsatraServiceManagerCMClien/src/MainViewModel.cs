@@ -17,8 +17,8 @@ using Com.Torsatra.ServiceManager.UIComponents.WPF;
 namespace Com.Torsatra.ServiceManager.CMClient
 {
     /// <summary>
-    /// The main window's view model: the Server Explorer tree of the server logged in to, and the
-    /// reports opened from it.
+    /// The main window's view model: the explorers of the server logged in to (the Server Explorer,
+    /// then those opened for objects), and the reports opened from their trees.
     /// </summary>
     public class MainViewModel : BaseViewModel
     {
