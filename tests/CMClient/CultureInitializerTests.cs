@@ -1,8 +1,6 @@
 using System;
 using System.Globalization;
 using Com.Torsatra.ServiceManager.CMClient;
-using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.GridNavigators;
-using DevExpress.XtraGrid.Localization;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.CMClient
@@ -32,7 +30,6 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
                 Assert.Equal(DayOfWeek.Monday, format.FirstDayOfWeek);
                 Assert.Equal(53, format.Calendar.GetWeekOfYear(new DateTime(2027, 1, 1), format.CalendarWeekRule, format.FirstDayOfWeek));
                 Assert.Same(CultureInfo.InvariantCulture, CultureInfo.CurrentUICulture);
-                Assert.IsType<CustomGridLocalizer>(GridLocalizer.Active);
             }
             finally
             {

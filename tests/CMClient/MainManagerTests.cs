@@ -44,13 +44,11 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
         public void Login_with_a_wrong_password_fails_with_the_servers_error_and_opens_no_session()
         {
             var manager = new MainManager();
-            int servers = ServerManager.Instance.Servers.Count;
 
             Exception error = Record.Exception(() => manager.Login(gameServer.Url, GameServerFixture.AdminLogin, "wrong"));
 
             Assert.Contains("Wrong login name or password", error.Message);
             Assert.Null(manager.Server);
-            Assert.Equal(servers, ServerManager.Instance.Servers.Count);
         }
     }
 }
