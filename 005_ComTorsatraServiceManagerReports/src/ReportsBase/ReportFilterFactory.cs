@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
@@ -15,10 +16,18 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     {
         private const BindingFlags FIELDS = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
-        public static object CreateFilter(Type filterType, IServer server)
+        /// <summary>
+        /// The filter made for the server, or with no arguments when its type takes none.
+        /// </summary>
+        public static BLReportBaseFilter CreateFilter(Type filterType, IServer server)
         {
-            object filter = Activator.CreateInstance(filterType,
-                BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { server }, null);
+            const BindingFlags constructors = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            ConstructorInfo forServer = filterType.GetConstructor(constructors, null, new[] { typeof(IServer) }, null);
+            var filter = (BLReportBaseFilter)(forServer != null
+                ? forServer.Invoke(new object[] { server })
+                : Activator.CreateInstance(filterType, true));
+            if (filter.Server == null)
+                filter.Server = server;
             InitSelectors(filter, server);
             return filter;
         }
