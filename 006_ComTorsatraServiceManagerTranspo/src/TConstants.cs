@@ -1,6 +1,12 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
+  /// <summary>
+  /// The server's code tables, sent with the session data.
+  /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TPlayerStatuses playerStatus;
+    public TReferredStatusTypes referredStatusType;
+    public TUserTypes userTypes;
   }
 }

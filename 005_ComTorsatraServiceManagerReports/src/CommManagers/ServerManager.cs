@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -46,9 +47,24 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             var server = new Server(url, caller, new BLAdminLogin(login));
             var features = (TFeaturesConfig)await connection.Call("getFeatures", new object[] { server.SessionGUID }).ConfigureAwait(false);
             FeatureManager.Instance.SetServerFeatures(server, features);
+            await LoadSessionData(server).ConfigureAwait(false);
             lock (servers)
                 servers.Add(server);
             return server;
+        }
+
+        /// <summary>
+        /// Keeps the session data (code tables, formats) that the reports of this server read.
+        /// </summary>
+        private static async Task LoadSessionData(Server server)
+        {
+            AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_SESSION_DATA, server, null,
+                new[] { typeof(BLSessionData) }).ConfigureAwait(false);
+            if (!args.IsLoaded)
+                throw args.Error ?? new TorsatraException("The server sent no session data");
+            SessionDataCache.Instance.Remove(server);
+            SessionDataCache.Instance.AddSessionData(server,
+                args.Objects.OfType<BLSessionData>().FirstOrDefault() ?? new BLSessionData(null, server));
         }
 
         public async Task Logout(IServer server)
@@ -58,6 +74,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
                 servers.Remove(loggedIn);
             loggedIn.IsLoggedOut = true;
             FeatureManager.Instance.RemoveServer(loggedIn);
+            SessionDataCache.Instance.Remove(loggedIn);
             await loggedIn.Caller.GetService(ServiceType.Connection).Call("logout", new object[] { loggedIn.SessionGUID }).ConfigureAwait(false);
         }
 

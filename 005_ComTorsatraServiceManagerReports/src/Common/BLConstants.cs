@@ -1,0 +1,30 @@
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common
+{
+    /// <summary>
+    /// The server's code tables of a session; a table the server did not send stays null.
+    /// </summary>
+    public class BLConstants
+    {
+        public BLConstants(TConstants constants)
+        {
+            if (constants == null)
+                return;
+            if (constants.userTypes != null)
+                UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.playerStatus != null)
+                PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            TReferredStatusTypes referred = constants.referredStatusType;
+            if (referred != null)
+                ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
+        }
+
+        public BLUserTypes UserTypes { get; }
+
+        public BLPlayerStatus PlayerStatus { get; }
+
+        public BLReferredStatusType ReferredStatusType { get; }
+    }
+}

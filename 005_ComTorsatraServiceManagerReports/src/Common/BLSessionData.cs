@@ -1,0 +1,26 @@
+using System;
+using System.Globalization;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common
+{
+    /// <summary>
+    /// What the server sends for a session (getSessionData): its code tables and the formats of
+    /// its amounts.
+    /// </summary>
+    public class BLSessionData
+    {
+        public BLSessionData(TSessionData sessionData, IServer server)
+        {
+            Constants = new BLConstants(sessionData?.constants);
+        }
+
+        public BLConstants Constants { get; }
+
+        /// <summary>
+        /// Formats amounts and dates for display; the current culture's.
+        /// </summary>
+        public IFormatProvider ServerFormatProvider { get; } = CultureInfo.CurrentCulture;
+    }
+}
