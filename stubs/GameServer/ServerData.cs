@@ -19,7 +19,12 @@ namespace GameServer
 
         public static ServerData Load(string path)
         {
-            var serializer = new JsonSerializer();
+            // Items of a base-typed array (the games of gameConfig) name their class by "$type".
+            var serializer = new JsonSerializer
+            {
+                TypeNameHandling = TypeNameHandling.Auto,
+                SerializationBinder = new SerializationBinder()
+            };
             serializer.Converters.Add(new TGuidConverter());
             serializer.Converters.Add(new TDecimalConverter());
             serializer.Converters.Add(new TBigIntegerConverter());
