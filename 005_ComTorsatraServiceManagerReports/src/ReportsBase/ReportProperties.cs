@@ -6,13 +6,15 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {
     /// <summary>
     /// Picks the shown properties of a row or filter type: those with a display text, in the
-    /// order of the type's GetOrderProperties when it lists them (then only the listed ones), and
-    /// without those whose features are off on the server.
+    /// order of the type's GetOrderProperties when it lists them (then only the listed ones),
+    /// without those whose features are off on the server or whose permission the admin lacks.
     /// </summary>
     public static class ReportProperties
     {
@@ -46,9 +48,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             IEnumerable<PropertyInfo> ordered = order.Length == 0
                 ? properties.Values.OrderBy(property => property.MetadataToken)
                 : order.Where(properties.ContainsKey).Distinct().Select(name => properties[name]);
-            return ordered.Where(property => FeatureVisibility.IsVisible(property, server))
+            return ordered.Where(property => FeatureVisibility.IsVisible(property, server)
+                                             && IsPermitted(property.GetCustomAttribute<AdminPermission>(), server))
                 .Select(property => new ReportProperty(property, type))
                 .ToList();
+        }
+
+        private static bool IsPermitted(AdminPermission permission, IServer server)
+        {
+            return permission == null || PermissionsUtils.Check(permission.Permission, server);
         }
 
         /// <summary>

@@ -87,6 +87,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [BooleanSelector("Referred", "Not referred")]
         private BooleanSelector referred;
 
+        [DictionarySelector("DYID_CAMPAIGN_TYPE")]
+        private TypesSelector mainType;
+
         protected CampaignFilter(IServer server)
             : base(server)
         {
@@ -99,6 +102,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         [FilterCategory, DisplayText("Referred")]
         public BooleanSelector Referred => referred;
+
+        public TypesSelector MainType => mainType;
+
+        [FilterCategory, DisplayText("Secret"), AdminPermission("No such permission")]
+        public string Secret { get; set; }
 
         public override object GetTransport()
         {

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
@@ -9,6 +11,20 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
     /// </summary>
     public class TypesSelector
     {
+        /// <summary>
+        /// Offers the dictionary named by the field's [DictionarySelector]; its first value is
+        /// selected unless no value is allowed or the default is skipped.
+        /// </summary>
+        public TypesSelector(SelectorParameters parameters)
+            : this((DictionarySelectorAttribute)parameters.Attribute, AllDictionaries.Instance.GetDictionary(((DictionarySelectorAttribute)parameters.Attribute).DictionaryId, parameters.Server))
+        {
+        }
+
+        private TypesSelector(DictionarySelectorAttribute attribute, IReadOnlyDictionary<BLBaseGUID, string> items)
+            : this(items, attribute.EmptyListAllowed || attribute.SkipDefault ? null : items.Keys.FirstOrDefault(), attribute.EmptyListAllowed)
+        {
+        }
+
         public TypesSelector(string dictionaryId, IServer server, BLBaseGUID selected, bool emptyAllowed = false)
             : this(AllDictionaries.Instance.GetDictionary(dictionaryId, server), selected, emptyAllowed)
         {
