@@ -86,6 +86,29 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
             }
         }
 
+        [Fact]
+        public async Task Explorer_opened_by_its_Id_for_an_object_is_shown_by_the_program()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ControllersManager manager = ControllersManager.Instance;
+            try
+            {
+                var id = new BLGUID(new BLBaseGUID(7L, 7L), admin);
+                ExplorerRegistry.Instance.OpenExplorer(MainViewModel.SERVER_EXPLORER_ID, id);
+
+                ExplorerContext explorer = Assert.Single(manager.Explorers, opened => opened.RootId == id);
+                Assert.Same(ExplorerRegistry.Instance.GetExplorer(MainViewModel.SERVER_EXPLORER_ID), explorer.Descriptor);
+                Assert.Same(admin, explorer.Server);
+                Assert.Throws<TorsatraException>(() => ExplorerRegistry.Instance.OpenExplorer("NoSuchExplorer", id));
+                manager.CloseExplorer(explorer);
+                Assert.DoesNotContain(explorer, manager.Explorers);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
         private class TestExplorer : ExplorerDescriptor
         {
             public override string Id => "TestExplorer";

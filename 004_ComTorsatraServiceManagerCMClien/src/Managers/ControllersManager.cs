@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -68,6 +69,9 @@ namespace Com.Torsatra.ServiceManager.Managers
         {
             var context = (ReportContext)Activator.CreateInstance(descriptor.ReportContexType ?? typeof(ReportGridContext),
                 descriptor, explorer.Server, explorer.RootObject);
+            // The root report, loaded before the object is known, is limited to the object's id.
+            if (explorer.RootObject == null && explorer.RootId != null && context.CurrentFilter is IGUIDListFilter filter)
+                filter.Ids = new BLGUIDList { explorer.RootId };
             if (!context.IsAllowed)
             {
                 context.Dispose();
