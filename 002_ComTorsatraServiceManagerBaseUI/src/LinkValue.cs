@@ -16,6 +16,11 @@ namespace Com.Torsatra.ServiceManager.BaseUI
 
         public bool ShowButton { get; }
 
+        /// <summary>
+        /// Whether the link can be followed; a derived link may hide it for other reasons.
+        /// </summary>
+        public virtual bool Showlink => ShowButton;
+
         public override string ToString()
         {
             return Value?.ToString() ?? string.Empty;

@@ -151,7 +151,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// Runs the descriptor's default action, as a double click on a row does.
+        /// Runs the descriptor's default action, as a double click on a row does; without one, the
+        /// link of the row's DefaultExplorer column is followed.
         /// </summary>
         public void RunDefaultAction()
         {
@@ -159,6 +160,20 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             IAction action = type == null ? null : Descriptor.ActionTree?.OfType<IAction>().FirstOrDefault(type.IsInstanceOfType);
             if (action != null)
                 RunAction(action);
+            else if (FirstSelectedObject is BLReportBase row && row.DefaultExplorer != null)
+                OpenLink(row.GetType().GetProperty(row.DefaultExplorer)?.GetValue(row));
+        }
+
+        /// <summary>
+        /// Follows a link cell: an explorer link opens its explorer for its object. False when the
+        /// value is no link that can be followed.
+        /// </summary>
+        public bool OpenLink(object value)
+        {
+            if (!(value is IExplorerLink link) || !link.Showlink || link.Guid == null)
+                return false;
+            ExplorerRegistry.Instance.OpenExplorer(link.Explorer, link.Guid);
+            return true;
         }
 
         public void Dispose()

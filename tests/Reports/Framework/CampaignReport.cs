@@ -44,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             StartDate = transport.startDate;
         }
 
+        [CommonCategory, DisplayText("Owner")]
+        public OwnerLink Owner => new OwnerLink(Guid);
+
+        public override string DefaultExplorer => nameof(Owner);
+
         [CommonCategory, DisplayText("Url")]
         public string Url { get; }
 
@@ -68,6 +73,20 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         public string NoDisplayText => Name;
 
         public override string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
+    }
+
+    public class OwnerLink : IExplorerLink
+    {
+        public OwnerLink(BLGUID guid)
+        {
+            Guid = guid;
+        }
+
+        public string Explorer => "ServerExplorer";
+
+        public BLGUID Guid { get; }
+
+        public bool Showlink => true;
     }
 
     public class CampaignRowPropertiesDescriptor : ReportObjectPropertiesDescriptor<CampaignRow>

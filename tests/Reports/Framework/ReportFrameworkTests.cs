@@ -1,9 +1,11 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -100,7 +102,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
-        public async Task Action_IsEnabledBySelection_AndHiddenWithoutPermission()
+        public async Task Action_IsEnabledBySelection_AndHiddenWithoutPermission_LinksOpenExplorers()
         {
             IServer admin = await Login();
             await Store(admin, "one", "two");
@@ -118,6 +120,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Assert.Equal(ActionState.Disabled, report.GetActionState(action));
             report.Select(new[] { one });
             Assert.Equal(ActionState.Enabled, report.GetActionState(action));
+
+            ExplorerDescriptor opened = null;
+            Action<ExplorerDescriptor, BLGUID> opening = (explorer, guid) => opened = guid.Equals(one.Guid) ? explorer : null;
+            ExplorerRegistry.Instance.ExplorerOpening += opening;
+            Assert.True(report.OpenLink(one.Owner));
+            ExplorerRegistry.Instance.ExplorerOpening -= opening;
+            Assert.Equal("ServerExplorer", opened?.Id);
+            Assert.False(report.OpenLink("not a link"));
 
             IServer support = await Login("support", "support");
             var forbidden = new ReportGridContext(new CampaignDescriptor(), support);
