@@ -1,5 +1,6 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base
@@ -24,6 +25,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             : base(transport, server)
         {
         }
+
+        /// <summary>
+        /// The code tables of the row's server.
+        /// </summary>
+        public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
 
         /// <summary>
         /// Names of the columns in display order; null shows them in declaration order.

@@ -59,6 +59,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             return AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
         }
 
+        public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, Type type)
+        {
+            return AsyncCallTask(methodId, server, null, type);
+        }
+
         public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, object[] parameters, Type type)
         {
             return AsyncCallTask(methodId, server, parameters, new[] { type });

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -93,6 +94,32 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static ListSelector GetListSelector(string dictionaryId, IServer server)
         {
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
+        }
+
+        public static BLUser GetUser(TUser user, IServer server)
+        {
+            return user == null ? null : new BLUser(user, server);
+        }
+
+        /// <summary>
+        /// The player of a user record, of a player record (with its player fields), of an agent
+        /// or of a gamer; null for none.
+        /// </summary>
+        internal static BLPlayer GetPlayer(TUser user, IServer server)
+        {
+            if (user == null)
+                return null;
+            return user is TPlayer player ? new BLPlayer(player, server) : new BLPlayer(user, server);
+        }
+
+        internal static BLPlayer GetPlayer(TAgentInfo agent, IServer server)
+        {
+            return agent == null ? null : new BLPlayer(agent, server);
+        }
+
+        internal static BLPlayer GetPlayer(TGamer gamer, IServer server)
+        {
+            return gamer == null ? null : new BLPlayer(gamer, server);
         }
 
         public static BLGUID GetGUID(IServer server, TGuid guid)

@@ -1,5 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.ReportsBase;
 
 
@@ -25,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 		protected override bool CheckState(BLBase selectedObject)
 		{
 			BLRevenueBase revenue = (BLRevenueBase) selectedObject;
-			ServerConstants.BLReferredStatusType hyperLinkStatuses = SessionDataCache.Instance[revenue.Server].Constants.ReferredStatusType;
+			BLReferredStatusType hyperLinkStatuses = SessionDataCache.Instance[revenue.Server].Constants.ReferredStatusType;
 			// Activation is allowed only from Disabled and deactivation only from Enabled; other
 			// statuses allow neither.
 			return IsActivateLink
