@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date;
@@ -41,6 +42,39 @@ namespace Com.Torsatra.ServiceManager.Tests.UIComponents
                 month.DateTimeSaveViewModel.DateTimeViewModel.DateTime = new DateTime(2026, 7, 19, 13, 0, 0);
                 Assert.Equal(new DateTime(2026, 7, 1), month.GetValue());
                 Assert.False(month.DateTimeSaveViewModel.DateTimeViewModel.ChangeDateCommand.CanExecute(DateTime.Today));
+            }
+            finally
+            {
+                manager.Offset = offset;
+            }
+        }
+
+        /// <summary>
+        /// The Windows Forms date and period editors show UTC in the user's offset and give UTC
+        /// back; a month editor keeps the month, and an unreadable end leaves the period open.
+        /// </summary>
+        [Fact]
+        public void Date_editors_of_the_filter_forms_keep_utc()
+        {
+            var manager = TimeZoneManager.Instance;
+            var offset = manager.Offset;
+            try
+            {
+                manager.Offset = TimeSpan.FromHours(3);
+
+                var date = new DateTimeGUIConverter("dd.MM.yyyy HH:mm", DateTimeGuiConverterOptions.Default);
+                date.Value = new DateTime(2026, 12, 31, 22, 15, 0);
+                Assert.Equal("01.01.2027 01:15", date.Control.EditText);
+                Assert.Equal(new DateTime(2026, 12, 31, 22, 15, 0), date.Value);
+
+                var month = new DateTimeGUIConverter("MM.yyyy", DateTimeGuiConverterOptions.Default);
+                month.Value = new DateTime(2026, 3, 1);
+                Assert.Equal(new DateTime(2026, 3, 1), month.Value);
+
+                var period = DateTimeRangeGUIConverter.DateTimeRangeGuiConverterFactory.Create();
+                period.Value = new BLDateTimeRange(new DateTime(2026, 5, 1, 21, 0, 0), null);
+                Assert.Equal(new DateTime(2026, 5, 1, 21, 0, 0), period.Value.From);
+                Assert.Null(period.Value.To);
             }
             finally
             {
