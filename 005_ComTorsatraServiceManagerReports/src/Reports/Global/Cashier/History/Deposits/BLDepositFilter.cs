@@ -6,12 +6,8 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Reports.Common.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.BaseUI.DevExpress.StringAlignDev;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.Reports.Common.Selectors;
-using Com.Torsatra.ServiceManager.Reports.Base.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.PlayerAttributes.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
-using Com.Torsatra.ServiceManager.BizLogic.Globals.Payments.CashDesk;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Offline.Additional;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;

@@ -3,33 +3,15 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Blackjack.Common;
-using Com.Torsatra.ServiceManager.Reports.Blackjack.Pages;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Tournaments;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystems;
-using Com.Torsatra.Reports.Roulette.ViewInformation;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.CommManagers.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
-using Com.Torsatra.ServiceManager.TLEnums;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.GameSettings.UseGlobalSettings;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.BaseDictionaries.BettingRestrictions.View;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.DepositLimits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Utils;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Common.ViewLinks;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Common.Payments.Controls;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Common.Payments.DataProviders;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.GameSettings.FinalizeTimeout;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.GameSettings.GameRecovery.Models;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.GameSettings.GameRecovery.Models.MessageContent;
-using Com.Torsatra.ServiceManager.Reports.Reports.Sportsbook.Sportsbook;
-using Com.Torsatra.ServiceManager.Reports.Reports.Sportsbook.Sportsbook.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.DepositLimits
 {

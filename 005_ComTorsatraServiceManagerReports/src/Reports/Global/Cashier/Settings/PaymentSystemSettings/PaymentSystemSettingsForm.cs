@@ -18,18 +18,12 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base;
-using Com.Torsatra.ServiceManager.Reports.Base.User;
-using Com.Torsatra.ServiceManager.Reports.Common.Model;
-using Com.Torsatra.ServiceManager.Reports.Common.Extensions;
-using Com.Torsatra.ServiceManager.Reports.Extensions;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Common.ServerUtils;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.TemplatesList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users;
-using Com.Torsatra.ServiceManager.Reports.Utils;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.ValidationRules;
 

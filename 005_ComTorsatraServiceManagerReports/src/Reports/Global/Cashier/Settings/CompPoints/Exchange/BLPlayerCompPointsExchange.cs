@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Logic;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using TLogicLayer = Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.BaseUI;

@@ -3,9 +3,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
-using Com.Torsatra.ServiceManager.Reports.GUI;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tournament.UISettings.EditPrizeStructureRow.GUI;
-using Com.Torsatra.ServiceManager.Reports.Reports.Tournament.UISettings.EditPrizeStructure.GUI;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPoints.EditPointStructure.IdToDefinition;
 

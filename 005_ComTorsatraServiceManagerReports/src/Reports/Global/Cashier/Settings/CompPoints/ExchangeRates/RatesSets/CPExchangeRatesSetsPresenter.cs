@@ -4,7 +4,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents;
-using Com.Torsatra.ServiceManager.UIComponents.UserGUI.ToolBarGrid;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CompPoints.ExchangeRates.RatesSets 
 {
