@@ -12,7 +12,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     {
         public abstract string GetCaption();
 
-        protected abstract string Permission { get; }
+        /// <summary>
+        /// The permission that offers the action; an action that names none (and does not override
+        /// GetPermissions) is hidden.
+        /// </summary>
+        protected virtual string Permission => null;
 
         public virtual PermissionsInfo GetPermissions()
         {

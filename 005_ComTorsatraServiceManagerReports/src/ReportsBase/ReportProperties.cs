@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     /// <summary>
     /// Picks the shown properties of a row or filter type: those with a display text, in the
     /// order of the type's GetOrderProperties when it lists them (then only the listed ones), and
-    /// without those whose features are off on the server.
+    /// without those whose features are off on the server or whose admin permission is missing.
     /// </summary>
     public static class ReportProperties
     {
@@ -46,9 +46,19 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             IEnumerable<PropertyInfo> ordered = order.Length == 0
                 ? properties.Values.OrderBy(property => property.MetadataToken)
                 : order.Where(properties.ContainsKey).Distinct().Select(name => properties[name]);
-            return ordered.Where(property => FeatureVisibility.IsVisible(property, server))
+            return ordered.Where(property => FeatureVisibility.IsVisible(property, server) && IsPermitted(property, server))
                 .Select(property => new ReportProperty(property, type))
                 .ToList();
+        }
+
+        /// <summary>
+        /// A property marked [AdminPermission] is shown only to an admin who has its permissions.
+        /// </summary>
+        private static bool IsPermitted(PropertyInfo property, IServer server)
+        {
+            AdminPermissionAttribute attribute = property.GetCustomAttribute<AdminPermissionAttribute>();
+            return attribute == null || server == null
+                || attribute.Permissions.All(permission => Permissions.PermissionsUtils.Check(permission, server));
         }
 
         /// <summary>

@@ -37,6 +37,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             Execute(selectedObject);
         }
 
-        protected abstract void Execute(BLBase selectedObject);
+        /// <summary>
+        /// The work on the selected row, for actions that do not need the controller.
+        /// </summary>
+        protected virtual void Execute(BLBase selectedObject)
+        {
+        }
     }
 }
