@@ -1,14 +1,17 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.CMClient
 {
     /// <summary>
     /// An explorer open in the main window: the Server Explorer, or an explorer opened for an
-    /// object (a player, an agent...), whose reports then show that object's data.
+    /// object (a player, an agent...), whose reports then show that object's data. It is the
+    /// controller of the explorer's own actions (its ActionTree), which act on the server or on the
+    /// object.
     /// </summary>
-    public class ExplorerContext
+    public class ExplorerContext : IController
     {
         public ExplorerContext(ExplorerDescriptor descriptor, IServer server, BLGUID rootId)
         {
@@ -22,6 +25,14 @@ namespace Com.Torsatra.ServiceManager.CMClient
 
         public IServer Server { get; }
 
+        IServer IController.CurrentServer => Server;
+
+        IReportContext IController.CurrentReportContext => null;
+
+        IReadOnlyList<BLBase> IController.SelectedObjects => RootObject == null ? new BLBase[0] : new[] { RootObject };
+
+        BLBase IController.FirstSelectedObject => RootObject;
+
         /// <summary>
         /// The id of the object the explorer is open for; null in the Server Explorer.
         /// </summary>
@@ -33,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.CMClient
         public BLBase RootObject { get; internal set; }
 
         public IReadOnlyList<ExplorerTreeNode> Tree { get; }
+
+        public BLBase GetRootObject()
+        {
+            return RootObject;
+        }
 
         public string Title => RootId == null ? Descriptor.Name : Descriptor.ShortName + ": " + (RootObject ?? (object)RootId);
     }

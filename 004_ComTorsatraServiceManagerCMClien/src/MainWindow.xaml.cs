@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
@@ -8,6 +9,7 @@ using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
 
 namespace Com.Torsatra.ServiceManager.CMClient
@@ -94,26 +96,42 @@ namespace Com.Torsatra.ServiceManager.CMClient
         private void OnReportContextMenuOpening(object sender, ContextMenuEventArgs e)
         {
             var grid = (DataGrid)sender;
-            if (!(grid.DataContext is ReportContext report))
-                return;
-            grid.ContextMenu.Items.Clear();
-            foreach (var item in report.GetActions())
+            if (grid.DataContext is ReportContext report)
+                e.Handled = !FillActions(grid.ContextMenu, report.GetActions(), report);
+        }
+
+        /// <summary>
+        /// The explorer's own actions, on the server or on the object it is open for.
+        /// </summary>
+        private void OnTreeContextMenuOpening(object sender, ContextMenuEventArgs e)
+        {
+            var tree = (TreeView)sender;
+            if (tree.DataContext is ExplorerContext explorer)
+                e.Handled = !FillActions(tree.ContextMenu, explorer.Descriptor.ActionTree ?? new ITreeConfigActionItem[0], explorer);
+        }
+
+        /// <summary>
+        /// Puts the actions in the menu, each enabled by its state for the controller and hidden
+        /// actions left out; false when the menu stays empty.
+        /// </summary>
+        private static bool FillActions(ContextMenu menu, IEnumerable<ITreeConfigActionItem> items, IController controller)
+        {
+            menu.Items.Clear();
+            foreach (ITreeConfigActionItem item in items)
             {
                 if (!(item is IAction action))
                 {
-                    grid.ContextMenu.Items.Add(new Separator());
+                    menu.Items.Add(new Separator());
                     continue;
                 }
-                var menuItem = new MenuItem
-                {
-                    Header = action.GetCaption(),
-                    IsEnabled = report.GetActionState(action) == ActionState.Enabled
-                };
-                menuItem.Click += (s, args) => Run(() => report.RunAction(action));
-                grid.ContextMenu.Items.Add(menuItem);
+                ActionState state = action.CheckActionState(new ActionArgs(controller));
+                if (state == ActionState.Hidden)
+                    continue;
+                var menuItem = new MenuItem { Header = action.GetCaption(), IsEnabled = state == ActionState.Enabled };
+                menuItem.Click += (s, args) => Run(() => action.Call(new ActionArgs(controller)));
+                menu.Items.Add(menuItem);
             }
-            if (grid.ContextMenu.Items.Count == 0)
-                e.Handled = true;
+            return menu.Items.OfType<MenuItem>().Any();
         }
 
         private static void Run(Action action)
