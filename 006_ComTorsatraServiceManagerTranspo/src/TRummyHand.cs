@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TRummyHand : TIdentifiableTransportObject
+  public class TRummyHand : THistoryHand
   {
   }
 }

@@ -32,6 +32,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         public PokerHand(TPokerHand transport, IServer server) : this(transport, default(TPlayerHistoryHand), server) {
         }
 
+        /// <summary>
+        /// Bot hand: only the pot is known beside the shared fields.
+        /// </summary>
+        public PokerHand(TBotHand hand, IServer server) : base(hand, server) {
+            Pot = TLConverter.GetMoney(hand.pot, false);
+        }
+
         public bool Boost { get; }
         public Money Pot { get; }
         public BLDecimalRange Stake { get; }
