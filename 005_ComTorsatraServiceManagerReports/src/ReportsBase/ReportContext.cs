@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         public IServer CurrentServer { get; }
 
-        public object CurrentFilter { get; set; }
+        public BLReportBaseFilter CurrentFilter { get; set; }
 
         public IReportContext CurrentReportContext => this;
 
@@ -86,6 +86,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         public async Task<AsyncCallEventArgs> LoadAsync()
         {
             // A filter with nothing to send (no transport) calls a loading method without arguments.
+            if (!CurrentFilter.IsAppliable())
+                return new AsyncCallEventArgs(new object[0], null, 0, null);
             object filter = GetTransportFilter();
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
                 filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
@@ -105,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// </summary>
         public object GetTransportFilter()
         {
-            object transport = CurrentFilter.GetType().GetMethod("GetTransport", Type.EmptyTypes).Invoke(CurrentFilter, null);
+            object transport = CurrentFilter.GetTransport();
             if (transport is TransportLayer.TBaseFilter baseFilter
                 && Attribute.IsDefined(Descriptor.FilterReportType, typeof(PagingAttribute))
                 && baseFilter.maxCountRecord == null)
@@ -149,7 +151,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// Runs the descriptor's default action, as a double click on a row does.
+        /// Runs the descriptor's default action, as a double click on a row does; without one, the
+        /// link of the row's DefaultExplorer column is followed.
         /// </summary>
         public void RunDefaultAction()
         {
@@ -157,6 +160,20 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             IAction action = type == null ? null : Descriptor.ActionTree?.OfType<IAction>().FirstOrDefault(type.IsInstanceOfType);
             if (action != null)
                 RunAction(action);
+            else if (FirstSelectedObject is BLReportBase row && row.DefaultExplorer != null)
+                OpenLink(row.GetType().GetProperty(row.DefaultExplorer)?.GetValue(row));
+        }
+
+        /// <summary>
+        /// Follows a link cell: an explorer link opens its explorer for its object. False when the
+        /// value is no link that can be followed.
+        /// </summary>
+        public bool OpenLink(object value)
+        {
+            if (!(value is IExplorerLink link) || !link.Showlink || link.Guid == null)
+                return false;
+            ExplorerRegistry.Instance.OpenExplorer(link.Explorer, link.Guid);
+            return true;
         }
 
         public void Dispose()

@@ -44,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             StartDate = transport.startDate;
         }
 
+        [CommonCategory, DisplayText("Owner")]
+        public OwnerLink Owner => new OwnerLink(Guid);
+
+        public override string DefaultExplorer => nameof(Owner);
+
         [CommonCategory, DisplayText("Url")]
         public string Url { get; }
 
@@ -70,6 +75,20 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         public override string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
     }
 
+    public class OwnerLink : IExplorerLink
+    {
+        public OwnerLink(BLGUID guid)
+        {
+            Guid = guid;
+        }
+
+        public string Explorer => "ServerExplorer";
+
+        public BLGUID Guid { get; }
+
+        public bool Showlink => true;
+    }
+
     public class CampaignRowPropertiesDescriptor : ReportObjectPropertiesDescriptor<CampaignRow>
     {
         public override void Configure()
@@ -79,7 +98,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
     }
 
     [Paging]
-    public class CampaignFilter : IGUIDListFilter
+    public class CampaignFilter : BLReportBaseFilter, IGUIDListFilter
     {
         [DictionarySelector("DYID_CAMPAIGN_TYPE", true)]
         private ListSelector types;
@@ -87,12 +106,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [BooleanSelector("Referred", "Not referred")]
         private BooleanSelector referred;
 
-        protected CampaignFilter(IServer server)
-        {
-            Server = server;
-        }
+        [DictionarySelector("DYID_CAMPAIGN_TYPE")]
+        private TypesSelector mainType;
 
-        public IServer Server { get; }
+        protected CampaignFilter(IServer server)
+            : base(server)
+        {
+        }
 
         public BLGUIDList Ids { get; set; }
 
@@ -102,7 +122,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [FilterCategory, DisplayText("Referred")]
         public BooleanSelector Referred => referred;
 
-        public object GetTransport()
+        public TypesSelector MainType => mainType;
+
+        [FilterCategory, DisplayText("Secret"), AdminPermission("No such permission")]
+        public string Secret { get; set; }
+
+        public override object GetTransport()
         {
             return new TCampaignFilter { campaignType = TLConverter.PrepareGUIDArray(types), webmasterId = TLConverter.PrepareGUIDArray(Ids) };
         }
