@@ -1,6 +1,5 @@
 using System;
 using Com.Torsatra.ServiceManager.BaseUI;
-using Com.Torsatra.ServiceManager.BaseUI.Interfaces;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
 using Com.Torsatra.ServiceManager.ReportsBase;
