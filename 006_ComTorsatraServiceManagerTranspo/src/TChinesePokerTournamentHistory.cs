@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TChinesePokerTournamentHistory : TIdentifiableTransportObject
+  public class TChinesePokerTournamentHistory : TAbstractTournamentHistory
   {
   }
 }

@@ -39,6 +39,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public virtual string DefaultExplorer => null;
 
         /// <summary>
+        /// The state the server gave the object; valid unless a row says otherwise.
+        /// </summary>
+        public ObjectStatus StatusState { get; protected set; }
+
+        /// <summary>
         /// The row as the transport object that actions send back to the server.
         /// </summary>
         public virtual object GetTransport()

@@ -19,6 +19,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             TReferredStatusTypes referred = constants.referredStatusType;
             if (referred != null)
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
+            if (constants.tournamentStatuses != null)
+                TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
         }
 
         public BLUserTypes UserTypes { get; }
@@ -26,5 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLReferredStatusType ReferredStatusType { get; }
+
+        public BLTournamentStatuses TournamentStatuses { get; }
     }
 }

@@ -1,0 +1,125 @@
+using System;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report
+{
+    /// <summary>
+    /// One tournament run of any kind (regular, sit'n'go, windfall): its setting, dates, buy-in
+    /// parts, entries and status.
+    /// </summary>
+    [ClassVersion("1.0")]
+    internal abstract class BLBaseTournamentHistory : BLReportBase, ITournamentHistory
+    {
+        protected BLBaseTournamentHistory(TAbstractTournamentHistory transport, IServer server)
+            : base(transport, server)
+        {
+            Name = transport.name;
+            SettingsId = TLConverterBase.GetBaseGUID(transport.settingsId);
+            CreationDate = transport.creationDate;
+            RegistrationStart = transport.registrationStartDate;
+            StartDate = transport.startDate;
+            FinishDate = transport.finishDate;
+            Game = transport.gameName;
+            RegisteredPlayers = transport.registered;
+            TotalEntries = transport.totalEntries;
+            BuyInPrizeFee = TLConverter.GetMoney(transport.buyInPrizeFee);
+            BuyInFee = TLConverter.GetMoney(transport.buyInFee);
+            TotalBuyIn = TLConverter.GetMoney(transport.totalBuyIn);
+            TourneyType = TLConverterBase.GetBaseGUID(transport.tourneyType);
+            StatusId = TLConverterBase.GetBaseGUID(transport.status);
+            BLTournamentStatuses statuses = server == null ? null : SessionDataCache.Instance[server].Constants.TournamentStatuses;
+            Status = StatusId == null || statuses == null ? TournamentStatus.Unknown : new TournamentStatusEnumConverter(statuses).CreateEnum(StatusId);
+            GUIDDictionary names = server == null ? null : AllDictionaries.Instance.GetDictionary("DYID_TOURNAMENT_STATUS", server);
+            StatusName = StatusId != null && names != null && names.TryGetValue(StatusId, out string name) ? name : Status.ToString();
+        }
+
+        protected BLBaseTournamentHistory()
+        {
+        }
+
+        [CommonCategory]
+        [DisplayText("ID")]
+        public string Id => Guid?.ToString();
+
+        [CommonCategory]
+        [DisplayText("Name")]
+        public string Name { get; }
+
+        public BLBaseGUID SettingsId { get; }
+
+        [CommonCategory]
+        [DisplayText("Setting ID")]
+        public string SettingIdString => SettingsId?.ToString();
+
+        [CommonCategory]
+        [DisplayText("Creation date")]
+        public DateTime? CreationDate { get; }
+
+        [CommonCategory]
+        [DisplayText("Registration start")]
+        public DateTime? RegistrationStart { get; }
+
+        [CommonCategory]
+        [DisplayText("Start date")]
+        public DateTime? StartDate { get; }
+
+        [CommonCategory]
+        [DisplayText("Finish date")]
+        public DateTime? FinishDate { get; }
+
+        [CommonCategory]
+        [DisplayText("Game")]
+        public string Game { get; }
+
+        /// <summary>
+        /// The part of the buy-in that goes to the prize pool.
+        /// </summary>
+        [CommonCategory]
+        [DisplayText("Buy-in prize fee")]
+        [DefaultHidden]
+        public Money BuyInPrizeFee { get; }
+
+        [CommonCategory]
+        [DisplayText("Buy-in fee")]
+        [DefaultHidden]
+        public Money BuyInFee { get; }
+
+        /// <summary>
+        /// What a player pays to enter: the prize part and the fee.
+        /// </summary>
+        [CommonCategory]
+        [DisplayText("Buy-in cost")]
+        public Money BuyInCost => BuyInPrizeFee + BuyInFee;
+
+        [CommonCategory]
+        [DisplayText("Total buy-in")]
+        public Money TotalBuyIn { get; }
+
+        public int RegisteredPlayers { get; }
+
+        [CommonCategory]
+        [DisplayText("Players")]
+        public int TotalPlayers => RegisteredPlayers;
+
+        [CommonCategory]
+        [DisplayText("Entries")]
+        public int TotalEntries { get; }
+
+        public BLBaseGUID StatusId { get; }
+
+        public TournamentStatus Status { get; }
+
+        [CommonCategory]
+        [DisplayText("Status")]
+        public string StatusName { get; }
+
+        public BLBaseGUID TourneyType { get; }
+    }
+}
