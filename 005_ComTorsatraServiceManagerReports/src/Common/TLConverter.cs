@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -14,6 +15,99 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     /// </summary>
     public static class TLConverter
     {
+        public static decimal GetDecimal(TDecimal value)
+        {
+            return TLConverterBase.GetDecimal(value);
+        }
+
+        public static decimal? GetDecimalNullable(TDecimal value)
+        {
+            return TLConverterBase.GetDecimalNullable(value);
+        }
+
+        public static TDecimal PrepareDecimal(decimal? value)
+        {
+            return TLConverterBase.PrepareDecimal(value);
+        }
+
+        public static DateTime GetDateTime(DateTime? date)
+        {
+            return TLConverterBase.GetDateTime(date);
+        }
+
+        public static DateTime? PrepareDateTime(DateTime date)
+        {
+            return date;
+        }
+
+        public static BLBaseGUID GetBaseGUID(TGuid guid)
+        {
+            return TLConverterBase.GetBaseGUID(guid);
+        }
+
+        public static TimeSpan? GetTimeSpan(long? milliseconds)
+        {
+            return TLConverterBase.GetTimeSpan(milliseconds);
+        }
+
+        public static long? PrepareMilliseconds(TimeSpan? span)
+        {
+            return span.HasValue ? (long)span.Value.TotalMilliseconds : (long?)null;
+        }
+
+        /// <summary>
+        /// The period; with wholeDays the period runs from the start of its first day to the end
+        /// of its last day. Null for no period.
+        /// </summary>
+        public static TDateRange PrepareDateRange(BLDateTimeRange range, bool wholeDays = false)
+        {
+            if (range == null || range.IsEmpty)
+                return null;
+            if (!wholeDays)
+                return range.CreateTransport();
+            return new TDateRange { start = range.From?.Date, end = range.To?.Date.AddDays(1).AddTicks(-1) };
+        }
+
+        public static TDecimalRange PrepareDecimalRange(BLDecimalRange range)
+        {
+            return range == null || range.IsEmpty ? null : range.CreateTransport();
+        }
+
+        public static TLongRange PrepareLongRange(BLLongRange range)
+        {
+            return range == null || range.IsEmpty ? null : range.CreateTransport();
+        }
+
+        public static TIntRange PrepareInRangeFilter(BLIntRangeFilter range)
+        {
+            return range == null || range.IsEmpty ? null : range.CreateTransport();
+        }
+
+        public static BLDecimalRange GetDecimalRange(TDecimal from, TDecimal to)
+        {
+            return new BLDecimalRange(GetDecimalNullable(from), GetDecimalNullable(to));
+        }
+
+        /// <summary>
+        /// The chosen faces; null when all or none are chosen (no restriction).
+        /// </summary>
+        public static string[] PrepareNetworkNamesArray(GroupedMultiSelector<string, string> faces)
+        {
+            IReadOnlyList<string> selected = faces?.GetSelectedKeysEmptyWhenAllSelected();
+            return selected == null || selected.Count == 0 ? null : selected.ToArray();
+        }
+
+        /// <summary>
+        /// The text of the id in the server dictionary; empty when the dictionary lacks it.
+        /// </summary>
+        public static string GetDictionaryValueByKey(string dictionaryId, TGuid id, IServer server)
+        {
+            BLBaseGUID key = GetBaseGUID(id);
+            return key != null && AllDictionaries.Instance.GetDictionary(dictionaryId, server).TryGetValue(key, out string value)
+                ? value
+                : string.Empty;
+        }
+
         /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>
