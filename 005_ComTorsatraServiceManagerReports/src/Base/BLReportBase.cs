@@ -1,5 +1,6 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base
@@ -26,6 +27,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         }
 
         /// <summary>
+        /// The code tables of the row's server.
+        /// </summary>
+        public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
+
+        /// <summary>
         /// Names of the columns in display order; null shows them in declaration order.
         /// </summary>
         public virtual string[] GetOrderProperties()
@@ -37,6 +43,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// Name of the column whose link a double click on the row opens; null for none.
         /// </summary>
         public virtual string DefaultExplorer => null;
+
+        /// <summary>
+        /// The state the server gave the object; valid unless a row says otherwise.
+        /// </summary>
+        public ObjectStatus StatusState { get; protected set; }
 
         /// <summary>
         /// The row as the transport object that actions send back to the server.

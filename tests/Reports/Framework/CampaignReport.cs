@@ -44,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             StartDate = transport.startDate;
         }
 
+        [CommonCategory, DisplayText("Owner")]
+        public OwnerLink Owner => new OwnerLink(Guid);
+
+        public override string DefaultExplorer => nameof(Owner);
+
         [CommonCategory, DisplayText("Url")]
         public string Url { get; }
 
@@ -70,6 +75,20 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         public override string[] GetOrderProperties() => new[] { nameof(Name), nameof(StartDate), nameof(HiddenFeature), nameof(Url), nameof(EitherFeature), nameof(WithoutAgents), nameof(NoDisplayText) };
     }
 
+    public class OwnerLink : IExplorerLink
+    {
+        public OwnerLink(BLGUID guid)
+        {
+            Guid = guid;
+        }
+
+        public string Explorer => "ServerExplorer";
+
+        public BLGUID Guid { get; }
+
+        public bool Showlink => true;
+    }
+
     public class CampaignRowPropertiesDescriptor : ReportObjectPropertiesDescriptor<CampaignRow>
     {
         public override void Configure()
@@ -87,6 +106,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         [BooleanSelector("Referred", "Not referred")]
         private BooleanSelector referred;
 
+        [DictionarySelector("DYID_CAMPAIGN_TYPE")]
+        private TypesSelector mainType;
+
         protected CampaignFilter(IServer server)
             : base(server)
         {
@@ -99,6 +121,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
         [FilterCategory, DisplayText("Referred")]
         public BooleanSelector Referred => referred;
+
+        public TypesSelector MainType => mainType;
+
+        [FilterCategory, DisplayText("Secret"), AdminPermission("No such permission")]
+        public string Secret { get; set; }
 
         public override object GetTransport()
         {
