@@ -51,6 +51,23 @@ namespace GameServer
             return objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
         }
 
+        /// <summary>
+        /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
+        /// name: "status" for status or statusGuid, "enabled" for enable.
+        /// </summary>
+        public void Set(ICollection<string> ids, IDictionary<string, object> values)
+        {
+            foreach (var obj in kinds.Values.SelectMany(list => list).Where(obj => ids.Contains(IdOf(obj))))
+                foreach (var value in values)
+                {
+                    var name = Regex.Replace(value.Key, "(Guid|Id)s?$", "");
+                    var field = obj.GetType().GetFields().FirstOrDefault(f =>
+                        f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1
+                        && (value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)));
+                    field?.SetValue(obj, value.Value);
+                }
+        }
+
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>
         public int Remove(ICollection<string> ids)
         {

@@ -64,6 +64,12 @@ namespace GameServer
             var sent = TransportObjects(args).ToList();
             foreach (var obj in sent)
                 store.Put(noun, obj);
+            // setMedalStatus(medalsId, active) sets the field active of the medals named.
+            if (sent.Count == 0)
+                store.Set(Ids(args), parameters.Skip(parameters.Length - args.Length)
+                    .Select((p, i) => new { p.Name, Value = args[i] })
+                    .Where(v => !(v.Value is TGuid[]))
+                    .ToDictionary(v => v.Name, v => v.Value));
             return Answer(resultType, sent, args);
         }
 
