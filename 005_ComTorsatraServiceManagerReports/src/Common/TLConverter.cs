@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -94,6 +95,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static ListSelector GetListSelector(string dictionaryId, IServer server)
         {
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
+        }
+
+        /// <summary>
+        /// The transport objects of the business objects; null for no list.
+        /// </summary>
+        public static T[] PrepareBizObjectListToTransportArray<T, B>(IEnumerable<B> objects) where B : ITransportable<T>
+        {
+            return objects?.Select(obj => obj.CreateTransport()).ToArray();
         }
 
         public static BLUser GetUser(TUser user, IServer server)
