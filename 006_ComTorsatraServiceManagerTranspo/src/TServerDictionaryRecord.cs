@@ -2,5 +2,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TServerDictionaryRecord : TIdentifiableTransportObject
   {
+    public string dictionary;
+    public string stringId;
+    public string name;
+    public bool hiddenByFeatures;
   }
 }

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -62,9 +63,10 @@ namespace Com.Torsatra.ServiceManager.CommManagers
                 new[] { typeof(BLSessionData) }).ConfigureAwait(false);
             if (!args.IsLoaded)
                 throw args.Error ?? new TorsatraException("The server sent no session data");
+            BLSessionData sessionData = args.Objects.OfType<BLSessionData>().FirstOrDefault() ?? new BLSessionData(null, server);
             SessionDataCache.Instance.Remove(server);
-            SessionDataCache.Instance.AddSessionData(server,
-                args.Objects.OfType<BLSessionData>().FirstOrDefault() ?? new BLSessionData(null, server));
+            SessionDataCache.Instance.AddSessionData(server, sessionData);
+            AllDictionaries.Instance.SetDictionaries(server, sessionData.Dictionaries);
         }
 
         public async Task Logout(IServer server)
@@ -75,6 +77,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             loggedIn.IsLoggedOut = true;
             FeatureManager.Instance.RemoveServer(loggedIn);
             SessionDataCache.Instance.Remove(loggedIn);
+            AllDictionaries.Instance.Remove(loggedIn);
             await loggedIn.Caller.GetService(ServiceType.Connection).Call("logout", new object[] { loggedIn.SessionGUID }).ConfigureAwait(false);
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -14,7 +15,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
+            Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
         }
+
+        /// <summary>
+        /// The server's dictionaries as it sent them.
+        /// </summary>
+        public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
 

@@ -52,6 +52,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 
             Assert.True(args.IsLoaded);
             Assert.True(report.IsAllowed);
+            Assert.Contains("Player", AllDictionaries.Instance.GetDictionary("DYID_USER_TYPE", logged).Values);
             Assert.Subset(report.Rows.Cast<CampaignRow>().Select(row => row.Name).ToHashSet(), new[] { "spring", "summer" }.ToHashSet());
             Assert.All(report.Rows, row => Assert.Same(logged, row.Server));
             Assert.NotNull(report.Rows[0].Guid);

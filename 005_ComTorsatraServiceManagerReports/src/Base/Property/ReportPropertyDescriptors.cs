@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Com.Torsatra.ServiceManager.ReportsBase;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base.Property
 {
@@ -61,9 +62,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
                 return new[] { typeof(ReportPropertyDescriptors).Assembly, type.Assembly }.Distinct().SelectMany(assembly =>
                 {
                     if (!types.TryGetValue(assembly, out Type[] found))
-                        types[assembly] = found = assembly.GetTypes()
-                            .Where(candidate => !candidate.IsAbstract && !candidate.ContainsGenericParameters
-                                                && candidate.GetConstructor(Type.EmptyTypes) != null)
+                        types[assembly] = found = AssemblyTypes.GetLoadableTypes(assembly, candidate => !candidate.IsAbstract
+                                && !candidate.ContainsGenericParameters && candidate.GetConstructor(Type.EmptyTypes) != null)
                             .ToArray();
                     return found;
                 }).ToList();

@@ -35,6 +35,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
             return GetDictionaries(server).GetDictionary(dictionaryId);
         }
 
+        /// <summary>
+        /// Makes the server's GUID dictionaries those of its session data, without the values of
+        /// features that are off.
+        /// </summary>
+        public void SetDictionaries(IServer server, ServerDictionariesContainer container)
+        {
+            ServerDictionaries dictionaries = GetDictionaries(server);
+            foreach (KeyValuePair<string, IDictionary<BLBaseGUID, BLServerDictionaryRecord>> dictionary in container.GuidServerDictionaryRecords)
+            {
+                var values = new GUIDDictionary();
+                foreach (BLServerDictionaryRecord record in dictionary.Value.Values)
+                {
+                    if (!record.HiddenByFeatures)
+                        values.Add(record.Id, record.Name);
+                }
+                dictionaries.SetDictionary(dictionary.Key, values);
+            }
+        }
+
         public void Remove(IServer server)
         {
             lock (servers)
