@@ -1,6 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base
@@ -30,6 +31,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// The code tables of the row's server.
         /// </summary>
         public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
+
+        /// <summary>
+        /// The dictionaries of the row's server.
+        /// </summary>
+        public ServerDictionaries ServerDictionaries => AllDictionaries.Instance.GetDictionaries(Server);
 
         /// <summary>
         /// Names of the columns in display order; null shows them in declaration order.

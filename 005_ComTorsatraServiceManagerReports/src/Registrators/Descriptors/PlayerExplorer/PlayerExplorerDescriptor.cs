@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
+{
+	/// <summary>
+	/// The explorer of one player, opened by the links of player columns (PlayerExplorerLink);
+	/// its root report is the player's summary and its reports are limited to the player.
+	/// </summary>
+	public class PlayerExplorerDescriptor : ExplorerDescriptor
+	{
+		public override string Id => "PlayerExplorer";
+		public override string Name => "Player Explorer";
+		public override string ShortName => "PE";
+
+		public override ReportDescriptor RootReport => new PlayerSummaryInfoDescriptor();
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new PlayerEmailSettingsDescriptor() };
+	}
+}

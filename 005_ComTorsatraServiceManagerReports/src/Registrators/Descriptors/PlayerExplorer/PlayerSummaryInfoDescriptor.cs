@@ -1,0 +1,21 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
+{
+	/// <summary>
+	/// The player's summary, the root report of the Player Explorer.
+	/// </summary>
+	public class PlayerSummaryInfoDescriptor : ReportDescriptor
+	{
+		public override string Title => "Summary info";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_SUMMARY;
+		public override Type TargetObjectType => typeof(BLPlayerSummaryInfo);
+		public override Type FilterReportType => typeof(BLPlayerSummaryInfoFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
+		public override bool VisibleFilter => false;
+	}
+}
