@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -16,7 +17,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             Constants = new BLConstants(sessionData?.constants);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
+            FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
+
+        /// <summary>
+        /// The server's faces, grouped by domain.
+        /// </summary>
+        public BLFacesConfig FaceConfig { get; }
 
         /// <summary>
         /// The server's dictionaries as it sent them.
