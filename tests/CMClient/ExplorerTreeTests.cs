@@ -55,6 +55,26 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
         }
 
         [Fact]
+        public async Task Server_Explorer_lists_its_folders_in_order_and_shows_an_admin_without_permissions_none()
+        {
+            ExplorerDescriptor serverExplorer = ExplorerRegistry.Instance.GetExplorer(MainViewModel.SERVER_EXPLORER_ID);
+            string[] folders = { "Cashier", "Casino games", "Remote systems", "Requested reports", "Rummy games", "Shop", "Tools" };
+            List<string> titles = serverExplorer.ReportTree.Select(item => item.Title).ToList();
+
+            Assert.NotEmpty(titles);
+            Assert.Equal(folders.Where(titles.Contains), titles);
+            IServer support = await ServerManager.Instance.Login(gameServer.Url, "support", "support");
+            try
+            {
+                Assert.Empty(ExplorerTreeNode.Build(serverExplorer, support));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(support);
+            }
+        }
+
+        [Fact]
         public async Task Report_opened_from_the_tree_loads_its_rows_and_is_refused_without_permission()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
