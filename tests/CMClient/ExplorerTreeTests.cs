@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
         }
 
         [Fact]
-        public async Task Report_opened_from_the_tree_loads_its_rows_and_is_refused_without_permission()
+        public async Task Report_opened_from_the_tree_loads_its_rows_is_refused_without_permission_and_closes_with_its_explorer()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             IServer support = await ServerManager.Instance.Login(gameServer.Url, "support", "support");
@@ -96,7 +96,8 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
                 ExplorerContext supportExplorer = await manager.OpenExplorer(new TestExplorer(), support, null);
                 await Assert.ThrowsAsync<TorsatraException>(() => manager.OpenReport(new CampaignDescriptor(), supportExplorer));
                 Assert.Single(manager.Controllers);
-                manager.CloseReport(report);
+                manager.CloseExplorer(explorer);
+                Assert.Same(supportExplorer, Assert.Single(manager.Explorers));
                 Assert.Empty(manager.Controllers);
             }
             finally

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
@@ -20,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.Managers
     {
         private readonly ObservableCollection<ExplorerContext> explorers = new ObservableCollection<ExplorerContext>();
         private readonly ObservableCollection<ReportContext> controllers = new ObservableCollection<ReportContext>();
+        private readonly Dictionary<ReportContext, ExplorerContext> reportExplorers = new Dictionary<ReportContext, ExplorerContext>();
 
         public ControllersManager()
         {
@@ -52,11 +54,13 @@ namespace Com.Torsatra.ServiceManager.Managers
             return explorer;
         }
 
+        /// <summary>
+        /// Closes the explorer and the reports opened from it.
+        /// </summary>
         public void CloseExplorer(ExplorerContext explorer)
         {
             explorers.Remove(explorer);
-            foreach (ReportContext report in controllers.Where(report => report.GetRootObject() != null
-                         && report.GetRootObject() == explorer.RootObject).ToList())
+            foreach (ReportContext report in reportExplorers.Where(pair => pair.Value == explorer).Select(pair => pair.Key).ToList())
                 CloseReport(report);
         }
 
@@ -78,12 +82,14 @@ namespace Com.Torsatra.ServiceManager.Managers
                 throw new TorsatraException("You have no permission to open " + descriptor.Title + ".");
             }
             controllers.Add(context);
+            reportExplorers[context] = explorer;
             await context.LoadAsync();
             return context;
         }
 
         public void CloseReport(ReportContext context)
         {
+            reportExplorers.Remove(context);
             if (controllers.Remove(context))
                 context.Dispose();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using Timer = System.Threading.Timer;
 using System.Threading.Tasks;
 using System.Windows.Forms;
