@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.downgradeLevelRule != null)
+                DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -22,6 +24,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
         }
+
+        public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
         public BLUserTypes UserTypes { get; }
 

@@ -17,6 +17,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             Constants = new BLConstants(sessionData?.constants);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
+            if (sessionData?.options != null)
+                Options = new BLOptions(sessionData.options, Constants);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
@@ -31,6 +33,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
+
+        /// <summary>
+        /// The server's defaults (language, currency, wallet, face, templates).
+        /// </summary>
+        public BLOptions Options { get; }
 
         /// <summary>
         /// Formats amounts and dates for display; the current culture's.
