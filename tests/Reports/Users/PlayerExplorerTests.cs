@@ -1,0 +1,62 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
+{
+    /// <summary>
+    /// The Player Explorer as a player link opens it, against the server stand-in.
+    /// </summary>
+    public class PlayerExplorerTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly BLBaseGUID Newsletter = new BLBaseGUID(0L, 1L);
+        private static readonly BLBaseGUID Bonuses = new BLBaseGUID(0L, 2L);
+
+        private readonly GameServerFixture gameServer;
+
+        public PlayerExplorerTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        [Fact]
+        public async Task Explorer_opened_by_name_loads_the_players_summary_and_reports_limited_to_the_player_with_the_users_filter()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor descriptor = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+
+            var root = new ReportGridContext(descriptor.RootReport, server);
+            ((IGUIDListFilter)root.CurrentFilter).Ids = new BLGUIDList { player };
+            var ids = (TGuid[])root.GetTransportFilter();
+            Assert.True((await root.LoadAsync()).IsLoaded);
+            Assert.Equal(player, new BLBaseGUID(ids.Single()));
+
+            AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
+                new GUIDDictionary { { Newsletter, "Newsletter" }, { Bonuses, "Bonuses" } });
+            var rootPlayer = new BLUser(server) { Guid = player };
+            var settings = new ReportGridContext(descriptor.ReportTree.OfType<PlayerEmailSettingsDescriptor>().Single(), server, rootPlayer);
+            var filter = (IGUIDListFilter)settings.CurrentFilter;
+            ((ListSelector)settings.CurrentFilter.GetType().GetProperty("SettingType").GetValue(filter)).SelectItems(Bonuses);
+            var sent = (TGetPlayerEmailSettingsFilter)settings.GetTransportFilter();
+            AsyncCallEventArgs loaded = await settings.LoadAsync();
+
+            Assert.True(loaded.IsLoaded);
+            Assert.Equal(player, new BLBaseGUID(sent.playerIds.Single()));
+            Assert.Equal(Bonuses, new BLBaseGUID(sent.settingTypes.Single()));
+            Assert.Equal(new[] { "Types" }, settings.FilterFields.Select(field => field.Caption));
+            await ServerManager.Instance.Logout(server);
+        }
+    }
+}
