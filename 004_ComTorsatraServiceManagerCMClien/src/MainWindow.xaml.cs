@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
@@ -17,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
     /// <summary>
     /// The main window: the explorers on the left (the Server Explorer first), the open reports as
     /// tabs on the right; a report's actions are in its grid's context menu, a double click on a
-    /// row runs the default one.
+    /// row runs the default one, a click on a link cell opens the explorer that the link names.
     /// </summary>
     public partial class MainWindow : Window
     {
@@ -65,6 +66,9 @@ namespace Com.Torsatra.ServiceManager.CMClient
             var grid = (DataGrid)sender;
             if (!(grid.DataContext is ReportContext report))
                 return;
+            if (grid.Columns.Count == 0)
+                foreach (ReportProperty column in report.Columns.Where(column => column.Visible))
+                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding(column.Name), SortMemberPath = column.Name });
             EventHandler showRows = (s, args) => grid.Dispatcher.Invoke(() =>
             {
                 grid.ItemsSource = null;
@@ -86,6 +90,20 @@ namespace Com.Torsatra.ServiceManager.CMClient
         {
             var grid = (DataGrid)sender;
             (grid.DataContext as ReportContext)?.Select(grid.SelectedItems.OfType<BLBase>());
+        }
+
+        /// <summary>
+        /// A click on a link cell opens the explorer that the link names, for its object.
+        /// </summary>
+        private void OnReportCellClick(object sender, MouseButtonEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            DataGridCellInfo cell = grid.CurrentCell;
+            if (!(grid.DataContext is ReportContext report) || cell.Item == null || cell.Column == null)
+                return;
+            ReportProperty column = report.Columns.FirstOrDefault(property => property.Name == cell.Column.SortMemberPath);
+            if (column != null)
+                Run(() => report.OpenLink(column.GetValue(cell.Item)));
         }
 
         private void OnReportDoubleClick(object sender, MouseButtonEventArgs e)
