@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -14,9 +17,44 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
+            GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
+                .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
+            currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
+                .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
         }
 
+        private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
+        private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
         public BLConstants Constants { get; }
+
+        public BLGamesConfig GamesConfig { get; }
+
+        /// <summary>
+        /// The wallet type of that id; throws for a wallet the server did not send.
+        /// </summary>
+        public BLWalletType GetWalletType(BLBaseGUID walletId)
+        {
+            return walletTypes[walletId];
+        }
+
+        /// <summary>
+        /// The wallet types that the list of wallet kinds offers, by wallet id, in the server's order.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLWalletType> GetWalletTypes(WalletAttributes walletAttributes)
+        {
+            return walletTypes.Where(pair => walletAttributes.Contains(pair.Value.WalletAttribute))
+                .ToDictionary(pair => pair.Key, pair => pair.Value);
+        }
+
+        /// <summary>
+        /// The code of the currency that the wallet holds, e.g. "EUR".
+        /// </summary>
+        public string GetWalletCurrencyCode(BLBaseGUID walletId)
+        {
+            return currencyCodes[GetWalletType(walletId).Currency];
+        }
 
         /// <summary>
         /// Formats amounts and dates for display; the current culture's.

@@ -184,8 +184,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
 
         private Common.RummyGamesMultiSelector gameType;
 
-        [CurrencyFilter.GamesCurrencySelector(false)]
-        private CurrencyFilter.WalletGroupedMultiSelector moneyType;
+        [Reports.Common.CurrencyFilter.GamesCurrencySelector(false)]
+        private Reports.Common.CurrencyFilter.WalletGroupedMultiSelector moneyType;
 
         [BooleanSelector("Enabled", "Disabled")]
         private ReportsBase.Selectors.BooleanSelector activity;
@@ -239,7 +239,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
 
         [FilterCategory]
         [DisplayText("Currency")]
-        public CurrencyFilter.WalletGroupedMultiSelector MoneyType
+        public Reports.Common.CurrencyFilter.WalletGroupedMultiSelector MoneyType
         {
             get => moneyType;
             set => moneyType = value;

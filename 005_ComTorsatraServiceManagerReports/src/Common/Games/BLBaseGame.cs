@@ -1,0 +1,30 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.Games
+{
+    /// <summary>
+    /// A game of the server's games config: its name, the caption shown for it and the wallet it
+    /// is played from.
+    /// </summary>
+    public class BLBaseGame
+    {
+        public BLBaseGame(TAbstractGame game)
+        {
+            Name = game.name;
+            Caption = game.caption;
+            Wallet = TLConverterBase.GetBaseGUID(game.wallet);
+        }
+
+        public string Name { get; }
+
+        public string Caption { get; }
+
+        public BLBaseGUID Wallet { get; }
+
+        public override string ToString()
+        {
+            return Caption;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.Games
+{
+    /// <summary>
+    /// The games the server offers, by name: all of them, and those of each kind.
+    /// </summary>
+    public class BLGamesConfig
+    {
+        public BLGamesConfig(TGamesConfig config)
+        {
+            foreach (TAbstractGame game in config?.games ?? new TAbstractGame[0])
+            {
+                BLBaseGame blGame = game is TAbstractClubGame clubGame ? new BLBaseClubGame(clubGame) : new BLBaseGame(game);
+                GamesDictionary[game.name] = blGame;
+                if (game is TRummyGame)
+                    RummyGamesDictionary[game.name] = blGame;
+            }
+        }
+
+        public IDictionary<string, BLBaseGame> GamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
+
+        public IDictionary<string, BLBaseGame> RummyGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
+    }
+}

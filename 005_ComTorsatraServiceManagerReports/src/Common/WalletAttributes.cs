@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common
+{
+    /// <summary>
+    /// Which wallet types a list offers: a wallet type belongs when it has all the flags of any
+    /// one of the given combinations.
+    /// </summary>
+    public class WalletAttributes
+    {
+        /// <summary>Every wallet type.</summary>
+        public static readonly WalletAttributes All = new WalletAttributes(WalletAttribute.None);
+
+        /// <summary>Wallets of money that is accounted for.</summary>
+        public static readonly WalletAttributes General = new WalletAttributes(WalletAttribute.Accountable);
+
+        /// <summary>Wallets that games are played from: the platform's own and external ones.</summary>
+        public static readonly WalletAttributes Games = new WalletAttributes(WalletAttribute.Internal, WalletAttribute.External);
+
+        private readonly IReadOnlyList<WalletAttribute> combinations;
+
+        public WalletAttributes(params WalletAttribute[] combinations)
+        {
+            this.combinations = combinations;
+        }
+
+        public bool Contains(WalletAttribute walletAttribute)
+        {
+            return combinations.Any(required => (walletAttribute & required) == required);
+        }
+    }
+}
