@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -17,6 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
+            Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
@@ -26,6 +28,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
+        /// <summary>
+        /// The server's dictionaries as it sent them.
+        /// </summary>
+        public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
 

@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override ICollection<ITreeConfigReportItem?> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
+				new Cashier.CashierFolder(),
 			};
 	}
 }
