@@ -7,7 +7,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
     /// Amount bounds of a filter; they travel as the low and high of a TDecimalRange.
     /// </summary>
     [Serializable]
-    public class BLDecimalRange : BaseRange<decimal>
+    public class BLDecimalRange : BaseRange<decimal>, ICloneable
     {
         public BLDecimalRange()
         {
@@ -21,6 +21,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         public BLDecimalRange(TDecimalRange transport)
             : base(transport?.low.GetDecimalNullable(), transport?.high.GetDecimalNullable())
         {
+        }
+
+        public object Clone()
+        {
+            return new BLDecimalRange(From, To);
         }
 
         public TDecimalRange CreateTransport()

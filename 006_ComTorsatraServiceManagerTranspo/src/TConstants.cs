@@ -7,6 +7,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
+    public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TUserTypes userTypes;
   }

@@ -31,6 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// </summary>
         public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
 
+        public BLSessionData SessionData => SessionDataCache.Instance[Server];
+
         /// <summary>
         /// Names of the columns in display order; null shows them in declaration order.
         /// </summary>

@@ -20,6 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Constants = new BLConstants(sessionData?.constants);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
             currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
@@ -37,6 +38,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLConstants Constants { get; }
 
         public BLGamesConfig GamesConfig { get; }
+
+        public BLBaseGUID DefaultLanguageId { get; }
 
         /// <summary>
         /// The wallet type of that id; throws for a wallet the server did not send.

@@ -255,5 +255,62 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return money?.CreateTransport();
         }
+
+        public static TMoney PrepareMoney(decimal? value)
+        {
+            return value == null ? null : new TMoney { value = TLConverterBase.PrepareDecimal(value.Value) };
+        }
+
+        public static BLDecimalPair GetDecimalPair(TMoney from, TMoney to)
+        {
+            return new BLDecimalPair(GetMoneyNullable(from)?.Value, GetMoneyNullable(to)?.Value);
+        }
+
+        public static BLDecimalRange GetDecimalRange(TMoney from, TMoney to)
+        {
+            return new BLDecimalRange(GetMoneyNullable(from)?.Value, GetMoneyNullable(to)?.Value);
+        }
+
+        /// <summary>
+        /// The two amounts as a range; null when neither is set.
+        /// </summary>
+        public static TDecimalRange PrepareDecimalRange(BLDecimalPair pair)
+        {
+            return pair == null || pair.IsEmpty ? null : new TDecimalRange { low = PrepareDecimal(pair.From), high = PrepareDecimal(pair.To) };
+        }
+
+        /// <summary>
+        /// The text in the server's default language, else the first text given; null for none.
+        /// </summary>
+        public static string GetLocalizedString(TLocalizedString[] strings, IServer server)
+        {
+            IDictionary<BLBaseGUID, string> texts = GetLocalizedStrings(strings);
+            BLBaseGUID language = SessionDataCache.Instance[server].DefaultLanguageId;
+            if (language != null && texts.TryGetValue(language, out string text) && !string.IsNullOrEmpty(text))
+                return text;
+            return texts.Values.FirstOrDefault(value => !string.IsNullOrEmpty(value));
+        }
+
+        /// <summary>
+        /// The texts by language id.
+        /// </summary>
+        public static IDictionary<BLBaseGUID, string> GetLocalizedStrings(TLocalizedString[] strings)
+        {
+            var texts = new Dictionary<BLBaseGUID, string>();
+            foreach (TLocalizedString text in strings ?? new TLocalizedString[0])
+                texts[TLConverterBase.GetBaseGUID(text.language)] = text.value;
+            return texts;
+        }
+
+        /// <summary>
+        /// The non-empty texts, each with its language id.
+        /// </summary>
+        public static TLocalizedString[] PrepareLocalizedStrings(IDictionary<BLBaseGUID, string> texts)
+        {
+            return (texts ?? new Dictionary<BLBaseGUID, string>())
+                .Where(pair => !string.IsNullOrEmpty(pair.Value))
+                .Select(pair => new TLocalizedString { language = pair.Key.PrepareGuid(), value = pair.Value })
+                .ToArray();
+        }
     }
 }

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
             // Cancel stops here; any other dialog result goes on to send the close request.
             if (System.Windows.Forms.DialogResult.Cancel == form.ShowDialog())
                 return;
-            MethodIdCM methodId = MethodIdCM.CLOSE_RUMMY_TABLE;
+            MethodId methodId = MethodIdCM.CLOSE_RUMMY_TABLE;
             CasinoServiceMethodCall call =
                 new CasinoServiceMethodCall(methodId, new object[] { selectedObject, form.IsForced }, selectedObject.Server);
             // Runs asynchronously; the grid is not refreshed here.

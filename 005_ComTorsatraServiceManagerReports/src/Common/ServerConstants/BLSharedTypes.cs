@@ -1,0 +1,18 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
+{
+    /// <summary>
+    /// The ids of the ways a table is shared between the platform's sites.
+    /// </summary>
+    public class BLSharedTypes
+    {
+        public BLSharedTypes(TSharedTypes sharedTypes)
+        {
+            Shared = new BLBaseGUID(0, sharedTypes.shared);
+        }
+
+        public BLBaseGUID Shared { get; }
+    }
+}
