@@ -5,6 +5,7 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
+using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -25,10 +26,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
             currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
                 .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
+            FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
+        /// <summary>
+        /// The server's faces, grouped by domain.
+        /// </summary>
+        public BLFacesConfig FaceConfig { get; }
 
         /// <summary>
         /// The server's dictionaries as it sent them.
