@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
+    public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TUserTypes userTypes;
   }

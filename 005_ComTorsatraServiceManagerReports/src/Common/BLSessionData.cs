@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -19,8 +22,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
+            GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
+            walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
+                .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
+            currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
+                .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
+
+        private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
+        private readonly IDictionary<BLBaseGUID, string> currencyCodes;
 
         /// <summary>
         /// The server's faces, grouped by domain.
@@ -33,6 +45,35 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
+
+        public BLGamesConfig GamesConfig { get; }
+
+        public BLBaseGUID DefaultLanguageId { get; }
+
+        /// <summary>
+        /// The wallet type of that id; throws for a wallet the server did not send.
+        /// </summary>
+        public BLWalletType GetWalletType(BLBaseGUID walletId)
+        {
+            return walletTypes[walletId];
+        }
+
+        /// <summary>
+        /// The wallet types that the list of wallet kinds offers, by wallet id, in the server's order.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLWalletType> GetWalletTypes(WalletAttributes walletAttributes)
+        {
+            return walletTypes.Where(pair => walletAttributes.Contains(pair.Value.WalletAttribute))
+                .ToDictionary(pair => pair.Key, pair => pair.Value);
+        }
+
+        /// <summary>
+        /// The code of the currency that the wallet holds, e.g. "EUR".
+        /// </summary>
+        public string GetWalletCurrencyCode(BLBaseGUID walletId)
+        {
+            return currencyCodes[GetWalletType(walletId).Currency];
+        }
 
         /// <summary>
         /// The server's defaults (language, currency, wallet, face, templates).
