@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
   }
 }

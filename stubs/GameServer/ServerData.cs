@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace GameServer
 {
@@ -16,15 +17,22 @@ namespace GameServer
         public long SessionTimeout;
         public TFeaturesConfig Features;
         public TSessionData SessionData;
+        /// <summary>Objects the server holds from its start, such as the tournaments it has run.</summary>
+        public List<Held> Objects = new List<Held>();
 
         public static ServerData Load(string path)
+        {
+            using (var reader = new JsonTextReader(File.OpenText(path)))
+                return Serializer().Deserialize<ServerData>(reader);
+        }
+
+        private static JsonSerializer Serializer()
         {
             var serializer = new JsonSerializer();
             serializer.Converters.Add(new TGuidConverter());
             serializer.Converters.Add(new TDecimalConverter());
             serializer.Converters.Add(new TBigIntegerConverter());
-            using (var reader = new JsonTextReader(File.OpenText(path)))
-                return serializer.Deserialize<ServerData>(reader);
+            return serializer;
         }
 
         /// <summary>A store holding the data file's objects, under the nouns of their readers.</summary>
@@ -33,7 +41,17 @@ namespace GameServer
             var store = new ObjectStore();
             store.Put("Features", Features);
             store.Put("SessionData", SessionData);
+            foreach (var held in Objects)
+                store.Put(held.kind, held.value.ToObject(typeof(TGuid).Assembly.GetType(typeof(TGuid).Namespace + "." + held.type, true), Serializer()));
             return store;
+        }
+
+        /// <summary>An object of a transport type, kept under the kind that its readers name.</summary>
+        public class Held
+        {
+            public string kind;
+            public string type;
+            public JObject value;
         }
 
         public class Account

@@ -21,6 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneyTypes != null)
+                TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
         }
 
         public BLUserTypes UserTypes { get; }
@@ -30,5 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
+
+        public BLTourneyTypes TourneyTypes { get; }
     }
 }

@@ -7,6 +7,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     {
         Enabled,
         Disabled,
-        Hidden
+        Hidden,
+
+        /// <summary>The names some actions give the same states: shown and allowed.</summary>
+        Ok = Enabled,
+
+        /// <summary>Shown, but not allowed for this selection.</summary>
+        Forbidden = Disabled,
+
+        /// <summary>Shown, but the state of the selection that decides it is not known.</summary>
+        Unknown = Disabled
     }
 }

@@ -61,12 +61,27 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
                 return new[] { typeof(ReportPropertyDescriptors).Assembly, type.Assembly }.Distinct().SelectMany(assembly =>
                 {
                     if (!types.TryGetValue(assembly, out Type[] found))
-                        types[assembly] = found = assembly.GetTypes()
+                        types[assembly] = found = LoadableTypes(assembly)
                             .Where(candidate => !candidate.IsAbstract && !candidate.ContainsGenericParameters
                                                 && candidate.GetConstructor(Type.EmptyTypes) != null)
                             .ToArray();
                     return found;
                 }).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The types of the assembly that load; where WPF is missing (Mono) the WPF views do not.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes(Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(type => type != null);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 
@@ -18,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
 
         private ExplorerRegistry()
         {
-            explorers = typeof(ExplorerRegistry).Assembly.GetTypes()
+            explorers = LoadableTypes()
                 .Where(type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
                                && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (ExplorerDescriptor)Activator.CreateInstance(type))
@@ -26,6 +27,21 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         }
 
         public static ExplorerRegistry Instance => instance.Value;
+
+        /// <summary>
+        /// The types of the assembly that load; where WPF is missing (Mono) the WPF views do not.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes()
+        {
+            try
+            {
+                return typeof(ExplorerRegistry).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(type => type != null);
+            }
+        }
 
         public IEnumerable<ExplorerDescriptor> Explorers => explorers.Values;
 

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -34,15 +35,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             TotalBuyIn = TLConverter.GetMoney(transport.totalBuyIn);
             TourneyType = TLConverterBase.GetBaseGUID(transport.tourneyType);
             StatusId = TLConverterBase.GetBaseGUID(transport.status);
-            BLTournamentStatuses statuses = server == null ? null : SessionDataCache.Instance[server].Constants.TournamentStatuses;
+            BLConstants constants = server == null ? null : SessionDataCache.Instance[server].Constants;
+            BLTournamentStatuses statuses = constants?.TournamentStatuses;
             Status = StatusId == null || statuses == null ? TournamentStatus.Unknown : new TournamentStatusEnumConverter(statuses).CreateEnum(StatusId);
-            GUIDDictionary names = server == null ? null : AllDictionaries.Instance.GetDictionary("DYID_TOURNAMENT_STATUS", server);
+            ServerDictionaries dictionaries = server == null ? null : AllDictionaries.Instance.GetDictionaries(server);
+            GUIDDictionary names = dictionaries != null && dictionaries.ContainsDictionary("DYID_TOURNAMENT_STATUS") ? dictionaries.GetDictionary("DYID_TOURNAMENT_STATUS") : null;
             StatusName = StatusId != null && names != null && names.TryGetValue(StatusId, out string name) ? name : Status.ToString();
+            nameLink = CreateNameLink(constants?.TourneyTypes);
         }
 
         protected BLBaseTournamentHistory()
         {
         }
+
+        /// <summary>
+        /// The name as a link to the explorer of the run's kind; a run of another kind gets none.
+        /// </summary>
+        protected ExplorerLink nameLink;
 
         [CommonCategory]
         [DisplayText("ID")]
@@ -51,6 +60,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         [CommonCategory]
         [DisplayText("Name")]
         public string Name { get; }
+
+        [CommonCategory]
+        [DisplayText("Name")]
+        [ShowLinkButton(false)]
+        public ExplorerLink NameLink => nameLink;
 
         public BLBaseGUID SettingsId { get; }
 
@@ -121,5 +135,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         public string StatusName { get; }
 
         public BLBaseGUID TourneyType { get; }
+
+        public override string DefaultExplorer => "NameLink";
+
+        private ExplorerLink CreateNameLink(BLTourneyTypes types)
+        {
+            if (Guid == null || TourneyType == null || types == null)
+                return null;
+            if (TourneyType.Equals(types.Regular))
+                return new TournamentExplorerLink(Guid, Name, true);
+            if (TourneyType.Equals(types.SitAndGo))
+                return new SitNGoExplorerLink(Guid, Name, true);
+            if (TourneyType.Equals(types.Windfall))
+                return new PokerWindfallExplorerLink(Guid, Name, true);
+            return null;
+        }
     }
 }

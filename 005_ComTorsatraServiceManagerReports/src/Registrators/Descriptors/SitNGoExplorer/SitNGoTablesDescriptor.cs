@@ -1,0 +1,20 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentTables;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExplorer
+{
+	/// <summary>
+	/// The tables the explorer's sit'n'go run was played at.
+	/// </summary>
+	public class SitNGoTablesDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Tables";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_TABLES;
+		public override Type TargetObjectType => typeof(BLPokerSitNGoTable);
+		public override Type FilterReportType => typeof(BLPokerTournamentTableFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Sit'n'go tables (Sit'n'go Explorer)");
+	}
+}

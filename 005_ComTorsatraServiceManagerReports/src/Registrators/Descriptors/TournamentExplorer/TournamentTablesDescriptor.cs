@@ -1,0 +1,20 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentTables;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.TournamentExplorer
+{
+	/// <summary>
+	/// The tables the explorer's tournament run was played at.
+	/// </summary>
+	public class TournamentTablesDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Tables";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_TABLES;
+		public override Type TargetObjectType => typeof(BLPokerTournamentTable);
+		public override Type FilterReportType => typeof(BLPokerTournamentTableFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament tables (Tournament Explorer)");
+	}
+}
