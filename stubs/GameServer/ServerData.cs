@@ -28,7 +28,12 @@ namespace GameServer
 
         private static JsonSerializer Serializer()
         {
-            var serializer = new JsonSerializer();
+            // Items of a base-typed array (the games of gameConfig) name their class by "$type".
+            var serializer = new JsonSerializer
+            {
+                TypeNameHandling = TypeNameHandling.Auto,
+                SerializationBinder = new SerializationBinder()
+            };
             serializer.Converters.Add(new TGuidConverter());
             serializer.Converters.Add(new TDecimalConverter());
             serializer.Converters.Add(new TBigIntegerConverter());

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
 
@@ -26,10 +25,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
                 .ToDictionary(explorer => explorer.Id);
         }
 
-        public static ExplorerRegistry Instance => instance.Value;
-
         /// <summary>
-        /// The types of the assembly that load; where WPF is missing (Mono) the WPF views do not.
+        /// The types of the assembly that load here; views whose WPF assemblies are missing (under
+        /// Mono) are left out.
         /// </summary>
         private static IEnumerable<Type> LoadableTypes()
         {
@@ -37,11 +35,13 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
             {
                 return typeof(ExplorerRegistry).Assembly.GetTypes();
             }
-            catch (ReflectionTypeLoadException e)
+            catch (System.Reflection.ReflectionTypeLoadException e)
             {
                 return e.Types.Where(type => type != null);
             }
         }
+
+        public static ExplorerRegistry Instance => instance.Value;
 
         public IEnumerable<ExplorerDescriptor> Explorers => explorers.Values;
 
