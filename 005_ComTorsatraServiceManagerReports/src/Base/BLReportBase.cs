@@ -32,6 +32,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// </summary>
         public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
 
+        public BLSessionData SessionData => SessionDataCache.Instance[Server];
+
         /// <summary>
         /// The dictionaries of the row's server.
         /// </summary>

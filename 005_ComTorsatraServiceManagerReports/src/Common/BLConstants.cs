@@ -23,6 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.sharedTypes != null)
+                SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
 
         public BLUserTypes UserTypes { get; }
@@ -34,5 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
+
+        public BLSharedTypes SharedTypes { get; }
     }
 }
