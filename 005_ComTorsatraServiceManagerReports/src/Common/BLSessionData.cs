@@ -20,6 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             Constants = new BLConstants(sessionData?.constants);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
+            if (sessionData?.options != null)
+                Options = new BLOptions(sessionData.options, Constants);
             GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
@@ -72,6 +74,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return currencyCodes[GetWalletType(walletId).Currency];
         }
+
+        /// <summary>
+        /// The server's defaults (language, currency, wallet, face, templates).
+        /// </summary>
+        public BLOptions Options { get; }
 
         /// <summary>
         /// Formats amounts and dates for display; the current culture's.
