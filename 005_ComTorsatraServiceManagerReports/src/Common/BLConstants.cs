@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.downgradeLevelRule != null)
+                DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -21,9 +23,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneyTypes != null)
+                TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
+
+        public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
         public BLUserTypes UserTypes { get; }
 
@@ -32,6 +38,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
+
+        public BLTourneyTypes TourneyTypes { get; }
 
         public BLSharedTypes SharedTypes { get; }
     }
