@@ -10,6 +10,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
   }
 }

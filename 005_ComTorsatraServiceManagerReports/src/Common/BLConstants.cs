@@ -23,6 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneyTypes != null)
+                TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -36,6 +38,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
+
+        public BLTourneyTypes TourneyTypes { get; }
 
         public BLSharedTypes SharedTypes { get; }
     }
