@@ -28,11 +28,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
             currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
                 .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
+            SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
+                .Select(client => new BLSessionClientType(client)).ToList();
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
+        /// <summary>
+        /// The clients through which players connect (web, mobile...).
+        /// </summary>
+        public IReadOnlyList<BLSessionClientType> SessionClientTypes { get; }
 
         /// <summary>
         /// The server's faces, grouped by domain.
