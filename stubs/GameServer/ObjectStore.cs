@@ -51,6 +51,17 @@ namespace GameServer
             return objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
         }
 
+        /// <summary>
+        /// Forgets the kept objects of the kind of one type that has no id field: such objects (a
+        /// settings record, a list of limits) are stored again as a whole by each call that sends
+        /// them.
+        /// </summary>
+        public void ClearUnidentified(string kind, Type type)
+        {
+            if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
+                list.RemoveAll(kept => kept.GetType() == type);
+        }
+
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>
         public int Remove(ICollection<string> ids)
         {

@@ -62,6 +62,9 @@ namespace GameServer
                 return Answer(resultType, new List<object>(), args);
             }
             var sent = TransportObjects(args).ToList();
+            if (verb == "set" || verb == "update")
+                foreach (var type in sent.Select(obj => obj.GetType()).Distinct())
+                    store.ClearUnidentified(noun, type);
             foreach (var obj in sent)
                 store.Put(noun, obj);
             return Answer(resultType, sent, args);
