@@ -8,17 +8,14 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 {
 	/// <summary>
-	/// Filter of the Player Explorer's root report: the players by id (getPlayersSummary takes
-	/// the id list itself).
+	/// Filter of the Player Explorer's root report: the players by id, sent as the id list itself
+	/// as getPlayersSummary takes it.
 	/// </summary>
 	[Serializable]
 	[NoPaging]
 	[ClassVersion("1.0")]
-	internal class BLPlayerSummaryInfoFilter : BLReportBaseFilter, IGUIDListFilter
+	internal class BLPlayerSummaryInfoFilter : BLGUIDListFilter
 	{
-		[NonSerialized]
-		private BLGUIDList playerIds;
-
 		protected BLPlayerSummaryInfoFilter()
 		{
 		}
@@ -33,15 +30,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 		{
 		}
 
-		public BLGUIDList Ids
-		{
-			get { return playerIds; }
-			set { playerIds = value; }
-		}
-
 		public override object GetTransport()
 		{
-			return TLConverter.PrepareGUIDArray(playerIds);
+			return TLConverter.PrepareGUIDArray(Ids);
 		}
 	}
 }
