@@ -52,6 +52,7 @@ namespace GameServer
         }
 
         /// <summary>
+<<<<<<< HEAD
         /// Forgets the kept objects of the kind of one type that has no id field: such objects (a
         /// settings record, a list of limits) are stored again as a whole by each call that sends
         /// them.
@@ -60,6 +61,22 @@ namespace GameServer
         {
             if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
                 list.RemoveAll(kept => kept.GetType() == type);
+=======
+        /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
+        /// name: "status" for status or statusGuid, "enabled" for enable.
+        /// </summary>
+        public void Set(ICollection<string> ids, IDictionary<string, object> values)
+        {
+            foreach (var obj in kinds.Values.SelectMany(list => list).Where(obj => ids.Contains(IdOf(obj))))
+                foreach (var value in values)
+                {
+                    var name = Regex.Replace(value.Key, "(Guid|Id)s?$", "");
+                    var field = obj.GetType().GetFields().FirstOrDefault(f =>
+                        f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1
+                        && (value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)));
+                    field?.SetValue(obj, value.Value);
+                }
+>>>>>>> main
         }
 
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>

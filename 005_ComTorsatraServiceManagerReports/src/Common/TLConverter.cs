@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -190,6 +191,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
         }
 
+        /// <summary>
+        /// The transport objects of the business objects; null for no list.
+        /// </summary>
+        public static T[] PrepareBizObjectListToTransportArray<T, B>(IEnumerable<B> objects) where B : ITransportable<T>
+        {
+            return objects?.Select(obj => obj.CreateTransport()).ToArray();
+        }
+
         public static BLUser GetUser(TUser user, IServer server)
         {
             return user == null ? null : new BLUser(user, server);
@@ -245,6 +254,63 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static TMoney PrepareMoney(Money? money)
         {
             return money?.CreateTransport();
+        }
+
+        public static TMoney PrepareMoney(decimal? value)
+        {
+            return value == null ? null : new TMoney { value = TLConverterBase.PrepareDecimal(value.Value) };
+        }
+
+        public static BLDecimalPair GetDecimalPair(TMoney from, TMoney to)
+        {
+            return new BLDecimalPair(GetMoneyNullable(from)?.Value, GetMoneyNullable(to)?.Value);
+        }
+
+        public static BLDecimalRange GetDecimalRange(TMoney from, TMoney to)
+        {
+            return new BLDecimalRange(GetMoneyNullable(from)?.Value, GetMoneyNullable(to)?.Value);
+        }
+
+        /// <summary>
+        /// The two amounts as a range; null when neither is set.
+        /// </summary>
+        public static TDecimalRange PrepareDecimalRange(BLDecimalPair pair)
+        {
+            return pair == null || pair.IsEmpty ? null : new TDecimalRange { low = PrepareDecimal(pair.From), high = PrepareDecimal(pair.To) };
+        }
+
+        /// <summary>
+        /// The text in the server's default language, else the first text given; null for none.
+        /// </summary>
+        public static string GetLocalizedString(TLocalizedString[] strings, IServer server)
+        {
+            IDictionary<BLBaseGUID, string> texts = GetLocalizedStrings(strings);
+            BLBaseGUID language = SessionDataCache.Instance[server].DefaultLanguageId;
+            if (language != null && texts.TryGetValue(language, out string text) && !string.IsNullOrEmpty(text))
+                return text;
+            return texts.Values.FirstOrDefault(value => !string.IsNullOrEmpty(value));
+        }
+
+        /// <summary>
+        /// The texts by language id.
+        /// </summary>
+        public static IDictionary<BLBaseGUID, string> GetLocalizedStrings(TLocalizedString[] strings)
+        {
+            var texts = new Dictionary<BLBaseGUID, string>();
+            foreach (TLocalizedString text in strings ?? new TLocalizedString[0])
+                texts[TLConverterBase.GetBaseGUID(text.language)] = text.value;
+            return texts;
+        }
+
+        /// <summary>
+        /// The non-empty texts, each with its language id.
+        /// </summary>
+        public static TLocalizedString[] PrepareLocalizedStrings(IDictionary<BLBaseGUID, string> texts)
+        {
+            return (texts ?? new Dictionary<BLBaseGUID, string>())
+                .Where(pair => !string.IsNullOrEmpty(pair.Value))
+                .Select(pair => new TLocalizedString { language = pair.Key.PrepareGuid(), value = pair.Value })
+                .ToArray();
         }
     }
 }
