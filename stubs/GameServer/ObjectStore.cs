@@ -52,7 +52,6 @@ namespace GameServer
         }
 
         /// <summary>
-<<<<<<< HEAD
         /// Forgets the kept objects of the kind of one type that has no id field: such objects (a
         /// settings record, a list of limits) are stored again as a whole by each call that sends
         /// them.
@@ -61,7 +60,9 @@ namespace GameServer
         {
             if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
                 list.RemoveAll(kept => kept.GetType() == type);
-=======
+        }
+
+        /// <summary>
         /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
         /// name: "status" for status or statusGuid, "enabled" for enable.
         /// </summary>
@@ -76,7 +77,6 @@ namespace GameServer
                         && (value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)));
                     field?.SetValue(obj, value.Value);
                 }
->>>>>>> main
         }
 
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>

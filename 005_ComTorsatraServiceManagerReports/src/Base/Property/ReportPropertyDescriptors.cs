@@ -55,22 +55,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
         /// The classes with a constructor without arguments of the Reports assembly and of the
         /// type's assembly.
         /// </summary>
-        /// <summary>
-        /// The types of the assembly that load here; views whose WPF assemblies are missing (under
-        /// Mono) are left out.
-        /// </summary>
-        private static IEnumerable<Type> LoadableTypes(System.Reflection.Assembly assembly)
-        {
-            try
-            {
-                return assembly.GetTypes();
-            }
-            catch (System.Reflection.ReflectionTypeLoadException e)
-            {
-                return e.Types.Where(type => type != null);
-            }
-        }
-
         private static IEnumerable<Type> GetTypes(Type type)
         {
             lock (types)
@@ -78,14 +62,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
                 return new[] { typeof(ReportPropertyDescriptors).Assembly, type.Assembly }.Distinct().SelectMany(assembly =>
                 {
                     if (!types.TryGetValue(assembly, out Type[] found))
-<<<<<<< HEAD
-                        types[assembly] = found = LoadableTypes(assembly)
-                            .Where(candidate => !candidate.IsAbstract && !candidate.ContainsGenericParameters
-                                                && candidate.GetConstructor(Type.EmptyTypes) != null)
-=======
                         types[assembly] = found = AssemblyTypes.GetLoadableTypes(assembly, candidate => !candidate.IsAbstract
                                 && !candidate.ContainsGenericParameters && candidate.GetConstructor(Type.EmptyTypes) != null)
->>>>>>> main
                             .ToArray();
                     return found;
                 }).ToList();
