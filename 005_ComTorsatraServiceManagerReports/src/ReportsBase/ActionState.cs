@@ -16,6 +16,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         Forbidden = Disabled,
 
         /// <summary>Shown, but the state of the selection that decides it is not known.</summary>
-        Unknown = Disabled
+        Unknown = Disabled,
+
+        /// <summary>Not shown for this selection.</summary>
+        Unavailable = Hidden,
+
+        HIDDEN = Hidden
     }
 }

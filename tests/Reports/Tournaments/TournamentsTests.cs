@@ -13,9 +13,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 {
     public class TournamentsTests : IClassFixture<GameServerFixture>
     {
-        // Tournament runs that data.json holds: a completed regular one and a running one.
+        // Tournament runs that data.json holds: a completed, a running and a paused one.
         private static readonly BLBaseGUID SundayMillion = new BLBaseGUID("00000000000000000000000000000101");
         private static readonly BLBaseGUID NightlyTurbo = new BLBaseGUID("00000000000000000000000000000102");
+        private static readonly BLBaseGUID RummyCup = new BLBaseGUID("00000000000000000000000000000104");
 
         private readonly GameServerFixture server;
 
@@ -29,16 +30,17 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             return report.Columns.Single(c => c.Name == column).GetValue(row);
         }
 
-        private static async Task<ReportGridContext> OpenRoot(ExplorerDescriptor explorer, IServer logged, BLBaseGUID run)
+        private static async Task<ReportGridContext> OpenRoot(ExplorerDescriptor explorer, IServer logged, params BLBaseGUID[] runs)
         {
             var root = new ReportGridContext(explorer.RootReport, logged);
-            ((IGUIDListFilter)root.CurrentFilter).Ids = new BLGUIDList { run };
+            ((IGUIDListFilter)root.CurrentFilter).Ids = new BLGUIDList();
+            ((IGUIDListFilter)root.CurrentFilter).Ids.AddRange(runs);
             Assert.True((await root.LoadAsync()).IsLoaded);
             return root;
         }
 
         [Fact]
-        public async Task TournamentExplorer_OpenedByItsName_ShowsTheRun_ItsTables_AndItsLobbyActions()
+        public async Task TournamentAndWindfallExplorers_OpenedByName_ShowTheRun_ItsTables_AndItsActions()
         {
             IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("TournamentExplorer");
@@ -58,24 +60,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 
             summary.Select(new[] { run });
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
-            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
-            Assert.NotNull(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer"));
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
+            ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
+            var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
+            Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
         }
 
         [Fact]
-        public async Task Summary_StatusesAndVisibility_DecideTheLobbyActions_AndAnEmptyRootLoadsNothing()
+        public async Task Summary_StatusesAndVisibility_DecideTheLobbyAndUnpauseActions_AndAnEmptyRootLoadsNothing()
         {
             IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer");
 
-            ReportGridContext summary = await OpenRoot(explorer, logged, NightlyTurbo);
-            BLBase run = Assert.Single(summary.Rows);
+            ReportGridContext summary = await OpenRoot(explorer, logged, NightlyTurbo, RummyCup);
+            BLBase run = summary.Rows.Single(row => row.Guid.Equals(NightlyTurbo));
+            BLBase paused = summary.Rows.Single(row => row.Guid.Equals(RummyCup));
             Assert.Equal("Running", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
             Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
-            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled },
+            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
+            Assert.Equal("Paused", Cell(summary, paused, "DetailedStatus"));
+            summary.Select(new[] { paused });
+            Assert.Equal(ActionState.Enabled, summary.GetActionState(summary.Descriptor.ActionTree.OfType<IAction>().Last()));
 
             var empty = new ReportGridContext(explorer.RootReport, logged);
             Assert.False(empty.CurrentFilter.IsAppliable());

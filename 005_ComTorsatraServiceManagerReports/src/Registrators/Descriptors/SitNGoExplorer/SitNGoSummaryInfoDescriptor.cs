@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -22,6 +23,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction() };
+			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ActionSeparator(), new UnpauseTournamentAction("Unpause sit'n'go (Sit'n'go Explorer)", "Unpause sit'n'go") };
 	}
 }

@@ -1,0 +1,20 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.TablesHistory;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWindfallExplorer
+{
+	/// <summary>
+	/// The tables the explorer's windfall run was played at.
+	/// </summary>
+	public class PokerWindfallTablesDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Tables";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_TABLES;
+		public override Type TargetObjectType => typeof(BLPokerWindfallTable);
+		public override Type FilterReportType => typeof(BLPokerWindfallTableFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall tables (Windfall Explorer)");
+	}
+}
