@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.downgradeLevelRule != null)
+                DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -26,6 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
+
+        public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
         public BLUserTypes UserTypes { get; }
 
