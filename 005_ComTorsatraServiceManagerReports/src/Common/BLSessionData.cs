@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
+using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -28,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
             currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
                 .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
+            Languages = (sessionData?.languages ?? new TLanguage[0]).Select(language => new BLLanguage(language))
+                .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
                 .Select(client => new BLSessionClientType(client)).ToList();
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
@@ -35,6 +38,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
+        /// <summary>
+        /// The languages of the server's texts, by id.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLLanguage> Languages { get; }
 
         /// <summary>
         /// The clients through which players connect (web, mobile...).
