@@ -6,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   public class TConstants : TBaseTransportObject
   {
     public TDowngradeLevelRule downgradeLevelRule;
+    public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;

@@ -2,6 +2,7 @@ using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base
@@ -33,6 +34,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public BLConstants Constants => SessionDataCache.Instance[Server].Constants;
 
         public BLSessionData SessionData => SessionDataCache.Instance[Server];
+
+        /// <summary>
+        /// The features of the servers, as the rows check them.
+        /// </summary>
+        protected static FeatureManager FeatureManager => ReportsBase.FeatureManager.Instance;
 
         /// <summary>
         /// The dictionaries of the row's server.

@@ -14,6 +14,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 return;
             if (constants.downgradeLevelRule != null)
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
+            if (constants.customFields != null)
+                CustomFields = new BLCustomFields(constants.customFields);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -30,6 +32,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
+
+        public BLCustomFields CustomFields { get; }
 
         public BLUserTypes UserTypes { get; }
 

@@ -199,6 +199,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return objects?.Select(obj => obj.CreateTransport()).ToArray();
         }
 
+        /// <summary>
+        /// The date of a birthday; null when none is known.
+        /// </summary>
+        public static DateTime? GetBirthday(TBirthday birthday)
+        {
+            if (birthday == null || birthday.year <= 0 || birthday.month <= 0 || birthday.day <= 0)
+                return null;
+            return new DateTime(birthday.year, birthday.month, birthday.day);
+        }
+
         public static BLUser GetUser(TUser user, IServer server)
         {
             return user == null ? null : new BLUser(user, server);

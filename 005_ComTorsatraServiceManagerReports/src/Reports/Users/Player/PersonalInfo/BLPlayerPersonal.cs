@@ -33,7 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo
         /// Not listed in GetOrderProperties and carries no display attributes; the caption,
         /// Account, Face and Sex are all read from it.
         /// </summary>
-        public Common.BLPlayer Player { get; }
+        public BLPlayer Player { get; }
 
         [OrderedCategory("Player", 1)]
         [DisplayText("Email")]

@@ -1,0 +1,10 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  /// <summary>
+  /// Codes of the players' custom fields that the client reads by name.
+  /// </summary>
+  public class TCustomFields : TBaseTransportObject
+  {
+    public int authorizationByEmail;
+  }
+}
