@@ -14,12 +14,12 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         }
 
         /// <summary>
-        /// Without validate the mask only guides the typing; the text is not checked against it.
+        /// Without advanced the mask only guides the typing; the text is not checked against it.
         /// </summary>
-        public EditMaskStringAttribute(EditMaskKeys key, bool validate)
+        public EditMaskStringAttribute(EditMaskKeys key, bool advanced)
         {
             Key = key;
-            Validate = validate;
+            Validate = advanced;
         }
 
         public EditMaskKeys Key { get; }
