@@ -5,10 +5,12 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TDowngradeLevelRule downgradeLevelRule;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
   }
 }
