@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TBotSettingsStatus botSettingsStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;

@@ -95,11 +95,13 @@ namespace GameServer
                 .FirstOrDefault(f => f != null && f.FieldType == typeof(TGuid));
         }
 
+        // Its own TGuid fields and the ids of the identifiable objects it holds (a summary's person).
         private static IEnumerable<string> GuidsOf(object obj)
         {
             return obj.GetType().GetFields()
-                .Where(f => f.FieldType == typeof(TGuid))
-                .Select(f => Key(f.GetValue(obj) as TGuid))
+                .Select(f => f.GetValue(obj))
+                .Select(v => v is TIdentifiableTransportObject held ? held.guid : v as TGuid)
+                .Select(Key)
                 .Where(v => v != null);
         }
 

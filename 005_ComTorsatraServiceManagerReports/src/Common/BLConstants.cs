@@ -25,6 +25,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.botSettingsStatus != null)
+                BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -42,5 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTourneyTypes TourneyTypes { get; }
 
         public BLSharedTypes SharedTypes { get; }
+
+        public BLBotSettingsStatus BotSettingsStatus { get; }
     }
 }

@@ -117,6 +117,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
 
+        /// <summary>
+        /// The selected ids; with none selected, an empty array when sendEmpty is set, else null.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(ListSelector selector, bool sendEmpty)
+        {
+            return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
+        }
+
         public static TGuid[] PrepareGUIDArray(IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();

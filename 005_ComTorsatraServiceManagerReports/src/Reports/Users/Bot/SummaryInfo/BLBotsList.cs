@@ -22,6 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.SummaryInfo
 			base(transport, server)
 		{
 			botPerson = new BLBotPerson(transport.botPerson, server);
+			// The row is the bot: the actions send its id.
+			Guid = botPerson.Guid;
 			openedSessions = transport.openedGameSessions;
 			// The status is resolved from the same dictionary that the filter's status selector
 			// uses, so filter values and row values match.
