@@ -52,6 +52,17 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Forgets the kept objects of the kind of one type that has no id field: such objects (a
+        /// settings record, a list of limits) are stored again as a whole by each call that sends
+        /// them.
+        /// </summary>
+        public void ClearUnidentified(string kind, Type type)
+        {
+            if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
+                list.RemoveAll(kept => kept.GetType() == type);
+        }
+
+        /// <summary>
         /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
         /// name: "status" for status or statusGuid, "enabled" for enable.
         /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -8,21 +7,20 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Base
 {
     /// <summary>
-    /// A filter of a list of ids, e.g. the object an explorer is open for: sent as a TIdListFilter,
-    /// or as the idList of a derived filter's transport that extends it.
+    /// A filter by a list of object ids, e.g. the object an explorer is open for; sent as an
+    /// id-list filter unless a subclass sends its own.
     /// </summary>
     [Serializable]
-    [ClassVersion("1.0")]
     public class BLGUIDListFilter : BLReportBaseFilter, IGUIDListFilter
     {
         [NonSerialized]
-        private BLGUIDList ids;
+        private BLGUIDList ids = new BLGUIDList();
 
         public BLGUIDListFilter()
         {
         }
 
-        protected BLGUIDListFilter(IServer server)
+        public BLGUIDListFilter(IServer server)
             : base(server)
         {
         }
@@ -30,24 +28,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         protected BLGUIDListFilter(SerializationInfo si, StreamingContext ctx)
             : base(si, ctx)
         {
+            ids = new BLGUIDList();
         }
 
         public BLGUIDList Ids
         {
-            get { return ids ?? (ids = new BLGUIDList()); }
+            get { return ids; }
             set { ids = value; }
         }
 
         public override object GetTransport()
         {
-            return InitFilter(new TIdListFilter());
-        }
-
-        protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
-        {
-            if (baseFilter is TIdListFilter idListFilter)
-                idListFilter.idList = TLConverter.PrepareGUIDArray(ids);
-            return base.InitFilter(baseFilter);
+            return InitFilter(new TIdListFilter { idList = TLConverter.PrepareGUIDArray(ids) });
         }
     }
 }
