@@ -7,6 +7,8 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -128,6 +130,45 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
             {
                 await ServerManager.Instance.Logout(admin);
             }
+        }
+
+        [Fact]
+        public async Task Explorer_opened_for_an_object_loads_its_root_report_limited_to_that_object()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                var player = new BLGUID(new BLBaseGUID(0L, 77L), admin);
+
+                ExplorerContext explorer = await manager.OpenExplorer(new PlayerTestExplorer(), admin, player);
+
+                ReportContext root = Assert.Single(manager.Controllers);
+                Assert.IsType<PlayerSummary>(root.Descriptor);
+                Assert.Equal(new BLBaseGUID[] { player }, ((IGUIDListFilter)root.CurrentFilter).Ids);
+                Assert.Same(root.Rows.FirstOrDefault(), explorer.RootObject);
+                Assert.Equal(player, explorer.RootId);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        private class PlayerTestExplorer : ExplorerDescriptor
+        {
+            public override string Id => "PlayerTestExplorer";
+            public override string Name => "Player Test Explorer";
+            public override string ShortName => "PTE";
+            public override ReportDescriptor RootReport => new PlayerSummary();
+        }
+
+        /// <summary>
+        /// The Player Explorer's root report under a permission that "admin" holds.
+        /// </summary>
+        private class PlayerSummary : PlayerSummaryInfoDescriptor
+        {
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Deposits (Server Explorer)");
         }
 
         private class TestExplorer : ExplorerDescriptor
