@@ -5,7 +5,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TBotSettingsStatus botSettingsStatus;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;
