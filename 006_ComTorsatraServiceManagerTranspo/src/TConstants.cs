@@ -7,6 +7,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public TBotSettingsStatus botSettingsStatus;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;
