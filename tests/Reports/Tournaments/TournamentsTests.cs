@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -60,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 
             summary.Select(new[] { run });
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
-            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
             var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
@@ -79,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
             Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
-            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Disabled },
+            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
             Assert.Equal("Paused", Cell(summary, paused, "DetailedStatus"));
             summary.Select(new[] { paused });
@@ -89,6 +91,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.False(empty.CurrentFilter.IsAppliable());
             await empty.LoadAsync();
             Assert.Empty(empty.Rows);
+        }
+
+        [Fact]
+        public async Task Password_FollowsThePasswordRule_AndIsSentForTheRun()
+        {
+            var editor = new PasswordEditViewModel(new PasswordService(LocalValidityMasks.Password.RegExpMask), true);
+            editor.Password = "river";
+            Assert.False(editor.HasErrors);
+            editor.Password = "two words";
+            Assert.True(editor.HasErrors);
+            editor.Password = "";
+            Assert.False(editor.HasErrors);
+            var required = new PasswordEditViewModel(new PasswordService(LocalValidityMasks.Password.RegExpMask), false);
+            Assert.False(required.Validate());
+            Assert.False(new PasswordService(LocalValidityMasks.Password.RegExpMask).IsValid(new string('x', 33)));
+
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var service = new ChangeTournamentPasswordService(logged, NightlyTurbo, null) { Password = "river" };
+            Assert.True(await service.Save());
         }
     }
 }

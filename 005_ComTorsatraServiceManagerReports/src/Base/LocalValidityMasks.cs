@@ -1,0 +1,16 @@
+using Com.Torsatra.ServiceManager.BaseUI;
+
+namespace Com.Torsatra.ServiceManager.Reports.Base
+{
+    /// <summary>
+    /// Input rules of the client's own editors.
+    /// </summary>
+    public static class LocalValidityMasks
+    {
+        /// <summary>A text of at most 100 characters.</summary>
+        public static readonly ValidityData Chars100 = new ValidityData(@"[\s\S]{0,100}", 100);
+
+        /// <summary>A password: letters, digits and signs, no spaces, at most 32.</summary>
+        public static readonly ValidityData Password = new ValidityData(@"\S{0,32}", 32);
+    }
+}

@@ -1,0 +1,26 @@
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History
+{
+    /// <summary>
+    /// The server calls on tournament runs of any kind.
+    /// </summary>
+    internal class TournamentRepository : BaseRepository
+    {
+        public TournamentRepository(IServer server) : base(server)
+        {
+        }
+
+        /// <summary>
+        /// Sets the password a player needs to register for the run; the summaries of the run are
+        /// reloaded with the answer.
+        /// </summary>
+        public Task<AsyncCallEventArgs> SetTournamentPassword(BLSetTournamentPasswordArgs args)
+        {
+            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_TOURNAMENT_PASSWORD, server, new object[] { args.CreateTransport() }, typeof(BLTournamentInfo));
+        }
+    }
+}
