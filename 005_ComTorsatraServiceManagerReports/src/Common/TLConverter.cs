@@ -117,6 +117,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
 
+        /// <summary>
+        /// The selected ids; with none selected, an empty array when sendEmpty is set, else null.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(ListSelector selector, bool sendEmpty)
+        {
+            return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
+        }
+
         public static TGuid[] PrepareGUIDArray(IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
@@ -197,6 +205,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static T[] PrepareBizObjectListToTransportArray<T, B>(IEnumerable<B> objects) where B : ITransportable<T>
         {
             return objects?.Select(obj => obj.CreateTransport()).ToArray();
+        }
+
+        /// <summary>
+        /// The date of a birthday; null when none is known.
+        /// </summary>
+        public static DateTime? GetBirthday(TBirthday birthday)
+        {
+            if (birthday == null || birthday.year <= 0 || birthday.month <= 0 || birthday.day <= 0)
+                return null;
+            return new DateTime(birthday.year, birthday.month, birthday.day);
         }
 
         public static BLUser GetUser(TUser user, IServer server)
