@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -17,6 +18,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
+			};
+
+		/// <summary>
+		/// The actions on the server itself (server tree actions), in the tree's context menu.
+		/// </summary>
+		public override IReadOnlyList<ITreeConfigActionItem?> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new CreateRummyTableGroup(),
 			};
 	}
 }
