@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -41,6 +45,47 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             return root;
         }
 
+        /// <summary>
+        /// Runs the summary's pause action on the selected run, typing the message for the players
+        /// in its dialog; returns the run's name as the dialog's caption shows it.
+        /// </summary>
+        private static string PauseWithMessage(ReportContext summary, string message)
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string caption = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                caption = dialog.Text;
+                TextBox memo = All(dialog).OfType<TextBox>().Single();
+                Assert.Equal(100, memo.MaxLength);
+                Assert.Contains(All(dialog), control => control.Text == "Message for players");
+                memo.Text = message;
+                dialog.DialogResult = DialogResult.OK;
+            };
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            timer.Start();
+            summary.RunAction(summary.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption().StartsWith("Pause")));
+            timer.Dispose();
+            Thread.Sleep(300);
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            Assert.Null(failed);
+            Assert.StartsWith("Pause sit'n'go: ", caption);
+            return caption.Substring("Pause sit'n'go: ".Length);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+        }
+
         [Fact]
         public async Task TournamentAndWindfallExplorers_OpenedByName_ShowTheRun_ItsTables_AndItsActions()
         {
@@ -62,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 
             summary.Select(new[] { run });
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
-            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
             var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
@@ -81,8 +126,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
             Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
-            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
+            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
+            Assert.Equal("Nightly Turbo", PauseWithMessage(summary, "Back in ten minutes"));
             Assert.Equal("Paused", Cell(summary, paused, "DetailedStatus"));
             summary.Select(new[] { paused });
             Assert.Equal(ActionState.Enabled, summary.GetActionState(summary.Descriptor.ActionTree.OfType<IAction>().Last()));

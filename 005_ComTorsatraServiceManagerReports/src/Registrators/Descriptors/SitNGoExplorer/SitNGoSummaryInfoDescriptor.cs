@@ -23,6 +23,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change sit'n'go password (Sit'n'go Explorer)"), new ActionSeparator(), new UnpauseTournamentAction("Unpause sit'n'go (Sit'n'go Explorer)", "Unpause sit'n'go") };
+			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change sit'n'go password (Sit'n'go Explorer)"), new ActionSeparator(), new PauseTournamentAction("Pause sit'n'go (Sit'n'go Explorer)", "Pause sit'n'go"), new UnpauseTournamentAction("Unpause sit'n'go (Sit'n'go Explorer)", "Unpause sit'n'go") };
 	}
 }

@@ -23,6 +23,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Tournamen
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change tournament password (Tournament Explorer)"), new ActionSeparator(), new UnpauseTournamentAction("Unpause tournament (Tournament Explorer)") };
+			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change tournament password (Tournament Explorer)"), new ActionSeparator(), new PauseTournamentAction("Pause tournament (Tournament Explorer)"), new UnpauseTournamentAction("Unpause tournament (Tournament Explorer)") };
 	}
 }
