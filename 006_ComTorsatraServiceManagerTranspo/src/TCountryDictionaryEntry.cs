@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TCountryDictionaryEntry : TIdentifiableTransportObject
   {
+    public string name;
   }
 }

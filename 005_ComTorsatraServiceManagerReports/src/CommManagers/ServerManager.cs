@@ -67,6 +67,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             SessionDataCache.Instance.Remove(server);
             SessionDataCache.Instance.AddSessionData(server, sessionData);
             AllDictionaries.Instance.SetDictionaries(server, sessionData.Dictionaries);
+            ServerDictionaries dictionaries = AllDictionaries.Instance.GetDictionaries(server);
+            dictionaries.SetDictionary("SYNTH_LANGUAGES", sessionData.Languages);
+            dictionaries.SetDictionary("SYNTH_COUNTRIES", sessionData.Countries);
         }
 
         public async Task Logout(IServer server)

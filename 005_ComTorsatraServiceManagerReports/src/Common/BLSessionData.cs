@@ -30,6 +30,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
                 .Select(client => new BLSessionClientType(client)).ToList();
+            Languages = new GUIDDictionary((sessionData?.languages ?? new TLanguage[0])
+                .ToDictionary(language => TLConverterBase.GetBaseGUID(language.guid), language => language.name));
+            Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
+                .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
@@ -52,6 +56,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
+
+        /// <summary>
+        /// The languages and the countries the server knows, by id (SYNTH_LANGUAGES,
+        /// SYNTH_COUNTRIES).
+        /// </summary>
+        public GUIDDictionary Languages { get; }
+
+        public GUIDDictionary Countries { get; }
 
         public BLGamesConfig GamesConfig { get; }
 

@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
@@ -37,11 +39,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
             ExplorerDescriptor descriptor = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
 
-            var root = new ReportGridContext(descriptor.RootReport, server);
-            ((IGUIDListFilter)root.CurrentFilter).Ids = new BLGUIDList { player };
+            ExplorerContext explorer = await ControllersManager.Instance.OpenExplorer(descriptor, server, player);
+            ReportContext root = ControllersManager.Instance.Controllers.Last();
             var ids = (TGuid[])root.GetTransportFilter();
-            Assert.True((await root.LoadAsync()).IsLoaded);
+            Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts" }, explorer.Tree.Select(node => node.Title));
+            ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
                 new GUIDDictionary { { Newsletter, "Newsletter" }, { Bonuses, "Bonuses" } });
@@ -56,6 +60,36 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal(player, new BLBaseGUID(sent.playerIds.Single()));
             Assert.Equal(Bonuses, new BLBaseGUID(sent.settingTypes.Single()));
             Assert.Equal(new[] { "Types" }, settings.FilterFields.Select(field => field.Caption));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Personal_info_of_the_explorer_shows_what_the_server_holds_for_the_player()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 78L), server);
+            foreach (var (id, login) in new[] { (player, "jdoe"), (new BLBaseGUID(0L, 79L), "other") })
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_PLAYERS_PERSONAL, server, new object[]
+                {
+                    new TPlayerPersonal
+                    {
+                        guid = id.CreateTransport(), firstName = "John", city = "Riga",
+                        birthday = new TBirthday { year = 1990, month = 5, day = 17 },
+                        player = new TPlayer { login = login, type = new TGuid { value = "1" }, status = new TGuid { value = "4" } }
+                    }
+                }, null);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var root = new BLUser(server) { Guid = player };
+
+            var personal = new ReportGridContext(explorer.ReportTree.OfType<PlayerPersonalInfoDescriptor>().Single(), server, root);
+            AsyncCallEventArgs loaded = await personal.LoadAsync();
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+
+            BLBase row = personal.Rows.Single();
+            Assert.Equal(player, row.Guid);
+            Assert.Equal("jdoe", personal.Columns.Single(c => c.Name == "Account").GetValue(row));
+            Assert.Equal("Riga", personal.Columns.Single(c => c.Name == "City").GetValue(row));
+            Assert.Equal(new System.DateTime(1990, 5, 17), personal.Columns.Single(c => c.Name == "Birthday").GetValue(row));
             await ServerManager.Instance.Logout(server);
         }
     }
