@@ -68,7 +68,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             SessionDataCache.Instance.AddSessionData(server, sessionData);
             AllDictionaries.Instance.SetDictionaries(server, sessionData.Dictionaries);
             ServerDictionaries dictionaries = AllDictionaries.Instance.GetDictionaries(server);
-            dictionaries.SetDictionary("SYNTH_LANGUAGES", sessionData.Languages);
+            dictionaries.SetDictionary("SYNTH_LANGUAGES",
+                new GUIDDictionary(sessionData.Languages.ToDictionary(language => language.Key, language => language.Value.Name)));
             dictionaries.SetDictionary("SYNTH_COUNTRIES", sessionData.Countries);
         }
 

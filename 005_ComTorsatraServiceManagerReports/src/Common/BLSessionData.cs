@@ -33,8 +33,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
                 .Select(client => new BLSessionClientType(client)).ToList();
-            Languages = new GUIDDictionary((sessionData?.languages ?? new TLanguage[0])
-                .ToDictionary(language => TLConverterBase.GetBaseGUID(language.guid), language => language.name));
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
@@ -66,11 +64,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLConstants Constants { get; }
 
         /// <summary>
-        /// The languages and the countries the server knows, by id (SYNTH_LANGUAGES,
-        /// SYNTH_COUNTRIES).
+        /// The countries the server knows, by id (SYNTH_COUNTRIES).
         /// </summary>
-        public GUIDDictionary Languages { get; }
-
         public GUIDDictionary Countries { get; }
 
         public BLGamesConfig GamesConfig { get; }
