@@ -62,8 +62,11 @@ namespace GameServer
                 return Answer(resultType, new List<object>(), args);
             }
             var sent = TransportObjects(args).ToList();
+            // setRummyTableGroupStatus(group) sends the group itself with its new status: it is
+            // kept as a RummyTableGroup.
             foreach (var obj in sent)
-                store.Put(noun, obj);
+                store.Put(noun.EndsWith("Status") && obj.GetType().Name == "T" + noun.Substring(0, noun.Length - 6)
+                    ? noun.Substring(0, noun.Length - 6) : noun, obj);
             // setMedalStatus(medalsId, active) sets the field active of the medals named.
             if (sent.Count == 0)
                 store.Set(Ids(args), parameters.Skip(parameters.Length - args.Length)

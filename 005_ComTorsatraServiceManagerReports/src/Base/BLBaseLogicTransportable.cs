@@ -37,9 +37,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             set => base.Guid = value == null ? null : new BLGUID(value);
         }
 
+        /// <summary>
+        /// The transport object, carrying the object's id when the subclass set none.
+        /// </summary>
         public T CreateTransport()
         {
-            return ConverToTransport();
+            T transport = ConverToTransport();
+            if (transport is TIdentifiableTransportObject identifiable && identifiable.guid == null && Guid != null)
+                identifiable.guid = Guid.PrepareGuid();
+            return transport;
         }
 
         protected abstract T ConverToTransport();

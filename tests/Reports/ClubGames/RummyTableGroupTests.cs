@@ -1,0 +1,230 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
+{
+    /// <summary>
+    /// The rummy table groups report and its actions, against the server stand-in (its data file
+    /// offers the game "Rummy", 2 to 6 seats, played from the EUR cash wallet).
+    /// </summary>
+    public class RummyTableGroupTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly TGuid DefaultLanguage = new TGuid { value = "00000000000000000000000000000001" };
+        private readonly GameServerFixture gameServer;
+
+        public RummyTableGroupTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static TMoney Amount(decimal value) => new TMoney { value = TLConverterBase.PrepareDecimal(value) };
+
+        private async Task<ReportGridContext> OpenReport(params string[] disabledGroups)
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            foreach (string name in disabledGroups)
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_RUMMY_TABLE_GROUP, server, new object[]
+                {
+                    new TRummyTableGroup
+                    {
+                        gameName = "Rummy", names = new[] { new TLocalizedString { language = DefaultLanguage, value = name } },
+                        seats = 2, scoreLimit = 101, stake = Amount(1m), fee = Amount(0.1m), minBuyIn = Amount(5m), maxBuyIn = Amount(50m),
+                        actionTimeout = 30000, initialTimeBank = 60000, additionalTimeBank = 10000
+                    }
+                }, null);
+            return new ReportGridContext(new RummyTableGroupDescriptor(), server);
+        }
+
+        private static object Cell(ReportContext report, BLBase row, string column) =>
+            report.Columns.Single(property => property.Name == column).GetValue(row);
+
+        private static BLBase Row(ReportContext report, string name) =>
+            report.Rows.Single(row => (string)Cell(report, row, "Name") == name);
+
+        [Fact]
+        public async Task Report_loads_the_groups_with_the_filter_the_user_set()
+        {
+            ReportGridContext report = await OpenReport("Oak");
+            BLReportBaseFilterAccess filter = new BLReportBaseFilterAccess(report.CurrentFilter);
+            filter.Set("TableName", "Oak");
+            filter.Get<BooleanSelector>("Activity").Selected = false;
+            var sent = (TRummyTableGroupFilter)report.GetTransportFilter();
+            Assert.Equal("Oak", sent.name);
+            Assert.False(sent.activity);
+            Assert.Equal(new[] { "Rummy" }, sent.gameNames);
+
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            BLBase oak = Row(report, "Oak");
+            Assert.Equal("Rummy", Cell(report, oak, "GameType"));
+            Assert.Equal("EUR", Cell(report, oak, "MoneyType"));
+            Assert.Equal("Disabled", Cell(report, oak, "Status"));
+            Assert.Equal(30L, Cell(report, oak, "ActionTimeout"));
+            Assert.Equal(new decimal?[] { 1m, 0.1m }, new[] { ((BLDecimalPair)Cell(report, oak, "StakeFee")).From, ((BLDecimalPair)Cell(report, oak, "StakeFee")).To });
+        }
+
+        [Fact]
+        public async Task Edit_window_refuses_a_wrong_group_then_sends_the_corrected_one_and_the_report_shows_it()
+        {
+            ReportGridContext report = await OpenReport("Elm");
+            await report.LoadAsync();
+            BLBase elm = Row(report, "Elm");
+            report.Select(new[] { elm });
+            var edit = (IAction)report.Descriptor.ActionTree[0];
+            Assert.Equal(ActionState.Enabled, report.GetActionState(edit));
+            List<string> messages = null;
+            OnUiThread(() =>
+            {
+                messages = AnswerMessageBoxes(DialogResult.OK);
+                report.RunAction(edit);
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "RummyTableGroupForm");
+                Control<NumericUpDown>(window, "Seats").Value = 9;
+                Control<TextBox>(window, "Stake").Text = "";
+                Control<Button>(window, "SaveButton").PerformClick();
+                Assert.False(window.IsDisposed);
+                Control<NumericUpDown>(window, "Seats").Value = 4;
+                Control<TextBox>(window, "Stake").Text = "2";
+                Control<TextBox>(window, "TableGroupName").Text = "Ash";
+                Control<Button>(window, "SaveButton").PerformClick();
+                PumpUntil(() => window.IsDisposed);
+            });
+            Assert.Contains(messages, text => text.Contains("2") && text.Contains("6") && text.Contains("Rummy"));
+
+            await report.LoadAsync();
+            BLBase ash = Row(report, "Ash");
+            Assert.Equal(4, Cell(report, ash, "Seats"));
+            Assert.Equal(2m, ((BLDecimalPair)Cell(report, ash, "StakeFee")).From);
+            Assert.Equal<BLBaseGUID>(elm.Guid, ash.Guid);
+            Assert.DoesNotContain(report.Rows, row => (string)Cell(report, row, "Name") == "Elm");
+        }
+
+        [Fact]
+        public async Task Enable_asks_then_enables_the_selected_group_and_is_off_for_an_enabled_one()
+        {
+            ReportGridContext report = await OpenReport("Fir");
+            await report.LoadAsync();
+            report.Select(new[] { Row(report, "Fir") });
+            var enable = (IAction)report.Descriptor.ActionTree[2];
+            var disable = (IAction)report.Descriptor.ActionTree[3];
+            Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
+            OnUiThread(() =>
+            {
+                List<string> questions = AnswerMessageBoxes(DialogResult.Yes);
+                report.RunAction(enable);
+                PumpUntil(() => questions.Count == 1);
+            });
+            // The status goes to the server in the background; the report shows it once there.
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+                await report.LoadAsync();
+            while ((string)Cell(report, Row(report, "Fir"), "Status") != "Enabled" && watch.ElapsedMilliseconds < 5000);
+            BLBase fir = Row(report, "Fir");
+            Assert.Equal("Enabled", Cell(report, fir, "Status"));
+            report.Select(new[] { fir });
+            Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
+            Assert.Equal(ActionState.Enabled, report.GetActionState(disable));
+        }
+
+        private static T Control<T>(Form window, string name) => (T)window.GetType().GetProperty(name).GetValue(window);
+
+        /// <summary>
+        /// Runs the steps on a thread of their own, as the program's window thread: the windows
+        /// and message boxes open there, and the server's answers come back in its loop (a queue
+        /// of its own, as Mono's window loop serves only the first thread that used one).
+        /// </summary>
+        private static void OnUiThread(Action steps)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new UiQueue());
+                try { steps(); }
+                catch (Exception e) { failure = e; }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
+        private static void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                ((UiQueue)SynchronizationContext.Current).RunPending();
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// Answers each message box that opens on this thread as the user would, noting its text.
+        /// </summary>
+        private static List<string> AnswerMessageBoxes(DialogResult answer)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, args) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    if (box.DialogResult != DialogResult.None)
+                        continue;
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) ?? box.Text);
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        private sealed class UiQueue : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> pending = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state) => pending.Enqueue(() => callback(state));
+
+            public void RunPending()
+            {
+                while (pending.TryDequeue(out Action action))
+                    action();
+            }
+        }
+
+        /// <summary>
+        /// The filter's fields by name, as the filter panel sets them.
+        /// </summary>
+        private class BLReportBaseFilterAccess
+        {
+            private readonly object filter;
+
+            public BLReportBaseFilterAccess(object filter)
+            {
+                this.filter = filter;
+            }
+
+            public void Set(string property, object value) => filter.GetType().GetProperty(property).SetValue(filter, value);
+
+            public T Get<T>(string property) => (T)filter.GetType().GetProperty(property).GetValue(filter);
+        }
+    }
+}
