@@ -5,10 +5,14 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TBotSettingsStatus botSettingsStatus;
+    public TDowngradeLevelRule downgradeLevelRule;
+    public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
   }
 }

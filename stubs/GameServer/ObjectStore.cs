@@ -52,6 +52,17 @@ namespace GameServer
         }
 
         /// <summary>
+        /// Forgets the kept objects of the kind of one type that has no id field: such objects (a
+        /// settings record, a list of limits) are stored again as a whole by each call that sends
+        /// them.
+        /// </summary>
+        public void ClearUnidentified(string kind, Type type)
+        {
+            if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
+                list.RemoveAll(kept => kept.GetType() == type);
+        }
+
+        /// <summary>
         /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
         /// name: "status" for status or statusGuid, "enabled" for enable.
         /// </summary>
@@ -95,11 +106,13 @@ namespace GameServer
                 .FirstOrDefault(f => f != null && f.FieldType == typeof(TGuid));
         }
 
+        // Its own TGuid fields and the ids of the identifiable objects it holds (a summary's person).
         private static IEnumerable<string> GuidsOf(object obj)
         {
             return obj.GetType().GetFields()
-                .Where(f => f.FieldType == typeof(TGuid))
-                .Select(f => Key(f.GetValue(obj) as TGuid))
+                .Select(f => f.GetValue(obj))
+                .Select(v => v is TIdentifiableTransportObject held ? held.guid : v as TGuid)
+                .Select(Key)
                 .Where(v => v != null);
         }
 

@@ -12,6 +12,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.downgradeLevelRule != null)
+                DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
+            if (constants.customFields != null)
+                CustomFields = new BLCustomFields(constants.customFields);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -21,9 +25,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneyTypes != null)
+                TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.botSettingsStatus != null)
+                BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
+
+        public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
+
+        public BLCustomFields CustomFields { get; }
 
         public BLUserTypes UserTypes { get; }
 
@@ -33,6 +45,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLTournamentStatuses TournamentStatuses { get; }
 
+        public BLTourneyTypes TourneyTypes { get; }
+
         public BLSharedTypes SharedTypes { get; }
+
+        public BLBotSettingsStatus BotSettingsStatus { get; }
     }
 }

@@ -20,17 +20,26 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             Constants = new BLConstants(sessionData?.constants);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
+            if (sessionData?.options != null)
+                Options = new BLOptions(sessionData.options, Constants);
             GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
             currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
                 .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
+            SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
+                .Select(client => new BLSessionClientType(client)).ToList();
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+
+        /// <summary>
+        /// The clients through which players connect (web, mobile...).
+        /// </summary>
+        public IReadOnlyList<BLSessionClientType> SessionClientTypes { get; }
 
         /// <summary>
         /// The server's faces, grouped by domain.
@@ -72,6 +81,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return currencyCodes[GetWalletType(walletId).Currency];
         }
+
+        /// <summary>
+        /// The server's defaults (language, currency, wallet, face, templates).
+        /// </summary>
+        public BLOptions Options { get; }
 
         /// <summary>
         /// Formats amounts and dates for display; the current culture's.
