@@ -112,7 +112,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector selector)
+        public static TGuid[] PrepareGUIDArray(this ListSelector selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }

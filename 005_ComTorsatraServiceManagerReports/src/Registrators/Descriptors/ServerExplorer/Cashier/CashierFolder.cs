@@ -10,6 +10,7 @@ public class CashierFolder : ReportFolder
 {
     public CashierFolder()
         : base("Cashier",
+            new DataImportBatchDescriptor(),
             new ReportFolder("Settings",
                 new TransferLimitsDescriptor(),
                 new WalletExchangeSettingsDescriptor()))
