@@ -14,6 +14,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 return;
             if (constants.downgradeLevelRule != null)
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
+            if (constants.customFields != null)
+                CustomFields = new BLCustomFields(constants.customFields);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -25,11 +27,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.botSettingsStatus != null)
+                BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
+
+        public BLCustomFields CustomFields { get; }
 
         public BLUserTypes UserTypes { get; }
 
@@ -42,5 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTourneyTypes TourneyTypes { get; }
 
         public BLSharedTypes SharedTypes { get; }
+
+        public BLBotSettingsStatus BotSettingsStatus { get; }
     }
 }
