@@ -65,8 +65,11 @@ namespace GameServer
             if (verb == "set" || verb == "update")
                 foreach (var type in sent.Select(obj => obj.GetType()).Distinct())
                     store.ClearUnidentified(noun, type);
+            // setRummyTableGroupStatus(group) sends the group itself with its new status: it is
+            // kept as a RummyTableGroup.
             foreach (var obj in sent)
-                store.Put(noun, obj);
+                store.Put(noun.EndsWith("Status") && obj.GetType().Name == "T" + noun.Substring(0, noun.Length - 6)
+                    ? noun.Substring(0, noun.Length - 6) : noun, obj);
             // setMedalStatus(medalsId, active) sets the field active of the medals named.
             if (sent.Count == 0)
                 store.Set(Ids(args), parameters.Skip(parameters.Length - args.Length)
