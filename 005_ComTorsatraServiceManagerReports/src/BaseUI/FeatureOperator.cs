@@ -1,12 +1,15 @@
 namespace Com.Torsatra.ServiceManager.BaseUI
 {
     /// <summary>
-    /// How the keys of a Feature combine: all enabled, any enabled, or none enabled.
+    /// How the keys of a Feature combine: all enabled, any enabled, or none enabled (the callers
+    /// spell the first two either way).
     /// </summary>
     public enum FeatureOperator
     {
         And,
         Or,
-        Not
+        Not,
+        AND = And,
+        OR = Or
     }
 }
