@@ -23,8 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
         {
             this.tableGroup = tableGroup;
             this.languageId = languageId;
-            Width = 420;
-            Height = 460;
+            Width = 500;
+            Height = 420;
             StartPosition = FormStartPosition.CenterScreen;
 
             Game = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Caption", Width = 200 };
@@ -56,6 +56,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
             Add("Time bank, sec", InitialTimeBank);
             Add("Time bank autoincrement amount, sec", AdditionalTimeBank);
             Add("Password", Password);
+            layout.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+            layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
             buttons.Controls.Add(close);
             buttons.Controls.Add(SaveButton);
@@ -92,7 +94,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
 
         private void Add(string caption, Control control)
         {
-            layout.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left });
+            layout.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            layout.Controls.Add(new Label { Text = caption, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top, Margin = new Padding(3, 6, 3, 0) });
             layout.Controls.Add(control);
         }
 
