@@ -33,6 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
                 .Select(client => new BLSessionClientType(client)).ToList();
+            Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
+                .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
@@ -60,6 +62,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
+
+        /// <summary>
+        /// The countries the server knows, by id (SYNTH_COUNTRIES).
+        /// </summary>
+        public GUIDDictionary Countries { get; }
 
         public BLGamesConfig GamesConfig { get; }
 
