@@ -1,13 +1,4 @@
-using BaseUI.DebugLogger;
-using BaseUI.DescribedEnum;
-using BaseUI.GraySeaBusinessLogic.WindowManager;
-using BaseUI.Mvvm;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.Reports.Report.AuditLog.Models.AuditLog;
-using Com.Torsatra.ServiceManager.Reports.Reports.AuditLog.Common.Attributes;
-using Com.Torsatra.ServiceManager.Reports.Reports.AuditLog.Types;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Enums;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formats;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.AuditLog
 {

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Common.Exceptions;
 
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BaseUI.GraySeaBusinessLogic.WindowManager;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Exceptions;
-using Com.Torsatra.ServiceManager.Reports.Common.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common
 {

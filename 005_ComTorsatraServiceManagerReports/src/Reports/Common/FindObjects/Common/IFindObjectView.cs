@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Exceptions;
-using Com.Torsatra.ServiceManager.Reports.Common.Utils;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formats;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common
 {

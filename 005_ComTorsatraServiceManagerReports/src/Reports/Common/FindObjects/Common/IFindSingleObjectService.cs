@@ -1,8 +1,5 @@
 using System.Threading.Tasks;
-using BaseUI.GraySeaBusinessLogic.WindowManager;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Exceptions;
-using Com.Torsatra.ServiceManager.Reports.Common.Utils;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common
 {

@@ -1,8 +1,5 @@
 using System;
-using Com.Torsatra.ServiceManager.Reports.Common.Enums;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common;
-using BaseUI.Mvvm;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Multi
 {
