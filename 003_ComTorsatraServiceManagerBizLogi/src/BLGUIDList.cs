@@ -27,5 +27,15 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             : base(guids.Cast<BLBaseGUID>())
         {
         }
+    
+
+        /// <summary>
+        /// The server that the ids belong to, which a call about them goes to; null when none
+        /// names one.
+        /// </summary>
+        public IServer GetFragmentKeys()
+        {
+            return this.OfType<BLGUID>().Select(guid => guid.Server).FirstOrDefault(server => server != null);
+        }
     }
 }

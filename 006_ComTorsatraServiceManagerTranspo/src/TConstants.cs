@@ -14,5 +14,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
+    public TWebmasterStatuses webmasterStatuses;
   }
 }

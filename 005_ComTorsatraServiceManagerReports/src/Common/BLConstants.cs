@@ -29,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.webmasterStatuses != null)
+                WebmasterStatuses = new BLWebmasterStatuses(constants.webmasterStatuses);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -50,5 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
+
+        public BLWebmasterStatuses WebmasterStatuses { get; }
     }
 }

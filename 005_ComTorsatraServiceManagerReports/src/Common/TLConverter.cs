@@ -222,6 +222,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return user == null ? null : new BLUser(user, server);
         }
 
+        internal static BLWebmaster GetWebmaster(TWebmaster webmaster, IServer server)
+        {
+            return webmaster == null ? null : new BLWebmaster(webmaster, server);
+        }
+
         /// <summary>
         /// The player of a user record, of a player record (with its player fields), of an agent
         /// or of a gamer; null for none.

@@ -9,7 +9,6 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Resources = Com.Torsatra.ServiceManager.Reports.Properties.Resources;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.BaseUI.PropertiesFilter;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInfo
 {
@@ -68,6 +67,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInf
             : base(info, server)
         {
             Webmaster = TLConverter.GetWebmaster(info.webmaster, server);
+            // The row is the affiliate: the actions send its id.
+            Guid = Webmaster?.Guid;
             // The referrer may be absent; ReferrerWebmasters checks for null, so this field is
             // allowed to stay null.
             referrer = TLConverter.GetWebmaster(info.referrer, server);

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Com.Torsatra.ServiceManager.Utils;
-using Resources = Com.Torsatra.ServiceManager.Reports.Reports.Users.SummaryInfo.Resources;
 using Res = Com.Torsatra.ServiceManager.Reports.Properties.Resources;
 using Com.Torsatra.ServiceManager.ReportsBase;
 

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInfo;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.WebmasterExplorer
+{
+	/// <summary>
+	/// The explorer of one affiliate, opened by the links of affiliate columns
+	/// (AffiliateExplorerLink): its summary and the lock, unlock and alias actions on it.
+	/// </summary>
+	public class WebmasterExplorerDescriptor : ExplorerDescriptor
+	{
+		public override string Id => "WebmasterExplorer";
+		public override string Name => "Affiliate Explorer";
+		public override string ShortName => "AE";
+		public override ReportDescriptor RootReport => new WebmasterSummaryInfoDescriptor();
+
+		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new LockWebmasterAffiliateAction(), new UnlockWebmasterAffiliateAction(), new SetAffiliateAliasForAffiliateAction()
+			};
+	}
+}

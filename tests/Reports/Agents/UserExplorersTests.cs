@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
+{
+    /// <summary>
+    /// The bot and affiliate explorers as their links open them, against the server stand-in
+    /// (bots and affiliates of data.json).
+    /// </summary>
+    public class UserExplorersTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly BLBaseGUID RiverBot = new BLBaseGUID("00000000000000000000000000000501");
+        private static readonly BLBaseGUID FoldBot = new BLBaseGUID("00000000000000000000000000000502");
+        private static readonly BLBaseGUID NorthPartner = new BLBaseGUID("00000000000000000000000000000601");
+        private static readonly BLBaseGUID SouthPartner = new BLBaseGUID("00000000000000000000000000000602");
+
+        private readonly GameServerFixture gameServer;
+
+        public UserExplorersTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static async Task<ReportGridContext> OpenRoot(ExplorerDescriptor explorer, IServer server, BLBaseGUID id)
+        {
+            var root = new ReportGridContext(explorer.RootReport, server);
+            ((IGUIDListFilter)root.CurrentFilter).Ids = new BLGUIDList { id };
+            var loaded = await root.LoadAsync();
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = Assert.Single(root.Rows);
+            Assert.Equal(id, row.Guid);
+            root.Select(new[] { row });
+            return root;
+        }
+
+        private static object Cell(ReportContext report, string column)
+        {
+            return report.Columns.Single(c => c.Name == column).GetValue(report.Rows.Single());
+        }
+
+        [Fact]
+        public async Task Explorer_opened_by_name_shows_the_bot_and_offers_lock_only_when_online_and_unlock_only_when_locked()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("BotExplorer");
+
+            foreach (var bot in new[] { RiverBot, FoldBot })
+            {
+                var root = await OpenRoot(explorer, server, bot);
+                BLBase row = root.Rows.Single();
+                var states = explorer.ActionTree.OfType<IAction>().Select(root.GetActionState).ToArray();
+                var online = bot.Equals(RiverBot);
+                Assert.Equal(online ? "RiverBot" : "FoldBot", root.Columns.Single(c => c.Name == "Nickname").GetValue(row).ToString());
+                Assert.Equal(online ? "Latvia, Riga" : "Norway, Oslo", root.Columns.Single(c => c.Name == "PersonalData").GetValue(row));
+                Assert.Equal(online ? new[] { ActionState.Enabled, ActionState.Disabled } : new[] { ActionState.Disabled, ActionState.Enabled }, states);
+            }
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_and_offers_lock_or_unlock_by_status()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer");
+
+            ReportGridContext north = await OpenRoot(explorer, server, NorthPartner);
+            Assert.Equal("North", Cell(north, "Alias"));
+            Assert.Equal(-15m, ((Money)Cell(north, "Chargebacks")).Value);
+            Assert.Equal(310m, ((Money)Cell(north, "Total")).Value);
+            var lockUnlock = explorer.ActionTree.OfType<IAction>().Take(2).ToList();
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, lockUnlock.Select(north.GetActionState).ToArray());
+
+            ReportGridContext south = await OpenRoot(explorer, server, SouthPartner);
+            Assert.Null(Cell(south, "ReferrerWebmasters"));
+            Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled }, lockUnlock.Select(south.GetActionState).ToArray());
+            await ServerManager.Instance.Logout(server);
+        }
+    }
+}
