@@ -12,5 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
 
         /// <summary>A password: letters, digits and signs, no spaces, at most 32.</summary>
         public static readonly ValidityData Password = new ValidityData(@"\S{0,32}", 32);
+
+        /// <summary>A percentage from 0 to 100 with at most two decimals.</summary>
+        public static readonly ValidityData Percent = new ValidityData(@"(100([.,]0{0,2})?|\d{0,2}([.,]\d{0,2})?)", 6);
     }
 }

@@ -106,5 +106,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// Formats amounts and dates for display; the current culture's.
         /// </summary>
         public IFormatProvider ServerFormatProvider { get; } = CultureInfo.CurrentCulture;
+
+        /// <summary>
+        /// The codes of the server's currencies by currency id, e.g. "EUR".
+        /// </summary>
+        public IDictionary<BLBaseGUID, string> GetCurrencyCodes()
+        {
+            return new Dictionary<BLBaseGUID, string>(currencyCodes);
+        }
     }
 }

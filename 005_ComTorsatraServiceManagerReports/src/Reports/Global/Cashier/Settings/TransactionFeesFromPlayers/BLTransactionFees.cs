@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
         public BLTransactionFees(TTransactionFees transport, IServer server)
             : base(transport, server)
         {
-            IDictionary<BLBaseGUID, string> codes = SessionDataCache.Instance[server].ServerFormatProvider.GetCurrencyCodes();
+            IDictionary<BLBaseGUID, string> codes = SessionDataCache.Instance[server].GetCurrencyCodes();
             Fees = (transport.fees ?? new TTransactionFee[0])
                 .Select(fee =>
                 {

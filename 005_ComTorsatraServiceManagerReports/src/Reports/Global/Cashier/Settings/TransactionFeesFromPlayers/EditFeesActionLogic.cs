@@ -65,8 +65,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
             bean.PaymentSystems = serverDictionaries.GetDictionary("SYNTH_PAYMENT_SYSTEMS");
             bean.OperationTypes = serverDictionaries.GetDictionary("DYID_TRANSACTION_OPERATIONS");
 
-            ServerCommonConstantsCache scc = SessionDataCache.Instance[server];
-            bean.Currencies = scc.ServerFormatProvider.GetCurrencyCodes();
+            BLSessionData scc = SessionDataCache.Instance[server];
+            bean.Currencies = scc.GetCurrencyCodes();
 
             EditFeesForm form = new EditFeesForm(bean);
             form.Show();
