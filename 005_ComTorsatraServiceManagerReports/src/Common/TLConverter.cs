@@ -112,7 +112,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(ListSelector selector)
+        public static TGuid[] PrepareGUIDArray(this ListSelector selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
@@ -220,6 +220,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static BLUser GetUser(TUser user, IServer server)
         {
             return user == null ? null : new BLUser(user, server);
+        }
+
+        internal static BLWebmaster GetWebmaster(TWebmaster webmaster, IServer server)
+        {
+            return webmaster == null ? null : new BLWebmaster(webmaster, server);
         }
 
         /// <summary>
