@@ -13,8 +13,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
 {
     /// <summary>
     /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with its data.json, once
-    /// for the whole test run (test classes run side by side and share the one ServerUrl setting),
-    /// and points the client's ServerUrl setting at it (in memory, the file is left as it is).
+    /// for the whole test run (every test class shares the one ServerUrl setting), and points the
+    /// client's ServerUrl setting at it (in memory, the file is left as it is).
     /// </summary>
     public sealed class GameServerFixture
     {
