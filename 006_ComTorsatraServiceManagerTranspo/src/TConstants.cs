@@ -10,6 +10,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
     public TReferredStatusTypes referredStatusType;
+    public TRemoteGameSessionStatus remoteGameSessionStatus;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;

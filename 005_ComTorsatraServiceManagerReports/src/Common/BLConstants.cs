@@ -29,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.remoteGameSessionStatus != null)
+                RemoteGameSessionStatus = new BLRemoteGameSessionStatus(constants.remoteGameSessionStatus);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -50,5 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
+
+        public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.Games
@@ -17,10 +18,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
                 if (game is TRummyGame)
                     RummyGamesDictionary[game.name] = blGame;
             }
+            foreach (TRemoteSystemGames remoteSystem in config?.remoteSystemGames ?? new TRemoteSystemGames[0])
+            {
+                var systemGames = new BLRemoteSystemGames(remoteSystem);
+                RemoteSystemGamesDictionary[TLConverterBase.GetBaseGUID(remoteSystem.guid)] = systemGames;
+                foreach (var game in systemGames.Games)
+                    RemoteGamesDictionary[game.Key] = game.Value;
+            }
         }
 
         public IDictionary<string, BLBaseGame> GamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 
         public IDictionary<string, BLBaseGame> RummyGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
+
+        public IDictionary<BLBaseGUID, BLRemoteSystemGames> RemoteSystemGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteSystemGames>();
+
+        public IDictionary<BLBaseGUID, BLRemoteGame> RemoteGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteGame>();
     }
 }
