@@ -31,6 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.remoteGameSessionStatus != null)
                 RemoteGameSessionStatus = new BLRemoteGameSessionStatus(constants.remoteGameSessionStatus);
+            if (constants.webmasterStatuses != null)
+                WebmasterStatuses = new BLWebmasterStatuses(constants.webmasterStatuses);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -54,5 +56,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBotSettingsStatus BotSettingsStatus { get; }
 
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
+
+        public BLWebmasterStatuses WebmasterStatuses { get; }
     }
 }
