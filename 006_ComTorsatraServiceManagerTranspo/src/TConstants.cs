@@ -15,6 +15,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
+    public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
   }
 }

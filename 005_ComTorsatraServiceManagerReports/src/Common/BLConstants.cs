@@ -35,6 +35,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 WebmasterStatuses = new BLWebmasterStatuses(constants.webmasterStatuses);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.walletPocket != null)
+                WalletPocket = new BLWalletPocket(constants.walletPocket);
         }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
@@ -58,5 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
+
+        public BLWalletPocket WalletPocket { get; }
     }
 }

@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     /// <summary>
     /// Decimal amount tagged with a currency GUID; a null currency means untagged.
     /// </summary>
-    public struct CurrencyMoney : IComparable<CurrencyMoney>, IEquatable<CurrencyMoney>, IMoney
+    public struct CurrencyMoney : IComparable<CurrencyMoney>, IEquatable<CurrencyMoney>, IMoney, ISummableValue
     {
         public static readonly CurrencyMoney ZERO = new CurrencyMoney(Decimal.Zero);
 

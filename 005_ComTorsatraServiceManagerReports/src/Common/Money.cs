@@ -1,6 +1,7 @@
 using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -10,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     /// wallet means untagged. ExtendedPrecision shows more fraction digits.
     /// </summary>
     [Serializable]
-    public struct Money : IComparable<Money>, IEquatable<Money>, IMoney
+    public struct Money : IComparable<Money>, IEquatable<Money>, IMoney, ISummableValue
     {
         public static readonly Money ZERO = new Money(Decimal.Zero);
 
@@ -69,6 +70,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 value = Value.PrepareDecimal(),
                 wallet = Wallet?.CreateTransport()
             };
+        }
+
+        /// <summary>
+        /// The same amount without its sign, in the same wallet and pocket.
+        /// </summary>
+        public Money Abs()
+        {
+            return With(Math.Abs(Value));
         }
 
         private Money With(Decimal value)
@@ -203,6 +212,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         IMoney IMoney.Clone(decimal value)
         {
             return With(value);
+        }
+
+        /// <summary>
+        /// Amounts of one wallet and pocket sum together.
+        /// </summary>
+        public ISummableValueKey Key => new SummableMoneyKey(Wallet, Pocket);
+
+        public ISummableValue Add(ISummableValue value)
+        {
+            return this + (Money)value;
+        }
+
+        public ISummableValue Divide(int count)
+        {
+            return With(Value / count);
         }
 
         public override string ToString()

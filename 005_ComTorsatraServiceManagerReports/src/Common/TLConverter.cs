@@ -4,6 +4,7 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -267,6 +268,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (money == null)
                 return null;
             return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), null, isWPNId);
+        }
+
+        /// <summary>
+        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
+        /// codes, and stays null when they are unknown. Null transport gives zero.
+        /// </summary>
+        public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
+        {
+            if (money == null)
+                return Money.ZERO;
+            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet),
+                walletPocket?.GetPocketType(TLConverterBase.GetBaseGUID(money.pocket)), isWPNId);
         }
 
         public static TMoney PrepareMoney(Money money)
