@@ -8,5 +8,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public int active;
     public int locked;
     public int pending;
+    public int failed;
   }
 }

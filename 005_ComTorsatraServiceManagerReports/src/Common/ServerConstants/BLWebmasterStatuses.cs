@@ -13,10 +13,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
             Active = new BLBaseGUID(0, statuses.active);
             Locked = new BLBaseGUID(0, statuses.locked);
             Pending = new BLBaseGUID(0, statuses.pending);
+            Failed = new BLBaseGUID(0, statuses.failed);
         }
 
         public BLBaseGUID Active { get; }
         public BLBaseGUID Locked { get; }
         public BLBaseGUID Pending { get; }
+        public BLBaseGUID Failed { get; }
     }
 }

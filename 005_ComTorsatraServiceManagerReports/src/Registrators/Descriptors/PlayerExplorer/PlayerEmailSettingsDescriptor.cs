@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Settings;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -16,5 +17,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override Type TargetObjectType => typeof(BLPlayerEmailSetting);
 		public override Type FilterReportType => typeof(BLPlayerEmailSettingsFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player email settings (Player Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new EnablePlayerEmailSettingsAction(), new DisablePlayerEmailSettingsAction() };
 	}
 }
