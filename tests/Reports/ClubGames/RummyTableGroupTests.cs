@@ -67,6 +67,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal("Oak", sent.name);
             Assert.False(sent.activity);
             Assert.Equal(new[] { "Rummy" }, sent.gameNames);
+            var currencies = filter.Get<Com.Torsatra.ServiceManager.BaseUI.IGroupedMultiSelector>("MoneyType");
+            currencies.SelectedItems = new object[0];
+            Assert.Empty(((TRummyTableGroupFilter)report.GetTransportFilter()).gameNames);
+            currencies.SelectedItems = currencies.Dictionary["EUR"];
 
             Assert.True((await report.LoadAsync()).IsLoaded);
             BLBase oak = Row(report, "Oak");
