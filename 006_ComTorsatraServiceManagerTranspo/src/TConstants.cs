@@ -9,6 +9,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
+    public TPriceTypes priceTypes;
+    public TProductStatuses productStatuses;
+    public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
     public TRemoteGameSessionStatus remoteGameSessionStatus;
     public TSharedTypes sharedTypes;

@@ -33,6 +33,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RemoteGameSessionStatus = new BLRemoteGameSessionStatus(constants.remoteGameSessionStatus);
             if (constants.webmasterStatuses != null)
                 WebmasterStatuses = new BLWebmasterStatuses(constants.webmasterStatuses);
+            if (constants.productStatuses != null)
+                ProductStatusIds = new ProductStatusIds(constants.productStatuses);
+            if (constants.productTypes != null)
+                ProductTypeIds = new ProductTypeIds(constants.productTypes);
+            if (constants.priceTypes != null)
+                PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
@@ -58,5 +64,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
+
+        public ProductStatusIds ProductStatusIds { get; }
+
+        public ProductTypeIds ProductTypeIds { get; }
+
+        public PriceTypeIds PriceTypeIds { get; }
     }
 }

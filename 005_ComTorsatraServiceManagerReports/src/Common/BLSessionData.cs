@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
@@ -55,6 +56,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's faces, grouped by domain.
         /// </summary>
         public BLFacesConfig FaceConfig { get; }
+
+        /// <summary>
+        /// The server's faces by name.
+        /// </summary>
+        public IDictionary<string, BLFace> FacesDictionary => FaceConfig.FacesDictionary;
 
         /// <summary>
         /// The server's dictionaries as it sent them.

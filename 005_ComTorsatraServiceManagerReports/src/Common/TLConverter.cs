@@ -60,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The period; with wholeDays the period runs from the start of its first day to the end
         /// of its last day. Null for no period.
         /// </summary>
-        public static TDateRange PrepareDateRange(BLDateTimeRange range, bool wholeDays = false)
+        public static TDateRange PrepareDateRange(this BLDateTimeRange range, bool wholeDays = false)
         {
             if (range == null || range.IsEmpty)
                 return null;
@@ -92,7 +92,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The chosen faces; null when all or none are chosen (no restriction).
         /// </summary>
-        public static string[] PrepareNetworkNamesArray(GroupedMultiSelector<string, string> faces)
+        public static string[] PrepareNetworkNamesArray(this GroupedMultiSelector<string, string> faces)
         {
             IReadOnlyList<string> selected = faces?.GetSelectedKeysEmptyWhenAllSelected();
             return selected == null || selected.Count == 0 ? null : selected.ToArray();
@@ -125,7 +125,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
         }
 
-        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBaseGUID> ids)
+        public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
             return guids == null || guids.Length == 0 ? null : guids;

@@ -25,6 +25,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             this.combinations = combinations;
         }
 
+        public static implicit operator WalletAttributes(WalletAttribute walletAttribute)
+        {
+            return new WalletAttributes(walletAttribute);
+        }
+
         public bool Contains(WalletAttribute walletAttribute)
         {
             return combinations.Any(required => (walletAttribute & required) == required);

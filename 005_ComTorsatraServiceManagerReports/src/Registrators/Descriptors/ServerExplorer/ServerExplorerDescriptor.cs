@@ -18,6 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
+				new Shop.ShopFolder(),
 			};
 
 		/// <summary>

@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Properties
         case DiaPriceGeneralProperties generalProperties:
           // Single throws unless exactly one internal wallet type exists.
           var tuple = sessionData.GetWalletTypes(WalletAttribute.Internal).Single();
-          var walletCurrencyCode = sessionData.ServerFormatProvider.GetWalletCurrencyCode(tuple.Key);
+          var walletCurrencyCode = sessionData.GetWalletCurrencyCode(tuple.Key);
           return $"{generalProperties.Amount:N0} {walletCurrencyCode}";
         default:
           throw new TorsatraException($"Unknown price properties type: {props.GetType()}");

@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Properties
 					// Single() throws unless exactly one wallet type carries the Clans attribute,
 					// so zero or several clan wallets fail the whole row.
 					var walletType = sessionData.GetWalletTypes(WalletAttribute.Clans).Single();
-					string currencyCode = sessionData.ServerFormatProvider.GetWalletCurrencyCode(walletType.Key);
+					string currencyCode = sessionData.GetWalletCurrencyCode(walletType.Key);
 
 					// N0 drops the fraction and groups thousands, e.g. 12345.6 becomes "12,346"
 					// before the currency code.

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
+{
+    /// <summary>
+    /// Builds the entries of a WPF combo box from a dictionary of values and their captions.
+    /// </summary>
+    public static class ComboUtils
+    {
+        public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(IEnumerable<KeyValuePair<T, string>> names)
+        {
+            return new ObservableCollection<ItemViewModel<T>>(names.Select(pair => new ItemViewModel<T>(pair.Key, pair.Value)));
+        }
+    }
+}
