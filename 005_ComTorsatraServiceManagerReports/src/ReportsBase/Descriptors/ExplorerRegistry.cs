@@ -19,8 +19,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         private ExplorerRegistry()
         {
             explorers = LoadableTypes()
-                .Where(type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
-                               && type.GetConstructor(Type.EmptyTypes) != null)
+                .Where(type => IsExplorer(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (ExplorerDescriptor)Activator.CreateInstance(type))
                 .ToDictionary(explorer => explorer.Id);
         }
@@ -38,6 +37,22 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
             catch (System.Reflection.ReflectionTypeLoadException e)
             {
                 return e.Types.Where(type => type != null);
+            }
+        }
+
+        /// <summary>
+        /// Whether the type is an explorer; a type whose base class does not load here (a WPF
+        /// window under Mono) is not.
+        /// </summary>
+        private static bool IsExplorer(Type type)
+        {
+            try
+            {
+                return typeof(ExplorerDescriptor).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
             }
         }
 
