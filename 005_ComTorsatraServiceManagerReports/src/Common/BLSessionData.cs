@@ -120,5 +120,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return new Dictionary<BLBaseGUID, string>(currencyCodes);
         }
+
+        /// <summary>
+        /// The code of the currency, e.g. "EUR"; null for a currency the server did not describe.
+        /// </summary>
+        public string GetCurrencyCode(BLBaseGUID currencyId)
+        {
+            return currencyId != null && currencyCodes.TryGetValue(currencyId, out string code) ? code : null;
+        }
     }
 }
