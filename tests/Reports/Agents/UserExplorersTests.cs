@@ -12,7 +12,7 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
 {
     /// <summary>
-    /// The bot and affiliate explorers as their links open them, against the server stand-in
+    /// The bot, affiliate and agent explorers as their links open them, against the server stand-in
     /// (bots and affiliates of data.json).
     /// </summary>
     public class UserExplorersTests : IClassFixture<GameServerFixture>
@@ -21,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         private static readonly BLBaseGUID FoldBot = new BLBaseGUID("00000000000000000000000000000502");
         private static readonly BLBaseGUID NorthPartner = new BLBaseGUID("00000000000000000000000000000601");
         private static readonly BLBaseGUID SouthPartner = new BLBaseGUID("00000000000000000000000000000602");
+        private static readonly BLBaseGUID EastAgent = new BLBaseGUID("00000000000000000000000000000701");
 
         private readonly GameServerFixture gameServer;
 
@@ -81,6 +82,18 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             ReportGridContext south = await OpenRoot(explorer, server, SouthPartner);
             Assert.Null(Cell(south, "ReferrerWebmasters"));
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled }, lockUnlock.Select(south.GetActionState).ToArray());
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Agent_explorer_opened_by_name_shows_the_agent_and_its_net_revenue()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext agent = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), server, EastAgent);
+            Assert.Equal("east-agent", Cell(agent, "AgentLogin"));
+            Assert.Equal("Eva East", Cell(agent, "FullName"));
+            Assert.Equal("Active", Cell(agent, "Status").ToString());
+            Assert.Equal(120.5m, ((Money)Cell(agent, "NetRevenue")).Value);
             await ServerManager.Instance.Logout(server);
         }
     }

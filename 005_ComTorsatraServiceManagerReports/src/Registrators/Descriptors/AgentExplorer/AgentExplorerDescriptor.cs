@@ -1,0 +1,16 @@
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
+{
+	/// <summary>
+	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink); its
+	/// root report is the agent's summary.
+	/// </summary>
+	public class AgentExplorerDescriptor : ExplorerDescriptor
+	{
+		public override string Id => "AgentExplorer";
+		public override string Name => "Agent Explorer";
+		public override string ShortName => "AGE";
+		public override ReportDescriptor RootReport => new AgentSummaryInfoDescriptor();
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
+{
+	/// <summary>
+	/// The summary of the explorer's agent, the root report of the Agent Explorer.
+	/// </summary>
+	public class AgentSummaryInfoDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Summary info";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_AGENT_SUMMARY_INFO;
+		public override Type TargetObjectType => typeof(BLAgentSummaryInfo);
+		public override Type FilterReportType => typeof(BLGUIDListFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent summary info (Agent Explorer)");
+		public override bool IsShowAsCard => true;
+		public override bool VisibleFilter => false;
+	}
+}
