@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -17,5 +18,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override Type FilterReportType => typeof(BLPlayerSummaryInfoFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
 		public override bool VisibleFilter => false;
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new AllowPlayerChatAction() };
 	}
 }
