@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -34,5 +35,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         public IDictionary<BLBaseGUID, BLRemoteSystemGames> RemoteSystemGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteSystemGames>();
 
         public IDictionary<BLBaseGUID, BLRemoteGame> RemoteGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteGame>();
+
+        /// <summary>
+        /// The remote games played from one of the wallets.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLRemoteGame> GetRemoteGamesDictionary(IEnumerable<BLBaseGUID> walletIds)
+        {
+            return GetRemoteGamesDictionary(RemoteGamesDictionary.Keys, walletIds);
+        }
+
+        /// <summary>
+        /// Those of the given remote games that are played from one of the wallets.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLRemoteGame> GetRemoteGamesDictionary(IEnumerable<BLBaseGUID> gameIds, IEnumerable<BLBaseGUID> walletIds)
+        {
+            var wallets = new HashSet<BLBaseGUID>(walletIds);
+            return gameIds.Where(RemoteGamesDictionary.ContainsKey).Select(id => RemoteGamesDictionary[id])
+                .Where(game => wallets.Contains(game.Wallet)).ToDictionary(game => game.Guid);
+        }
     }
 }

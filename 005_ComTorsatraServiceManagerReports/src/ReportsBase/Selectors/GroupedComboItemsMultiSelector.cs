@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
 
         private IEnumerable<ComboDictionaryItem<T>> AllItems => groups.Values.SelectMany(items => items);
 
-        public IReadOnlyList<T> GetSelectedIds()
+        public List<T> GetSelectedIds()
         {
             return selected.Select(item => item.Value).ToList();
         }

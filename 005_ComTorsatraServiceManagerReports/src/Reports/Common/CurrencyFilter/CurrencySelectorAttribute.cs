@@ -32,10 +32,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter
 			this.ShowUserPreferred = showUserPreferred;
 		}
 
-		public CurrencySelectorAttribute(WalletAttribute walletAttributes, GameMetaType gameMetaTypeKeys)
+		public CurrencySelectorAttribute(WalletAttribute walletType, GameMetaType gameType)
 		{
-			this.WalletAttributes = new WalletAttributes(new WalletAttribute[] { walletAttributes });
-			this.GameMetaTypeKeys = gameMetaTypeKeys;
+			this.WalletAttributes = new WalletAttributes(new WalletAttribute[] { walletType });
+			this.GameMetaTypeKeys = gameType;
 		}
 
 		/// <summary>

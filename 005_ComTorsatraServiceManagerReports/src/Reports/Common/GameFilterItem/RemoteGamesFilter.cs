@@ -1,6 +1,5 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
 {
-    using CSharpFunctionalExtensions;
     using Com.Torsatra.ServiceManager.BaseUI;
     using Com.Torsatra.ServiceManager.BizLogic;
     using Com.Torsatra.ServiceManager.Reports.Common.Games;
