@@ -5,7 +5,10 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TBanStatuses banStatuses;
+    public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;
+    public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;

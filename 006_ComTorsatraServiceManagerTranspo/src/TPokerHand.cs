@@ -5,7 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     /// </summary>
     public class TPokerHand : THistoryHand
     {
-        public TMoney ante;
+        public TDecimal ante;
         public TMoney bigBlind;
         public string boardCards;
         public bool boost;
@@ -13,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
         public TMoney highStake;
         public TMoney houseAiCRevenue;
         public TMoney jackpotFee;
-        public TMoney jackpotPayout;
+        public TDecimal jackpotPayout;
         public TMoney lowStake;
         public TMoney pot;
         public bool privateTable;

@@ -803,7 +803,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 		public TMoney cap;
 		public string[] disconnectionProtectedPlayers;
 		public long matchNumber;
-		public TMoney pointScore;
+		public TDecimal pointScore;
 		public TGuid royaltyType;
 		public TGuid scoringType;
 	}

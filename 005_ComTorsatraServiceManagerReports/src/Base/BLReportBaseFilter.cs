@@ -18,6 +18,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
     {
         [NonSerialized]
         private IServer server;
+        [NonSerialized]
+        private long? firstRecord;
+        [NonSerialized]
+        private long? maxCountRecord;
 
         protected BLReportBaseFilter()
         {
@@ -42,6 +46,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         {
             get { return server; }
             set { server = value; }
+        }
+
+        /// <summary>
+        /// The page a caller asks for itself; when unset the report asks for its first page.
+        /// </summary>
+        public long? FirstRecord
+        {
+            get { return firstRecord; }
+            set { firstRecord = value; }
+        }
+
+        public long? MaxCountRecord
+        {
+            get { return maxCountRecord; }
+            set { maxCountRecord = value; }
         }
 
         public virtual object GetTransport()
@@ -71,6 +90,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// </summary>
         protected virtual TBaseFilter InitFilter(TBaseFilter baseFilter)
         {
+            if (maxCountRecord != null)
+            {
+                baseFilter.firstRecord = firstRecord;
+                baseFilter.maxCountRecord = maxCountRecord;
+            }
             return baseFilter;
         }
 

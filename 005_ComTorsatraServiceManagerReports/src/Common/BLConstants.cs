@@ -12,6 +12,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.banStatuses != null)
+                BanStatuses = new BLBanStatuses(constants.banStatuses);
+            if (constants.banTypes != null)
+                BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.captchaResults != null)
+                CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
@@ -42,6 +48,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
         }
+
+        public BLBanStatuses BanStatuses { get; }
+
+        public BLBanTypes BanTypes { get; }
+
+        public BLCaptchaResults CaptchaResults { get; }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 

@@ -248,6 +248,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return gamer == null ? null : new BLPlayer(gamer, server);
         }
 
+        internal static BLGamer GetGamer(TGamer gamer, IServer server)
+        {
+            return gamer == null ? null : new BLGamer(gamer, server);
+        }
+
         public static BLGUID GetGUID(IServer server, TGuid guid)
         {
             return guid == null ? null : new BLGUID(guid, server);
