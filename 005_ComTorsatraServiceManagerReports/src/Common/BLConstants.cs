@@ -47,6 +47,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.walletPocket != null)
+                WalletPocket = new BLWalletPocket(constants.walletPocket);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -76,6 +78,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
+
+        public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
 
