@@ -18,27 +18,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
 
         private ExplorerRegistry()
         {
-            explorers = LoadableTypes()
-                .Where(type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
-                               && type.GetConstructor(Type.EmptyTypes) != null)
+            explorers = AssemblyTypes.GetLoadableTypes(typeof(ExplorerRegistry).Assembly,
+                    type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
+                            && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (ExplorerDescriptor)Activator.CreateInstance(type))
                 .ToDictionary(explorer => explorer.Id);
-        }
-
-        /// <summary>
-        /// The types of the assembly that load here; views whose WPF assemblies are missing (under
-        /// Mono) are left out.
-        /// </summary>
-        private static IEnumerable<Type> LoadableTypes()
-        {
-            try
-            {
-                return typeof(ExplorerRegistry).Assembly.GetTypes();
-            }
-            catch (System.Reflection.ReflectionTypeLoadException e)
-            {
-                return e.Types.Where(type => type != null);
-            }
         }
 
         public static ExplorerRegistry Instance => instance.Value;
