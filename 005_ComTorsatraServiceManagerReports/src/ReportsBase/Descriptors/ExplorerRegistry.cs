@@ -18,11 +18,42 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
 
         private ExplorerRegistry()
         {
-            explorers = AssemblyTypes.GetLoadableTypes(typeof(ExplorerRegistry).Assembly,
-                    type => typeof(ExplorerDescriptor).IsAssignableFrom(type) && !type.IsAbstract
-                            && type.GetConstructor(Type.EmptyTypes) != null)
+            explorers = LoadableTypes()
+                .Where(type => IsExplorer(type) && !type.IsAbstract && type.GetConstructor(Type.EmptyTypes) != null)
                 .Select(type => (ExplorerDescriptor)Activator.CreateInstance(type))
                 .ToDictionary(explorer => explorer.Id);
+        }
+
+        /// <summary>
+        /// The types of the assembly that load here; views whose WPF assemblies are missing (under
+        /// Mono) are left out.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes()
+        {
+            try
+            {
+                return typeof(ExplorerRegistry).Assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException e)
+            {
+                return e.Types.Where(type => type != null);
+            }
+        }
+
+        /// <summary>
+        /// Whether the type is an explorer; a type whose base class does not load here (a WPF
+        /// window under Mono) is not.
+        /// </summary>
+        private static bool IsExplorer(Type type)
+        {
+            try
+            {
+                return typeof(ExplorerDescriptor).IsAssignableFrom(type);
+            }
+            catch (TypeLoadException)
+            {
+                return false;
+            }
         }
 
         public static ExplorerRegistry Instance => instance.Value;
