@@ -10,6 +10,7 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         Or,
         Not,
         AND = And,
-        OR = Or
+        OR = Or,
+        OrElse = Or
     }
 }

@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators
 	{
 		/// <summary>
 		/// Every key has an explicit number. The first two come before the alphabetical run, and
-		/// the rest are numbered in alphabetical order.
+		/// the rest are numbered in alphabetical order; keys added later follow at the end.
 		/// </summary>
 		GENERAL = 0,
 		HIDDEN_REPORTS = 1,
@@ -273,6 +273,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators
 		TRANSACTION_FEES_FROM_USERS = 234,
 		VIP_REFERRING = 235,
 		WEBSM = 236,
-		WINDFALL = 237
+		WINDFALL = 237,
+		BELBEREX_SPECIFIC = 238,
+		PELTARIA_SPECIFIC = 239
 	}
 }

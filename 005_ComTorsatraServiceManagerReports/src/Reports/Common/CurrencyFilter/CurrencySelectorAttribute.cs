@@ -26,10 +26,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter
 			this.WalletAttributes = new WalletAttributes(walletAttributes);
 		}
 
-		public CurrencySelectorAttribute(WalletAttribute walletAttributes, bool showUserPreferred = false)
+		/// <summary>
+		/// optional is the showUserPreferred flag under the name its callers give it.
+		/// </summary>
+		public CurrencySelectorAttribute(WalletAttribute walletAttributes, bool optional = false)
 		{
 			this.WalletAttributes = new WalletAttributes(new WalletAttribute[] { walletAttributes });
-			this.ShowUserPreferred = showUserPreferred;
+			this.ShowUserPreferred = optional;
 		}
 
 		public CurrencySelectorAttribute(WalletAttribute walletType, GameMetaType gameType)
