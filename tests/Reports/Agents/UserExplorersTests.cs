@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
@@ -67,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_and_offers_lock_or_unlock_by_status()
+        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_its_email_settings_and_lock_or_unlock_by_status()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer");
@@ -78,6 +79,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             Assert.Equal(310m, ((Money)Cell(north, "Total")).Value);
             var lockUnlock = explorer.ActionTree.OfType<IAction>().Take(2).ToList();
             Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, lockUnlock.Select(north.GetActionState).ToArray());
+
+            var mail = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(), server, north.Rows.Single());
+            Assert.True((await mail.LoadAsync()).IsLoaded);
+            Assert.Equal(NorthPartner, new BLBaseGUID(((TGuid[])mail.GetTransportFilter()).Single()));
+            Assert.Equal("north-partner", Cell(mail, "Account"));
+            Assert.Equal(true, Cell(mail, "MassSending"));
+            mail.Select(mail.Rows);
+            Assert.Equal(ActionState.Enabled, mail.GetActionState(mail.Descriptor.ActionTree.OfType<IAction>().Single()));
 
             ReportGridContext south = await OpenRoot(explorer, server, SouthPartner);
             Assert.Null(Cell(south, "ReferrerWebmasters"));

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 {
 	/// <summary>
 	/// The explorer of one affiliate, opened by the links of affiliate columns
-	/// (AffiliateExplorerLink): its summary and the lock, unlock and alias actions on it.
+	/// (AffiliateExplorerLink): its summary, the lock, unlock and alias actions on it, and its email settings.
 	/// </summary>
 	public class WebmasterExplorerDescriptor : ExplorerDescriptor
 	{
@@ -14,6 +14,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override string Name => "Affiliate Explorer";
 		public override string ShortName => "AE";
 		public override ReportDescriptor RootReport => new WebmasterSummaryInfoDescriptor();
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new WebmasterEmailSettingsDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]
