@@ -9,12 +9,16 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
+    public TPriceTypes priceTypes;
+    public TProductStatuses productStatuses;
+    public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
     public TRemoteGameSessionStatus remoteGameSessionStatus;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
+    public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
   }
 }

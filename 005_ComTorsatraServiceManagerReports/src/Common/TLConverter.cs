@@ -4,6 +4,7 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -60,7 +61,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The period; with wholeDays the period runs from the start of its first day to the end
         /// of its last day. Null for no period.
         /// </summary>
-        public static TDateRange PrepareDateRange(BLDateTimeRange range, bool wholeDays = false)
+        public static TDateRange PrepareDateRange(this BLDateTimeRange range, bool wholeDays = false)
         {
             if (range == null || range.IsEmpty)
                 return null;
@@ -92,7 +93,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The chosen faces; null when all or none are chosen (no restriction).
         /// </summary>
-        public static string[] PrepareNetworkNamesArray(GroupedMultiSelector<string, string> faces)
+        public static string[] PrepareNetworkNamesArray(this GroupedMultiSelector<string, string> faces)
         {
             IReadOnlyList<string> selected = faces?.GetSelectedKeysEmptyWhenAllSelected();
             return selected == null || selected.Count == 0 ? null : selected.ToArray();
@@ -125,7 +126,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
         }
 
-        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBaseGUID> ids)
+        public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
             return guids == null || guids.Length == 0 ? null : guids;
@@ -267,6 +268,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (money == null)
                 return null;
             return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), null, isWPNId);
+        }
+
+        /// <summary>
+        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
+        /// codes, and stays null when they are unknown. Null transport gives zero.
+        /// </summary>
+        public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
+        {
+            if (money == null)
+                return Money.ZERO;
+            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet),
+                walletPocket?.GetPocketType(TLConverterBase.GetBaseGUID(money.pocket)), isWPNId);
         }
 
         public static TMoney PrepareMoney(Money money)
