@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -28,6 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigActionItem[]
 			{
 				new CreateRummyTableGroup(),
+				new CreateProductAction(),
 			};
 	}
 }
