@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TLockPlayersArgs : TBaseTransportObject
   {
+    public TGuid[] playerIds;
+    public System.DateTime? reactivationDate;
   }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Base.Property.Formatters;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base.Property
@@ -170,6 +171,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
         public ReportPropertyDescriptor<TValue, TContext> AsSparkline() => As(PropertyView.Sparkline);
 
         public ReportPropertyDescriptor<TValue, TContext> AsRightIcon() => As(PropertyView.RightIcon);
+
+        /// <summary>
+        /// A server (UTC) time in the user's chosen time zone.
+        /// </summary>
+        protected static DateTime GetLocalDateTime(DateTime utc) => TimeZoneManager.Instance.GetLocal(utc);
 
         internal ReportPropertyDescriptor<TValue, TContext> As(PropertyView view)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -20,6 +21,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new AllowPlayerChatAction() };
+			new ITreeConfigActionItem[]
+			{
+				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction()
+			};
 	}
 }

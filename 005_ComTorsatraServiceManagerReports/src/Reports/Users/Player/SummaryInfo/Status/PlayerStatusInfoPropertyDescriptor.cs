@@ -1,5 +1,4 @@
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
-using Com.Torsatra.ServiceManager.Reports.Base.Property.ToStringFormatters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using System.Drawing;
 using Com.Torsatra.ServiceManager.UIComponents;
