@@ -7,12 +7,13 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
 {
     /// <summary>
-    /// The bot and affiliate explorers as their links open them, against the server stand-in
+    /// The bot, affiliate and agent explorers as their links open them, against the server stand-in
     /// (bots and affiliates of data.json).
     /// </summary>
     public class UserExplorersTests : IClassFixture<GameServerFixture>
@@ -21,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         private static readonly BLBaseGUID FoldBot = new BLBaseGUID("00000000000000000000000000000502");
         private static readonly BLBaseGUID NorthPartner = new BLBaseGUID("00000000000000000000000000000601");
         private static readonly BLBaseGUID SouthPartner = new BLBaseGUID("00000000000000000000000000000602");
+        private static readonly BLBaseGUID EastAgent = new BLBaseGUID("00000000000000000000000000000701");
 
         private readonly GameServerFixture gameServer;
 
@@ -66,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_and_offers_lock_or_unlock_by_status()
+        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_its_email_settings_and_lock_or_unlock_by_status()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer");
@@ -78,9 +80,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             var lockUnlock = explorer.ActionTree.OfType<IAction>().Take(2).ToList();
             Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, lockUnlock.Select(north.GetActionState).ToArray());
 
+            var mail = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(), server, north.Rows.Single());
+            Assert.True((await mail.LoadAsync()).IsLoaded);
+            Assert.Equal(NorthPartner, new BLBaseGUID(((TGuid[])mail.GetTransportFilter()).Single()));
+            Assert.Equal("north-partner", Cell(mail, "Account"));
+            Assert.Equal(true, Cell(mail, "MassSending"));
+            mail.Select(mail.Rows);
+            Assert.Equal(ActionState.Enabled, mail.GetActionState(mail.Descriptor.ActionTree.OfType<IAction>().Single()));
+
             ReportGridContext south = await OpenRoot(explorer, server, SouthPartner);
             Assert.Null(Cell(south, "ReferrerWebmasters"));
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled }, lockUnlock.Select(south.GetActionState).ToArray());
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Agent_explorer_opened_by_name_shows_the_agent_and_its_net_revenue()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext agent = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), server, EastAgent);
+            Assert.Equal("east-agent", Cell(agent, "AgentLogin"));
+            Assert.Equal("Eva East", Cell(agent, "FullName"));
+            Assert.Equal("Active", Cell(agent, "Status").ToString());
+            Assert.Equal(120.5m, ((Money)Cell(agent, "NetRevenue")).Value);
             await ServerManager.Instance.Logout(server);
         }
     }
