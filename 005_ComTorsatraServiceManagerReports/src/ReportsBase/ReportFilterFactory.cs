@@ -46,7 +46,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                         BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(SelectorParameters) }, null);
                     if (constructor == null)
                         continue;
-                    Attribute attribute = field.GetCustomAttributes().FirstOrDefault(a => !(a is NonSerializedAttribute));
+                    Attribute attribute = field.GetCustomAttributes().FirstOrDefault(a => !(a is NonSerializedAttribute
+                        || a is System.Runtime.CompilerServices.CompilerGeneratedAttribute || a is System.Diagnostics.DebuggerBrowsableAttribute));
                     field.SetValue(owner, constructor.Invoke(new object[] { new SelectorParameters(server, attribute) }));
                 }
             }

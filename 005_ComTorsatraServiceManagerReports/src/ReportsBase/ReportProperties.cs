@@ -12,7 +12,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.ReportsBase
 {
     /// <summary>
-    /// Picks the shown properties of a row or filter type: those with a display text, in the
+    /// Picks the shown properties of a row or filter type: those with a display text or a category, in the
     /// order of the type's GetOrderProperties when it lists them (then only the listed ones),
     /// without those whose features are off on the server or whose permission the admin lacks.
     /// </summary>
@@ -40,7 +40,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         {
             Dictionary<string, PropertyInfo> properties = type.GetProperties(PUBLIC)
                 .Where(property => property.GetIndexParameters().Length == 0
-                                   && property.GetCustomAttribute<DisplayNameAttribute>() != null
+                                   && (property.GetCustomAttribute<DisplayNameAttribute>() != null
+                                       || property.GetCustomAttribute<CategoryAttribute>() != null)
                                    && shown(property))
                 .GroupBy(property => property.Name)
                 .ToDictionary(group => group.Key, group => group.First());

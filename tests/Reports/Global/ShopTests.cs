@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+{
+    /// <summary>
+    /// The Shop folder of the Server Explorer against the server stand-in (its data file holds an
+    /// active and a disabled product, paid in Cash and giving clan coins).
+    /// </summary>
+    public class ShopTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public ShopTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static object Cell(ReportContext report, BLBase row, string column) =>
+            report.Columns.Single(property => property.Name == column).GetValue(row);
+
+        [Fact]
+        public async Task Products_list_shows_the_stored_products_and_disable_is_offered_only_for_an_active_one()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode shop = explorer.Tree.Single(node => node.Title == "Shop");
+                Assert.Equal(new[] { "Products list", "Purchases" }, shop.Children.Select(node => node.Title));
+                ReportContext report = await manager.OpenReport(shop.Children[0].Report, explorer);
+
+                Assert.Equal(2, report.Rows.Count);
+                BLBase active = report.Rows.Single(row => (string)Cell(report, row, "StatusName") == "Active");
+                BLBase disabled = report.Rows.Single(row => (string)Cell(report, row, "StatusName") == "Disabled");
+                Assert.Equal(12346.ToString("N0") + " CLC", Cell(report, active, "Product"));
+                Assert.Equal("20 EUR", Cell(report, active, "Price"));
+                Assert.Equal(3, Cell(report, active, "Purchases"));
+
+                var disable = (IAction)report.Descriptor.ActionTree[2];
+                var activate = (IAction)report.Descriptor.ActionTree[1];
+                report.Select(new[] { disabled });
+                Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
+                Assert.NotEqual(ActionState.Disabled, report.GetActionState(activate));
+                report.Select(new[] { active, disabled });
+                Assert.NotEqual(ActionState.Disabled, report.GetActionState(disable));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
