@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -14,6 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
             Name = game.name;
             Caption = game.caption;
             Wallet = TLConverterBase.GetBaseGUID(game.wallet);
+            Options = TLConverterBase.GetGUIDsList(game.options);
         }
 
         public string Name { get; }
@@ -21,6 +23,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         public string Caption { get; }
 
         public BLBaseGUID Wallet { get; }
+
+        /// <summary>
+        /// The game's options (lobby kinds, jackpots...), as ids of the server's games config options.
+        /// </summary>
+        public IReadOnlyList<BLBaseGUID> Options { get; }
 
         public override string ToString()
         {

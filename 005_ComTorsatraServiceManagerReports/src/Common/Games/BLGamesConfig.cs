@@ -18,6 +18,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
                 GamesDictionary[game.name] = blGame;
                 if (game is TRummyGame)
                     RummyGamesDictionary[game.name] = blGame;
+                if (game is TCasinoGame)
+                    CasinoGamesDictionary[game.name] = blGame;
             }
             foreach (TRemoteSystemGames remoteSystem in config?.remoteSystemGames ?? new TRemoteSystemGames[0])
             {
@@ -31,6 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         public IDictionary<string, BLBaseGame> GamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 
         public IDictionary<string, BLBaseGame> RummyGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
+
+        public IDictionary<string, BLBaseGame> CasinoGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 
         public IDictionary<BLBaseGUID, BLRemoteSystemGames> RemoteSystemGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteSystemGames>();
 
