@@ -5,7 +5,10 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TBanStatuses banStatuses;
+    public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;
+    public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
@@ -18,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TUserTypes userTypes;
+    public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
   }
 }
