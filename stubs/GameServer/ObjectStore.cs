@@ -63,15 +63,16 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Sets, on the kept objects whose id is one of the given, the fields that the values' names
-        /// name: "status" for status or statusGuid, "enabled" for enable.
+        /// Sets, on the kept objects (or the objects they hold) whose id is one of the given, the
+        /// fields that the values' names name: "status" for status or statusGuid, "enabled" for
+        /// enable, "alias" for newAlias.
         /// </summary>
         public void Set(ICollection<string> ids, IDictionary<string, object> values)
         {
-            foreach (var obj in kinds.Values.SelectMany(list => list).Where(obj => ids.Contains(IdOf(obj))))
+            foreach (var obj in kinds.Values.SelectMany(list => list).SelectMany(WithHeld).Where(obj => ids.Contains(IdOf(obj))))
                 foreach (var value in values)
                 {
-                    var name = Regex.Replace(value.Key, "(Guid|Id)s?$", "");
+                    var name = Regex.Replace(Regex.Replace(value.Key, "(Guid|Id)s?$", ""), "^new(?=[A-Z])", "");
                     var field = obj.GetType().GetFields().FirstOrDefault(f =>
                         f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1
                         && (value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)));
@@ -104,6 +105,13 @@ namespace GameServer
         {
             return new[] { "guid", "id" }.Select(type.GetField)
                 .FirstOrDefault(f => f != null && f.FieldType == typeof(TGuid));
+        }
+
+        // The object and the identifiable objects it holds (a summary's affiliate).
+        private static IEnumerable<object> WithHeld(object obj)
+        {
+            return new[] { obj }.Concat(obj.GetType().GetFields()
+                .Select(f => f.GetValue(obj)).OfType<TIdentifiableTransportObject>());
         }
 
         // Its own TGuid fields and the ids of the identifiable objects it holds (a summary's person).

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -8,6 +9,7 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
@@ -68,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_its_email_settings_and_lock_or_unlock_by_status()
+        public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_its_email_settings_lock_or_unlock_by_status_and_sets_its_alias()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer");
@@ -91,6 +93,32 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             ReportGridContext south = await OpenRoot(explorer, server, SouthPartner);
             Assert.Null(Cell(south, "ReferrerWebmasters"));
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled }, lockUnlock.Select(south.GetActionState).ToArray());
+
+            // Set alias: the dialog offers the login when there is no alias; the typed alias is sent trimmed.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            string offered = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                var dialog = Application.OpenForms.OfType<SetAliasDialogForm>().FirstOrDefault(form => form.Modal);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                offered = dialog.EditText;
+                dialog.EditText = "  Southy ";
+                dialog.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            south.RunAction(explorer.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Set alias"));
+            timer.Dispose();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            Assert.Equal("south-partner", offered);
+            for (int i = 0; i < 40 && !"Southy".Equals(Cell(south, "Alias")); i++)
+            {
+                await Task.Delay(50);
+                await south.LoadAsync();
+            }
+            Assert.Equal("Southy", Cell(south, "Alias"));
             await ServerManager.Instance.Logout(server);
         }
 
