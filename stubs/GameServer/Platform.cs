@@ -99,7 +99,7 @@ namespace GameServer
 
         /// <summary>
         /// The method's result built from the objects: one of them, an array of them, or the
-        /// TReturnObjects holding them, paged by the filter's firstRecord and maxCountRecord when
+        /// TReturnObjects holding them, paged by the filter's firstRecord (from 1) and maxCountRecord when
         /// one is sent.
         /// </summary>
         private static object Answer(Type resultType, List<object> objects, object[] args)
@@ -108,7 +108,7 @@ namespace GameServer
                 return null;
             var filter = args.FirstOrDefault(a => a is TBaseFilter) as TBaseFilter;
             if (filter != null)
-                objects = objects.Skip((int)(filter.firstRecord ?? 0)).Take((int)(filter.maxCountRecord ?? int.MaxValue)).ToList();
+                objects = objects.Skip(Math.Max(0, (int)(filter.firstRecord ?? 0) - 1)).Take((int)(filter.maxCountRecord ?? int.MaxValue)).ToList();
             if (resultType.IsArray)
                 return ToArray(resultType.GetElementType(), objects);
             if (resultType != typeof(TReturnObjects))

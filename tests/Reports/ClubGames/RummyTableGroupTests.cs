@@ -150,7 +150,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         /// and message boxes open there, and the server's answers come back in its loop (a queue
         /// of its own, as Mono's window loop serves only the first thread that used one).
         /// </summary>
-        private static void OnUiThread(Action steps)
+        internal static void OnUiThread(Action steps)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -168,7 +168,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
-        private static void PumpUntil(Func<bool> done)
+        internal static void PumpUntil(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 10000)

@@ -141,7 +141,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
 				FirstRecord = RECORDS_COUNT_PER_PAGE * (pageNumber - 1) + 1,
 				MaxCountRecord = RECORDS_COUNT_PER_PAGE
 			};
-			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_RUMMY_HANDS_HISTORY, server, new object[] { filter }, typeof (BLHandName), LoadHandsCompleted);
+			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_RUMMY_HANDS_HISTORY, server, new object[] { filter.GetTransport() }, typeof (BLHandName), LoadHandsCompleted);
 		}
 
 		protected void LoadHandsCompleted(object sender, AsyncCallEventArgs eventArgs)
