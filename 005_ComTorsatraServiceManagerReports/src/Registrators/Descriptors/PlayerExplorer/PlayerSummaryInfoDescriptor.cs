@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -17,5 +19,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override Type FilterReportType => typeof(BLPlayerSummaryInfoFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
 		public override bool VisibleFilter => false;
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction()
+			};
 	}
 }
