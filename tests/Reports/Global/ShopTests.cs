@@ -12,7 +12,9 @@ using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
@@ -59,6 +61,35 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.NotEqual(ActionState.Disabled, report.GetActionState(activate));
                 report.Select(new[] { active, disabled });
                 Assert.NotEqual(ActionState.Disabled, report.GetActionState(disable));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Purchases_load_with_the_status_the_user_chose_and_show_product_price_and_player()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode purchases = explorer.Tree.Single(node => node.Title == "Shop").Children.Single(node => node.Title == "Purchases");
+                ReportContext report = await manager.OpenReport(purchases.Report, explorer);
+                var approved = new BLBaseGUID(0L, 1L);
+                var filter = report.CurrentFilter;
+                ((ListSelector)filter.GetType().GetProperty("Status").GetValue(filter)).SelectItems(approved);
+                await report.LoadAsync();
+
+                var sent = (TPurchaseListFilter)filter.GetTransport();
+                Assert.Equal<BLBaseGUID>(approved, Assert.Single(sent.status).GetBaseGUID());
+                BLBase purchase = Assert.Single(report.Rows);
+                Assert.Equal("500 CLC", Cell(report, purchase, "Product"));
+                Assert.Equal("1 EUR", Cell(report, purchase, "Price"));
+                Assert.Equal("Approved", Cell(report, purchase, "Status"));
+                Assert.NotNull(Cell(report, purchase, "PlayerLink"));
             }
             finally
             {
