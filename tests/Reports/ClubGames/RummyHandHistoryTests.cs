@@ -1,10 +1,16 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formatters.Attributes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Xunit;
@@ -47,6 +53,48 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 Assert.Equal(new[] { "7001 Ann", "7002 Bob" }, hands.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[1].Text));
                 window.Close();
             });
+        }
+
+        /// <summary>
+        /// The hand number cell: one black marker per kind in time order, the jackpot last; its
+        /// tooltip: a line per kick, ban and finished captcha, red for an active ban.
+        /// </summary>
+        [Fact]
+        public async Task Hand_attributes_show_markers_and_tooltip_lines_in_time_order()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new RummyHandDescriptor(), server);
+            report.CurrentFilter.GetType().GetProperty("TableId").SetValue(report.CurrentFilter, new BLBaseGUID(0, 0x700));
+            await report.LoadAsync();
+            TGuid Id(int value) => new TGuid { value = value.ToString("x32") };
+            DateTime At(int minute) => new DateTime(2026, 12, 10, 20, minute, 0, DateTimeKind.Utc);
+            var bans = new List<BLBanInfo>
+            {
+                new BLBanInfo(new TBanInfo { banDate = At(5), minutes = 30, nickname = "Ann", type = Id(2), status = Id(1) }),
+                new BLBanInfo(new TBanInfo { banDate = At(1), nickname = "Bob", type = Id(3), status = Id(3) })
+            };
+            var captchas = new List<BLCaptcha>
+            {
+                new BLCaptcha(new TCaptcha { startDate = At(3), nickname = "Cid", status = Id(3) }),
+                new BLCaptcha(new TCaptcha { startDate = At(4), nickname = "Dan", status = Id(2) })
+            };
+            Assembly reports = typeof(RummyHandDescriptor).Assembly;
+            const string ns = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Hands.Attributes.";
+            object value = Activator.CreateInstance(reports.GetType(ns + "HandPlayerAttributesValue"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
+                new object[] { 7001L, bans, captchas, null, null, true }, null);
+            string Format(string formatter)
+            {
+                object instance = Activator.CreateInstance(reports.GetType(ns + formatter), true);
+                return (string)instance.GetType().GetMethod("Format").Invoke(instance, new[] { value, report.Rows[0] });
+            }
+
+            Assert.Equal(string.Join(" ", AttributesFormatter<object>.KickedBlack, AttributesFormatter<object>.CaptchaBlack,
+                AttributesFormatter<object>.BanBlack, AttributesFormatter<object>.Jackpot) + "  7001", Format("HandPlayerAttributesValueFormatter"));
+            string[] lines = Format("HandPlayerAttributesValueDescriptionFormatter").Split(new[] { "<br>" }, StringSplitOptions.None);
+            Assert.Equal(3, lines.Length);
+            Assert.EndsWith(AttributesFormatter<object>.KickedRed + " <b>Bob</b> was kicked", lines[0]);
+            Assert.EndsWith(AttributesFormatter<object>.CaptchaGreen + " <b>Cid</b> passed captcha", lines[1]);
+            Assert.EndsWith(AttributesFormatter<object>.BanRed + " <b>Ann</b> banned for 30 min", lines[2]);
         }
     }
 }
