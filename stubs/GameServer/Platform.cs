@@ -76,6 +76,11 @@ namespace GameServer
                     .Select((p, i) => new { p.Name, Value = args[i] })
                     .Where(v => !(v.Value is TGuid[]))
                     .ToDictionary(v => v.Name, v => v.Value));
+            // updateProductStatus(args) sends, in one arguments object of no id, the ids of the
+            // products and their new status: the status is set on the products named.
+            foreach (var obj in args.Where(obj => obj is TBaseTransportObject && ObjectStore.IdOf(obj) == null && obj.GetType().GetField("ids")?.GetValue(obj) is TGuid[]))
+                store.Set(new HashSet<string>(((TGuid[])obj.GetType().GetField("ids").GetValue(obj)).Select(ObjectStore.Key)),
+                    obj.GetType().GetFields().Where(f => f.Name != "ids" && f.GetValue(obj) != null).ToDictionary(f => f.Name, f => f.GetValue(obj)));
             return Answer(resultType, sent, args);
         }
 
