@@ -14,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
     /// Saved filters keep their fields through serialization.
     /// </summary>
     [Serializable]
-    public abstract class BLReportBaseFilter : ISerializable
+    public abstract class BLReportBaseFilter : ISerializable, BizLogic.Interfaces.ITransportable
     {
         [NonSerialized]
         private IServer server;

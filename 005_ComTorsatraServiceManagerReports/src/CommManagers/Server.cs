@@ -72,6 +72,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         private static object ToTransport(object argument)
         {
+            if (argument is ITransportable own)
+                return own.GetTransport();
             Type transportable = argument?.GetType().GetInterfaces()
                 .FirstOrDefault(type => type.IsGenericType && type.GetGenericTypeDefinition() == typeof(ITransportable<>));
             return transportable == null ? argument : transportable.GetMethod("CreateTransport").Invoke(argument, null);

@@ -172,7 +172,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return text == null ? null : new BLBaseGUID(text).CreateTransport();
         }
 
-        public static TGuid PrepareSelected(TypesSelector selector)
+        public static TGuid PrepareSelected(this TypesSelector selector)
         {
             return selector?.Selected?.CreateTransport();
         }
@@ -203,7 +203,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The transport objects of the business objects; null for no list.
         /// </summary>
-        public static T[] PrepareBizObjectListToTransportArray<T, B>(IEnumerable<B> objects) where B : ITransportable<T>
+        public static T[] PrepareBizObjectListToTransportArray<T, B>(this IEnumerable<B> objects) where B : ITransportable<T>
         {
             return objects?.Select(obj => obj.CreateTransport()).ToArray();
         }
@@ -218,9 +218,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new DateTime(birthday.year, birthday.month, birthday.day);
         }
 
-        public static BLUser GetUser(TUser user, IServer server)
+        public static BLUser GetUser(this TUser user, IServer server)
         {
             return user == null ? null : new BLUser(user, server);
+        }
+
+        /// <summary>
+        /// The user as the server takes it; null for none.
+        /// </summary>
+        public static TUser PrepareUser(this BLUser user)
+        {
+            return user?.CreateTransport();
         }
 
         internal static BLWebmaster GetWebmaster(TWebmaster webmaster, IServer server)

@@ -180,5 +180,45 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 await ServerManager.Instance.Logout(admin);
             }
         }
+
+        [Fact]
+        public async Task Deposit_limits_open_from_the_tree_and_their_editor_loads_every_limit_read_only_for_a_faces_admin()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            AllDictionaries.Instance.GetDictionaries(admin).SetDictionary("SYNTH_PAYMENT_SYSTEMS", new GUIDDictionary { { Day, "Bank wire" } });
+            var manager = new ControllersManager();
+            try
+            {
+                TDepositLimits Limit(string amount) => new TDepositLimits
+                {
+                    paymentSystemType = Day.CreateTransport(), currency = Week.CreateTransport(), @default = true, limitPeriod = 24,
+                    maxSingleDepositAmount = new TCurrencyMoney { value = new TDecimal { value = amount } },
+                    minSingleDepositAmount = new TCurrencyMoney(), depositsAmountLimit = new TCurrencyMoney()
+                };
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_DEPOSIT_LIMITS, admin, new object[] { new[] { Limit("500") }, false }, null);
+                ReportContext report = await OpenSettingsReport(manager, admin, "Deposit limits settings");
+                BLBase limits = Assert.Single(report.Rows);
+                Assert.Equal("Bank wire", Value(report, limits, "PaymentSystemType").ToString());
+                Assert.Equal(500m, ((CurrencyMoney)Value(report, limits, "MaxSingleDepositAmount")).Value);
+
+                report.Select(new[] { limits });
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                report.RunDefaultAction();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits");
+                DataGridView grid = All(editor).OfType<DataGridView>().Single();
+                for (DateTime deadline = DateTime.Now.AddSeconds(5); (grid.Rows.Count == 0 || grid.Rows[0].Cells[6].Value == null) && DateTime.Now < deadline; System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.Equal("Bank wire", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("500.00", grid.Rows[0].Cells[3].Value);
+                Assert.True(grid.ReadOnly);
+                Assert.False(All(editor).OfType<Button>().Single(button => button.Text == "Save").Enabled);
+                editor.Close();
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }

@@ -12,6 +12,7 @@ public class CashierFolder : ReportFolder
         : base("Cashier",
             new DataImportBatchDescriptor(),
             new ReportFolder("Settings",
+                new DepositLimitsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
                 new TransferLimitsDescriptor(),
                 new WalletExchangeSettingsDescriptor()))
