@@ -12,6 +12,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.banStatuses != null)
+                BanStatuses = new BLBanStatuses(constants.banStatuses);
+            if (constants.banTypes != null)
+                BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.captchaResults != null)
+                CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
@@ -44,6 +50,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
         }
+
+        public BLBanStatuses BanStatuses { get; }
+
+        public BLBanTypes BanTypes { get; }
+
+        public BLCaptchaResults CaptchaResults { get; }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
