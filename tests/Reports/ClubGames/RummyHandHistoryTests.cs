@@ -46,6 +46,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             RummyTableGroupTests.OnUiThread(() =>
             {
+                // The stand-in holds no details of the selected hand: the window says so in a box.
+                RummyTableGroupTests.AnswerMessageBoxes(DialogResult.OK);
                 report.RunAction(view);
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "DetailedHandHistoryForRummyForm");
                 var hands = (ListView)window.GetType().GetField("handsList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window);

@@ -183,7 +183,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         /// <summary>
         /// Answers each message box that opens on this thread as the user would, noting its text.
         /// </summary>
-        private static List<string> AnswerMessageBoxes(DialogResult answer)
+        internal static List<string> AnswerMessageBoxes(DialogResult answer)
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
