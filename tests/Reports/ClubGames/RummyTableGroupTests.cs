@@ -187,8 +187,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Thread owner = Thread.CurrentThread;
             timer.Tick += (sender, args) =>
             {
+                // Mono serves every thread's timers in one loop: a timer left by an ended test
+                // must not answer (and note) the boxes of the next one.
+                if (!owner.IsAlive)
+                {
+                    timer.Stop();
+                    return;
+                }
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     if (box.DialogResult != DialogResult.None)
