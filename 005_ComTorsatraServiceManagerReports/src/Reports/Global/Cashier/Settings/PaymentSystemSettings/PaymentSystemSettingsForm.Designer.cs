@@ -1,7 +1,6 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystemSettings {
     using System.ComponentModel;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraLayout.Customization;
     using System.Diagnostics;
     using System.CodeDom.Compiler;
     using DevExpress.XtraLayout.Utils;
