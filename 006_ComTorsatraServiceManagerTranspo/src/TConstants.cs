@@ -17,6 +17,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
     public TRemoteGameSessionStatus remoteGameSessionStatus;
+    public TRequestedReportStatuses requestedReportStatuses;
+    public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;

@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
     /// rights. Calls send business objects as their transport objects and build business objects
     /// of the given types from the answer.
     /// </summary>
-    public class Server : IServer
+    public class Server : ServerConnect, IServer
     {
         private const BindingFlags CONSTRUCTORS = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -28,11 +28,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         public string ServerName => Url;
 
-        public string Url { get; }
+        public override string Url { get; }
 
         public string SessionGUID => Admin.SessionId;
 
-        public BLAdminLogin Admin { get; }
+        public override BLAdminLogin Admin { get; }
 
         public MethodCaller Caller { get; }
 

@@ -47,6 +47,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.requestedReportStatuses != null)
+                RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
+            if (constants.requestedReportTypes != null)
+                RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
         }
@@ -82,6 +86,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
+
+        public BLRequestedReportStatuses RequestedReportStatuses { get; }
+
+        public BLRequestedReportTypes RequestedReportTypes { get; }
 
         public ProductTypeIds ProductTypeIds { get; }
 

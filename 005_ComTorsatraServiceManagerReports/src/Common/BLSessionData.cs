@@ -37,6 +37,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
+            ActivePlayersListColumnsConfig = (sessionData?.activePlayersListColumnsConfig ?? new TIdentifiableValuesGroup[0])
+                .Select(group => new BLIdentifiableValuesGroup(group)).ToList();
+            TopPlayersColumnsConfig = (sessionData?.topPlayersColumnsConfig ?? new TIdentifiableValuesGroup[0])
+                .Select(group => new BLIdentifiableValuesGroup(group)).ToList();
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
@@ -66,6 +70,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's dictionaries as it sent them.
         /// </summary>
         public ServerDictionariesContainer Dictionaries { get; }
+
+        /// <summary>
+        /// The player columns a requested active players list or top players report may show, by group.
+        /// </summary>
+        public IReadOnlyList<BLIdentifiableValuesGroup> ActivePlayersListColumnsConfig { get; }
+
+        public IReadOnlyList<BLIdentifiableValuesGroup> TopPlayersColumnsConfig { get; }
 
         public BLConstants Constants { get; }
 

@@ -66,7 +66,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             var filter = (CampaignFilter)report.CurrentFilter;
 
             Assert.Equal(new[] { Referral, Revenue }, filter.Types.Items.Keys);
-            Assert.Equal("Referral", filter.MainType.GetCurrentItemText());
+            Assert.Equal("Referral", filter.MainType.GetCurrentItemText);
             Assert.Equal("Not referred", new BooleanSelector(filter.Referred.EnabledMessage, filter.Referred.DisabledMessage) { Selected = false }.ToString());
             var empty = (TCampaignFilter)report.GetTransportFilter();
             Assert.Null(empty.campaignType);

@@ -54,10 +54,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
         /// <summary>
         /// The text of the selected value; empty when none is selected or the dictionary lacks it.
         /// </summary>
-        public string GetCurrentItemText()
-        {
-            return Selected != null && Items.TryGetValue(Selected, out string text) ? text : string.Empty;
-        }
+        public string GetCurrentItemText =>
+            Selected != null && Items.TryGetValue(Selected, out string text) ? text : string.Empty;
 
         public override bool Equals(object obj)
         {
@@ -71,7 +69,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
 
         public override string ToString()
         {
-            return GetCurrentItemText();
+            return GetCurrentItemText;
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using static Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.BizLogic;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Report

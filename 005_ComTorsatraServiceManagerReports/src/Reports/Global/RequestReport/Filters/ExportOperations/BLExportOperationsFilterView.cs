@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
         }
 
         /// <inheritdoc />
-        public override IReadOnlyList<(string Prefix, object Value)> Properties
+        public override IReadOnlyList<(string caption, object value)> Properties
         {
             get
             {

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+{
+    /// <summary>
+    /// Steps of a user in the program's windows: on a thread with a message loop of its own,
+    /// answering the message boxes that open.
+    /// </summary>
+    internal static class UiSteps
+    {
+        /// <summary>
+        /// Runs the steps on a thread of their own with a message loop of its own, where actions
+        /// and message boxes open and the server's answers come back.
+        /// </summary>
+        public static void OnUiThread(Action steps)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                SynchronizationContext.SetSynchronizationContext(new UiQueue());
+                try { steps(); }
+                catch (Exception e) { failure = e; }
+                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw failure;
+        }
+
+        public static void PumpUntil(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                ((UiQueue)SynchronizationContext.Current).RunPending();
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// Answers each message box that opens on this thread, noting its text.
+        /// </summary>
+        public static List<string> AnswerMessageBoxes(DialogResult answer)
+        {
+            var texts = new List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            Thread owner = Thread.CurrentThread;
+            timer.Tick += (sender, args) =>
+            {
+                // Mono serves every thread's timers in one loop: a timer left by an ended test
+                // must not answer (and note) the boxes of the next one.
+                if (!owner.IsAlive)
+                {
+                    timer.Stop();
+                    return;
+                }
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    if (box.DialogResult != DialogResult.None)
+                        continue;
+                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) ?? box.Text);
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        private sealed class UiQueue : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> pending = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state) => pending.Enqueue(() => callback(state));
+
+            public void RunPending()
+            {
+                while (pending.TryDequeue(out Action action))
+                    action();
+            }
+        }
+    }
+}
