@@ -16,25 +16,25 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         public GroupedSingleSelector(IReadOnlyDictionary<TGroup, IReadOnlyList<TItem>> groups, TItem selected)
             : this(groups)
         {
-            Selected = selected;
+            SelectedItem = selected;
         }
 
         public IReadOnlyDictionary<TGroup, IReadOnlyList<TItem>> Groups { get; }
 
-        public TItem Selected { get; set; }
+        public TItem SelectedItem { get; set; }
 
         IReadOnlyDictionary<object, IReadOnlyList<object>> IGroupedSingleSelector.Dictionary =>
             Groups.ToDictionary(pair => (object)pair.Key, pair => (IReadOnlyList<object>)pair.Value.Cast<object>().ToList());
 
         object IGroupedSingleSelector.SelectedItem
         {
-            get { return Selected; }
-            set { Selected = value is TItem item ? item : default(TItem); }
+            get { return SelectedItem; }
+            set { SelectedItem = value is TItem item ? item : default(TItem); }
         }
 
         public override string ToString()
         {
-            return Selected?.ToString() ?? string.Empty;
+            return SelectedItem?.ToString() ?? string.Empty;
         }
     }
 }

@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public TInitiatorTypes initiatorTypes;
     public TPlayerStatuses playerStatus;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;

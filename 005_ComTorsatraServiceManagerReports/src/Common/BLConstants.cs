@@ -22,6 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
                 CustomFields = new BLCustomFields(constants.customFields);
+            if (constants.initiatorTypes != null)
+                InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -60,6 +62,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
         public BLCustomFields CustomFields { get; }
+
+        public BLInitiatorTypes InitiatorTypes { get; }
 
         public BLUserTypes UserTypes { get; }
 
