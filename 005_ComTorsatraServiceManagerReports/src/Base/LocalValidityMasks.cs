@@ -15,5 +15,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
 
         /// <summary>A percentage from 0 to 100 with at most two decimals.</summary>
         public static readonly ValidityData Percent = new ValidityData(@"(100([.,]0{0,2})?|\d{0,2}([.,]\d{0,2})?)", 6);
+
+        /// <summary>An amount of money, signed, with at most two decimals.</summary>
+        public static readonly ValidityData Currency = new ValidityData(@"-?\d{1,15}([.,]\d{0,2})?", 19);
+
+        /// <summary>An amount of money, signed, with at most four decimals.</summary>
+        public static readonly ValidityData Currency4 = new ValidityData(@"-?\d{1,15}([.,]\d{0,4})?", 21);
     }
 }

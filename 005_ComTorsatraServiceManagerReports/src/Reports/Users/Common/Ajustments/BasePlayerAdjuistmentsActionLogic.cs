@@ -5,7 +5,6 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments;
-using Com.Torsatra.ServiceManager.Reports.Reports.Finances.Opearations;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Ajustments
 {
