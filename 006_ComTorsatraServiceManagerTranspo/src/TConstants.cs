@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
@@ -20,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
+    public TTransactionOperations transactionOperations;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;

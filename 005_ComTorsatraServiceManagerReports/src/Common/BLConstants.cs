@@ -49,6 +49,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
+            if (constants.transactionOperations != null)
+                TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.paymentOperationStatuses != null)
+                PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -78,6 +82,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
+
+        public BLTransactionOperations TransactionOperations { get; }
+
+        public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
         public BLWalletPocket WalletPocket { get; }
 

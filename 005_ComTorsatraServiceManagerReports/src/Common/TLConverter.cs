@@ -52,6 +52,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return TLConverterBase.GetTimeSpan(milliseconds);
         }
 
+        public static TimeSpan GetTimeSpan(long milliseconds)
+        {
+            return TimeSpan.FromMilliseconds(milliseconds);
+        }
+
         public static long? PrepareMilliseconds(TimeSpan? span)
         {
             return span.HasValue ? (long)span.Value.TotalMilliseconds : (long?)null;
