@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
+    public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
@@ -21,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
+    public TTransactionOperations transactionOperations;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
