@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TCancelTournamentArgs : TBaseTransportObject
   {
+    public string reason;
+    public TGuid[] tournamentGuids;
   }
 }

@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Cancel;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History
@@ -21,6 +24,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         public Task<AsyncCallEventArgs> SetTournamentPassword(BLSetTournamentPasswordArgs args)
         {
             return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.SET_TOURNAMENT_PASSWORD, server, new object[] { args.CreateTransport() }, typeof(BLTournamentInfo));
+        }
+
+        /// <summary>
+        /// Cancels the runs; the reports that show them as the given types reload.
+        /// </summary>
+        public Task<AsyncCallEventArgs> CancelTournament(BLCancelTournamentArgs args, IReadOnlyList<Type> shownAs)
+        {
+            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.CANCEL_TOURNAMENT, server, new object[] { args.CreateTransport() }, shownAs);
         }
     }
 }
