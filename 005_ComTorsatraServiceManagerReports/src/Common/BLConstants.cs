@@ -22,6 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
                 CustomFields = new BLCustomFields(constants.customFields);
+            if (constants.initiatorTypes != null)
+                InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
@@ -53,6 +55,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
+            if (constants.transactionOperations != null)
+                TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.paymentOperationStatuses != null)
+                PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -64,6 +70,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
 
         public BLCustomFields CustomFields { get; }
+
+        public BLInitiatorTypes InitiatorTypes { get; }
 
         public BLUserTypes UserTypes { get; }
 
@@ -82,6 +90,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
+
+        public BLTransactionOperations TransactionOperations { get; }
+
+        public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
         public BLWalletPocket WalletPocket { get; }
 
