@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TRemoteActivitySource : TBaseTransportObject
   {
+    public string name;
+    public TGuid sourceId;
   }
 }

@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TTournamentRemoteActivitySource : TRemoteActivitySource
   {
+    public TTournamentCaptionData caption;
   }
 }

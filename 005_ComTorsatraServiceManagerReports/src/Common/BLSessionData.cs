@@ -7,6 +7,8 @@ using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -37,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
+            RemoteSystemsConfig = new BLRemoteSystemsConfig(sessionData?.remoteSystems ?? new TRemoteSystemItem[0]);
+            RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
@@ -75,6 +79,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public GUIDDictionary Countries { get; }
 
         public BLGamesConfig GamesConfig { get; }
+
+        /// <summary>
+        /// The remote systems that the server is joined to.
+        /// </summary>
+        public BLRemoteSystemsConfig RemoteSystemsConfig { get; }
+
+        /// <summary>
+        /// The activities that the remote systems report.
+        /// </summary>
+        public BLRemoteSystemActivitiesConfig RemoteSystemActivitiesConfig { get; }
 
         public BLBaseGUID DefaultLanguageId { get; }
 

@@ -153,7 +153,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The trimmed text; null for an empty one.
         /// </summary>
-        public static string PrepareString(string value)
+        public static string PrepareString(this string value)
         {
             return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
         }

@@ -151,13 +151,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         }
 
         /// <summary>
-        /// Runs the descriptor's default action, as a double click on a row does; without one, the
-        /// link of the row's DefaultExplorer column is followed.
+        /// Runs the descriptor's default action, as a double click on a row does (one of its menu,
+        /// or a new one when the menu does not list it); without one, the link of the row's
+        /// DefaultExplorer column is followed.
         /// </summary>
         public void RunDefaultAction()
         {
             Type type = Descriptor.DefaultActionType;
-            IAction action = type == null ? null : Descriptor.ActionTree?.OfType<IAction>().FirstOrDefault(type.IsInstanceOfType);
+            IAction action = type == null ? null : Descriptor.ActionTree?.OfType<IAction>().FirstOrDefault(type.IsInstanceOfType)
+                ?? (type.GetConstructor(Type.EmptyTypes) != null ? (IAction)Activator.CreateInstance(type) : null);
             if (action != null)
                 RunAction(action);
             else if (FirstSelectedObject is BLReportBase row && row.DefaultExplorer != null)

@@ -20,6 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			{
 				new Cashier.CashierFolder(),
 				new Shop.ShopFolder(),
+				new RemoteSystems.RemoteSystemsFolder(),
 			};
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 			return gamer.Nickname;
 		}
 
-		public static string GetNickName(BLPlayer? gamer)
+		public static string GetNickName(this BLPlayer? gamer)
 		{
 			if (gamer == null)
 				return string.Empty;
