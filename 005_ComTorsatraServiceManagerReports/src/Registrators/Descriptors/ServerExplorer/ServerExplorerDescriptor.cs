@@ -19,8 +19,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
-				new Shop.ShopFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
+				new Shop.ShopFolder(),
 			};
 
 		/// <summary>
