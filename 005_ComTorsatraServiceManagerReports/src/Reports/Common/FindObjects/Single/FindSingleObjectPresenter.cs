@@ -45,11 +45,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Single 
         }
 
         /// <summary>
-        /// Passing null returns the state to Empty.
+        /// Passing null returns the state to Initial.
         /// </summary>
         public void Select(T selected) {
             Selected = selected;
-            State = Selected != null ? States.Selected : States.Empty;
+            State = Selected != null ? States.Selected : States.Initial;
         }
 
 
