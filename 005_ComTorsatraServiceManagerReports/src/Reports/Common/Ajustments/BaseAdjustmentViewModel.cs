@@ -1,34 +1,32 @@
-using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using Com.Torsatra.ServiceManager.UIComponents.WPF.Validation;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments
 {
     /// <summary>
-    /// View model of the adjustment window: the users adjusted, the wallet chosen with its current
-    /// balance, the amount and a comment. Subclasses load the wallets and the balance, and save.
+    /// View model of the adjustment window: whose balance changes, its current value, and the
+    /// amount and comment that Save sends.
     /// </summary>
     internal abstract class BaseAdjustmentViewModel : AsyncSaveViewModel, IAsyncLoadViewModel
     {
-        private string userNames;
-        private IReadOnlyDictionary<BLBaseGUID, string> wallets;
-        private BLBaseGUID selectedWallet;
-        private Money? balance;
-        private decimal amount;
+        private string amount;
         private string comment;
+        private Money? balance;
 
         public abstract string Caption { get; }
 
         public abstract string OperationCaption { get; }
 
         /// <summary>
-        /// Shown instead of the editors when no wallet can be adjusted.
+        /// The names of the users whose balance is adjusted.
         /// </summary>
-        public virtual string Error => "No wallets available for adjustment";
+        public abstract string UserNames { get; }
 
         public virtual string AmountCaption => "Amount:";
 
@@ -36,51 +34,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments
 
         public virtual bool ShowComment => true;
 
-        public string UserNames
-        {
-            get => userNames;
-            protected set => SetPropertyValue(ref userNames, value);
-        }
-
         /// <summary>
-        /// Wallets that can be adjusted, by id, with their names.
+        /// The amount as typed; it must match the amount mask.
         /// </summary>
-        public IReadOnlyDictionary<BLBaseGUID, string> Wallets
-        {
-            get => wallets;
-            protected set
-            {
-                if (SetPropertyValue(ref wallets, value))
-                {
-                    OnPropertyChanged(nameof(HasWallets));
-                }
-            }
-        }
-
-        public bool HasWallets => wallets != null && wallets.Count > 0;
-
-        /// <summary>
-        /// Choosing a wallet loads the users' balance in it.
-        /// </summary>
-        public BLBaseGUID SelectedWallet
-        {
-            get => selectedWallet;
-            set
-            {
-                if (SetPropertyValue(ref selectedWallet, value) && value != null)
-                {
-                    LoadBalanceOf(value);
-                }
-            }
-        }
-
-        public Money? Balance
-        {
-            get => balance;
-            protected set => SetPropertyValue(ref balance, value);
-        }
-
-        public decimal Amount
+        public string Amount
         {
             get => amount;
             set => SetPropertyValue(ref amount, value);
@@ -92,20 +49,48 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Ajustments
             set => SetPropertyValue(ref comment, value);
         }
 
+        /// <summary>
+        /// The balance before the adjustment; null until it is loaded.
+        /// </summary>
+        public Money? Balance
+        {
+            get => balance;
+            protected set => SetPropertyValue(ref balance, value);
+        }
+
+        protected abstract ValidityData AmountMask { get; }
+
         public abstract Task Load();
 
-        protected abstract Task LoadBalance(BLBaseGUID wallet);
+        protected abstract Task<bool> SaveAdjustment(decimal value, string comment);
 
-        private async void LoadBalanceOf(BLBaseGUID wallet)
+        protected override async Task Save()
         {
-            try
+            OnSave(await SaveAdjustment(ParseAmount().Value, comment));
+        }
+
+        protected override IEnumerable<ValidationError> ValidateProperty(string propertyName)
+        {
+            if (propertyName == nameof(Amount) && ParseAmount() == null)
             {
-                await LoadBalance(wallet);
+                yield return new ValidationError("Enter a valid amount");
             }
-            catch (Exception error)
+        }
+
+        /// <summary>
+        /// The typed amount, with a comma read as the decimal point; null when it is empty or
+        /// breaks the mask.
+        /// </summary>
+        private decimal? ParseAmount()
+        {
+            if (string.IsNullOrEmpty(amount) || !Regex.IsMatch(amount, "^(?:" + AmountMask.RegExpMask + ")$"))
             {
-                MessageHelper.ProcessError(error);
+                return null;
             }
+
+            return decimal.TryParse(amount.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal value)
+                ? value
+                : (decimal?)null;
         }
     }
 }
