@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

@@ -26,6 +26,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.pokerTableAttributes != null)
+                PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
             if (referred != null)
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
@@ -64,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLUserTypes UserTypes { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
+
+        public BLPokerTableAttributes PokerTableAttributes { get; }
 
         public BLReferredStatusType ReferredStatusType { get; }
 

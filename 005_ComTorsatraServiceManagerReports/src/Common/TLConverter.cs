@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range == null || range.IsEmpty ? null : range.CreateTransport();
         }
 
-        public static TLongRange PrepareLongRange(BLLongRange range)
+        public static TLongRange PrepareLongRange(this BLLongRange range)
         {
             return range == null || range.IsEmpty ? null : range.CreateTransport();
         }
@@ -177,7 +177,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector?.Selected?.CreateTransport();
         }
 
-        public static TypesSelector GetTypesSelector(string dictionaryId, IServer server, TGuid id)
+        public static TypesSelector GetTypesSelector(this string dictionaryId, IServer server, TGuid id)
         {
             return GetTypesSelector(dictionaryId, server, TLConverterBase.GetBaseGUID(id));
         }
@@ -257,12 +257,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return gamer == null ? null : new BLPlayer(gamer, server);
         }
 
-        internal static BLGamer GetGamer(TGamer gamer, IServer server)
+        internal static BLGamer GetGamer(this TGamer gamer, IServer server)
         {
             return gamer == null ? null : new BLGamer(gamer, server);
         }
 
-        public static BLGUID GetGUID(IServer server, TGuid guid)
+        public static BLGUID GetGUID(this IServer server, TGuid guid)
         {
             return guid == null ? null : new BLGUID(guid, server);
         }
@@ -271,7 +271,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// Zero with no wallet for a null amount; isWPNId marks an amount shown with extended
         /// precision.
         /// </summary>
-        public static Money GetMoney(TMoney money, bool isWPNId = false)
+        public static Money GetMoney(this TMoney money, bool isWPNId = false)
         {
             return GetMoneyNullable(money, isWPNId) ?? Money.ZERO;
         }

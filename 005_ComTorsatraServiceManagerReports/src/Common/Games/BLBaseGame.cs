@@ -16,6 +16,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
             Caption = game.caption;
             Wallet = TLConverterBase.GetBaseGUID(game.wallet);
             Options = TLConverterBase.GetGUIDsList(game.options);
+            GameMetaType = game is TOFCPokerGame ? GameMetaType.ChinesePoker
+                : game is TPokerGame ? GameMetaType.Poker
+                : game is TRummyGame ? GameMetaType.Club
+                : game is TCasinoGame ? GameMetaType.Casino
+                : game is TRemoteGame ? GameMetaType.Remote
+                : GameMetaType.None;
         }
 
         public string Name { get; }
@@ -28,6 +34,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         /// The game's options (lobby kinds, jackpots...), as ids of the server's games config options.
         /// </summary>
         public IReadOnlyList<BLBaseGUID> Options { get; }
+
+        /// <summary>
+        /// The kind of game, from the game's transport type.
+        /// </summary>
+        public GameMetaType GameMetaType { get; }
 
         public override string ToString()
         {

@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 		/// All GetNickName and GetLogin overloads return an empty string for null, so they are safe
 		/// to bind in grids.
 		/// </summary>
-		public static string GetNickName(BLGamer? gamer)
+		public static string GetNickName(this BLGamer? gamer)
 		{
 			if (gamer == null)
 				return string.Empty;
@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 			return user.NickName;
 		}
 
-		public static string GetLogin(BLGamer gamer)
+		public static string GetLogin(this BLGamer gamer)
 		{
 			if (gamer == null)
 				return string.Empty;

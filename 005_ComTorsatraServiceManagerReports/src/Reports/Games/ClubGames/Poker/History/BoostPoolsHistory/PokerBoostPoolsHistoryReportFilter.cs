@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 	using Com.Torsatra.ServiceManager.BizLogic;
 	using Com.Torsatra.ServiceManager.Reports.Common;
 	using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes;
-	using Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
+	using static Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes.AttributeThreeStateGroupedFilter;
 	using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
 	using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.TablesHistory;
 	using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;

@@ -2,7 +2,6 @@ using System;
 
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Formatters;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -322,7 +321,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         /// </summary>
         [HeroHandCategory]
         [DisplayText("CP")]
-        [FeatureAttribute(FeatureKeys.COMP_POINTS)]
+        [Feature(FeatureKeys.COMP_POINTS)]
         public Money CompPoints
         {
             get;

@@ -2,7 +2,7 @@ using System;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common
 {
     /// <summary>
     /// A captcha asked of a player: when it started and its result.
