@@ -52,6 +52,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return TLConverterBase.GetTimeSpan(milliseconds);
         }
 
+        public static TimeSpan GetTimeSpan(long milliseconds)
+        {
+            return TimeSpan.FromMilliseconds(milliseconds);
+        }
+
         public static long? PrepareMilliseconds(TimeSpan? span)
         {
             return span.HasValue ? (long)span.Value.TotalMilliseconds : (long?)null;
@@ -153,7 +158,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The trimmed text; null for an empty one.
         /// </summary>
-        public static string PrepareString(string value)
+        public static string PrepareString(this string value)
         {
             return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
         }
