@@ -36,6 +36,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public BLSessionData SessionData => SessionDataCache.Instance[Server];
 
         /// <summary>
+        /// The name of the row's server and the format its amounts are shown in.
+        /// </summary>
+        public string ServerName => Server?.ServerName;
+
+        public IFormatProvider ServerFormatProvider => SessionDataCache.Instance.GetServerFormatProvider(Server);
+
+        /// <summary>
         /// The features of the servers, as the rows check them.
         /// </summary>
         protected static FeatureManager FeatureManager => ReportsBase.FeatureManager.Instance;

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formatters.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;

@@ -21,6 +21,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
     {
         #region Constructors
 
+        protected BaseHistoryHandReport()
+        {
+        }
+
         protected BaseHistoryHandReport( TBaseTransportObject transport, IServer server ):
             base( transport, server )
         {

@@ -1,5 +1,6 @@
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.StakesAnte.Transport
 {
+	using Com.Torsatra.ServiceManager.BizLogic;
 	using Com.Torsatra.ServiceManager.Reports.Common;
 	using Com.Torsatra.ServiceManager.TransportLayer;
 
