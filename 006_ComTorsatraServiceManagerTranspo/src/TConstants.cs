@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TInitiatorTypes initiatorTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;
