@@ -11,6 +11,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public TPaymentMeanStatuses paymentMeanStatuses;
+    public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
+    public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
     public TPriceTypes priceTypes;

@@ -53,6 +53,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentMeanStatuses != null)
+                PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
+            if (constants.paymentMeansPropertyCategories != null)
+                PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
+            if (constants.paymentMeansPropertyTypes != null)
+                PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -86,6 +92,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTransactionOperations TransactionOperations { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
+
+        public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
+
+        public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
 
         public BLWalletPocket WalletPocket { get; }
 

@@ -36,6 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(client => new BLSessionClientType(client)).ToList();
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
+            PaymentSystems = (sessionData?.paymentSystems ?? new TPaymentSystem[0]).Select(system => new BLPaymentSystem(system))
+                .ToDictionary(system => system.Guid);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
         }
 
@@ -68,6 +70,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ServerDictionariesContainer Dictionaries { get; }
 
         public BLConstants Constants { get; }
+
+        /// <summary>
+        /// The server's payment systems, by id.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLPaymentSystem> PaymentSystems { get; }
 
         /// <summary>
         /// The countries the server knows, by id (SYNTH_COUNTRIES).

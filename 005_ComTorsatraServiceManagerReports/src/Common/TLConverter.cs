@@ -163,6 +163,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
         }
 
+        /// <summary>
+        /// The text that the server sent; with withErrorInfo, followed by what the server says is
+        /// wrong with it, when it says so.
+        /// </summary>
+        public static string ProcessXmlValidString(TXmlValidString text, bool withErrorInfo)
+        {
+            if (text == null)
+                return null;
+            return withErrorInfo && !string.IsNullOrEmpty(text.errorInfo) ? text.value + " (" + text.errorInfo + ")" : text.value;
+        }
+
         public static TGuid PrepareGuid(BLBaseGUID id)
         {
             return id?.CreateTransport();

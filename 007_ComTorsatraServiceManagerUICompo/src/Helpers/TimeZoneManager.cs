@@ -47,6 +47,11 @@ namespace Com.Torsatra.ServiceManager.Helpers
             return DateTime.SpecifyKind(utc, DateTimeKind.Unspecified).Add(offset);
         }
 
+        public DateTime? GetLocal(DateTime? utc)
+        {
+            return utc.HasValue ? GetLocal(utc.Value) : (DateTime?)null;
+        }
+
         /// <summary>
         /// A date typed by the user, in UTC.
         /// </summary>

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using Com.Torsatra.ServiceManager.Helpers;
 
 namespace Com.Torsatra.ServiceManager.Reports.Base.Property
 {
@@ -22,6 +23,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
         public bool HighlightEvenBand { get; private set; }
 
         public abstract void Configure();
+
+        /// <summary>
+        /// A server (UTC) time in the user's chosen time zone.
+        /// </summary>
+        protected static DateTime GetLocalDateTime(DateTime utc) => TimeZoneManager.Instance.GetLocal(utc);
 
         public IReportPropertyDescriptor GetPropertyDescriptor(string propertyName)
         {

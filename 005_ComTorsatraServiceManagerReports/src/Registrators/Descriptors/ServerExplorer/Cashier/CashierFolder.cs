@@ -10,6 +10,9 @@ public class CashierFolder : ReportFolder
 {
     public CashierFolder()
         : base("Cashier",
+            new TransactionDescriptor(),
+            new DepositDescriptor(),
+            new PaymentMeansDescriptor(),
             new DataImportBatchDescriptor(),
             new ReportFolder("Settings",
                 new DepositLimitsDescriptor(),

@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Transactions;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Deposits;
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common;
