@@ -71,6 +71,16 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
         }
 
         /// <summary>
+        /// Whether the view model reports its errors yet; owners switch it on, e.g. before a save.
+        /// </summary>
+        public bool CanValidate { get; private set; }
+
+        public virtual void SetCanValidate(bool canValidate)
+        {
+            CanValidate = canValidate;
+        }
+
+        /// <summary>
         /// Errors of one property; none by default.
         /// </summary>
         protected virtual IEnumerable<ValidationError> ValidateProperty(string propertyName)
