@@ -11,8 +11,10 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public TInitiatorTypes initiatorTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

@@ -22,10 +22,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
                 CustomFields = new BLCustomFields(constants.customFields);
+            if (constants.initiatorTypes != null)
+                InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.pokerTableAttributes != null)
+                PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
             if (referred != null)
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
@@ -65,9 +69,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLCustomFields CustomFields { get; }
 
+        public BLInitiatorTypes InitiatorTypes { get; }
+
         public BLUserTypes UserTypes { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
+
+        public BLPokerTableAttributes PokerTableAttributes { get; }
 
         public BLReferredStatusType ReferredStatusType { get; }
 
