@@ -80,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return range == null || range.IsEmpty ? null : range.CreateTransport();
         }
 
-        public static TLongRange PrepareLongRange(BLLongRange range)
+        public static TLongRange PrepareLongRange(this BLLongRange range)
         {
             return range == null || range.IsEmpty ? null : range.CreateTransport();
         }
@@ -158,9 +158,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The trimmed text; null for an empty one.
         /// </summary>
-        public static string PrepareString(string value)
+        public static string PrepareString(this string value)
         {
             return string.IsNullOrWhiteSpace(value) ? null : value.Trim();
+        }
+
+        /// <summary>
+        /// The text that the server sent; with withErrorInfo, followed by what the server says is
+        /// wrong with it, when it says so.
+        /// </summary>
+        public static string ProcessXmlValidString(TXmlValidString text, bool withErrorInfo)
+        {
+            if (text == null)
+                return null;
+            return withErrorInfo && !string.IsNullOrEmpty(text.errorInfo) ? text.value + " (" + text.errorInfo + ")" : text.value;
         }
 
         public static TGuid PrepareGuid(BLBaseGUID id)
@@ -182,7 +193,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector?.Selected?.CreateTransport();
         }
 
-        public static TypesSelector GetTypesSelector(string dictionaryId, IServer server, TGuid id)
+        public static TypesSelector GetTypesSelector(this string dictionaryId, IServer server, TGuid id)
         {
             return GetTypesSelector(dictionaryId, server, TLConverterBase.GetBaseGUID(id));
         }
@@ -262,12 +273,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return gamer == null ? null : new BLPlayer(gamer, server);
         }
 
-        internal static BLGamer GetGamer(TGamer gamer, IServer server)
+        internal static BLGamer GetGamer(this TGamer gamer, IServer server)
         {
             return gamer == null ? null : new BLGamer(gamer, server);
         }
 
-        public static BLGUID GetGUID(IServer server, TGuid guid)
+        public static BLGUID GetGUID(this IServer server, TGuid guid)
         {
             return guid == null ? null : new BLGUID(guid, server);
         }
@@ -276,7 +287,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// Zero with no wallet for a null amount; isWPNId marks an amount shown with extended
         /// precision.
         /// </summary>
-        public static Money GetMoney(TMoney money, bool isWPNId = false)
+        public static Money GetMoney(this TMoney money, bool isWPNId = false)
         {
             return GetMoneyNullable(money, isWPNId) ?? Money.ZERO;
         }
