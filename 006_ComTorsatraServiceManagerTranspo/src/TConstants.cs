@@ -11,8 +11,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public TInitiatorTypes initiatorTypes;
+    public TPaymentMeanStatuses paymentMeanStatuses;
+    public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
+    public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

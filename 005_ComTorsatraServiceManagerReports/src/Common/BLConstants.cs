@@ -22,10 +22,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DowngradeLevelRuleId = new DowngradeLevelRuleId(constants.downgradeLevelRule);
             if (constants.customFields != null)
                 CustomFields = new BLCustomFields(constants.customFields);
+            if (constants.initiatorTypes != null)
+                InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.pokerTableAttributes != null)
+                PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
             if (referred != null)
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
@@ -53,6 +57,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentMeanStatuses != null)
+                PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
+            if (constants.paymentMeansPropertyCategories != null)
+                PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
+            if (constants.paymentMeansPropertyTypes != null)
+                PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -65,9 +75,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLCustomFields CustomFields { get; }
 
+        public BLInitiatorTypes InitiatorTypes { get; }
+
         public BLUserTypes UserTypes { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
+
+        public BLPokerTableAttributes PokerTableAttributes { get; }
 
         public BLReferredStatusType ReferredStatusType { get; }
 
@@ -86,6 +100,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTransactionOperations TransactionOperations { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
+
+        public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
+
+        public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
 
         public BLWalletPocket WalletPocket { get; }
 
