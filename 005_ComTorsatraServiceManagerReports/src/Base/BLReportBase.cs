@@ -1,4 +1,5 @@
 using System;
+using System.Linq.Expressions;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
@@ -51,6 +52,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public virtual string[] GetOrderProperties()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The name of the property that the expression reads, for GetOrderProperties.
+        /// </summary>
+        protected static string PropertyName<T>(Expression<Func<T>> property)
+        {
+            return ((MemberExpression)property.Body).Member.Name;
         }
 
         /// <summary>

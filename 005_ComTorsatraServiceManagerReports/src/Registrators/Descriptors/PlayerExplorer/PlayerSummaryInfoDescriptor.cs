@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Cashier.TM_Adjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.BonusAdjustment;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CashAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.PlayMoney;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.Tokens;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -23,7 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override IList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]
 			{
-				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction()
+				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction(),
+				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction()
 			};
 	}
 }

@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Commo
         /// Maps player GUID to account name. ToDictionary throws if the same player appears twice.
         /// </summary>
         private static IDictionary<BLBaseGUID, string> GetPlayers(IReadOnlyList<BLPlayer> players) =>
-            players.ToDictionary(pair => pair.Guid, pair => pair.Account);
+            players.ToDictionary(pair => (BLBaseGUID)pair.Guid, pair => pair.Account);
 
 
         /// <summary>

@@ -1,0 +1,23 @@
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
+{
+	/// <summary>
+	/// The player's summary as the Player Explorer shows it for its one player.
+	/// </summary>
+	[ClassVersion("1.0")]
+	internal class BLPlayerSummaryInfoForPlayer : BLPlayerSummaryInfo
+	{
+		protected BLPlayerSummaryInfoForPlayer()
+		{
+		}
+
+		protected BLPlayerSummaryInfoForPlayer(TPlayerSummaryInfo transport, IServer server)
+			: base(transport, server)
+		{
+		}
+	}
+}
