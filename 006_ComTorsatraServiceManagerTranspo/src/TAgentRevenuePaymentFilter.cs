@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAgentRevenuePaymentFilter : TBaseFilter
+  public class TAgentRevenuePaymentFilter : TWalletsFilter
   {
     public TGuid[] agentIds;
     public string[] agentNetwork;

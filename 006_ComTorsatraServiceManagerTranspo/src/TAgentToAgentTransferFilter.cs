@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAgentToAgentTransferFilter : TBaseFilter
+  public class TAgentToAgentTransferFilter : TWalletsFilter
   {
     public TGuid[] agentIds;
     public string agentLoginMask;

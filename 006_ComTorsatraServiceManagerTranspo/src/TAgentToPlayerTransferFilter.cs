@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAgentToPlayerTransferFilter : TBaseFilter
+  public class TAgentToPlayerTransferFilter : TWalletsFilter
   {
     public TGuid[] agentIds;
     public string agentLoginMask;

@@ -131,6 +131,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
         }
 
+        /// <summary>
+        /// As above; with none selected and allWhenNoneSelected set, the ids of all the items.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(ListSelector selector, bool sendEmpty, bool allWhenNoneSelected)
+        {
+            if (allWhenNoneSelected && selector != null && selector.GetSelectedIds().Count == 0)
+                return PrepareGUIDArray(selector.Items.Keys);
+            return PrepareGUIDArray(selector, sendEmpty);
+        }
+
         public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
@@ -255,6 +265,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         internal static BLPlayer GetPlayer(TAgentInfo agent, IServer server)
         {
             return agent == null ? null : new BLPlayer(agent, server);
+        }
+
+        internal static BLAgentInfo GetAgentInfo(TAgentInfo agent, IServer server)
+        {
+            return agent == null ? null : new BLAgentInfo(agent, server);
         }
 
         internal static BLPlayer GetPlayer(TGamer gamer, IServer server)

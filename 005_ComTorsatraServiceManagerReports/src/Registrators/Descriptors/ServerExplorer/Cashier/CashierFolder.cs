@@ -11,6 +11,8 @@ public class CashierFolder : ReportFolder
     public CashierFolder()
         : base("Cashier",
             new DataImportBatchDescriptor(),
+            new TransfersToAgentDescriptor(),
+            new TransfersToPlayerDescriptor(),
             new ReportFolder("Settings",
                 new DepositLimitsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
