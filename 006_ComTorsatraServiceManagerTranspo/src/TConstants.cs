@@ -12,8 +12,12 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
+    public TPaymentMeanStatuses paymentMeanStatuses;
+    public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
+    public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

@@ -28,6 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.pokerTableAttributes != null)
+                PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
             if (referred != null)
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
@@ -55,6 +57,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentMeanStatuses != null)
+                PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
+            if (constants.paymentMeansPropertyCategories != null)
+                PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
+            if (constants.paymentMeansPropertyTypes != null)
+                PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
         }
 
         public BLBanStatuses BanStatuses { get; }
@@ -73,6 +81,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPlayerStatus PlayerStatus { get; }
 
+        public BLPokerTableAttributes PokerTableAttributes { get; }
+
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
@@ -90,6 +100,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTransactionOperations TransactionOperations { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
+
+        public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
+
+        public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
 
         public BLWalletPocket WalletPocket { get; }
 
