@@ -33,6 +33,10 @@ namespace Com.Torsatra.ServiceManager.CMClient
 
         BLBase IController.FirstSelectedObject => RootObject;
 
+        ILinksManager IController.LinksManager => LinksManager.Instance;
+
+        object IController.CurrentNode => null;
+
         /// <summary>
         /// The id of the object the explorer is open for; null in the Server Explorer.
         /// </summary>

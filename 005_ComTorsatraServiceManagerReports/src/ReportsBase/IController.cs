@@ -24,5 +24,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// The object the explorer was opened for; null in the server explorer.
         /// </summary>
         BLBase GetRootObject();
+
+        /// <summary>
+        /// Follows the links of rows by name.
+        /// </summary>
+        ILinksManager LinksManager { get; }
+
+        /// <summary>
+        /// The open report node (a Nodes.BLReportNode); null where no report is open.
+        /// </summary>
+        object CurrentNode { get; }
     }
 }

@@ -70,6 +70,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             return rootObject;
         }
 
+        public ILinksManager LinksManager => ReportsBase.LinksManager.Instance;
+
+        public object CurrentNode => new Nodes.BLReportNode(Descriptor, rows);
+
         /// <summary>
         /// Whether the logged-in admin may open this report.
         /// </summary>
