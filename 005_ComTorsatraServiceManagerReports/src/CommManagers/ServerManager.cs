@@ -67,14 +67,17 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             SessionDataCache.Instance.Remove(server);
             SessionDataCache.Instance.AddSessionData(server, sessionData);
             AllDictionaries.Instance.SetDictionaries(server, sessionData.Dictionaries);
-            // The languages and countries of the session data, unless the server sent them as
-            // dictionaries of these names.
+            // The languages, countries and payment systems of the session data, unless the server
+            // sent them as dictionaries of these names.
             ServerDictionaries dictionaries = AllDictionaries.Instance.GetDictionaries(server);
             if (!dictionaries.ContainsDictionary("SYNTH_LANGUAGES"))
                 dictionaries.SetDictionary("SYNTH_LANGUAGES",
                     new GUIDDictionary(sessionData.Languages.ToDictionary(language => language.Key, language => language.Value.Name)));
             if (!dictionaries.ContainsDictionary("SYNTH_COUNTRIES"))
                 dictionaries.SetDictionary("SYNTH_COUNTRIES", sessionData.Countries);
+            if (!dictionaries.ContainsDictionary("SYNTH_PAYMENT_SYSTEMS"))
+                dictionaries.SetDictionary("SYNTH_PAYMENT_SYSTEMS",
+                    new GUIDDictionary(sessionData.PaymentSystems.ToDictionary(system => system.Key, system => system.Value.Name)));
         }
 
         public async Task Logout(IServer server)
