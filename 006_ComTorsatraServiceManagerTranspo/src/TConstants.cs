@@ -17,6 +17,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPlayerStatuses playerStatus;
+    public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

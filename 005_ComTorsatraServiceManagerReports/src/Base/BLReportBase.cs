@@ -1,4 +1,5 @@
 using System;
+using System.Linq.Expressions;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
@@ -36,6 +37,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public BLSessionData SessionData => SessionDataCache.Instance[Server];
 
         /// <summary>
+        /// The name of the row's server and the format its amounts are shown in.
+        /// </summary>
+        public string ServerName => Server?.ServerName;
+
+        public IFormatProvider ServerFormatProvider => SessionDataCache.Instance.GetServerFormatProvider(Server);
+
+        /// <summary>
         /// The features of the servers, as the rows check them.
         /// </summary>
         protected static FeatureManager FeatureManager => ReportsBase.FeatureManager.Instance;
@@ -51,6 +59,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public virtual string[] GetOrderProperties()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The name of the property that the expression reads, for GetOrderProperties.
+        /// </summary>
+        protected static string PropertyName<T>(Expression<Func<T>> property)
+        {
+            return ((MemberExpression)property.Body).Member.Name;
         }
 
         /// <summary>

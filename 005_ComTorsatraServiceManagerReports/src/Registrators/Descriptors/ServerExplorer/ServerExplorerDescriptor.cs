@@ -19,6 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
+				new RemoteSystems.RemoteSystemsFolder(),
 				new Shop.ShopFolder(),
 			};
 
