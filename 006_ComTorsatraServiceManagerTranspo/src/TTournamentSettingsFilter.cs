@@ -5,8 +5,11 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 	/// </summary>
 	public class TTournamentSettingsFilter : TAbstractTournamentFilter
 	{
+		public string caption;
 		public TGuid[] status;
 		public string[] tags;
+		public TGuid[] tournamentSettingGuids;
+		public TGuid[] tourneyTypes;
 
 		public TTournamentSettingsFilter()
 		{

@@ -62,6 +62,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return span.HasValue ? (long)span.Value.TotalMilliseconds : (long?)null;
         }
 
+        public static long PrepareMilliseconds(TimeSpan span)
+        {
+            return (long)span.TotalMilliseconds;
+        }
+
         /// <summary>
         /// The period; with wholeDays the period runs from the start of its first day to the end
         /// of its last day. Null for no period.

@@ -9,7 +9,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settin
 
 
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.BizLogic.DAO;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go
 {
 	/// <summary>

@@ -1,0 +1,9 @@
+namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
+{
+    /// <summary>
+    /// The server's kinds of fantasy of open-face chinese poker.
+    /// </summary>
+    public class BLOfcFantasyTypes
+    {
+    }
+}

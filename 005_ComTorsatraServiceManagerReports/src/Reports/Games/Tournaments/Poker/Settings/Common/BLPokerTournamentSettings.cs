@@ -1,0 +1,38 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common
+{
+    /// <summary>
+    /// Settings of a poker tournament: the shared fields with its blind structure and boost.
+    /// </summary>
+    internal class BLPokerTournamentSettings : BLBaseTournamentSetting
+    {
+        public BLPokerTournamentSettings(IServer server, TourneyTypes tourneyId)
+            : base(TournamentType.Poker, tourneyId, server)
+        {
+        }
+
+        protected BLPokerTournamentSettings(TPokerTournamentSettings obj, IServer server)
+            : base(obj, TournamentType.Poker, server)
+        {
+            BlindStructureId = TLConverterBase.GetBaseGUID(obj.blindId);
+            BoostPoker = obj.boostPoker;
+        }
+
+        public bool BoostPoker { get; set; }
+
+        protected override TAbstractTournamentSettings CreateTournamentSetting()
+        {
+            return new TPokerTournamentSettings
+            {
+                blindId = TLConverter.PrepareGuid(BlindStructureId),
+                boostPoker = BoostPoker
+            };
+        }
+    }
+}
