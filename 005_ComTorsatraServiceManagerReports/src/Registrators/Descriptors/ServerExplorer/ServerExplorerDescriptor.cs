@@ -20,8 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			{
 				new Cashier.CashierFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
-				new Shop.ShopFolder(),
 				new RequestedReports.RequestedReportsFolder(),
+				new Shop.ShopFolder(),
 			};
 
 		/// <summary>
