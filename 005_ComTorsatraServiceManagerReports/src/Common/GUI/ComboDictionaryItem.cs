@@ -1,23 +1,23 @@
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {
     /// <summary>
-    /// A value offered in a list, shown by its caption.
+    /// A key offered in a list, shown by its value (the caption).
     /// </summary>
     public class ComboDictionaryItem<T>
     {
-        public ComboDictionaryItem(T value, string caption)
+        public ComboDictionaryItem(T key, string value)
         {
+            Key = key;
             Value = value;
-            Caption = caption;
         }
 
-        public T Value { get; }
+        public T Key { get; }
 
-        public string Caption { get; }
+        public string Value { get; }
 
         public override string ToString()
         {
-            return Caption;
+            return Value;
         }
     }
 }

@@ -26,13 +26,13 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
 
         public List<T> GetSelectedIds()
         {
-            return selected.Select(item => item.Value).ToList();
+            return selected.Select(item => item.Key).ToList();
         }
 
         public void SelectItems(IEnumerable<T> values)
         {
             var chosen = new HashSet<T>(values);
-            selected = AllItems.Where(item => chosen.Contains(item.Value)).ToList();
+            selected = AllItems.Where(item => chosen.Contains(item.Key)).ToList();
         }
 
         IReadOnlyDictionary<object, IReadOnlyList<object>> IGroupedMultiSelector.Dictionary =>

@@ -30,6 +30,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem.View
         /// Inverse of the setter: a full selection returns empty, and each selected item expands
         /// into all of its game names.
         /// </summary>
+        /// <summary>
+        /// Selects the items that hold one of the game names.
+        /// </summary>
+        public void SetSelectedGames(IReadOnlyList<string> gameNames)
+        {
+            base.SelectedKeys = base.AllItems.Select(item => item.Key).Where(key => key.Any(gameNames.Contains)).ToList();
+        }
+
         public IReadOnlyList<string> GetSelectedGamesEmptyWhenAllSelected()
         {
             return base.GetSelectedKeysEmptyWhenAllSelected().SelectMany(item => item).ToList();
