@@ -8,11 +8,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class AdminPermission : Attribute
     {
-        public AdminPermission(string permission)
+        public AdminPermission(params string[] permissions)
         {
-            Permission = permission;
+            Permissions = permissions;
         }
 
-        public string Permission { get; }
+        /// <summary>
+        /// The rights the logged-in admin needs, all of them, to see the property.
+        /// </summary>
+        public string[] Permissions { get; }
     }
 }

@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         private static bool IsPermitted(AdminPermission permission, IServer server)
         {
-            return permission == null || PermissionsUtils.Check(permission.Permission, server);
+            return permission == null || permission.Permissions.All(name => PermissionsUtils.Check(name, server));
         }
 
         /// <summary>
