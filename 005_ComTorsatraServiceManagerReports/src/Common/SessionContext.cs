@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// </summary>
         public BLConstants Constants => SessionData.Constants;
 
-        public ServerFormatProvider ServerFormatProvider => SessionData.ServerFormatProvider;
+        public System.IFormatProvider ServerFormatProvider => SessionData.ServerFormatProvider;
 
         public WebDocPageUrl WebDocPageUrl { get; }
     }
