@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TAgentStatuses agentStatuses;
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;

@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.agentStatuses != null)
+                AgentStatuses = new BLAgentStatuses(constants.agentStatuses);
             if (constants.banStatuses != null)
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
@@ -64,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
         }
+
+        public BLAgentStatuses AgentStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
 

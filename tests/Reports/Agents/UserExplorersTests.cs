@@ -25,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         private static readonly BLBaseGUID NorthPartner = new BLBaseGUID("00000000000000000000000000000601");
         private static readonly BLBaseGUID SouthPartner = new BLBaseGUID("00000000000000000000000000000602");
         private static readonly BLBaseGUID EastAgent = new BLBaseGUID("00000000000000000000000000000701");
+        private static readonly BLBaseGUID NewAgent = new BLBaseGUID("00000000000000000000000000000703");
 
         private readonly GameServerFixture gameServer;
 
@@ -131,6 +132,40 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             Assert.Equal("Eva East", Cell(agent, "FullName"));
             Assert.Equal("Active", Cell(agent, "Status").ToString());
             Assert.Equal(120.5m, ((Money)Cell(agent, "NetRevenue")).Value);
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Agent_explorer_activates_a_pending_agent_once_the_user_confirms_and_offers_it_for_pending_agents_only()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("AgentExplorer");
+            IAction activate = explorer.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Activate");
+            Assert.Equal(ActionState.Disabled, (await OpenRoot(explorer, server, EastAgent)).GetActionState(activate));
+            ReportGridContext agent = await OpenRoot(explorer, server, NewAgent);
+            Assert.Equal("Pending", Cell(agent, "Status").ToString());
+            Assert.Equal(ActionState.Enabled, agent.GetActionState(activate));
+
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                timer.Stop();
+                box.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            agent.RunAction(activate);
+            timer.Dispose();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            for (int i = 0; i < 40 && Cell(agent, "Status").ToString() != "Active"; i++)
+            {
+                await Task.Delay(50);
+                await agent.LoadAsync();
+            }
+            Assert.Equal("Active", Cell(agent, "Status").ToString());
             await ServerManager.Instance.Logout(server);
         }
     }

@@ -1,10 +1,12 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {
 	/// <summary>
 	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink); its
-	/// root report is the agent's summary.
+	/// root report is the agent's summary, and the activation of a pending agent acts on it.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -12,5 +14,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override string Name => "Agent Explorer";
 		public override string ShortName => "AGE";
 		public override ReportDescriptor RootReport => new AgentSummaryInfoDescriptor();
+
+		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new AgentActivationAction() };
 	}
 }

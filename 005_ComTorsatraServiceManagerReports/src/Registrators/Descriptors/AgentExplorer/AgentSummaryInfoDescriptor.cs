@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -19,5 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent summary info (Agent Explorer)");
 		public override bool IsShowAsCard => true;
 		public override bool VisibleFilter => false;
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new AgentActivationAction() };
 	}
 }
