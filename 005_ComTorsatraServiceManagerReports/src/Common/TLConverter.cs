@@ -312,6 +312,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return GetMoneyNullable(money, isWPNId) ?? Money.ZERO;
         }
 
+        /// <summary>
+        /// The selected amounts, each with no wallet; null when none is selected.
+        /// </summary>
+        public static TMoney[] PrepareMoneyArray(CollectionMultiSelector selector)
+        {
+            return selector == null || selector.Selected.Count == 0
+                ? null
+                : selector.Selected.Select(value => PrepareMoney(Convert.ToDecimal(value))).ToArray();
+        }
+
+        public static TMoney[] PrepareMoneyArray(IEnumerable<Money> amounts)
+        {
+            return amounts?.Select(amount => PrepareMoney(amount)).ToArray();
+        }
+
         public static Money? GetMoneyNullable(TMoney money, bool isWPNId = false)
         {
             if (money == null)
