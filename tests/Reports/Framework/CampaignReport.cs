@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             StartDate = transport.startDate;
         }
 
-        [CommonCategory, DisplayText("Owner")]
+        [CommonCategory, DisplayText("Owner"), ShowLinkButton("OWNER_LINK")]
         public OwnerLink Owner => new OwnerLink(Guid);
 
         public override string DefaultExplorer => nameof(Owner);

@@ -126,6 +126,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Action<ExplorerDescriptor, BLGUID> opening = (explorer, guid) => opened = guid.Equals(one.Guid) ? explorer : null;
             ExplorerRegistry.Instance.ExplorerOpening += opening;
             Assert.True(report.OpenLink(one.Owner));
+            Assert.Equal("ServerExplorer", opened?.Id);
+            opened = null;
+            Assert.False(report.LinksManager.Goto(new BLBase[] { one }, "NO_SUCH_LINK"));
+            Assert.True(report.LinksManager.Goto(new BLBase[] { one }, "OWNER_LINK"));
             ExplorerRegistry.Instance.ExplorerOpening -= opening;
             Assert.Equal("ServerExplorer", opened?.Id);
             Assert.False(report.OpenLink("not a link"));

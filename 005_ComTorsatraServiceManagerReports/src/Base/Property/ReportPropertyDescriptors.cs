@@ -63,7 +63,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
                 {
                     if (!types.TryGetValue(assembly, out Type[] found))
                         types[assembly] = found = AssemblyTypes.GetLoadableTypes(assembly, candidate => !candidate.IsAbstract
-                                && !candidate.ContainsGenericParameters && candidate.GetConstructor(Type.EmptyTypes) != null)
+                                && !candidate.ContainsGenericParameters && candidate.GetConstructor(Type.EmptyTypes) != null
+                                && (typeof(IReportObjectPropertiesDescriptor).IsAssignableFrom(candidate) || typeof(IReportPropertyDescriptor).IsAssignableFrom(candidate)))
                             .ToArray();
                     return found;
                 }).ToList();
