@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -7,6 +9,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -120,6 +123,56 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
 
                 Assert.Equal("north-2", Value(report, Assert.Single(report.Rows), "Login"));
                 Assert.Equal("secret", Value(report, report.Rows[0], "Password"));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Remote_game_is_disabled_from_its_list_and_a_session_closed_in_its_window_is_sent_with_the_user_s_amounts()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext games = await OpenReport(manager, admin, "Remote games");
+                BLBase reels = Assert.Single(games.Rows);
+                Assert.Equal(true, Value(games, reels, "Enabled"));
+                var changed = new TaskCompletionSource<bool>();
+                games.RowsChanged += (sender, e) => changed.TrySetResult(true);
+                games.Select(new[] { reels });
+                games.RunAction(games.Descriptor.ActionTree.OfType<IAction>().Single());
+                Assert.True(changed.Task.Wait(5000));
+                Assert.Equal(false, Value(games, Assert.Single(games.Rows), "Enabled"));
+
+                ReportContext sessions = await OpenReport(manager, admin, "Remote games sessions");
+                BLBase session = Assert.Single(sessions.Rows);
+                sessions.Select(new[] { session });
+                List<IAction> actions = sessions.Descriptor.ActionTree.OfType<IAction>().ToList();
+                Assert.Equal(new[] { ActionState.Enabled, ActionState.Enabled }, actions.Select(sessions.GetActionState).ToArray());
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                sessions.RunAction(actions[0]);
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Controls.Cast<Control>().Any(c => All(c).Any(l => l.Text == "Reels")));
+                List<Control> controls = All(window).ToList();
+                Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
+                Assert.Equal("90.00", Editor("Payout (EUR)").Text.Replace(",", "."));
+                ((NumericUpDown)Editor("Win")).Value = 55;
+                Assert.Equal("115.00", Editor("Payout (EUR)").Text.Replace(",", "."));
+                Editor("Comment").Text = "paid by hand";
+                controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+
+                // The stand-in keeps what the close call sends: the session's id, amounts and comment.
+                TRemoteGameSession closed = null;
+                Stopwatch watch = Stopwatch.StartNew();
+                while (closed?.comment != "paid by hand" && watch.ElapsedMilliseconds < 5000)
+                    closed = (await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_REMOTE_GAME_SESSIONS, admin, new object[] { new TRemoteGameSessionFilter() }, null))
+                        .Objects.OfType<TRemoteGameSession>().Single();
+                Assert.Equal(session.Guid, new BLBaseGUID(closed.guid));
+                Assert.Equal(55m, decimal.Parse(closed.win.value.value, CultureInfo.InvariantCulture));
+                Assert.Equal(40m, decimal.Parse(closed.bet.value.value, CultureInfo.InvariantCulture));
             }
             finally
             {
