@@ -17,11 +17,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         public ListCallResult(bool isLoaded, IReadOnlyList<T> objects)
         {
             IsLoaded = isLoaded;
-            Objects = objects;
+            Value = objects;
         }
 
         public bool IsLoaded { get; }
 
-        public IReadOnlyList<T> Objects { get; }
+        public IReadOnlyList<T> Value { get; }
     }
 }

@@ -11,31 +11,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tourn
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags
 {
-    internal class BLStrings : ITransportable<TStrings>
-    {
-        public BLStrings(IReadOnlyList<string> strings)
-        {
-            Strings = strings;
-        }
-
-        /// <summary>
-        /// The server argument is unused; the signature appears to follow the transport-constructor
-        /// shape used by other transportables.
-        /// </summary>
-        public BLStrings(TStrings transport, IServer server)
-        {
-            Strings = transport.strings;
-        }
-
-        public IReadOnlyList<string> Strings { get; }
-
-        public TStrings CreateTransport()
-        {
-            // A null list is sent as a null array instead of an empty one.
-            return new TStrings {strings = Strings?.ToArray()};
-        }
-    }
-
     internal class EditTagsActionLogic
     {
         private readonly IServer server;
