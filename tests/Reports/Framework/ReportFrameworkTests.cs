@@ -66,7 +66,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             var filter = (CampaignFilter)report.CurrentFilter;
 
             Assert.Equal(new[] { Referral, Revenue }, filter.Types.Items.Keys);
-            Assert.Equal("Referral", filter.MainType.GetCurrentItemText());
+            Assert.Equal("Referral", filter.MainType.GetCurrentItemText);
             Assert.Equal("Not referred", new BooleanSelector(filter.Referred.EnabledMessage, filter.Referred.DisabledMessage) { Selected = false }.ToString());
             var empty = (TCampaignFilter)report.GetTransportFilter();
             Assert.Null(empty.campaignType);
@@ -126,6 +126,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Action<ExplorerDescriptor, BLGUID> opening = (explorer, guid) => opened = guid.Equals(one.Guid) ? explorer : null;
             ExplorerRegistry.Instance.ExplorerOpening += opening;
             Assert.True(report.OpenLink(one.Owner));
+            Assert.Equal("ServerExplorer", opened?.Id);
+            opened = null;
+            Assert.False(report.LinksManager.Goto(new BLBase[] { one }, "NO_SUCH_LINK"));
+            Assert.True(report.LinksManager.Goto(new BLBase[] { one }, "OWNER_LINK"));
             ExplorerRegistry.Instance.ExplorerOpening -= opening;
             Assert.Equal("ServerExplorer", opened?.Id);
             Assert.False(report.OpenLink("not a link"));

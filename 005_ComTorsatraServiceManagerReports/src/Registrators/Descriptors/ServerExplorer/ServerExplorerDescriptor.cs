@@ -20,6 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			{
 				new Cashier.CashierFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
+				new RequestedReports.RequestedReportsFolder(),
 				new Shop.ShopFolder(),
 			};
 
