@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TTransactionsReportFilter : TBaseFilter
+  public class TTransactionsReportFilter : TReportFilter
   {
     public TGuid[] currency;
     public string externalId;

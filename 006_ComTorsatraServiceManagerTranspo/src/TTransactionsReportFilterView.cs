@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TTransactionsReportFilterView : TBaseTransportObject
+  public class TTransactionsReportFilterView : TReportFilterView
   {
     public bool allCurrencies;
     public bool allFaces;

@@ -53,6 +53,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.expValCheck != null)
+                ExpValCheck = new BLExpressionsValidityCheck(constants.expValCheck);
             if (constants.requestedReportStatuses != null)
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
@@ -118,6 +120,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
+
+        public BLExpressionsValidityCheck ExpValCheck { get; }
 
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 

@@ -52,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 var sent = (TRequestedReportsFilter)report.CurrentFilter.GetTransport();
                 Assert.Equal<BLBaseGUID>(exportType, Assert.Single(sent.reportType).GetBaseGUID());
 
-                Assert.Equal(2, report.Rows.Count);
+                Assert.Equal(3, report.Rows.Count);
                 BLBase completed = report.Rows.Single(row => Text(report, row, "StatusString") == "Completed");
                 BLBase processing = report.Rows.Single(row => Text(report, row, "StatusString") == "Processing");
                 Assert.Equal("Game balance for coins", Text(report, completed, "ReportType"));
@@ -60,6 +60,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                              + System.Environment.NewLine + "Currency: Clan coins", Text(report, completed, "FilterView"));
                 // All wallets is no restriction: only the faces chosen describe the export.
                 Assert.Equal("Faces: default", Text(report, processing, "FilterView"));
+                // More than five names show as the first three and a count.
+                BLBase failed = report.Rows.Single(row => Text(report, row, "StatusString") == "Error");
+                Assert.Equal("Faces: f1, f2, f3 and 4 more", Text(report, failed, "FilterView"));
 
                 IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
                 report.Select(new[] { completed });
@@ -83,8 +86,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Stopwatch watch = Stopwatch.StartNew();
                 do
                     await report.LoadAsync();
-                while (report.Rows.Count == 2 && watch.ElapsedMilliseconds < 5000);
-                Assert.Equal("Processing", Text(report, Assert.Single(report.Rows), "StatusString"));
+                while (report.Rows.Count == 3 && watch.ElapsedMilliseconds < 5000);
+                Assert.Equal(new[] { "Processing", "Error" }, report.Rows.Select(row => Text(report, row, "StatusString")).OrderByDescending(text => text));
             }
             finally
             {

@@ -56,7 +56,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             return new string [ ] { };
         }
 
-        public abstract string[ ] GetOrderProperties();
+        /// <summary>
+        /// Null shows the filter's properties in declaration order.
+        /// </summary>
+        public virtual string[ ] GetOrderProperties()
+        {
+            return null;
+        }
 
         public string[ ] GetCommonBottomProperties()
         {

@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.G
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.LotteryTickets;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.PlayerDepositLimits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TournamentStatistics;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TransactionsReport;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.ViewReport
@@ -59,6 +60,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.ViewR
                     return new BLLotteryTicketsFilterView(view, server);
                 case TPlayerDepositLimitsFilterView view:
                     return new BLPlayerDepositLimitsFilterView(view, server);
+                case TTransactionsReportFilterView view:
+                    return new BLTransactionsReportFilterView(view, server);
                 case TTournamentStatisticsFilterView view:
                     return new BLTournamentStatisticsFilterView(view, server);
                 default:
