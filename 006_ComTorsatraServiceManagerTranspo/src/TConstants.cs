@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
+    public TIntegrationTypes integrationTypes;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;

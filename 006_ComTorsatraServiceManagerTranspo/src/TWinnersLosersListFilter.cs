@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TWinnersLosersListFilter : TBaseFilter
+  public class TWinnersLosersListFilter : TReportFilter
   {
     public TDecimalRange bet;
     public TGuid[] clientTypes;

@@ -55,6 +55,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
             if (constants.expValCheck != null)
                 ExpValCheck = new BLExpressionsValidityCheck(constants.expValCheck);
+            if (constants.integrationTypes != null)
+                IntegrationTypes = new BLIntegrationTypes(constants.integrationTypes);
             if (constants.requestedReportStatuses != null)
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
@@ -122,6 +124,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ProductStatusIds ProductStatusIds { get; }
 
         public BLExpressionsValidityCheck ExpValCheck { get; }
+
+        public BLIntegrationTypes IntegrationTypes { get; }
 
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 

@@ -146,6 +146,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector, sendEmpty);
         }
 
+        public static TGuid[] PrepareGUIDArray(this GroupedMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
+        public static TGuid[] PrepareGUIDArray(this BaseMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
