@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -156,6 +157,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var service = new ChangeTournamentPasswordService(logged, NightlyTurbo, null) { Password = "river" };
             Assert.True(await service.Save());
+        }
+
+        [Fact]
+        public async Task RummyLevelsStructuresAndPayoutTables_ListWhatTheServerHolds_AndOnlyAnUnusedStructureIsEditable()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+
+            var structures = new ReportGridContext(new BlindStructuresDescriptor(), logged);
+            Assert.True((await structures.LoadAsync()).IsLoaded);
+            Assert.Equal(new[] { "Rummy classic levels", "Rummy turbo levels" }, structures.Rows.Select(row => Cell(structures, row, "Name")).OrderBy(name => name));
+            IAction edit = structures.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption().StartsWith("Edit"));
+            structures.Select(new[] { structures.Rows.Single(row => "Rummy turbo levels".Equals(Cell(structures, row, "Name"))) });
+            Assert.Equal(ActionState.Enabled, structures.GetActionState(edit));
+            structures.Select(new[] { structures.Rows.Single(row => "Rummy classic levels".Equals(Cell(structures, row, "Name"))) });
+            Assert.Equal(ActionState.Disabled, structures.GetActionState(edit));
+
+            var payouts = new ReportGridContext(new PayoutTablesDescriptor(), logged);
+            Assert.True((await payouts.LoadAsync()).IsLoaded);
+            Assert.Equal("Top three", Cell(payouts, Assert.Single(payouts.Rows), "Name"));
         }
     }
 }
