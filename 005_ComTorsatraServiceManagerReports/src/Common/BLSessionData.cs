@@ -41,6 +41,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             PaymentSystems = (sessionData?.paymentSystems ?? new TPaymentSystem[0]).Select(system => new BLPaymentSystem(system))
                 .ToDictionary(system => system.Guid);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
+            ActivePlayersListColumnsConfig = (sessionData?.activePlayersListColumnsConfig ?? new TIdentifiableValuesGroup[0])
+                .Select(group => new BLIdentifiableValuesGroup(group)).ToList();
+            TopPlayersColumnsConfig = (sessionData?.topPlayersColumnsConfig ?? new TIdentifiableValuesGroup[0])
+                .Select(group => new BLIdentifiableValuesGroup(group)).ToList();
             RemoteSystemsConfig = new BLRemoteSystemsConfig(sessionData?.remoteSystems ?? new TRemoteSystemItem[0]);
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
         }
@@ -72,6 +76,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's dictionaries as it sent them.
         /// </summary>
         public ServerDictionariesContainer Dictionaries { get; }
+
+        /// <summary>
+        /// The player columns a requested active players list or top players report may show, by group.
+        /// </summary>
+        public IReadOnlyList<BLIdentifiableValuesGroup> ActivePlayersListColumnsConfig { get; }
+
+        public IReadOnlyList<BLIdentifiableValuesGroup> TopPlayersColumnsConfig { get; }
 
         public BLConstants Constants { get; }
 

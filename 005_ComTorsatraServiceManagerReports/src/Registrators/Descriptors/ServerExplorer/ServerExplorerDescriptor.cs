@@ -21,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new Cashier.CashierFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new Shop.ShopFolder(),
+				new RequestedReports.RequestedReportsFolder(),
 			};
 
 		/// <summary>
