@@ -7,10 +7,12 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -156,6 +158,55 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var service = new ChangeTournamentPasswordService(logged, NightlyTurbo, null) { Password = "river" };
             Assert.True(await service.Save());
+        }
+
+        [Fact]
+        public async Task RummyLevelsStructuresAndPayoutTables_ListWhatTheServerHolds_AndOnlyAnUnusedStructureIsEditable()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+
+            var structures = new ReportGridContext(new BlindStructuresDescriptor(), logged);
+            Assert.True((await structures.LoadAsync()).IsLoaded);
+            Assert.Equal(new[] { "Rummy classic levels", "Rummy turbo levels" }, structures.Rows.Select(row => Cell(structures, row, "Name")).OrderBy(name => name));
+            IAction edit = structures.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption().StartsWith("Edit"));
+            structures.Select(new[] { structures.Rows.Single(row => "Rummy turbo levels".Equals(Cell(structures, row, "Name"))) });
+            Assert.Equal(ActionState.Enabled, structures.GetActionState(edit));
+            structures.Select(new[] { structures.Rows.Single(row => "Rummy classic levels".Equals(Cell(structures, row, "Name"))) });
+            Assert.Equal(ActionState.Disabled, structures.GetActionState(edit));
+
+            var payouts = new ReportGridContext(new PayoutTablesDescriptor(), logged);
+            Assert.True((await payouts.LoadAsync()).IsLoaded);
+            Assert.Equal("Top three", Cell(payouts, Assert.Single(payouts.Rows), "Name"));
+        }
+
+        [Fact]
+        public async Task RummyGamesFolder_ListsTheRummySettings_ViewLoadsTheSetting_AndOnlyARunNotOverCanBeCancelled()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var folder = ExplorerRegistry.Instance.GetExplorer("ServerExplorer").ReportTree.OfType<ReportFolder>().Single(item => item.Title == "Rummy games");
+            ReportDescriptor sitNGoList = folder.ReportTree.OfType<ReportFolder>().Single().ReportTree.OfType<ReportDescriptor>().Single(item => item.Title == "Rummy sit'n'go");
+
+            var sitNGos = new ReportGridContext(sitNGoList, logged);
+            Assert.True((await sitNGos.LoadAsync()).IsLoaded);
+            Assert.Equal(new[] { "00000000000000000000000000000003" }, ((TTournamentSettingsFilter)sitNGos.GetTransportFilter()).tourneyTypes.Select(type => type.value.PadLeft(32, '0')));
+            BLBase duel = sitNGos.Rows.Single(row => "Gin Rummy Duel".Equals(Cell(sitNGos, row, "Name")));
+            Assert.Equal("Duels", Cell(sitNGos, duel, "SeriesName"));
+            Assert.Equal("Active", ((TypesSelector)Cell(sitNGos, duel, "Status")).GetCurrentItemText);
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            sitNGos.Select(new[] { duel });
+            sitNGos.RunAction(sitNGoList.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View sit'n'go"));
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            Assert.Null(failed);
+
+            var history = new ReportGridContext(folder.ReportTree.OfType<ReportDescriptor>().Single(item => item.Title == "Rummy tournaments history"), logged);
+            Assert.True((await history.LoadAsync()).IsLoaded);
+            IAction cancel = history.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Cancel tournament");
+            history.Select(history.Rows.Where(row => row.Guid.Equals(SundayMillion)));
+            Assert.Equal(ActionState.Disabled, history.GetActionState(cancel));
+            history.Select(history.Rows.Where(row => row.Guid.Equals(SundayMillion) || row.Guid.Equals(RummyCup)));
+            Assert.Equal(ActionState.Enabled, history.GetActionState(cancel));
         }
     }
 }
