@@ -12,33 +12,36 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Support
 {
     /// <summary>
-    /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with its data.json, once
-    /// for the whole test run (every test class shares the one ServerUrl setting), and points the
-    /// client's ServerUrl setting at it (in memory, the file is left as it is).
+    /// Starts the GameServer stand-in in-process on a free 127.0.0.1 port, with a fresh copy of its
+    /// data.json, for each test class (what one class's actions send does not reach another's
+    /// rows), and points the client's one ServerUrl setting at it (in memory, the file is left as
+    /// it is); the classes run one at a time.
     /// </summary>
-    public sealed class GameServerFixture
+    public sealed class GameServerFixture : IDisposable
     {
         /// <summary>An admin account of data.json.</summary>
         public const string AdminLogin = "admin";
         public const string AdminPassword = "admin";
 
-        private static readonly Lazy<string> url = new Lazy<string>(Start);
+        private readonly global::GameServer.RpcHost host;
 
         public GameServerFixture()
-        {
-            ClientSettingsConfig.Instance.ServerUrl = url.Value;
-        }
-
-        public string Url => url.Value;
-
-        private static string Start()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint) probe.LocalEndpoint).Port;
             probe.Stop();
-            new global::GameServer.RpcHost(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")).Start();
-            return "http://127.0.0.1:" + port + "/";
+            host = new global::GameServer.RpcHost(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
+            host.Start();
+            Url = "http://127.0.0.1:" + port + "/";
+            ClientSettingsConfig.Instance.ServerUrl = Url;
+        }
+
+        public string Url { get; }
+
+        public void Dispose()
+        {
+            host.Dispose();
         }
     }
 }
