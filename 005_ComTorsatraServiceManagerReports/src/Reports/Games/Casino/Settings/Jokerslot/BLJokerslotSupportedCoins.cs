@@ -5,7 +5,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
     using System.Collections.Generic;
 
     using BizLogic;
-    using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using TransportLayer;
 
     #endregion Usings
