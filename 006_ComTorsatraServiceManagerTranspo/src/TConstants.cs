@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;

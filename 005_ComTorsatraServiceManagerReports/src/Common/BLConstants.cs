@@ -41,6 +41,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.gamesConfigOptions != null)
+                GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
                 RemoteGameSessionStatus = new BLRemoteGameSessionStatus(constants.remoteGameSessionStatus);
             if (constants.webmasterStatuses != null)
@@ -96,6 +98,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
+
+        public BLGamesConfigOptions GamesConfigOptions { get; }
 
         public BLSharedTypes SharedTypes { get; }
 
