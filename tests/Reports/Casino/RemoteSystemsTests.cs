@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -161,7 +162,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 ((NumericUpDown)Editor("Win")).Value = 55;
                 Assert.Equal("115.00", Editor("Payout (EUR)").Text.Replace(",", "."));
                 Editor("Comment").Text = "paid by hand";
-                controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                Button ok = controls.OfType<Button>().Single(button => button.Text == "OK");
+
+                // A bonus bet above the bet and above the bonus buy-in is refused with both
+                // reasons, and the window stays open for a correction.
+                ((NumericUpDown)Editor("Bonus bet")).Value = 45;
+                string refusal = null;
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "MessageBoxForm");
+                    if (box == null)
+                        return;
+                    answer.Stop();
+                    refusal = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                };
+                answer.Start();
+                ok.PerformClick();
+                answer.Dispose();
+                Assert.Contains("BM Bet must be less than or equal to Bet", refusal);
+                Assert.Contains("BM Bet must be less than or equal to BM BuyIn", refusal);
+                Assert.False(window.IsDisposed);
+                ((NumericUpDown)Editor("Bonus bet")).Value = 0;
+                ok.PerformClick();
                 WindowsFormsSynchronizationContext.AutoInstall = true;
 
                 // The stand-in keeps what the close call sends: the session's id, amounts and comment.
