@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.ReportsBase;
 
 namespace Com.Torsatra.ServiceManager.CommManagers
 {
@@ -9,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
     /// One call of a server method kept as an object, so that its completion can be told apart
     /// from other calls by the sender.
     /// </summary>
-    public class CasinoServiceMethodCall
+    public class CasinoServiceMethodCall : BaseMethodCall
     {
         private readonly MethodId methodId;
         private readonly object[] parameters;
@@ -18,6 +21,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         public CasinoServiceMethodCall(MethodId methodId, object[] parameters, IServer server)
             : this(methodId, parameters, null, server)
+        {
+        }
+
+        public CasinoServiceMethodCall(MethodId methodId, IServer server)
+            : this(methodId, new object[0], null, server)
         {
         }
 
@@ -32,13 +40,21 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         public event EventHandler<AsyncCallEventArgs> Completed;
 
         /// <summary>
+        /// The objects that the last answer says were changed; empty before the call.
+        /// </summary>
+        public IReadOnlyList<object> ChangedObjects { get; private set; } = new object[0];
+
+        /// <summary>
         /// Calls and waits; a failed call throws its error.
         /// </summary>
-        public AsyncCallEventArgs Call()
+        public override AsyncCallEventArgs Call()
         {
             AsyncCallEventArgs args = Task.Run(() => SimplifiedServiceCall.CallAsync(methodId, server, parameters, types)).GetAwaiter().GetResult();
             if (args.Error != null)
                 throw args.Error;
+            ReturnedObjects = args.Objects ?? new object[0];
+            ChangedObjects = ToBusinessObjects(args.ChangedObjects ?? new object[0]);
+            ReturnedObjects = ToBusinessObjects(ReturnedObjects);
             return args;
         }
 
@@ -47,5 +63,36 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             AsyncCallEventArgs args = await SimplifiedServiceCall.AsyncCallTask(methodId, server, parameters, types);
             Completed?.Invoke(this, args);
         }
+
+        /// <summary>
+        /// A call that names no type builds, for each transport of the answer, the business class
+        /// whose server constructor takes that transport's own type (BLJokerslotSubgame for a
+        /// TJokerslotSubgame); a transport that none takes is kept as it is.
+        /// </summary>
+        private IReadOnlyList<object> ToBusinessObjects(IReadOnlyList<object> objects)
+        {
+            if (types != null)
+                return objects;
+            return objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
+        }
+
+        private static IReadOnlyList<Type> BusinessTypes(Type transportType)
+        {
+            lock (businessTypes)
+            {
+                if (!businessTypes.TryGetValue(transportType, out IReadOnlyList<Type> found))
+                {
+                    List<Type> candidates = AssemblyTypes.GetLoadableTypes(typeof(CasinoServiceMethodCall).Assembly, type => !type.IsAbstract
+                        && type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                            .Any(constructor => constructor.GetParameters().Select(parameter => parameter.ParameterType)
+                                .SequenceEqual(new[] { transportType, typeof(IServer) }))).ToList();
+                    Type named = candidates.FirstOrDefault(type => type.Name == "BL" + transportType.Name.Substring(1));
+                    businessTypes[transportType] = found = named != null ? new[] { named } : candidates.Count == 1 ? candidates : new Type[0];
+                }
+                return found;
+            }
+        }
+
+        private static readonly Dictionary<Type, IReadOnlyList<Type>> businessTypes = new Dictionary<Type, IReadOnlyList<Type>>();
     }
 }

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         public override string Url { get; }
 
-        public string SessionGUID => Admin.SessionId;
+        public override string SessionGUID => Admin.SessionId;
 
         public override BLAdminLogin Admin { get; }
 
@@ -38,7 +38,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
 
         public bool IsLoggedOut { get; internal set; }
 
-        public void SessionCheck()
+        public override void SessionCheck()
         {
             if (IsLoggedOut)
                 throw new TorsatraException("The session on " + ServerName + " has ended.");

@@ -8,5 +8,15 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         public abstract string Url { get; }
 
         public abstract BLAdminLogin Admin { get; }
+
+        /// <summary>
+        /// The id of the administrator's session, which the server's pages also take.
+        /// </summary>
+        public abstract string SessionGUID { get; }
+
+        /// <summary>
+        /// Throws when the session has ended.
+        /// </summary>
+        public abstract void SessionCheck();
     }
 }

@@ -19,6 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
+				new CasinoGames.CasinoGamesFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
 				new Shop.ShopFolder(),

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+namespace Com.Torsatra.ServiceManager.CommManagers
+{
+    /// <summary>
+    /// A server call made at once: the business objects its answer built stay with it.
+    /// </summary>
+    public abstract class BaseMethodCall
+    {
+        /// <summary>
+        /// The objects of the last answer; empty before the call.
+        /// </summary>
+        public IReadOnlyList<object> ReturnedObjects { get; protected set; } = new object[0];
+
+        /// <summary>
+        /// Makes the call and waits for its answer; a failed call throws its error.
+        /// </summary>
+        public abstract AsyncCallEventArgs Call();
+    }
+}

@@ -1,0 +1,48 @@
+using Com.Torsatra.ServiceManager.BaseUI;
+using System;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameMachineHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.DefaultGameMachineSettings;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.Reserve;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rooms;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Statistics;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RoundsList;
+using BLGameSessionForServer = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.BLGameSessionForServer;
+using CasinoGameSessionReportFilter = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.CasinoGameSessionReportFilter;
+using BLGameSessionForServerGameRound = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.BLGameSessionForServerGameRound;
+
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.CasinoGames;
+
+/// <summary>
+/// Describes the casino games list, with editing, reset and statistics for each game.
+/// </summary>
+public class SlotGameDescriptor : ReportDescriptor, ITreeConfigReportItem
+{
+    public override string Title => "Games list";
+    public override MethodId LoadingMethodId => MethodIdCM.GET_GAMES_LIST;
+
+    public override Type TargetObjectType => typeof(BLSlotGame);
+    public override Type FilterReportType => typeof(BLGamesListFilter);
+
+    public override PermissionsInfo PermissionsInfo => new("Casino games list");
+
+    public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[]
+    {
+        new EditGameParametersAction(),
+        new ActionSeparator(),
+        new ResetSlotGameAction(),
+        new ActionSeparator(),
+        new ViewGameStatisticsAction()
+    };
+
+    public override Type DefaultActionType => typeof(EditGameParametersAction);
+}
