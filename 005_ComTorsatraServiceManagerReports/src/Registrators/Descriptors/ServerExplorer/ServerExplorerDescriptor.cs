@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -32,6 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigActionItem[]
 			{
 				new CreateRummyTableGroup(),
+				new CreateJokerslotSubgameAction(),
 				new CreateProductAction(),
 			};
 	}
