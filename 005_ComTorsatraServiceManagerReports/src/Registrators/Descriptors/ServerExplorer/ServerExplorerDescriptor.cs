@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -23,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CasinoGames.CasinoGamesFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
+				new RummyGames.RummyGamesFolder(),
 				new Shop.ShopFolder(),
 			};
 
@@ -33,6 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigActionItem[]
 			{
 				new CreateRummyTableGroup(),
+				new CreateRummySitNGoAction(),
+				new CreateRummyTournamentAction(),
 				new CreateJokerslotSubgameAction(),
 				new CreateProductAction(),
 			};

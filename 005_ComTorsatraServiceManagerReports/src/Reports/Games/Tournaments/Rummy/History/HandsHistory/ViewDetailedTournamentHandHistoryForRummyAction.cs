@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Hi
         /// </summary>
         protected override void Execute(BLBase selectedObject)
         {
-            var tournamentId = selectedObject.Guid;
+            BLBaseGUID tournamentId = selectedObject.Guid;
             if (selectedObject is BLBasePokerTournamentHand)
             {
                 tournamentId = ((BLBasePokerTournamentHand)selectedObject).TournamentId;
