@@ -13,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
+    public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
