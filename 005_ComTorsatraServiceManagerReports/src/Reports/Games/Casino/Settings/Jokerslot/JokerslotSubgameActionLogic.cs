@@ -78,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
                 case OperationType.Edit:
                 case OperationType.View:
                     SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_JOKERSLOT_SUBGAME, server, new object[] { gameId },
-                                                    SubGameLoadingFinished);
+                                                    typeof(BLJokerslotSubgameConfig), SubGameLoadingFinished);
                     break;
             }
 
