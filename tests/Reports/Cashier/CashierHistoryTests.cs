@@ -86,5 +86,64 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 await ServerManager.Instance.Logout(admin);
             }
         }
+
+        /// <summary>
+        /// The payment means list shows the stored payment means; opening one shows its stored
+        /// values with the card number hidden, refuses a value that breaks the rules of its
+        /// property and sends the edited values.
+        /// </summary>
+        [Fact]
+        public void Payment_means_open_from_the_list_with_the_stored_values_and_save_only_valid_ones()
+        {
+            IServer admin = ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword).GetAwaiter().GetResult();
+            var updated = new List<ObjectsChangedEventArgs>();
+            EventHandler<ObjectsChangedEventArgs> changed = (sender, e) => updated.Add(e);
+            SimplifiedServiceCall.ObjectsChanged += changed;
+            try
+            {
+                ReportContext report = Task.Run(() => OpenCashierReport(new ControllersManager(), admin, "Payment means")).GetAwaiter().GetResult();
+                BLBase item = Assert.Single(report.Rows);
+                Assert.Equal("Active", Value(report, item, "StatusName"));
+                Assert.Equal("****1111", Value(report, item, "Number"));
+
+                report.Select(new[] { item });
+                report.RunDefaultAction();
+                Form form = null;
+                for (int i = 0; i < 200 && (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Payment means"
+                    && All(f).Any(control => control.Text == "Holder name"))) == null; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.NotNull(form);
+                List<Control> controls = All(form).ToList();
+                Assert.DoesNotContain(controls, control => control.Text == "Card number");
+                Control holder = controls[controls.IndexOf(controls.Single(control => control.Text == "Holder name")) + 1];
+                Assert.Equal("Carol Card", holder.Text);
+
+                holder.Text = "A name longer than twenty letters";
+                Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
+                List<string> messages = ClubGames.RummyTableGroupTests.AnswerMessageBoxes(DialogResult.OK);
+                save.PerformClick();
+                Assert.Equal(new[] { "Holder name is not valid." }, messages);
+                Assert.DoesNotContain(updated, e => e.Types.Contains(report.Descriptor.TargetObjectType));
+
+                holder.Text = "Carol Smith";
+                save.PerformClick();
+                for (int i = 0; i < 200 && !updated.Any(e => e.Types.Contains(report.Descriptor.TargetObjectType)); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Contains(updated, e => e.Types.Contains(report.Descriptor.TargetObjectType));
+                // Closing after the save goes through the WPF dispatcher, which Mono lacks.
+                form.Close();
+            }
+            finally
+            {
+                SimplifiedServiceCall.ObjectsChanged -= changed;
+                ServerManager.Instance.Logout(admin).GetAwaiter().GetResult();
+            }
+        }
     }
 }
