@@ -62,6 +62,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return span.HasValue ? (long)span.Value.TotalMilliseconds : (long?)null;
         }
 
+        public static long PrepareMilliseconds(TimeSpan span)
+        {
+            return (long)span.TotalMilliseconds;
+        }
+
         /// <summary>
         /// The period; with wholeDays the period runs from the start of its first day to the end
         /// of its last day. Null for no period.
@@ -129,6 +134,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static TGuid[] PrepareGUIDArray(ListSelector selector, bool sendEmpty)
         {
             return PrepareGUIDArray(selector) ?? (sendEmpty ? new TGuid[0] : null);
+        }
+
+        /// <summary>
+        /// As above; with none selected and allWhenNoneSelected set, the ids of all the items.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(ListSelector selector, bool sendEmpty, bool allWhenNoneSelected)
+        {
+            if (allWhenNoneSelected && selector != null && selector.GetSelectedIds().Count == 0)
+                return PrepareGUIDArray(selector.Items.Keys);
+            return PrepareGUIDArray(selector, sendEmpty);
         }
 
         public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
@@ -266,6 +281,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         internal static BLPlayer GetPlayer(TAgentInfo agent, IServer server)
         {
             return agent == null ? null : new BLPlayer(agent, server);
+        }
+
+        internal static BLAgentInfo GetAgentInfo(TAgentInfo agent, IServer server)
+        {
+            return agent == null ? null : new BLAgentInfo(agent, server);
         }
 
         internal static BLPlayer GetPlayer(TGamer gamer, IServer server)

@@ -14,6 +14,8 @@ public class CashierFolder : ReportFolder
             new DepositDescriptor(),
             new PaymentMeansDescriptor(),
             new DataImportBatchDescriptor(),
+            new TransfersToAgentDescriptor(),
+            new TransfersToPlayerDescriptor(),
             new ReportFolder("Settings",
                 new DepositLimitsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
