@@ -136,6 +136,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The currency code of an amount in a pocket of a wallet: every pocket holds the wallet's
+        /// currency.
+        /// </summary>
+        public string GetPocketWalletCurrencyCode(PocketType? pocket, BLBaseGUID walletId)
+        {
+            return GetWalletCurrencyCode(walletId);
+        }
+
+        /// <summary>
         /// The server's defaults (language, currency, wallet, face, templates).
         /// </summary>
         public BLOptions Options { get; }

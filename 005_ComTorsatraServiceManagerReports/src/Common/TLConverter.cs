@@ -171,6 +171,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// Who started an operation; null for an operation of the system itself.
+        /// </summary>
+        internal static BLInitiator GetInitiator(this TInitiator initiator)
+        {
+            return initiator == null ? null : new BLInitiator(initiator);
+        }
+
+        /// <summary>
         /// The trimmed text; null for an empty one.
         /// </summary>
         public static string PrepareString(this string value)

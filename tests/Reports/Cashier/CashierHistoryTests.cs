@@ -166,5 +166,36 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 ServerManager.Instance.Logout(admin).GetAwaiter().GetResult();
             }
         }
+
+        /// <summary>
+        /// Every report of the Cashier folder opens from the tree with the filter its descriptor
+        /// names and loads from the server without an error.
+        /// </summary>
+        [Fact]
+        public async Task Every_cashier_report_opens_from_the_tree_and_loads()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var failures = new List<string>();
+            EventHandler<AsyncCallEventArgs> failed = (sender, e) => failures.Add(e.Error?.Message);
+            SimplifiedServiceCall.CallFailed += failed;
+            try
+            {
+                var manager = new ControllersManager();
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                IEnumerable<ExplorerTreeNode> Reports(ExplorerTreeNode node) =>
+                    node.Report != null ? new[] { node } : node.Children.SelectMany(Reports);
+                foreach (ExplorerTreeNode node in Reports(explorer.Tree.Single(folder => folder.Title == "Cashier")))
+                {
+                    ReportContext report = await manager.OpenReport(node.Report, explorer);
+                    Assert.IsType(node.Report.FilterReportType, report.CurrentFilter);
+                    Assert.True(failures.Count == 0, node.Title + ": " + string.Join(", ", failures));
+                }
+            }
+            finally
+            {
+                SimplifiedServiceCall.CallFailed -= failed;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }
