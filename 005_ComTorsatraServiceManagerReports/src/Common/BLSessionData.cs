@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteAct
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -38,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(client => new BLSessionClientType(client)).ToList();
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
+            RateRetrivers = (sessionData?.rateRetrivers ?? new TCurrencyRateRetriver[0]).Select(retriver => new BLCurrencyRateRetriver(retriver))
+                .ToDictionary(retriver => retriver.Code);
             PaymentSystems = (sessionData?.paymentSystems ?? new TPaymentSystem[0]).Select(system => new BLPaymentSystem(system))
                 .ToDictionary(system => system.Guid);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
@@ -90,6 +93,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's payment systems, by id.
         /// </summary>
         public IDictionary<BLBaseGUID, BLPaymentSystem> PaymentSystems { get; }
+
+        /// <summary>
+        /// The providers of currency exchange rates, by code.
+        /// </summary>
+        public IDictionary<string, BLCurrencyRateRetriver> RateRetrivers { get; }
 
         /// <summary>
         /// The countries the server knows, by id (SYNTH_COUNTRIES).

@@ -171,6 +171,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The id as the server takes it.
+        /// </summary>
+        public static TGuid GetGuid(this BLBaseGUID id)
+        {
+            return PrepareGuid(id);
+        }
+
+        /// <summary>
         /// Who started an operation; null for an operation of the system itself.
         /// </summary>
         internal static BLInitiator GetInitiator(this TInitiator initiator)

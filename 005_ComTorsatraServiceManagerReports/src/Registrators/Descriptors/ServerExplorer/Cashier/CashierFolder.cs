@@ -21,6 +21,7 @@ public class CashierFolder : ReportFolder
             new TransfersToAgentDescriptor(),
             new TransfersToPlayerDescriptor(),
             new ReportFolder("Settings",
+                new CurrencyExchangeRateDescriptor(),
                 new DepositLimitsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
                 new TransferLimitsDescriptor(),
