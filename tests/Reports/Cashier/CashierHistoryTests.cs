@@ -197,5 +197,64 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 await ServerManager.Instance.Logout(admin);
             }
         }
+
+        /// <summary>
+        /// The exchange rate of a currency is edited in its form from the rates report: a rate
+        /// out of the valid range cannot be saved, a valid one is sent to the server.
+        /// </summary>
+        [Fact]
+        public void Exchange_rate_edited_in_its_form_is_saved_only_when_valid()
+        {
+            IServer admin = ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword).GetAwaiter().GetResult();
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            var ui = new UiThread();
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(ui);
+            Form form = null;
+            try
+            {
+                ReportContext report = Task.Run(async () =>
+                {
+                    var manager = new ControllersManager();
+                    ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                    ExplorerTreeNode settings = explorer.Tree.Single(node => node.Title == "Cashier").Children.Single(node => node.Title == "Settings");
+                    return await manager.OpenReport(settings.Children.Single(node => node.Title == "Currency exchange rates").Report, explorer);
+                }).GetAwaiter().GetResult();
+                report.Select(new[] { Assert.Single(report.Rows) });
+                report.RunDefaultAction();
+                ComboBox currencies = null;
+                for (int i = 0; i < 1000 && (currencies == null || currencies.Items.Count == 0); i++)
+                {
+                    ui.Pump();
+                    form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Edit exchange rates");
+                    currencies = form == null ? null : All(form).OfType<ComboBox>().First();
+                }
+                Assert.Equal("USD", currencies.Text);
+                List<Control> controls = All(form).ToList();
+                TextBox rate = controls.OfType<TextBox>().Single();
+                Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
+                Assert.Equal(1.1m, decimal.Parse(rate.Text));
+                Assert.False(save.Enabled);
+
+                rate.Text = 0m.ToString();
+                Assert.False(save.Enabled);
+                rate.Text = 1.25m.ToString();
+                Assert.True(save.Enabled);
+                save.PerformClick();
+                for (int i = 0; i < 1000 && save.Enabled; i++)
+                    ui.Pump();
+                Assert.False(save.Enabled);
+
+                AsyncCallEventArgs stored = Task.Run(() => SimplifiedServiceCall.CallAsync(MethodIdCM.GET_CURRENCY_EXCHANGE_RATES_FOR_EDIT, admin, null, null)).GetAwaiter().GetResult();
+                Assert.Equal("1.25", Assert.IsType<TCurrencyExchangeRateSettings>(Assert.Single(stored.Objects)).rate.rate.value);
+            }
+            finally
+            {
+                form?.Close();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+                ServerManager.Instance.Logout(admin).GetAwaiter().GetResult();
+            }
+        }
     }
 }
