@@ -17,6 +17,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
+    public TPaymentSystems paymentsystem;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;

@@ -63,6 +63,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentsystem != null)
+                Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -110,6 +112,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentSystems Paymentsystem { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 

@@ -219,6 +219,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return text == null ? null : new BLBaseGUID(text).CreateTransport();
         }
 
+        /// <summary>
+        /// The one id typed in a filter as a list; null for an empty text.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(string id)
+        {
+            TGuid guid = PrepareGuid(id);
+            return guid == null ? null : new[] { guid };
+        }
+
         public static TGuid PrepareSelected(this TypesSelector selector)
         {
             return selector?.Selected?.CreateTransport();

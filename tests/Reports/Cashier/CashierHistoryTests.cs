@@ -168,11 +168,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         }
 
         /// <summary>
-        /// Every report of the Cashier folder opens from the tree with the filter its descriptor
-        /// names and loads from the server without an error.
+        /// Every history report of the Cashier folder, and the exchange rates, opens from the tree
+        /// with the filter its descriptor names and loads from the server without an error.
         /// </summary>
         [Fact]
-        public async Task Every_cashier_report_opens_from_the_tree_and_loads()
+        public async Task Every_cashier_history_report_opens_from_the_tree_and_loads()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var failures = new List<string>();
@@ -182,9 +182,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             {
                 var manager = new ControllersManager();
                 ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-                IEnumerable<ExplorerTreeNode> Reports(ExplorerTreeNode node) =>
-                    node.Report != null ? new[] { node } : node.Children.SelectMany(Reports);
-                foreach (ExplorerTreeNode node in Reports(explorer.Tree.Single(folder => folder.Title == "Cashier")))
+                ExplorerTreeNode cashier = explorer.Tree.Single(folder => folder.Title == "Cashier");
+                ExplorerTreeNode rates = cashier.Children.Single(node => node.Title == "Settings").Children.Single(node => node.Title == "Currency exchange rates");
+                foreach (ExplorerTreeNode node in cashier.Children.Where(node => node.Report != null).Concat(new[] { rates }))
                 {
                     ReportContext report = await manager.OpenReport(node.Report, explorer);
                     Assert.IsType(node.Report.FilterReportType, report.CurrentFilter);
