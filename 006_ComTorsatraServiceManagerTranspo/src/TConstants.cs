@@ -17,6 +17,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
+    public TPaymentProcessingStatuses paymentProcessingStatus;
     public TPaymentSystems paymentsystem;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;

@@ -63,6 +63,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentProcessingStatus != null)
+                PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
             if (constants.paymentsystem != null)
                 Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
             if (constants.paymentMeanStatuses != null)
@@ -114,6 +116,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
 
         public BLPaymentSystems Paymentsystem { get; }
+
+        public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 

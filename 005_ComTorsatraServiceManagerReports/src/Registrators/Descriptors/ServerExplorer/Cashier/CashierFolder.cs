@@ -17,6 +17,7 @@ public class CashierFolder : ReportFolder
             new GameBonusExchangeDescriptor(),
             new TournamentMoneyAdjustmentsDescriptor(),
             new ExportWithdrawalsDescriptor(),
+            new EcopaysWithdrawalsExportDescriptor(),
             new DataImportBatchDescriptor(),
             new TransfersToAgentDescriptor(),
             new TransfersToPlayerDescriptor(),
