@@ -41,6 +41,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.gamesConfigOptions != null)
+                GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
                 RemoteGameSessionStatus = new BLRemoteGameSessionStatus(constants.remoteGameSessionStatus);
             if (constants.webmasterStatuses != null)
@@ -53,6 +55,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.expValCheck != null)
+                ExpValCheck = new BLExpressionsValidityCheck(constants.expValCheck);
+            if (constants.integrationTypes != null)
+                IntegrationTypes = new BLIntegrationTypes(constants.integrationTypes);
             if (constants.requestedReportStatuses != null)
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
@@ -101,6 +107,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLTourneyTypes TourneyTypes { get; }
 
+        public BLGamesConfigOptions GamesConfigOptions { get; }
+
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
@@ -126,6 +134,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
+
+        public BLExpressionsValidityCheck ExpValCheck { get; }
+
+        public BLIntegrationTypes IntegrationTypes { get; }
 
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 
