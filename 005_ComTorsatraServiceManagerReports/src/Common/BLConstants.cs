@@ -69,6 +69,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentProcessingStatus != null)
+                PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
+            if (constants.paymentsystem != null)
+                Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -118,6 +122,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentSystems Paymentsystem { get; }
+
+        public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 
