@@ -44,6 +44,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             Start(methodId, server, parameters, null, completed);
         }
 
+        public static void AsyncCall(MethodId methodId, IServer server, Type type, EventHandler<AsyncCallEventArgs> completed)
+        {
+            Start(methodId, server, null, new[] { type }, completed);
+        }
+
         public static void AsyncCall(MethodId methodId, IServer server, object[] parameters, Type type, EventHandler<AsyncCallEventArgs> completed)
         {
             Start(methodId, server, parameters, new[] { type }, completed);

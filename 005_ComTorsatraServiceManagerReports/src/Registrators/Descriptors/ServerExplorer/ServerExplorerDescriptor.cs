@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersChat.Advertisements;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
@@ -39,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateRummySitNGoAction(),
 				new CreateRummyTournamentAction(),
 				new CreateJokerslotSubgameAction(),
+				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 			};
 	}
