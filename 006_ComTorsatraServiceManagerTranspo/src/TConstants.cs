@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;
+    public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TRoundNumberCell : TCell
+  public class TRoundNumberCell : TIntegerCell
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TSeatNumberCell : TCell
+  public class TSeatNumberCell : TIntegerCell
   {
   }
 }

@@ -28,6 +28,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.handHistoryActionType != null)
+                HandHistoryActionType = new BLHandHistoryActionType(constants.handHistoryActionType);
             if (constants.pokerTableAttributes != null)
                 PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
@@ -82,6 +84,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
+
+        public BLHandHistoryActionType HandHistoryActionType { get; }
 
         public BLReferredStatusType ReferredStatusType { get; }
 

@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
@@ -43,7 +44,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
             RemoteSystemsConfig = new BLRemoteSystemsConfig(sessionData?.remoteSystems ?? new TRemoteSystemItem[0]);
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
+            HistoryActionTypes = (sessionData?.historyActionTypes ?? new THandHistoryActionTypeConfig[0])
+                .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
         }
+
+        /// <summary>
+        /// How each kind of action of a hand history is named and marked, by its id.
+        /// </summary>
+        public IReadOnlyDictionary<BLBaseGUID, BLHandHistoryActionTypeConfig> HistoryActionTypes { get; }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;

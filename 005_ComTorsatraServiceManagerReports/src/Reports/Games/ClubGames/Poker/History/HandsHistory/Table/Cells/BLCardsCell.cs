@@ -1,0 +1,15 @@
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.Table.Cells
+{
+	internal class BLCardsCell : BLCell
+	{
+		public BLCardsCell(TCardsCell transport)
+			: base(transport)
+		{
+			Cards = transport.cards;
+		}
+
+		public string Cards { get; }
+	}
+}

@@ -1,0 +1,15 @@
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.Table.Cells
+{
+	internal class BLIntegerCell : BLCell
+	{
+		public BLIntegerCell(TIntegerCell transport)
+			: base(transport)
+		{
+			Value = transport.value;
+		}
+
+		public long? Value { get; }
+	}
+}
