@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TConstants : TBaseTransportObject
   {
+    public TAgentStatuses agentStatuses;
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;
@@ -24,6 +25,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
     public TRemoteGameSessionStatus remoteGameSessionStatus;
+    public TRequestedReportStatuses requestedReportStatuses;
+    public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;

@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            if (constants.agentStatuses != null)
+                AgentStatuses = new BLAgentStatuses(constants.agentStatuses);
             if (constants.banStatuses != null)
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
@@ -53,6 +55,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.requestedReportStatuses != null)
+                RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
+            if (constants.requestedReportTypes != null)
+                RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
@@ -66,6 +72,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
         }
+
+        public BLAgentStatuses AgentStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
 
@@ -114,6 +122,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
+
+        public BLRequestedReportStatuses RequestedReportStatuses { get; }
+
+        public BLRequestedReportTypes RequestedReportTypes { get; }
 
         public ProductTypeIds ProductTypeIds { get; }
 
