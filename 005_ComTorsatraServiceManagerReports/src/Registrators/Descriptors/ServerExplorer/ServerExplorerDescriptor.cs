@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -21,6 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new Cashier.CashierFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
+				new RummyGames.RummyGamesFolder(),
 				new Shop.ShopFolder(),
 			};
 
@@ -31,6 +34,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigActionItem[]
 			{
 				new CreateRummyTableGroup(),
+				new CreateRummySitNGoAction(),
+				new CreateRummyTournamentAction(),
 				new CreateProductAction(),
 			};
 	}
