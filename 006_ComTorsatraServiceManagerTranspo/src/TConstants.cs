@@ -11,6 +11,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TExpressionsValidityCheck expValCheck;
+    public TIntegrationTypes integrationTypes;
+    public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
@@ -18,8 +21,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
-    public TPaymentProcessingStatuses paymentProcessingStatus;
-    public TPaymentSystems paymentsystem;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
