@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteAct
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -39,6 +40,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(client => new BLSessionClientType(client)).ToList();
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
+            RateRetrivers = (sessionData?.rateRetrivers ?? new TCurrencyRateRetriver[0]).Select(retriver => new BLCurrencyRateRetriver(retriver))
+                .ToDictionary(retriver => retriver.Code);
             PaymentSystems = (sessionData?.paymentSystems ?? new TPaymentSystem[0]).Select(system => new BLPaymentSystem(system))
                 .ToDictionary(system => system.Guid);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
@@ -100,6 +103,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public IDictionary<BLBaseGUID, BLPaymentSystem> PaymentSystems { get; }
 
         /// <summary>
+        /// The providers of currency exchange rates, by code.
+        /// </summary>
+        public IDictionary<string, BLCurrencyRateRetriver> RateRetrivers { get; }
+
+        /// <summary>
         /// The countries the server knows, by id (SYNTH_COUNTRIES).
         /// </summary>
         public GUIDDictionary Countries { get; }
@@ -141,6 +149,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public string GetWalletCurrencyCode(BLBaseGUID walletId)
         {
             return currencyCodes[GetWalletType(walletId).Currency];
+        }
+
+        /// <summary>
+        /// The currency code of an amount in a pocket of a wallet: every pocket holds the wallet's
+        /// currency.
+        /// </summary>
+        public string GetPocketWalletCurrencyCode(PocketType? pocket, BLBaseGUID walletId)
+        {
+            return GetWalletCurrencyCode(walletId);
         }
 
         /// <summary>
