@@ -15,6 +15,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TIntegrationTypes integrationTypes;
     public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
+    public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
