@@ -11,6 +11,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TExpressionsValidityCheck expValCheck;
+    public TIntegrationTypes integrationTypes;
+    public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;

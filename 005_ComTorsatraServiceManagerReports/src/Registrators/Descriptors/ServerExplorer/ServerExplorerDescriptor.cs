@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
@@ -21,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new Cashier.CashierFolder(),
+				new CasinoGames.CasinoGamesFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
 				new RummyGames.RummyGamesFolder(),
@@ -36,6 +38,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateRummyTableGroup(),
 				new CreateRummySitNGoAction(),
 				new CreateRummyTournamentAction(),
+				new CreateJokerslotSubgameAction(),
 				new CreateProductAction(),
 			};
 	}
