@@ -27,8 +27,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
     public class PlayerAdjustmentTests : IClassFixture<GameServerFixture>
     {
         private const string Namespace = "Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.";
-        private static readonly BLBaseGUID Carol = new BLBaseGUID(0L, 0xA01L);
-        private static readonly BLBaseGUID Dave = new BLBaseGUID(0L, 0xA02L);
+        private static readonly BLBaseGUID Carol = new BLBaseGUID(0L, 0xB51L);
+        private static readonly BLBaseGUID Dave = new BLBaseGUID(0L, 0xB52L);
 
         private readonly GameServerFixture gameServer;
 
