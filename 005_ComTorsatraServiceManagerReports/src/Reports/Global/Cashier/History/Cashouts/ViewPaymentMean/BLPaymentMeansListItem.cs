@@ -20,10 +20,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
             : base(transport, server)
         {
             PaymentMeansType = TLConverterBase.GetBaseGUID(transport.type);
-            Type = TLConverter.GetTypesSelector("DYID_PAYMENT_MEANS_TYPE", server, transport.type).GetCurrentItemText();
+            Type = TLConverter.GetTypesSelector("DYID_PAYMENT_MEANS_TYPE", server, transport.type).GetCurrentItemText;
             Number = transport.pmNumber;
             Status = TLConverterBase.GetBaseGUID(transport.status);
-            StatusName = TLConverter.GetTypesSelector("DYID_PAYMENT_MEAN_STATUSES", server, transport.status).GetCurrentItemText();
+            StatusName = TLConverter.GetTypesSelector("DYID_PAYMENT_MEAN_STATUSES", server, transport.status).GetCurrentItemText;
             Details = transport.details;
             BLUser user = TLConverter.GetUser(transport.user, server);
             if (user != null)
