@@ -9,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
     /// One call of a server method kept as an object, so that its completion can be told apart
     /// from other calls by the sender.
     /// </summary>
-    public class CasinoServiceMethodCall
+    public class CasinoServiceMethodCall : BaseMethodCall
     {
         private readonly MethodId methodId;
         private readonly object[] parameters;
@@ -34,11 +34,12 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// <summary>
         /// Calls and waits; a failed call throws its error.
         /// </summary>
-        public AsyncCallEventArgs Call()
+        public override AsyncCallEventArgs Call()
         {
             AsyncCallEventArgs args = Task.Run(() => SimplifiedServiceCall.CallAsync(methodId, server, parameters, types)).GetAwaiter().GetResult();
             if (args.Error != null)
                 throw args.Error;
+            ReturnedObjects = args.Objects ?? new object[0];
             return args;
         }
 
