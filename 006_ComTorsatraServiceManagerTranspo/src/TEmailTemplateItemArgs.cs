@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TEmailTemplateItemArgs : TBaseTransportObject
+  public class TEmailTemplateItemArgs : TEntityItemArgs
   {
     public TGuid templateType;
   }

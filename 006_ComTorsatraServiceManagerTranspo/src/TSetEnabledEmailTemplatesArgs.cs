@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetEnabledEmailTemplatesArgs : TBaseTransportObject
   {
+    public bool enabled;
+    public TGuid[] templates;
   }
 }

@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -47,6 +48,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(group => new BLIdentifiableValuesGroup(group)).ToList();
             RemoteSystemsConfig = new BLRemoteSystemsConfig(sessionData?.remoteSystems ?? new TRemoteSystemItem[0]);
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
+            EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
+                .ToDictionary(type => (BLBaseGUID) type.Guid);
         }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
@@ -66,6 +69,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's faces, grouped by domain.
         /// </summary>
         public BLFacesConfig FaceConfig { get; }
+
+        /// <summary>
+        /// The kinds of email templates, by id.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLEmailTemplateType> EmailTemplateTypes { get; }
 
         /// <summary>
         /// The server's faces by name.

@@ -162,6 +162,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return guids == null || guids.Length == 0 ? null : guids;
         }
 
+        /// <summary>
+        /// The ids of a transport array; an empty list for none.
+        /// </summary>
+        public static IReadOnlyList<BLBaseGUID> GetBaseGuidList(this TGuid[] guids)
+        {
+            return (guids ?? new TGuid[0]).Select(TLConverterBase.GetBaseGUID).ToList();
+        }
+
         public static TGuid[] PrepareGUIDArray(this BLBaseGUID id)
         {
             return id == null ? null : new[] { id.CreateTransport() };
