@@ -2,6 +2,5 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TWebmasterPersonal : TIdentifiableTransportObject
   {
-    public string account;
   }
 }
