@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
