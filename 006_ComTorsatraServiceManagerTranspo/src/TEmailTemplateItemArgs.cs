@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TEmailTemplateItemArgs : TEntityItemArgs
+  public class TEmailTemplateItemArgs : TBaseTransportObject
   {
     public TGuid templateType;
   }

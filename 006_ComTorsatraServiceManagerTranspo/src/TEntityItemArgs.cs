@@ -2,6 +2,5 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TEntityItemArgs : TBaseTransportObject
   {
-    public TGuid[] ids;
   }
 }

@@ -2,7 +2,5 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetEnabledEmailTemplatesArgs : TBaseTransportObject
   {
-    public bool enabled;
-    public TGuid[] templates;
   }
 }

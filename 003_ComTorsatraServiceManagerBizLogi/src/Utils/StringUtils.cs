@@ -18,21 +18,6 @@ namespace Com.Torsatra.ServiceManager.Utils
             return text == null ? null : EndOfLine.Replace(text, Environment.NewLine);
         }
 
-        /// <summary>
-        /// The items comma separated, a line break after each chunk of pageItemsCount items, so
-        /// that a long list stays readable in a memo cell.
-        /// </summary>
-        public static string GetPaginatedCommaSeparatedString(this IEnumerable<string> items, int pageItemsCount)
-        {
-            List<string> list = items.ToList();
-            var lines = new List<string>();
-            for (int start = 0; start < list.Count; start += pageItemsCount)
-            {
-                lines.Add(string.Join(", ", list.Skip(start).Take(pageItemsCount)));
-            }
-            return string.Join("," + Environment.NewLine, lines);
-        }
-
         public static bool IsTrimmedEmptyString(this string text)
         {
             return text == null || text.Trim().Length == 0;

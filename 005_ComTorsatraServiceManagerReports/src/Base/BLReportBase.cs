@@ -37,11 +37,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public BLSessionData SessionData => SessionDataCache.Instance[Server];
 
         /// <summary>
-        /// The settings of the row's server (default face, language, currency).
-        /// </summary>
-        public BLOptions Options => SessionData.Options;
-
-        /// <summary>
         /// The name of the row's server and the format its amounts are shown in.
         /// </summary>
         public string ServerName => Server?.ServerName;

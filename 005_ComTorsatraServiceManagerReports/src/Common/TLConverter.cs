@@ -162,14 +162,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return guids == null || guids.Length == 0 ? null : guids;
         }
 
-        /// <summary>
-        /// The ids of a transport array; an empty list for none.
-        /// </summary>
-        public static IReadOnlyList<BLBaseGUID> GetBaseGuidList(this TGuid[] guids)
-        {
-            return (guids ?? new TGuid[0]).Select(TLConverterBase.GetBaseGUID).ToList();
-        }
-
         public static TGuid[] PrepareGUIDArray(this BLBaseGUID id)
         {
             return id == null ? null : new[] { id.CreateTransport() };
@@ -186,6 +178,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static TGuid[] PrepareGuidArray(IEnumerable<BLBaseGUID> ids)
         {
             return PrepareGUIDArray(ids);
+        }
+
+        /// <summary>
+        /// The id as the server takes it.
+        /// </summary>
+        public static TGuid GetGuid(this BLBaseGUID id)
+        {
+            return PrepareGuid(id);
+        }
+
+        /// <summary>
+        /// Who started an operation; null for an operation of the system itself.
+        /// </summary>
+        internal static BLInitiator GetInitiator(this TInitiator initiator)
+        {
+            return initiator == null ? null : new BLInitiator(initiator);
         }
 
         /// <summary>
@@ -219,6 +227,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             string text = PrepareString(id);
             return text == null ? null : new BLBaseGUID(text).CreateTransport();
+        }
+
+        /// <summary>
+        /// The one id typed in a filter as a list; null for an empty text.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(string id)
+        {
+            TGuid guid = PrepareGuid(id);
+            return guid == null ? null : new[] { guid };
         }
 
         public static TGuid PrepareSelected(this TypesSelector selector)
