@@ -120,6 +120,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 : string.Empty;
         }
 
+        public static TAttributeState[] PrepareAttributeStates(IReadOnlyDictionary<object, bool?> states)
+        {
+            return Reports.Common.Attributes.AttributeStatesConverter.PrepareAttributeStates(states);
+        }
+
         /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>

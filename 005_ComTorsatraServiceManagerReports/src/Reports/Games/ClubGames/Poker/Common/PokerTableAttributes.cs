@@ -4,6 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
 	using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;
 	using System;
 	using System.Collections.Generic;
+	using System.Linq;
 
 	/// <summary>
 	/// The attributes of a poker table, shown in a report cell, with the kind of game played there.
@@ -19,6 +20,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
 		public IReadOnlyList<PokerTableAttribute> Attributes { get; }
 
 		public GameMetaType GameMetaType { get; }
+
+		public bool Contains(PokerTableAttribute attribute)
+		{
+			return Attributes.Contains(attribute);
+		}
 
 		public override string ToString()
 		{

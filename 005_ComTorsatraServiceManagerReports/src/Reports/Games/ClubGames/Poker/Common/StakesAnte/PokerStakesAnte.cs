@@ -27,6 +27,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Comm
 			IsTurkishPoker = !IsTeenPatti && (Stakes.To ?? 0) == 0 && Ante != 0;
 		}
 
+		public PokerStakesAnte(TMoney lowStake, TMoney highStake, TMoney ante, BLBaseGame game, IServer server, TMoney boot)
+			: this(lowStake, highStake, ante?.value, game, server, boot)
+		{
+		}
+
+		public PokerStakesAnte(TMoney pointScore)
+			: this(pointScore?.value)
+		{
+		}
+
 		public PokerStakesAnte(TDecimal pointScore)
 		{
 			Stakes = new BLDecimalRange();
