@@ -15,12 +15,13 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TIntegrationTypes integrationTypes;
     public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
-    public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
+    public TPaymentProcessingStatuses paymentProcessingStatus;
+    public TPaymentSystems paymentsystem;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;

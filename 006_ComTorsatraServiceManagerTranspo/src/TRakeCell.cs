@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TRakeCell : TAmountCell
+  public class TRakeCell : TCell
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TRoundNumberCell : TIntegerCell
+  public class TRoundNumberCell : TCell
   {
   }
 }

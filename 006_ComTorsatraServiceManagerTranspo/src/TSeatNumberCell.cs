@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TSeatNumberCell : TIntegerCell
+  public class TSeatNumberCell : TCell
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TWastedWinCell : TAmountCell
+  public class TWastedWinCell : TCell
   {
   }
 }

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TWinCell : TAmountCell
+  public class TWinCell : TCell
   {
   }
 }

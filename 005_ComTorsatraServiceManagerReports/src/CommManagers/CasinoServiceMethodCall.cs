@@ -18,6 +18,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         private readonly object[] parameters;
         private readonly IReadOnlyList<Type> types;
         private readonly IServer server;
+        private volatile bool aborted;
 
         public CasinoServiceMethodCall(MethodId methodId, object[] parameters, IServer server)
             : this(methodId, parameters, null, server)
@@ -61,7 +62,16 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         public async void StartAsync()
         {
             AsyncCallEventArgs args = await SimplifiedServiceCall.AsyncCallTask(methodId, server, parameters, types);
-            Completed?.Invoke(this, args);
+            if (!aborted)
+                Completed?.Invoke(this, args);
+        }
+
+        /// <summary>
+        /// Forgets a started call: its completion is no longer told.
+        /// </summary>
+        public void Abort()
+        {
+            aborted = true;
         }
 
         /// <summary>

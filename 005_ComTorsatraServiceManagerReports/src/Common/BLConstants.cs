@@ -30,8 +30,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
-            if (constants.handHistoryActionType != null)
-                HandHistoryActionType = new BLHandHistoryActionType(constants.handHistoryActionType);
             if (constants.pokerTableAttributes != null)
                 PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
@@ -71,6 +69,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
+            if (constants.paymentProcessingStatus != null)
+                PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
+            if (constants.paymentsystem != null)
+                Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -99,8 +101,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
 
-        public BLHandHistoryActionType HandHistoryActionType { get; }
-
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
@@ -122,6 +122,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
+
+        public BLPaymentSystems Paymentsystem { get; }
+
+        public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 

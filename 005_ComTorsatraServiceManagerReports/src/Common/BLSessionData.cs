@@ -7,12 +7,12 @@ using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.Faces;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
-using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -40,6 +40,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(client => new BLSessionClientType(client)).ToList();
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
+            RateRetrivers = (sessionData?.rateRetrivers ?? new TCurrencyRateRetriver[0]).Select(retriver => new BLCurrencyRateRetriver(retriver))
+                .ToDictionary(retriver => retriver.Code);
             PaymentSystems = (sessionData?.paymentSystems ?? new TPaymentSystem[0]).Select(system => new BLPaymentSystem(system))
                 .ToDictionary(system => system.Guid);
             FaceConfig = new BLFacesConfig(sessionData?.faces ?? new TFace[0], sessionData?.options?.defaultFaceName);
@@ -51,14 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
             EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
                 .ToDictionary(type => (BLBaseGUID) type.Guid);
-            HistoryActionTypes = (sessionData?.historyActionTypes ?? new THandHistoryActionTypeConfig[0])
-                .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
         }
-
-        /// <summary>
-        /// How each kind of action of a hand history is named and marked, by its id.
-        /// </summary>
-        public IReadOnlyDictionary<BLBaseGUID, BLHandHistoryActionTypeConfig> HistoryActionTypes { get; }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
         private readonly IDictionary<BLBaseGUID, string> currencyCodes;
@@ -108,6 +103,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public IDictionary<BLBaseGUID, BLPaymentSystem> PaymentSystems { get; }
 
         /// <summary>
+        /// The providers of currency exchange rates, by code.
+        /// </summary>
+        public IDictionary<string, BLCurrencyRateRetriver> RateRetrivers { get; }
+
+        /// <summary>
         /// The countries the server knows, by id (SYNTH_COUNTRIES).
         /// </summary>
         public GUIDDictionary Countries { get; }
@@ -149,6 +149,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public string GetWalletCurrencyCode(BLBaseGUID walletId)
         {
             return currencyCodes[GetWalletType(walletId).Currency];
+        }
+
+        /// <summary>
+        /// The currency code of an amount in a pocket of a wallet: every pocket holds the wallet's
+        /// currency.
+        /// </summary>
+        public string GetPocketWalletCurrencyCode(PocketType? pocket, BLBaseGUID walletId)
+        {
+            return GetWalletCurrencyCode(walletId);
         }
 
         /// <summary>

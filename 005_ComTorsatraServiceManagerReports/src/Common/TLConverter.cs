@@ -189,6 +189,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The id as the server takes it.
+        /// </summary>
+        public static TGuid GetGuid(this BLBaseGUID id)
+        {
+            return PrepareGuid(id);
+        }
+
+        /// <summary>
+        /// Who started an operation; null for an operation of the system itself.
+        /// </summary>
+        internal static BLInitiator GetInitiator(this TInitiator initiator)
+        {
+            return initiator == null ? null : new BLInitiator(initiator);
+        }
+
+        /// <summary>
         /// The trimmed text; null for an empty one.
         /// </summary>
         public static string PrepareString(this string value)
@@ -219,6 +235,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             string text = PrepareString(id);
             return text == null ? null : new BLBaseGUID(text).CreateTransport();
+        }
+
+        /// <summary>
+        /// The one id typed in a filter as a list; null for an empty text.
+        /// </summary>
+        public static TGuid[] PrepareGUIDArray(string id)
+        {
+            TGuid guid = PrepareGuid(id);
+            return guid == null ? null : new[] { guid };
         }
 
         public static TGuid PrepareSelected(this TypesSelector selector)

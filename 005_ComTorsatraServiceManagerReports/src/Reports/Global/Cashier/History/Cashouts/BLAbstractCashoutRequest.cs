@@ -9,7 +9,6 @@ using Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-using Constants = Constants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts
 {

@@ -27,6 +27,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cur
         [NonSerialized]
         private BLGUIDList ids;
 
+        protected BaseCurrencyExchangeReportFilter()
+        {
+        }
+
         protected BaseCurrencyExchangeReportFilter(IServer server) : base(server)
         {
 

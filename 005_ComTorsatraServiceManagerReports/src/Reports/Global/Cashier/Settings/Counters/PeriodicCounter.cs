@@ -3,6 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
     using BaseUI;
     using BizLogic;
     using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using ReportsBase.Selectors;
     using TransportLayer;
 

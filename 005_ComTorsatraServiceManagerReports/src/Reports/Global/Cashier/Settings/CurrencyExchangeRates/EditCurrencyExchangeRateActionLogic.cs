@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
             EditCurrencyExchangeRateForm form = new EditCurrencyExchangeRateForm(bean);
             form.Show();
 
-            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_CURRENCY_EXCHANGE_RATES_FOR_EDIT, server, new object[0], LoadingCompleted);
+            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_CURRENCY_EXCHANGE_RATES_FOR_EDIT, server, new object[0], typeof(BLCurrencyExchangeRateSettings), LoadingCompleted);
         }
 
         private void Save()

@@ -1,7 +1,5 @@
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.Loader;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.Table;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.View.Cells;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.View.Hands;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory.View.Summary;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
@@ -26,8 +24,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		private HandViewModel selectedHand;
 		private SummaryViewModel summary;
 		private string detailsText;
-		private IReadOnlyList<IReadOnlyList<CellViewModel>> header = new IReadOnlyList<CellViewModel>[0];
-		private IReadOnlyList<IReadOnlyList<CellViewModel>> rows = new IReadOnlyList<CellViewModel>[0];
 		private string error;
 
 		public DetailedHandHistoryViewModel(ViewMode mode, HandHistoryLoader loader, SessionContext sessionContext,
@@ -78,21 +74,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		{
 			get => detailsText;
 			private set => SetPropertyValue(ref detailsText, value);
-		}
-
-		/// <summary>
-		/// The selected hand's table of actions: its header rows and its rows of cells.
-		/// </summary>
-		public IReadOnlyList<IReadOnlyList<CellViewModel>> Header
-		{
-			get => header;
-			private set => SetPropertyValue(ref header, value);
-		}
-
-		public IReadOnlyList<IReadOnlyList<CellViewModel>> Rows
-		{
-			get => rows;
-			private set => SetPropertyValue(ref rows, value);
 		}
 
 		/// <summary>
@@ -148,8 +129,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 		{
 			Summary = null;
 			DetailsText = null;
-			Header = new IReadOnlyList<CellViewModel>[0];
-			Rows = new IReadOnlyList<CellViewModel>[0];
 			if (row == null)
 			{
 				return;
@@ -164,37 +143,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 				if (row == SelectedHand)
 				{
 					DetailsText = details?.detailsText;
-					if (details != null)
-					{
-						ShowTables(row.Hand, details);
-					}
-
 					Error = details == null ? "The server holds no details of hand #" + row.HandNumber + "." : null;
 				}
 			}
 			catch (Exception e)
 			{
 				Error = e.Message;
-			}
-		}
-
-		/// <summary>
-		/// Amounts of a cash hand are in its game's wallet, and in big blinds of its high stake.
-		/// </summary>
-		private void ShowTables(HistoryHand hand, TransportLayer.THandHistoryDetails details)
-		{
-			var factory = new CellViewModelFactory(sessionContext)
-			{
-				Blind = (hand as PokerHand)?.Stake?.To ?? 0,
-				WalletId = hand.Game.Wallet,
-				IsTournament = hand.TournamentId != null
-			};
-			var table = new BLTable(details.details, loader.Server);
-			Header = table.Header.Select(cells => (IReadOnlyList<CellViewModel>)cells.Select(factory.Create).ToList()).ToList();
-			Rows = table.Rows.Concat(table.Footer).Select(cells => (IReadOnlyList<CellViewModel>)cells.Select(factory.Create).ToList()).ToList();
-			if (Summary != null)
-			{
-				Summary.Summary = new BLTable(details.summary, loader.Server).ToDataTable();
 			}
 		}
 	}
