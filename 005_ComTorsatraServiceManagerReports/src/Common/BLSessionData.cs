@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
@@ -53,6 +54,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
             HistoryActionTypes = (sessionData?.historyActionTypes ?? new THandHistoryActionTypeConfig[0])
                 .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
+            EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
+                .ToDictionary(type => (BLBaseGUID) type.Guid);
         }
 
         /// <summary>
@@ -77,6 +80,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The server's faces, grouped by domain.
         /// </summary>
         public BLFacesConfig FaceConfig { get; }
+
+        /// <summary>
+        /// The kinds of email templates, by id.
+        /// </summary>
+        public IDictionary<BLBaseGUID, BLEmailTemplateType> EmailTemplateTypes { get; }
 
         /// <summary>
         /// The server's faces by name.
