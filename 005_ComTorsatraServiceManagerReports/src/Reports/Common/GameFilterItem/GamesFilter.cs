@@ -43,6 +43,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
             }
         }
 
+        /// <summary>
+        /// Names of the chosen games (every game of the selector when none is chosen) played from
+        /// one of the wallets (any wallet when none is given).
+        /// </summary>
+        public IEnumerable<string> GetGameNames(IReadOnlyList<BLBaseGUID> walletIds)
+        {
+            IEnumerable<string> names = GetSelectedIds();
+            if (!names.Any())
+            {
+                names = gameCategoriesDictionary.Values.SelectMany(items => items).SelectMany(item => item.Key).Distinct();
+            }
+
+            return names.Where(name => walletIds.Count == 0
+                                       || (GamesConfig.GamesDictionary.TryGetValue(name, out var game) && walletIds.Contains(game.Wallet)));
+        }
+
         protected virtual GameCategoriesService GetGameCategoriesService()
         {
             return new GameCategoriesService();
