@@ -8,10 +8,10 @@ namespace Com.Torsatra.ServiceManager.BaseUI
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
     public class DictionarySelectorAttribute : Attribute
     {
-        public DictionarySelectorAttribute(string dictionaryId, bool emptyListAllowed = false, bool skipDefault = false, bool optional = false)
+        public DictionarySelectorAttribute(string dictionaryId, bool emptyAllowed = false, bool skipDefault = false, bool optional = false)
         {
             DictionaryId = dictionaryId;
-            EmptyListAllowed = emptyListAllowed;
+            EmptyListAllowed = emptyAllowed;
             SkipDefault = skipDefault;
             Optional = optional;
         }

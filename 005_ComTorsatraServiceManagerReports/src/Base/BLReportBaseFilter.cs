@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -74,6 +75,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         public virtual string[] GetOrderProperties()
         {
             return null;
+        }
+
+        /// <summary>
+        /// The name of the property that the expression reads, for GetOrderProperties.
+        /// </summary>
+        protected static string PropertyName<T>(Expression<Func<T>> property)
+        {
+            return ((MemberExpression)property.Body).Member.Name;
         }
 
         /// <summary>

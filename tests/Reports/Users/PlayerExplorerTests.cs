@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Level changes" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
@@ -64,6 +64,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ips = new ReportGridContext(descriptor.ReportTree.OfType<PlayerIPsDescriptor>().Single(), server, rootPlayer);
             Assert.Equal(player, new BLBaseGUID(((TIdListFilter)ips.GetTransportFilter()).idList.Single()));
             Assert.True((await ips.LoadAsync()).IsLoaded);
+
+            var levels = new ReportGridContext(descriptor.ReportTree.OfType<PlayerLevelChangesDescriptor>().Single(), server, rootPlayer);
+            Assert.Equal(player, new BLBaseGUID(((TPlayerLevelChangeFilter)levels.GetTransportFilter()).playerGuids.Single()));
+            Assert.True((await levels.LoadAsync()).IsLoaded);
             await ServerManager.Instance.Logout(server);
         }
 
