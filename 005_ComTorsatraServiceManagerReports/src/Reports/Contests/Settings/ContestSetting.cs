@@ -3,6 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
     using System.Collections.Generic;
 
     using Com.Torsatra.ServiceManager.BizLogic;
+    using Common = Com.Torsatra.ServiceManager.Reports.Common;
     using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.InstantPrizes;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.MissionBased.ViewModel;
 using System.Windows;
 using System.Windows.Controls;
 
