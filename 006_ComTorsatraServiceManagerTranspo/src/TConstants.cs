@@ -33,6 +33,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;

@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentPlayerStatus != null)
+                TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botSettingsStatus != null)
@@ -108,6 +110,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
+
+        public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
 

@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -20,6 +21,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static decimal GetDecimal(TDecimal value)
         {
             return TLConverterBase.GetDecimal(value);
+        }
+
+        public static decimal GetDecimal(TChips chips)
+        {
+            return new Chips(chips).Value;
+        }
+
+        /// <summary>
+        /// The captcha asked of a player; null when none was asked.
+        /// </summary>
+        public static BLCaptcha GetCaptcha(TCaptcha captcha)
+        {
+            return captcha == null ? null : new BLCaptcha(captcha);
         }
 
         public static decimal? GetDecimalNullable(TDecimal value)
