@@ -160,6 +160,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector, sendEmpty);
         }
 
+        public static TGuid[] PrepareGUIDArray(IBaseMultiSelector<BLBaseGUID> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this GroupedMultiSelector<BLBaseGUID, string> selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());

@@ -9,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
     /// Picks any number of items offered in groups (e.g. faces by network). Derived selectors
     /// give Create and copy their own state in CopyTo, so that Clone copies them whole.
     /// </summary>
-    public abstract class GroupedMultiSelector<TItem, TGroup> : IGroupedMultiSelector, ICloneable
+    public abstract class GroupedMultiSelector<TItem, TGroup> : IGroupedMultiSelector, IBaseMultiSelector<TItem>, ICloneable
     {
         private IReadOnlyDictionary<TGroup, IReadOnlyList<TItem>> dictionary = new Dictionary<TGroup, IReadOnlyList<TItem>>();
         private List<TItem> selected = new List<TItem>();

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
 {
@@ -12,5 +13,13 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
         void SetSelectedIds(IEnumerable keys);
 
         bool IsSelectedAll();
+    }
+
+    /// <summary>
+    /// A filter value made of keys of one type that the user picked.
+    /// </summary>
+    public interface IBaseMultiSelector<TKey>
+    {
+        IReadOnlyList<TKey> GetSelectedIds();
     }
 }

@@ -9,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Selectors
     /// <summary>
     /// Picks any number of the values of a server dictionary, e.g. the statuses a report shows.
     /// </summary>
-    public class ListSelector
+    public class ListSelector : IBaseMultiSelector<BLBaseGUID>
     {
         private List<BLBaseGUID> selected = new List<BLBaseGUID>();
 

@@ -22,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         private string tournamentId;
         private string caption;
         [DictionarySelector("DYID_TOURNAMENT_STATUS", false)]
-        private ListSelector statuses;
+        protected ListSelector statuses;
 
         protected BLBaseTournamentHistoryFilter(IServer server)
             : base(server)

@@ -27,4 +27,8 @@ internal abstract class BLBasePlayerTournamentHistory : BLBasePlayerSitNGoHistor
         : base(obj, server)
     {
     }
+
+    protected BLBasePlayerTournamentHistory()
+    {
+    }
 }
