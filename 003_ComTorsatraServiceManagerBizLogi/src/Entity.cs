@@ -15,6 +15,6 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             Id = id;
         }
 
-        public BLBaseGUID Id { get; protected set; }
+        public BLBaseGUID Id { get; set; }
     }
 }

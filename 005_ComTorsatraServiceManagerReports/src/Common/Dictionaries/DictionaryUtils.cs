@@ -17,5 +17,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
         {
             return ids?.Select(id => TLConverter.GetDictionaryValueByKey(dictionaryId, id, server)).GetMultiLineString();
         }
+
+        /// <summary>
+        /// The texts of the ids in the dictionary, joined by ", "; null for no list.
+        /// </summary>
+        public static string GetCommaSeparatedString(string dictionaryId, IServer server, TGuid[] ids)
+        {
+            return ids?.Select(id => TLConverter.GetDictionaryValueByKey(dictionaryId, id, server)).GetCommaSeparatedString();
+        }
     }
 }

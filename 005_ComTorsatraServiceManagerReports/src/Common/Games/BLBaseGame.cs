@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
     {
         public BLBaseGame(TAbstractGame game)
         {
+            Guid = TLConverterBase.GetBaseGUID(game.guid);
             Name = game.name;
             Caption = game.caption;
             Wallet = TLConverterBase.GetBaseGUID(game.wallet);
@@ -23,6 +24,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
                 : game is TRemoteGame ? GameMetaType.Remote
                 : GameMetaType.None;
         }
+
+        public BLBaseGUID Guid { get; }
 
         public string Name { get; }
 
