@@ -31,6 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         protected BLReportBaseFilter(IServer server)
         {
             this.server = server;
+            // Built here, so that a filter's constructor can preselect items of its selectors.
+            ReportsBase.ReportFilterFactory.InitSelectors(this, server);
         }
 
         /// <summary>

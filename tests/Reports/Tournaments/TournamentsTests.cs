@@ -111,8 +111,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
             Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
-            var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
+            var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
+
+            // The run's players: statuses from the server's dictionary, a place only for a finished player,
+            // and the unregistered status left out of the default filter.
+            var players = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, run);
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            var filter = (TTournamentPlayersFilter)players.GetTransportFilter();
+            Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(filter.tournamentGuids).value);
+            Assert.Equal(7, filter.status.Length);
+            Assert.Equal(new[] { "Finished", "Unregistered" }, players.Rows.Select(row => Cell(players, row, "Status")).OrderBy(status => status));
+            BLBase winner = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Finished");
+            Assert.Equal("1", Cell(players, winner, "Place")?.ToString());
         }
 
         [Fact]

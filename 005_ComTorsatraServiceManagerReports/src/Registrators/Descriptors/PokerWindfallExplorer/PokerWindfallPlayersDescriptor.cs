@@ -1,0 +1,21 @@
+using System;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.Players;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWindfallExplorer
+{
+	/// <summary>
+	/// The players registered in the explorer's windfall run.
+	/// </summary>
+	public class PokerWindfallPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Players";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_TOURNAMENT_PLAYERS;
+		public override Type TargetObjectType => typeof(BLPokerWindfallPlayers);
+		public override Type FilterReportType => typeof(BLTournamentPlayersFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall players (Windfall Explorer)");
+	}
+}
