@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -57,6 +58,34 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 Assert.Equal("east-agent", Cell("AgentLoginLink").ToString());
                 Assert.Equal(counterpart, Cell(counterpartColumn).ToString());
                 Assert.Equal(amount, ((Money)Cell("Amount")).Value);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Agent_explorer_cashier_reports_ask_for_the_explorer_s_agent_and_show_its_transfers_and_payments()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                var east = new BLBaseGUID("00000000000000000000000000000701");
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
+                ExplorerTreeNode cashier = explorer.Tree.Single(n => n.Title == "Cashier");
+                Assert.Equal(new[] { "Transfers to agents", "Transfers to players", "Payments" }, cashier.Children.Select(n => n.Title));
+                foreach (var (title, column, value) in new[] { ("Transfers to agents", "RefAgentLogin", "west-agent"), ("Transfers to players", "PlayerLoginLink", "alice"), ("Payments", "ReferredPlayers", "4") })
+                {
+                    ReportContext report = await manager.OpenReport(cashier.Children.Single(n => n.Title == title).Report, explorer);
+                    object sent = report.GetTransportFilter();
+                    Assert.Equal(east, new BLBaseGUID(((TGuid[])sent.GetType().GetField("agentIds").GetValue(sent)).Single()));
+                    var loaded = await report.LoadAsync();
+                    Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+                    BLBase row = Assert.Single(report.Rows);
+                    Assert.Equal(value, report.Columns.Single(c => c.Name == column).GetValue(row).ToString());
+                }
             }
             finally
             {

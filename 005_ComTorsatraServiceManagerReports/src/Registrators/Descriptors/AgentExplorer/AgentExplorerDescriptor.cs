@@ -5,8 +5,8 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {
 	/// <summary>
-	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink); its
-	/// root report is the agent's summary, and the activation of a pending agent acts on it.
+	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
+	/// agent's summary, its transfers and payments, and the activation of a pending agent.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -14,6 +14,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override string Name => "Agent Explorer";
 		public override string ShortName => "AGE";
 		public override ReportDescriptor RootReport => new AgentSummaryInfoDescriptor();
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[]
+			{
+				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor())
+			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new AgentActivationAction() };
