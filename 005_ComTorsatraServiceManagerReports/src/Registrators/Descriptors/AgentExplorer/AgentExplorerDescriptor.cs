@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -6,7 +8,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 {
 	/// <summary>
 	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
-	/// agent's summary, its transfers and payments, and the activation of a pending agent.
+	/// agent's summary, its transfers and payments, the activation of a pending agent and its
+	/// cash and revenue adjustments.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -22,6 +25,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new AgentActivationAction() };
+			new ITreeConfigActionItem[]
+			{
+				new AgentActivationAction(), new ActionSeparator(),
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction()
+			};
 	}
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -23,6 +25,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new AgentActivationAction() };
+			new ITreeConfigActionItem[]
+			{
+				new AgentActivationAction(), new ActionSeparator(),
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction()
+			};
 	}
 }

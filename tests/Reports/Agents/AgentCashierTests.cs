@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
@@ -12,19 +14,20 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
 {
     /// <summary>
-    /// The agents' transfer reports of the Server Explorer's Cashier folder against the server
-    /// stand-in (transfers of data.json).
+    /// The agents' cashier reports and adjustments, from the Server Explorer's Cashier folder and
+    /// the Agent Explorer, against the server stand-in (agents and transfers of data.json).
     /// </summary>
-    public class AgentTransfersTests : IClassFixture<GameServerFixture>
+    public class AgentCashierTests : IClassFixture<GameServerFixture>
     {
         private readonly GameServerFixture gameServer;
 
-        public AgentTransfersTests(GameServerFixture gameServer)
+        public AgentCashierTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
         }
@@ -86,6 +89,44 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     BLBase row = Assert.Single(report.Rows);
                     Assert.Equal(value, report.Columns.Single(c => c.Name == column).GetValue(row).ToString());
                 }
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Revenue_adjustment_on_the_agent_s_summary_shows_its_net_revenue_and_saves_the_amount_typed()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("AgentExplorer");
+                var summary = new ReportGridContext(explorer.RootReport, admin);
+                ((IGUIDListFilter)summary.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID("00000000000000000000000000000701") };
+                Assert.True((await summary.LoadAsync()).IsLoaded);
+                BLBase east = summary.Rows.Single();
+                summary.Select(new[] { east });
+                IAction revenue = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Revenue adjustment");
+                Assert.Equal(ActionState.Enabled, summary.GetActionState(revenue));
+
+                // The adjustment window is WPF: its view model is driven as the window drives it.
+                Type logicType = typeof(BLReportBase).Assembly.GetType(
+                    "Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments.AgentRevenueAdjustmentActionLogic", true);
+                object logic = Activator.CreateInstance(logicType, east.GetType().GetProperty("AgentInfo").GetValue(east), east.GetType().GetProperty("NetRevenue").GetValue(east), admin);
+                var viewModel = (AsyncSaveViewModel)logicType.GetMethod("CreateViewModel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logic, null);
+                await ((IAsyncLoadViewModel)viewModel).Load();
+                Assert.Equal("east-agent", viewModel.GetType().GetProperty("UserNames").GetValue(viewModel));
+                Assert.Equal(120.5m, ((Money?)viewModel.GetType().GetProperty("Balance").GetValue(viewModel)).Value.Value);
+
+                var closed = new TaskCompletionSource<bool?>();
+                viewModel.CloseRequested += result => closed.TrySetResult(result);
+                viewModel.GetType().GetProperty("Amount").SetValue(viewModel, "25");
+                viewModel.GetType().GetProperty("Comment").SetValue(viewModel, "Late payout");
+                viewModel.SaveCommand.Execute(null);
+                Assert.Same(closed.Task, await Task.WhenAny(closed.Task, Task.Delay(10000)));
+                Assert.True(closed.Task.Result);
             }
             finally
             {
