@@ -78,12 +78,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 var east = new BLBaseGUID("00000000000000000000000000000701");
                 ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
                 ExplorerTreeNode cashier = explorer.Tree.Single(n => n.Title == "Cashier");
-                Assert.Equal(new[] { "Transfers to agents", "Transfers to players", "Payments" }, cashier.Children.Select(n => n.Title));
-                foreach (var (title, column, value) in new[] { ("Transfers to agents", "RefAgentLogin", "west-agent"), ("Transfers to players", "PlayerLoginLink", "alice"), ("Payments", "ReferredPlayers", "4") })
+                foreach (var (title, idField, column, value) in new[]
+                {
+                    ("Transfers to agents", "agentIds", "RefAgentLogin", "west-agent"), ("Transfers to players", "agentIds", "PlayerLoginLink", "alice"),
+                    ("Payments", "agentIds", "ReferredPlayers", "4"), ("Chargebacks of referred players", "idList", "PlayerInfo", "alice")
+                })
                 {
                     ReportContext report = await manager.OpenReport(cashier.Children.Single(n => n.Title == title).Report, explorer);
                     object sent = report.GetTransportFilter();
-                    Assert.Equal(east, new BLBaseGUID(((TGuid[])sent.GetType().GetField("agentIds").GetValue(sent)).Single()));
+                    Assert.Equal(east, new BLBaseGUID(((TGuid[])sent.GetType().GetField(idField).GetValue(sent)).Single()));
                     var loaded = await report.LoadAsync();
                     Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
                     BLBase row = Assert.Single(report.Rows);

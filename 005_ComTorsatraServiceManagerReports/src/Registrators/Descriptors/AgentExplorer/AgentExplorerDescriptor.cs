@@ -8,8 +8,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 {
 	/// <summary>
 	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
-	/// agent's summary, its transfers and payments, the activation of a pending agent and its
-	/// cash and revenue adjustments.
+	/// agent's summary, its transfers, payments, credit backs and referred players' chargebacks,
+	/// the activation of a pending agent and its cash and revenue adjustments.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -21,7 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
-				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor())
+				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
+					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor())
 			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
