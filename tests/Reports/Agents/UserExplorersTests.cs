@@ -1,6 +1,8 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -166,6 +168,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 await agent.LoadAsync();
             }
             Assert.Equal("Active", Cell(agent, "Status").ToString());
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Initiator_link_opens_the_explorer_of_the_initiator_s_type_and_hides_itself_for_other_types()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            Type linkType = typeof(BLReportBase).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink.InitiatorExplorerLink", true);
+            Type initiatorType = typeof(BLReportBase).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Common.BLInitiator", true);
+            foreach (var (type, explorer) in new[] { (1, "PlayerExplorer"), (3, "AgentExplorer"), (4, "WebmasterExplorer"), (6, "ClubExplorer"), (2, "") })
+            {
+                object initiator = Activator.CreateInstance(initiatorType, new TInitiator { guid = EastAgent.CreateTransport(), name = "east-agent", face = "default", type = new BLBaseGUID(0, type).CreateTransport() });
+                var link = (LinkValue)Activator.CreateInstance(linkType, initiator, server);
+                Assert.Equal(explorer, linkType.GetProperty("Explorer").GetValue(link));
+                Assert.Equal(explorer != "", link.Showlink);
+            }
             await ServerManager.Instance.Logout(server);
         }
     }
