@@ -1,6 +1,8 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TBotStrategySummaryInfo : TBaseTransportObject
+  public class TBotStrategySummaryInfo : TIdentifiableTransportObject
   {
+    public string strategyName;
+    public TGuid strategyType;
   }
 }
