@@ -2,6 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TBotStrategySummaryInfo : TIdentifiableTransportObject
   {
+    public TGuid status;
     public string strategyName;
     public TGuid strategyType;
   }

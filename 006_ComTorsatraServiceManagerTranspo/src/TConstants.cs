@@ -9,6 +9,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;
+    public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TCustomFields customFields;

@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.botStrategyStatus != null)
+                BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.remoteGameSessionStatus != null)
@@ -100,6 +102,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
+
+        public BLBotStrategyStatus BotStrategyStatus { get; }
 
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 

@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.UserGUI;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
@@ -184,6 +185,40 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 Assert.Equal(explorer, linkType.GetProperty("Explorer").GetValue(link));
                 Assert.Equal(explorer != "", link.Showlink);
             }
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Strategy_explorer_opened_by_name_offers_enable_for_an_inactive_strategy_shows_its_balance_and_adjusts_it()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("SimulatorStrategyExplorer");
+            var strategyId = new BLBaseGUID("00000000000000000000000000000521");
+            ReportGridContext root = await OpenRoot(explorer, server, strategyId);
+            BLBase strategy = root.Rows.Single();
+            Assert.Equal("Tight aggressive", Cell(root, "StrategyName"));
+            Assert.Equal("Inactive", Cell(root, "Status").ToString());
+            var states = explorer.ActionTree.OfType<IAction>().Take(2).Select(root.GetActionState).ToArray();
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, states);
+
+            var balance = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().First(), server, strategy);
+            Assert.True((await balance.LoadAsync()).IsLoaded);
+            Assert.Equal(525m, ((Money)Cell(balance, "ClosingBalance")).Value);
+
+            // The adjustment window is WPF: its view model is driven as the window drives it.
+            Type logicType = typeof(BLReportBase).Assembly.GetType(
+                "Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Cashier.SimulatorStrategyAdjustments.SimulatorStrategyAdjustmentActionLogic", true);
+            object logic = Activator.CreateInstance(logicType, strategy);
+            var viewModel = (AsyncSaveViewModel)logicType.GetMethod("CreateViewModel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(logic, null);
+            await ((IAsyncLoadViewModel)viewModel).Load();
+            Assert.Equal("Tight aggressive", viewModel.GetType().GetProperty("UserNames").GetValue(viewModel));
+            Assert.Equal(525m, ((Money?)viewModel.GetType().GetProperty("Balance").GetValue(viewModel)).Value.Value);
+            var closed = new TaskCompletionSource<bool?>();
+            viewModel.CloseRequested += result => closed.TrySetResult(result);
+            viewModel.GetType().GetProperty("Amount").SetValue(viewModel, "-25");
+            viewModel.SaveCommand.Execute(null);
+            Assert.Same(closed.Task, await Task.WhenAny(closed.Task, Task.Delay(10000)));
+            Assert.True(closed.Task.Result);
             await ServerManager.Instance.Logout(server);
         }
     }
