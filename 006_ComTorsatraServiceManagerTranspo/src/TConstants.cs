@@ -18,6 +18,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
+    public TPaymentProcessingStatuses paymentProcessingStatus;
+    public TPaymentSystems paymentsystem;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
