@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
+    public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public TInitiatorTypes initiatorTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
