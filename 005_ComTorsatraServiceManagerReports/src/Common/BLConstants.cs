@@ -30,6 +30,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
+            if (constants.handHistoryActionType != null)
+                HandHistoryActionType = new BLHandHistoryActionType(constants.handHistoryActionType);
             if (constants.pokerTableAttributes != null)
                 PokerTableAttributes = new BLPokerTableAttributes(constants.pokerTableAttributes);
             TReferredStatusTypes referred = constants.referredStatusType;
@@ -57,6 +59,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PriceTypeIds = new PriceTypeIds(constants.priceTypes);
             if (constants.sharedTypes != null)
                 SharedTypes = new BLSharedTypes(constants.sharedTypes);
+            if (constants.expValCheck != null)
+                ExpValCheck = new BLExpressionsValidityCheck(constants.expValCheck);
+            if (constants.integrationTypes != null)
+                IntegrationTypes = new BLIntegrationTypes(constants.integrationTypes);
             if (constants.requestedReportStatuses != null)
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
@@ -67,10 +73,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
-            if (constants.paymentProcessingStatus != null)
-                PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
-            if (constants.paymentsystem != null)
-                Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -99,6 +101,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
 
+        public BLHandHistoryActionType HandHistoryActionType { get; }
+
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
@@ -123,10 +127,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
 
-        public BLPaymentSystems Paymentsystem { get; }
-
-        public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
-
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 
         public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
@@ -134,6 +134,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWalletPocket WalletPocket { get; }
 
         public ProductStatusIds ProductStatusIds { get; }
+
+        public BLExpressionsValidityCheck ExpValCheck { get; }
+
+        public BLIntegrationTypes IntegrationTypes { get; }
 
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 

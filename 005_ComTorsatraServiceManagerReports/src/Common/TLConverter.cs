@@ -146,6 +146,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector, sendEmpty);
         }
 
+        public static TGuid[] PrepareGUIDArray(this GroupedMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
+        public static TGuid[] PrepareGUIDArray(this BaseMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBaseGUID> ids)
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
@@ -168,22 +178,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static TGuid[] PrepareGuidArray(IEnumerable<BLBaseGUID> ids)
         {
             return PrepareGUIDArray(ids);
-        }
-
-        /// <summary>
-        /// The id as the server takes it.
-        /// </summary>
-        public static TGuid GetGuid(this BLBaseGUID id)
-        {
-            return PrepareGuid(id);
-        }
-
-        /// <summary>
-        /// Who started an operation; null for an operation of the system itself.
-        /// </summary>
-        internal static BLInitiator GetInitiator(this TInitiator initiator)
-        {
-            return initiator == null ? null : new BLInitiator(initiator);
         }
 
         /// <summary>
@@ -217,15 +211,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             string text = PrepareString(id);
             return text == null ? null : new BLBaseGUID(text).CreateTransport();
-        }
-
-        /// <summary>
-        /// The one id typed in a filter as a list; null for an empty text.
-        /// </summary>
-        public static TGuid[] PrepareGUIDArray(string id)
-        {
-            TGuid guid = PrepareGuid(id);
-            return guid == null ? null : new[] { guid };
         }
 
         public static TGuid PrepareSelected(this TypesSelector selector)
