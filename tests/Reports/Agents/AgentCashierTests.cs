@@ -136,5 +136,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 await ServerManager.Instance.Logout(admin);
             }
         }
+
+        [Fact]
+        public async Task Simulator_strategy_adjustments_of_the_cashier_folder_link_each_adjustment_to_its_strategy_s_explorer()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == "Cashier").Children.Single(n => n.Title == "Simulator strategy adjustments");
+                ReportContext report = await manager.OpenReport(node.Report, explorer);
+                Assert.IsType<TAdjustmentListFilter>(report.GetTransportFilter());
+                Assert.True((await report.LoadAsync()).IsLoaded);
+                BLBase row = Assert.Single(report.Rows);
+                object strategy = report.Columns.Single(c => c.Name == "Strategy").GetValue(row);
+                Assert.Equal("Tight aggressive", strategy.ToString());
+                Assert.Equal("SimulatorStrategyExplorer", strategy.GetType().GetProperty("Explorer").GetValue(strategy));
+                Assert.Equal(100m, ((Money)report.Columns.Single(c => c.Name == "Amount").GetValue(row)).Value);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }

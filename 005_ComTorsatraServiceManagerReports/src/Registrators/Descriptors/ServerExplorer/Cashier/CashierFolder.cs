@@ -16,6 +16,7 @@ public class CashierFolder : ReportFolder
             new DataImportBatchDescriptor(),
             new TransfersToAgentDescriptor(),
             new TransfersToPlayerDescriptor(),
+            new SimulatorStrategyAdjustmentsDescriptor(),
             new ReportFolder("Settings",
                 new DepositLimitsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),

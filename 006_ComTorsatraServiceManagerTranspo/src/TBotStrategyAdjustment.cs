@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TBotStrategyAdjustment : TBaseAdjustment
+  {
+    public TBotStrategySummaryInfo strategy;
+  }
+}
