@@ -39,5 +39,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
+    public TLeaderboardTypes leaderboardTypes;
+    public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
+    public TContestStatuses contestStatuses;
+    public TShowInactiveContestsPeriod showInactiveContestsPeriod;
   }
 }

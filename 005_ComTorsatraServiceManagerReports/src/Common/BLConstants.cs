@@ -81,6 +81,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
+            if (constants.leaderboardTypes != null)
+                LeaderboardTypes = new LeaderboardTypeIds(constants.leaderboardTypes);
+            if (constants.leaderboardSettingsStatuses != null)
+                LeaderboardSettingsStatusIds = new ContestSettingsStatusIds(constants.leaderboardSettingsStatuses);
+            if (constants.contestStatuses != null)
+                ContestStatuses = new ContestStatusIds(constants.contestStatuses);
+            if (constants.showInactiveContestsPeriod != null)
+                ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -150,5 +158,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ProductTypeIds ProductTypeIds { get; }
 
         public PriceTypeIds PriceTypeIds { get; }
+
+        public LeaderboardTypeIds LeaderboardTypes { get; }
+
+        public ContestSettingsStatusIds LeaderboardSettingsStatusIds { get; }
+
+        public ContestStatusIds ContestStatuses { get; }
+
+        public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
     }
 }
