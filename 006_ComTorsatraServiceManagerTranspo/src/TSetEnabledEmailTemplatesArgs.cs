@@ -3,6 +3,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   public class TSetEnabledEmailTemplatesArgs : TBaseTransportObject
   {
     public bool enabled;
-    public TGuid[] templates;
+    public TGuid[] ids;
   }
 }

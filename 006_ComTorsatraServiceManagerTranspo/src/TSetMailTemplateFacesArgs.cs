@@ -2,7 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetMailTemplateFacesArgs : TBaseTransportObject
   {
-    public string[] faces;
-    public TGuid[] templates;
+    public string[] enabledOnFaces;
+    public TGuid[] ids;
   }
 }

@@ -22,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         public TSetEnabledEmailTemplatesArgs CreateTransport()
         {
-            return new TSetEnabledEmailTemplatesArgs { templates = templates.PrepareGUIDArray(), enabled = enabled };
+            return new TSetEnabledEmailTemplatesArgs { ids = templates.PrepareGUIDArray(), enabled = enabled };
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         public TSetMailTemplateFacesArgs CreateTransport()
         {
-            return new TSetMailTemplateFacesArgs { templates = templates.PrepareGUIDArray(), faces = faces.ToArray() };
+            return new TSetMailTemplateFacesArgs { ids = templates.PrepareGUIDArray(), enabledOnFaces = faces.ToArray() };
         }
     }
 }
