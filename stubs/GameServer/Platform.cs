@@ -14,7 +14,7 @@ namespace GameServer
     public class Platform
     {
         private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view" };
-        private static readonly string[] RemoveVerbs = { "delete", "remove" };
+        private static readonly string[] RemoveVerbs = { "delete", "del", "remove" };
 
         private readonly ServerData data;
         private readonly ObjectStore store;

@@ -1,0 +1,105 @@
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Tools;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+{
+    /// <summary>
+    /// The email templates report against the server stand-in (its data file holds a mass mail
+    /// template, enabled, and a welcome system notification enabled per face, on no face).
+    /// </summary>
+    public class EmailTemplatesTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public EmailTemplatesTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static string Text(ReportContext report, BLBase row, string column) =>
+            report.Columns.Single(property => property.Name == column).GetDisplayValue(row)?.ToString();
+
+        private static BLBase Row(ReportContext report, string name) =>
+            report.Rows.Single(row => Text(report, row, "Name") == name);
+
+        private static async Task ReloadUntil(ReportContext report, System.Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+                await report.LoadAsync();
+            while (!done() && watch.ElapsedMilliseconds < 5000);
+            Assert.True(done(), string.Join(";", report.Rows.Select(row => Text(report, row, "Name") + "=" + Text(report, row, "State"))));
+        }
+
+        private static void Switch(ReportContext report, string name, IAction action)
+        {
+            UiSteps.OnUiThread(() =>
+            {
+                report.Select(new[] { Row(report, name) });
+                report.RunAction(action);
+                Stopwatch watch = Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => watch.ElapsedMilliseconds > 300);
+            });
+        }
+
+        [Fact]
+        public async Task Templates_load_with_their_state_are_switched_and_only_non_system_ones_are_deleted()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ReportContext report = await manager.OpenReport(new EmailTemplatesDescriptor(), explorer);
+                Assert.Equal("Enabled", Text(report, Row(report, "Weekly news"), "State"));
+                Assert.Equal("Mass player mail", Text(report, Row(report, "Weekly news"), "Type"));
+                Assert.Equal("Disabled", Text(report, Row(report, "Welcome"), "State"));
+
+                // Asking for disabled templates only, or those enabled on a face.
+                var states = report.CurrentFilter.GetType().GetProperty("TemplateStates").GetValue(report.CurrentFilter);
+                states.GetType().GetMethod("SelectItems").Invoke(states, new object[] { new[] { "Disabled", "Enabled on default" } });
+                var sent = (TMailTemplatesFilter)report.CurrentFilter.GetTransport();
+                Assert.False(sent.returnEnabled);
+                Assert.True(sent.returnDisabled);
+                Assert.Equal(new[] { "default" }, sent.enabledOnFaces);
+
+                IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+                report.Select(new[] { Row(report, "Weekly news") });
+                Assert.Equal(ActionState.Enabled, report.GetActionState(Action("Disable template")));
+report.RunAction(Action("Disable template"));
+                await ReloadUntil(report, () => Text(report, Row(report, "Weekly news"), "State") == "Disabled");
+                Switch(report, "Welcome", Action("Enable template"));
+                await ReloadUntil(report, () => Text(report, Row(report, "Welcome"), "State") == "Enabled");
+
+                // The welcome mail is a system notification: it may not be deleted.
+                Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Delete template")));
+                UiSteps.OnUiThread(() =>
+                {
+                    var questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                    report.Select(new[] { Row(report, "Weekly news"), Row(report, "Welcome") });
+                    report.RunAction(Action("Delete template"));
+                    UiSteps.PumpUntil(() => questions.Count == 1);
+                });
+                await ReloadUntil(report, () => report.Rows.Count == 1);
+                Assert.Equal("Welcome", Text(report, report.Rows[0], "Name"));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
