@@ -34,11 +34,16 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
+    public TLeaderboardTypes leaderboardTypes;
+    public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
+    public TContestStatuses contestStatuses;
+    public TShowInactiveContestsPeriod showInactiveContestsPeriod;
   }
 }

@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentPlayerStatus != null)
+                TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botStrategyStatus != null)
@@ -83,6 +85,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
+            if (constants.leaderboardTypes != null)
+                LeaderboardTypes = new LeaderboardTypeIds(constants.leaderboardTypes);
+            if (constants.leaderboardSettingsStatuses != null)
+                LeaderboardSettingsStatusIds = new ContestSettingsStatusIds(constants.leaderboardSettingsStatuses);
+            if (constants.contestStatuses != null)
+                ContestStatuses = new ContestStatusIds(constants.contestStatuses);
+            if (constants.showInactiveContestsPeriod != null)
+                ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -110,6 +120,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLReferredStatusType ReferredStatusType { get; }
 
         public BLTournamentStatuses TournamentStatuses { get; }
+
+        public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
 
@@ -154,5 +166,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ProductTypeIds ProductTypeIds { get; }
 
         public PriceTypeIds PriceTypeIds { get; }
+
+        public LeaderboardTypeIds LeaderboardTypes { get; }
+
+        public ContestSettingsStatusIds LeaderboardSettingsStatusIds { get; }
+
+        public ContestStatusIds ContestStatuses { get; }
+
+        public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
     }
 }

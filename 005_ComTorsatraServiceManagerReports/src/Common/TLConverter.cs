@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -20,6 +21,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static decimal GetDecimal(TDecimal value)
         {
             return TLConverterBase.GetDecimal(value);
+        }
+
+        public static decimal GetDecimal(TChips chips)
+        {
+            return new Chips(chips).Value;
+        }
+
+        /// <summary>
+        /// The captcha asked of a player; null when none was asked.
+        /// </summary>
+        public static BLCaptcha GetCaptcha(TCaptcha captcha)
+        {
+            return captcha == null ? null : new BLCaptcha(captcha);
         }
 
         public static decimal? GetDecimalNullable(TDecimal value)
@@ -120,6 +134,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 : string.Empty;
         }
 
+        public static TAttributeState[] PrepareAttributeStates(IReadOnlyDictionary<object, bool?> states)
+        {
+            return Reports.Common.Attributes.AttributeStatesConverter.PrepareAttributeStates(states);
+        }
+
         /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>
@@ -146,6 +165,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(selector, sendEmpty);
         }
 
+        public static TGuid[] PrepareGUIDArray(IBaseMultiSelector<BLBaseGUID> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this GroupedMultiSelector<BLBaseGUID, string> selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
@@ -160,6 +184,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             TGuid[] guids = ids?.Where(id => id != null).Select(id => id.CreateTransport()).ToArray();
             return guids == null || guids.Length == 0 ? null : guids;
+        }
+
+        /// <summary>
+        /// The ids of a transport array; an empty list for none.
+        /// </summary>
+        public static IReadOnlyList<BLBaseGUID> GetBaseGuidList(this TGuid[] guids)
+        {
+            return (guids ?? new TGuid[0]).Select(TLConverterBase.GetBaseGUID).ToList();
         }
 
         public static TGuid[] PrepareGUIDArray(this BLBaseGUID id)
