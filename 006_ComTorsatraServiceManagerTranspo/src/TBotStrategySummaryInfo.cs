@@ -1,6 +1,9 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TBotStrategySummaryInfo : TBaseTransportObject
+  public class TBotStrategySummaryInfo : TIdentifiableTransportObject
   {
+    public TGuid status;
+    public string strategyName;
+    public TGuid strategyType;
   }
 }

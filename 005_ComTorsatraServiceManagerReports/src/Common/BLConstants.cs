@@ -43,6 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
+            if (constants.botStrategyStatus != null)
+                BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.gamesConfigOptions != null)
@@ -83,6 +85,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
+            if (constants.leaderboardTypes != null)
+                LeaderboardTypes = new LeaderboardTypeIds(constants.leaderboardTypes);
+            if (constants.leaderboardSettingsStatuses != null)
+                LeaderboardSettingsStatusIds = new ContestSettingsStatusIds(constants.leaderboardSettingsStatuses);
+            if (constants.contestStatuses != null)
+                ContestStatuses = new ContestStatusIds(constants.contestStatuses);
+            if (constants.showInactiveContestsPeriod != null)
+                ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -121,6 +131,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
 
+        public BLBotStrategyStatus BotStrategyStatus { get; }
+
         public BLRemoteGameSessionStatus RemoteGameSessionStatus { get; }
 
         public BLWebmasterStatuses WebmasterStatuses { get; }
@@ -154,5 +166,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ProductTypeIds ProductTypeIds { get; }
 
         public PriceTypeIds PriceTypeIds { get; }
+
+        public LeaderboardTypeIds LeaderboardTypes { get; }
+
+        public ContestSettingsStatusIds LeaderboardSettingsStatusIds { get; }
+
+        public ContestStatusIds ContestStatuses { get; }
+
+        public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
     }
 }
