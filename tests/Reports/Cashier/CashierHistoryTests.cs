@@ -120,6 +120,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             // The form's calls answer on this thread, as on the program's UI thread.
             System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
             var ui = new UiThread();
+            // Answers the error box as the user would, for this test only: the xunit thread lives on.
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToList())
+                    box.DialogResult = DialogResult.OK;
+            };
             WindowsFormsSynchronizationContext.AutoInstall = false;
             System.Threading.SynchronizationContext.SetSynchronizationContext(ui);
             try
@@ -143,8 +150,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 
                 holder.Text = "A name longer than twenty letters";
                 Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
-                // The error box is answered as the user would; what counts is that nothing is sent.
-                ClubGames.RummyTableGroupTests.AnswerMessageBoxes(DialogResult.OK);
+                // What counts is that nothing is sent.
+                answer.Start();
                 save.PerformClick();
                 for (int i = 0; i < 20; i++)
                     ui.Pump();
@@ -160,6 +167,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             }
             finally
             {
+                answer.Dispose();
                 SimplifiedServiceCall.ObjectsChanged -= changed;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                 WindowsFormsSynchronizationContext.AutoInstall = true;
