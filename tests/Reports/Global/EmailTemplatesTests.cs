@@ -17,8 +17,8 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 {
     /// <summary>
-    /// The email templates report against the server stand-in (its data file holds a mass mail
-    /// template, enabled, and a welcome system notification enabled per face, on no face).
+    /// The email templates report against the server stand-in (its data file holds two mass mail
+    /// templates, enabled, and a welcome system notification enabled per face, on no face).
     /// </summary>
     public class EmailTemplatesTests : IClassFixture<GameServerFixture>
     {
@@ -93,8 +93,41 @@ report.RunAction(Action("Disable template"));
                     report.RunAction(Action("Delete template"));
                     UiSteps.PumpUntil(() => questions.Count == 1);
                 });
-                await ReloadUntil(report, () => report.Rows.Count == 1);
-                Assert.Equal("Welcome", Text(report, report.Rows[0], "Name"));
+                await ReloadUntil(report, () => report.Rows.All(row => Text(report, row, "Name") != "Weekly news"));
+                Assert.Contains(report.Rows, row => Text(report, row, "Name") == "Welcome");
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+        [Fact]
+        public async Task Edit_loads_the_template_with_its_texts_and_saves_the_new_name()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ReportContext report = await manager.OpenReport(new EmailTemplatesDescriptor(), explorer);
+                BLBase template = Row(report, "Reminder");
+                UiSteps.OnUiThread(() =>
+                {
+                    report.Select(new[] { template });
+                    report.RunDefaultAction();
+                    Form editor = null;
+                    UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == Text(report, template, "Name"))) != null);
+                    object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    var texts = (System.Collections.IDictionary)editable.GetType().GetProperty("EmailTemplateTexts").GetValue(editable);
+                    Assert.Equal("Hello {login}", texts.Values.Cast<object>().Select(text => text.GetType().GetProperty("Text").GetValue(text)).Single());
+                    editable.GetType().GetProperty("Name").SetValue(editable, "Edited");
+                    editor.DialogResult = DialogResult.OK;
+                    editor.Close();
+                    Assert.Equal(DialogResult.OK, editor.DialogResult);
+                    Stopwatch watch = Stopwatch.StartNew();
+                    UiSteps.PumpUntil(() => watch.ElapsedMilliseconds > 300);
+                });
+                await ReloadUntil(report, () => report.Rows.Any(row => Text(report, row, "Name") == "Edited"));
             }
             finally
             {

@@ -54,7 +54,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
         /// and featureManager is never set on this path.
         /// </summary>
         protected BLEmailTemplateEditable(TEmailTemplate template, IServer server)
-            : base(template)
+            : base(template, server)
         {
             sessionData = SessionDataCache.Instance[server];
             name = template.name;
