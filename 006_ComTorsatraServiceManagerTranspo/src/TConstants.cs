@@ -9,6 +9,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
     public TBotSettingsStatus botSettingsStatus;
+    public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
@@ -40,5 +41,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
+    public TLeaderboardTypes leaderboardTypes;
+    public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
+    public TContestStatuses contestStatuses;
+    public TShowInactiveContestsPeriod showInactiveContestsPeriod;
   }
 }
