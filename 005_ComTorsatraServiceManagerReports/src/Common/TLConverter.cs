@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -20,6 +21,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public static decimal GetDecimal(TDecimal value)
         {
             return TLConverterBase.GetDecimal(value);
+        }
+
+        public static decimal GetDecimal(TChips chips)
+        {
+            return new Chips(chips).Value;
+        }
+
+        /// <summary>
+        /// The captcha asked of a player; null when none was asked.
+        /// </summary>
+        public static BLCaptcha GetCaptcha(TCaptcha captcha)
+        {
+            return captcha == null ? null : new BLCaptcha(captcha);
         }
 
         public static decimal? GetDecimalNullable(TDecimal value)
@@ -149,6 +163,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (allWhenNoneSelected && selector != null && selector.GetSelectedIds().Count == 0)
                 return PrepareGUIDArray(selector.Items.Keys);
             return PrepareGUIDArray(selector, sendEmpty);
+        }
+
+        public static TGuid[] PrepareGUIDArray(IBaseMultiSelector<BLBaseGUID> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
 
         public static TGuid[] PrepareGUIDArray(this GroupedMultiSelector<BLBaseGUID, string> selector)
@@ -386,6 +405,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The amount in its wallet and pocket; the pocket is read through the server's pocket
         /// codes, and stays null when they are unknown. Null transport gives zero.
         /// </summary>
+        /// <summary>
+        /// A plain amount carries no pocket, so the wallet pocket is not read.
+        /// </summary>
+        public static Money GetMoney(this TMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
+        {
+            return GetMoney(money, isWPNId);
+        }
+
         public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             if (money == null)

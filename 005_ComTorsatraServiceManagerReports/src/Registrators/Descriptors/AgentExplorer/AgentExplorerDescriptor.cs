@@ -1,12 +1,15 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {
 	/// <summary>
-	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink); its
-	/// root report is the agent's summary, and the activation of a pending agent acts on it.
+	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
+	/// agent's summary, its transfers, payments, credit backs and referred players' chargebacks,
+	/// the activation of a pending agent and its cash and revenue adjustments.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -15,7 +18,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override string ShortName => "AGE";
 		public override ReportDescriptor RootReport => new AgentSummaryInfoDescriptor();
 
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[]
+			{
+				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
+					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor())
+			};
+
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new AgentActivationAction() };
+			new ITreeConfigActionItem[]
+			{
+				new AgentActivationAction(), new ActionSeparator(),
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction()
+			};
 	}
 }

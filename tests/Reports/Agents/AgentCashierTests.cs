@@ -1,0 +1,164 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
+{
+    /// <summary>
+    /// The agents' cashier reports and adjustments, from the Server Explorer's Cashier folder and
+    /// the Agent Explorer, against the server stand-in (agents and transfers of data.json).
+    /// </summary>
+    public class AgentCashierTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public AgentCashierTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        [Theory]
+        [InlineData("Transfers to agents", "AgentLogin", "RefAgentLogin", "west-agent", 50)]
+        [InlineData("Transfers to players", "AgentLogin", "PlayerLoginLink", "alice", 20)]
+        public async Task Transfer_report_of_the_cashier_folder_sends_the_login_and_wallets_chosen_and_shows_the_agent_s_transfers(
+            string title, string loginField, string counterpartColumn, string counterpart, int amount)
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == "Cashier").Children.Single(n => n.Title == title);
+                ReportContext report = await manager.OpenReport(node.Report, explorer);
+
+                BLReportBaseFilter filter = report.CurrentFilter;
+                filter.GetType().GetProperty(loginField).SetValue(filter, " east ");
+                var wallets = (GroupedComboItemsMultiSelector<BLBaseGUID, string>)filter.GetType().GetProperty("Wallets").GetValue(filter);
+                wallets.SelectItems(new[] { new BLBaseGUID(0, 1) });
+                var sent = (TWalletsFilter)report.GetTransportFilter();
+                Assert.Equal("east", sent.GetType().GetField("agentLoginMask").GetValue(sent));
+                Assert.Equal(new BLBaseGUID(0, 1), new BLBaseGUID(sent.wallets.Single()));
+
+                var loaded = await report.LoadAsync();
+                Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+                BLBase row = Assert.Single(report.Rows);
+                object Cell(string column) => report.Columns.Single(c => c.Name == column).GetValue(row);
+                Assert.Equal("east-agent", Cell("AgentLoginLink").ToString());
+                Assert.Equal(counterpart, Cell(counterpartColumn).ToString());
+                Assert.Equal(amount, ((Money)Cell("Amount")).Value);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Agent_explorer_cashier_reports_ask_for_the_explorer_s_agent_and_show_its_transfers_and_payments()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                var east = new BLBaseGUID("00000000000000000000000000000701");
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
+                ExplorerTreeNode cashier = explorer.Tree.Single(n => n.Title == "Cashier");
+                foreach (var (title, idField, column, value) in new[]
+                {
+                    ("Transfers to agents", "agentIds", "RefAgentLogin", "west-agent"), ("Transfers to players", "agentIds", "PlayerLoginLink", "alice"),
+                    ("Payments", "agentIds", "ReferredPlayers", "4"), ("Chargebacks of referred players", "idList", "PlayerInfo", "alice")
+                })
+                {
+                    ReportContext report = await manager.OpenReport(cashier.Children.Single(n => n.Title == title).Report, explorer);
+                    object sent = report.GetTransportFilter();
+                    Assert.Equal(east, new BLBaseGUID(((TGuid[])sent.GetType().GetField(idField).GetValue(sent)).Single()));
+                    var loaded = await report.LoadAsync();
+                    Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+                    BLBase row = Assert.Single(report.Rows);
+                    Assert.Equal(value, report.Columns.Single(c => c.Name == column).GetValue(row).ToString());
+                }
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Revenue_adjustment_on_the_agent_s_summary_shows_its_net_revenue_and_saves_the_amount_typed()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("AgentExplorer");
+                var summary = new ReportGridContext(explorer.RootReport, admin);
+                ((IGUIDListFilter)summary.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID("00000000000000000000000000000701") };
+                Assert.True((await summary.LoadAsync()).IsLoaded);
+                BLBase east = summary.Rows.Single();
+                summary.Select(new[] { east });
+                IAction revenue = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Revenue adjustment");
+                Assert.Equal(ActionState.Enabled, summary.GetActionState(revenue));
+
+                // The adjustment window is WPF: its view model is driven as the window drives it.
+                Type logicType = typeof(BLReportBase).Assembly.GetType(
+                    "Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments.AgentRevenueAdjustmentActionLogic", true);
+                object logic = Activator.CreateInstance(logicType, east.GetType().GetProperty("AgentInfo").GetValue(east), east.GetType().GetProperty("NetRevenue").GetValue(east), admin);
+                var viewModel = (AsyncSaveViewModel)logicType.GetMethod("CreateViewModel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(logic, null);
+                await ((IAsyncLoadViewModel)viewModel).Load();
+                Assert.Equal("east-agent", viewModel.GetType().GetProperty("UserNames").GetValue(viewModel));
+                Assert.Equal(120.5m, ((Money?)viewModel.GetType().GetProperty("Balance").GetValue(viewModel)).Value.Value);
+
+                var closed = new TaskCompletionSource<bool?>();
+                viewModel.CloseRequested += result => closed.TrySetResult(result);
+                viewModel.GetType().GetProperty("Amount").SetValue(viewModel, "25");
+                viewModel.GetType().GetProperty("Comment").SetValue(viewModel, "Late payout");
+                viewModel.SaveCommand.Execute(null);
+                Assert.Same(closed.Task, await Task.WhenAny(closed.Task, Task.Delay(10000)));
+                Assert.True(closed.Task.Result);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Simulator_strategy_adjustments_of_the_cashier_folder_link_each_adjustment_to_its_strategy_s_explorer()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == "Cashier").Children.Single(n => n.Title == "Simulator strategy adjustments");
+                ReportContext report = await manager.OpenReport(node.Report, explorer);
+                Assert.IsType<TAdjustmentListFilter>(report.GetTransportFilter());
+                Assert.True((await report.LoadAsync()).IsLoaded);
+                BLBase row = Assert.Single(report.Rows);
+                object strategy = report.Columns.Single(c => c.Name == "Strategy").GetValue(row);
+                Assert.Equal("Tight aggressive", strategy.ToString());
+                Assert.Equal("SimulatorStrategyExplorer", strategy.GetType().GetProperty("Explorer").GetValue(strategy));
+                Assert.Equal(100m, ((Money)report.Columns.Single(c => c.Name == "Amount").GetValue(row)).Value);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
