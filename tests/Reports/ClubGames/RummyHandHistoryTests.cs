@@ -45,14 +45,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             var view = (IAction)report.Descriptor.ActionTree[0];
             Assert.Equal(ActionState.Enabled, report.GetActionState(view));
 
-            RummyTableGroupTests.OnUiThread(() =>
+            UiSteps.OnUiThread(() =>
             {
                 // The stand-in holds no details of the selected hand: the window says so in a box.
-                RummyTableGroupTests.AnswerMessageBoxes(DialogResult.OK);
+                UiSteps.AnswerMessageBoxes(DialogResult.OK);
                 report.RunAction(view);
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "DetailedHandHistoryForRummyForm");
                 var hands = (ListView)window.GetType().GetField("handsList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window);
-                RummyTableGroupTests.PumpUntil(() => hands.Items.Count == 2);
+                UiSteps.PumpUntil(() => hands.Items.Count == 2);
                 Assert.Equal(new[] { "7001 Ann", "7002 Bob" }, hands.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[1].Text));
                 window.Close();
             });

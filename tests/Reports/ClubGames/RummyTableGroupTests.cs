@@ -91,9 +91,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             var edit = (IAction)report.Descriptor.ActionTree[0];
             Assert.Equal(ActionState.Enabled, report.GetActionState(edit));
             List<string> messages = null;
-            OnUiThread(() =>
+            UiSteps.OnUiThread(() =>
             {
-                messages = AnswerMessageBoxes(DialogResult.OK);
+                messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
                 report.RunAction(edit);
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "RummyTableGroupForm");
                 Control<NumericUpDown>(window, "Seats").Value = 9;
@@ -104,7 +104,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 Control<TextBox>(window, "Stake").Text = "2";
                 Control<TextBox>(window, "TableGroupName").Text = "Ash";
                 Control<Button>(window, "SaveButton").PerformClick();
-                PumpUntil(() => window.IsDisposed);
+                UiSteps.PumpUntil(() => window.IsDisposed);
             });
             Assert.Contains(messages, text => text.Contains("2") && text.Contains("6") && text.Contains("Rummy"));
 
@@ -125,11 +125,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             var enable = (IAction)report.Descriptor.ActionTree[2];
             var disable = (IAction)report.Descriptor.ActionTree[3];
             Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
-            OnUiThread(() =>
+            UiSteps.OnUiThread(() =>
             {
-                List<string> questions = AnswerMessageBoxes(DialogResult.Yes);
+                List<string> questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
                 report.RunAction(enable);
-                PumpUntil(() => questions.Count == 1);
+                UiSteps.PumpUntil(() => questions.Count == 1);
             });
             // The status goes to the server in the background; the report shows it once there.
             Stopwatch watch = Stopwatch.StartNew();
@@ -144,83 +144,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         private static T Control<T>(Form window, string name) => (T)window.GetType().GetProperty(name).GetValue(window);
-
-        /// <summary>
-        /// Runs the steps on a thread of their own, as the program's window thread: the windows
-        /// and message boxes open there, and the server's answers come back in its loop (a queue
-        /// of its own, as Mono's window loop serves only the first thread that used one).
-        /// </summary>
-        internal static void OnUiThread(Action steps)
-        {
-            Exception failure = null;
-            var thread = new Thread(() =>
-            {
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new UiQueue());
-                try { steps(); }
-                catch (Exception e) { failure = e; }
-                finally { WindowsFormsSynchronizationContext.AutoInstall = true; }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null)
-                ExceptionDispatchInfo.Capture(failure).Throw();
-        }
-
-        internal static void PumpUntil(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                ((UiQueue)SynchronizationContext.Current).RunPending();
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done());
-        }
-
-        /// <summary>
-        /// Answers each message box that opens on this thread as the user would, noting its text.
-        /// </summary>
-        internal static List<string> AnswerMessageBoxes(DialogResult answer)
-        {
-            var texts = new List<string>();
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            Thread owner = Thread.CurrentThread;
-            timer.Tick += (sender, args) =>
-            {
-                // Mono serves every thread's timers in one loop: a timer left by an ended test
-                // must not answer (and note) the boxes of the next one.
-                if (!owner.IsAlive)
-                {
-                    timer.Stop();
-                    return;
-                }
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    if (box.DialogResult != DialogResult.None)
-                        continue;
-                    texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box) ?? box.Text);
-                    box.DialogResult = answer;
-                }
-            };
-            timer.Start();
-            return texts;
-        }
-
-        private sealed class UiQueue : SynchronizationContext
-        {
-            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> pending = new System.Collections.Concurrent.ConcurrentQueue<Action>();
-
-            public override void Post(SendOrPostCallback callback, object state) => pending.Enqueue(() => callback(state));
-
-            public void RunPending()
-            {
-                while (pending.TryDequeue(out Action action))
-                    action();
-            }
-        }
 
         /// <summary>
         /// The filter's fields by name, as the filter panel sets them.

@@ -2,11 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+namespace Com.Torsatra.ServiceManager.Tests.Support
 {
     /// <summary>
     /// Steps of a user in the program's windows: on a thread with a message loop of its own,
@@ -15,8 +16,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
     internal static class UiSteps
     {
         /// <summary>
-        /// Runs the steps on a thread of their own with a message loop of its own, where actions
-        /// and message boxes open and the server's answers come back.
+        /// Runs the steps on a thread of their own, as the program's window thread: the windows
+        /// and message boxes open there, and the server's answers come back in its loop (a queue
+        /// of its own, as Mono's window loop serves only the first thread that used one).
         /// </summary>
         public static void OnUiThread(Action steps)
         {
@@ -33,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             thread.Start();
             thread.Join();
             if (failure != null)
-                throw failure;
+                ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         public static void PumpUntil(Func<bool> done)
@@ -49,7 +51,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         }
 
         /// <summary>
-        /// Answers each message box that opens on this thread, noting its text.
+        /// Answers each message box that opens on this thread as the user would, noting its text.
         /// </summary>
         public static List<string> AnswerMessageBoxes(DialogResult answer)
         {
