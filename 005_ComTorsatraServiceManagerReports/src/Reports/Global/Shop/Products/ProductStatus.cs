@@ -1,11 +1,10 @@
-namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+
+/// <summary>
+/// Whether a product is offered in the shop.
+/// </summary>
+public enum ProductStatus
 {
-  /// <summary>
-  /// Whether a product is offered in the shop.
-  /// </summary>
-  public enum ProductStatus
-  {
-    Active,
-    Disabled
-  }
+  Active,
+  Disabled
 }

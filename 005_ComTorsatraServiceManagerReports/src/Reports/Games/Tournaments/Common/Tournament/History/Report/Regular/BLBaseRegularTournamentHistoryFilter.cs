@@ -6,65 +6,64 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.SitNGo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
-namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.Regular
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.Regular;
+
+/// <summary>
+/// Filter of the regular tournament history reports: the sit'n'go filter with the tournament
+/// setting, the series and a hand played in the tournament.
+/// </summary>
+[Serializable]
+[ClassVersion("1.0")]
+internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHistoryFilter
 {
-    /// <summary>
-    /// Filter of the regular tournament history reports: the sit'n'go filter with the tournament
-    /// setting, the series and a hand played in the tournament.
-    /// </summary>
-    [Serializable]
-    [ClassVersion("1.0")]
-    internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHistoryFilter
+    private string seriesName;
+    private long? hand;
+
+    protected BLBaseRegularTournamentHistoryFilter(IServer server)
+        : base(server)
     {
-        private string seriesName;
-        private long? hand;
+    }
 
-        protected BLBaseRegularTournamentHistoryFilter(IServer server)
-            : base(server)
-        {
-        }
+    protected BLBaseRegularTournamentHistoryFilter(SerializationInfo si, StreamingContext ctx)
+        : base(si, ctx)
+    {
+    }
 
-        protected BLBaseRegularTournamentHistoryFilter(SerializationInfo si, StreamingContext ctx)
-            : base(si, ctx)
-        {
-        }
+    protected BLBaseRegularTournamentHistoryFilter()
+    {
+    }
 
-        protected BLBaseRegularTournamentHistoryFilter()
-        {
-        }
+    [FilterCategory]
+    [DisplayText("Tournament setting ID")]
+    public string TournamentSettingId
+    {
+        get { return SettingIdString; }
+        set { SettingIdString = value; }
+    }
 
-        [FilterCategory]
-        [DisplayText("Tournament setting ID")]
-        public string TournamentSettingId
-        {
-            get { return SettingIdString; }
-            set { SettingIdString = value; }
-        }
+    [FilterCategory]
+    [DisplayText("Series")]
+    public string SeriesName
+    {
+        get { return seriesName; }
+        set { seriesName = value; }
+    }
 
-        [FilterCategory]
-        [DisplayText("Series")]
-        public string SeriesName
-        {
-            get { return seriesName; }
-            set { seriesName = value; }
-        }
+    [FilterCategory]
+    [DisplayText("Hand")]
+    public long? Hand
+    {
+        get { return hand; }
+        set { hand = value; }
+    }
 
-        [FilterCategory]
-        [DisplayText("Hand")]
-        public long? Hand
+    protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
+    {
+        if (baseFilter is TPokerTournamentHistoryFilter filter)
         {
-            get { return hand; }
-            set { hand = value; }
+            filter.seriesName = TLConverter.PrepareString(seriesName);
+            filter.hand = hand;
         }
-
-        protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
-        {
-            if (baseFilter is TPokerTournamentHistoryFilter filter)
-            {
-                filter.seriesName = TLConverter.PrepareString(seriesName);
-                filter.hand = hand;
-            }
-            return base.InitFilter(baseFilter);
-        }
+        return base.InitFilter(baseFilter);
     }
 }
