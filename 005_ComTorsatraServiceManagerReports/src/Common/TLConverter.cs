@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.General;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.FugaSettings;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -486,6 +489,56 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Where(pair => !string.IsNullOrEmpty(pair.Value))
                 .Select(pair => new TLocalizedString { language = pair.Key.PrepareGuid(), value = pair.Value })
                 .ToArray();
+        }
+
+        /// <summary>
+        /// The game math that the array holds, by its kind; null when it holds none.
+        /// </summary>
+        public static BLBaseGameMath GetGameMath(TAbstractGameMath[] gameMath)
+        {
+            switch (gameMath?.FirstOrDefault())
+            {
+                case null:
+                    return null;
+                case TFightingKingsPokerGameMath fightingKings:
+                    return new BLFightingKingsPokerGameMath(fightingKings);
+                case TCasinoGameMath casino:
+                    return new BLCasinoGameMath(casino);
+                default:
+                    throw new LogicException("Unknown game math type: " + gameMath[0].GetType());
+            }
+        }
+
+        public static TAbstractGameMath[] PrepareGameMath(BLBaseGameMath gameMath)
+        {
+            return gameMath == null ? null : new[] { gameMath.CreateTransport() };
+        }
+
+        /// <summary>
+        /// The additional table settings of the kinds that are edited here; null for none or for
+        /// another kind.
+        /// </summary>
+        public static BLAdditionalGameSettings GetAdditionalGameSettings(TAdditionalGameTableSettings settings)
+        {
+            switch (settings)
+            {
+                case TFugaGameTableSettings fuga:
+                    return new BLFugaGameSettings(fuga);
+                case TFugaJPTableSettings jokerPoker:
+                    return new BLFugaGameSettings(jokerPoker);
+                default:
+                    return null;
+            }
+        }
+
+        public static ICollection<decimal> GetDecimalArray(this TDecimal[] values)
+        {
+            return (values ?? new TDecimal[0]).Select(value => value.GetDecimal()).ToList();
+        }
+
+        public static TDecimal[] PrepareDecimalArray(this IEnumerable<decimal> values)
+        {
+            return values.Select(value => value.PrepareDecimal()).ToArray();
         }
     }
 }

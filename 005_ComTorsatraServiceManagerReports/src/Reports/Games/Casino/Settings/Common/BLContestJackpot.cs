@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             this.name = jackpot.name;
             this.moneyType = TLConverterBase.GetBaseGUID(jackpot.moneyType);
             this.currentAmount =
-                Reports.Common.TLConverter.GetMoney(jackpot.currentAmount, false);
+                ServiceManager.Reports.Common.TLConverter.GetMoney(jackpot.currentAmount, false);
             ICollection<BLAbstractJackpotSettings> jackpotSettings = JackpotSettingsTransportConverter.GetJackpotSettings(jackpot.settings, server);
             // With no settings in the transport, settings stays null, so callers of Settings must
             // allow for that.
@@ -78,8 +78,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
         override protected TJackpot ConverToTransport()
         {
             TJackpot t = new TJackpot();
-            t.jackpotType = Reports.Common.TLConverter.PrepareGuid(this.jackpotType);
-            t.currentAmount = Reports.Common.TLConverter.PrepareMoney(this.currentAmount);
+            t.jackpotType = ServiceManager.Reports.Common.TLConverter.PrepareGuid(this.jackpotType);
+            t.currentAmount = ServiceManager.Reports.Common.TLConverter.PrepareMoney(this.currentAmount);
 
             return t;
         }

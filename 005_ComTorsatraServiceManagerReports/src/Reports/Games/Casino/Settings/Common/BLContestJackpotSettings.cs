@@ -14,9 +14,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 		{
 			// Fee is read with the flag set to true while the other amounts use false, so fee
 			// conversion differs from theirs.
-			this.Fee = Reports.Common.TLConverter.GetMoney(transport.fee, true);
-			this.MaxFee = Reports.Common.TLConverter.GetMoney(transport.maxFee, false);
-			this.PotPart = Reports.Common.TLConverter.GetMoney(transport.potPart, false);
+			this.Fee = ServiceManager.Reports.Common.TLConverter.GetMoney(transport.fee, true);
+			this.MaxFee = ServiceManager.Reports.Common.TLConverter.GetMoney(transport.maxFee, false);
+			this.PotPart = ServiceManager.Reports.Common.TLConverter.GetMoney(transport.potPart, false);
 
 			// Needs the session cache for this server to hold constants already, since the
 			// schedule id is mapped through them.

@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 
         public BLGameParametersPreset(TGameParametersPreset preset, IServer server) : base(preset, server)
         {
-            this.gameMath = Reports.Common.TLConverter.GetGameMath(preset.gameMath);
+            this.gameMath = ServiceManager.Reports.Common.TLConverter.GetGameMath(preset.gameMath);
             this.gameParametersId = TLConverterBase.GetBaseGUID(preset.gameParametersId);
             this.name = preset.name;
             this.gameName = preset.gameName;
@@ -53,10 +53,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             var t = new TGameParametersPreset();
             
             t.gameName = this.gameName;
-            t.name = Reports.Common.TLConverter.PrepareString(this.name);
-            t.gameParametersId = Reports.Common.TLConverter.PrepareGuid(this.gameParametersId);
+            t.name = ServiceManager.Reports.Common.TLConverter.PrepareString(this.name);
+            t.gameParametersId = ServiceManager.Reports.Common.TLConverter.PrepareGuid(this.gameParametersId);
             // Game name is sent as is, while the name goes through PrepareString.
-            t.gameMath = Reports.Common.TLConverter.PrepareGameMath(this.gameMath);
+            t.gameMath = ServiceManager.Reports.Common.TLConverter.PrepareGameMath(this.gameMath);
 
             return t;
         }

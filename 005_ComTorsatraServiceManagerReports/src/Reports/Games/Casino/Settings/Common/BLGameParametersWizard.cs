@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             : base(transport, server)
         {
             // Read once and never replaced; may be null.
-            this.additionalGameSettings = Reports.Common.TLConverter.GetAdditionalGameSettings(transport.additionalGameTableSettings);
+            this.additionalGameSettings = ServiceManager.Reports.Common.TLConverter.GetAdditionalGameSettings(transport.additionalGameTableSettings);
         }
 
         public BLAdditionalGameSettings AdditionalGameSettings

@@ -29,11 +29,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             this.face = transport.face;
             this.name = transport.name;
             this.status =
-                Reports.Common.TLConverter.GetTypesSelector
+                ServiceManager.Reports.Common.TLConverter.GetTypesSelector
                    ("DYID_JACKPOT_STATUS", server, transport.status);
             this.jackpotType = new BLBaseGUID(transport.jackpotType);
             this.currentJackpotAmount =
-                Reports.Common.TLConverter.GetMoney(transport.currentAmount, false);
+                ServiceManager.Reports.Common.TLConverter.GetMoney(transport.currentAmount, false);
 
             // Index 0 is the active settings and index 1 the pending ones; a missing entry leaves
             // that field null.
@@ -83,7 +83,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
         protected override TJackpot ConverToTransport()
         {
             TJackpot t = new TJackpot();
-            t.jackpotType = Reports.Common.TLConverter.PrepareGuid(this.jackpotType);
+            t.jackpotType = ServiceManager.Reports.Common.TLConverter.PrepareGuid(this.jackpotType);
             t.settings = JackpotSettingsTransportConverter.PrepareJackpotSettings(this.jackpotSettings);
             
             return t;

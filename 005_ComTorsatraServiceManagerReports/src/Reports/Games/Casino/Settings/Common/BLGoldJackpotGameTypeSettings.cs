@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             this.gameId = new BLBaseGUID(transport.gameId);
             this.maxDeviancePercent = transport.maxDeviancePercent;
             this.totalRevenue =
-                Reports.Common.TLConverter.GetMoney(transport.totalRevenue, false);
+                ServiceManager.Reports.Common.TLConverter.GetMoney(transport.totalRevenue, false);
 
             // The name is looked up once at construction, so a game missing from the dictionary
             // fails here.
@@ -103,11 +103,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             TGoldJackpotGameTypeSetting transport = new TGoldJackpotGameTypeSetting();
             transport.countRun = this.countRun;
             transport.currentOdds = this.currentOdds;
-            transport.gameId = Reports.Common.TLConverter.PrepareGuid(this.gameId);
+            transport.gameId = ServiceManager.Reports.Common.TLConverter.PrepareGuid(this.gameId);
             transport.maxDeviancePercent = this.maxDeviancePercent;
-            transport.targetOdds = Reports.Common.TLConverter.PrepareBizObjectListToTransportArray
+            transport.targetOdds = ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray
                 <TTargetOdds, BLTargetOdds>(this.targetOdds);
-            transport.totalRevenue = Reports.Common.TLConverter.PrepareMoney(this.totalRevenue);
+            transport.totalRevenue = ServiceManager.Reports.Common.TLConverter.PrepareMoney(this.totalRevenue);
 
             return transport;
         }

@@ -42,10 +42,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             this.gameTypeSettings.Sort();
             
             this.initialAmount =
-                Reports.Common.TLConverter.GetMoney(transport.initialAmount, false);
+                ServiceManager.Reports.Common.TLConverter.GetMoney(transport.initialAmount, false);
             this.percent = transport.percent;
             this.targetAmount =
-                Reports.Common.TLConverter.GetMoney(transport.targetAmount, false);
+                ServiceManager.Reports.Common.TLConverter.GetMoney(transport.targetAmount, false);
         }
 
         public string CreatorName
@@ -95,11 +95,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
                 new TGoldJackpotSettings
                 {
                     enable = this.enable, 
-                    initialAmount = Reports.Common.TLConverter.PrepareMoney(this.initialAmount), 
+                    initialAmount = ServiceManager.Reports.Common.TLConverter.PrepareMoney(this.initialAmount), 
                     percent = this.percent,
-                    targetAmount =  Reports.Common.TLConverter.PrepareMoney(this.targetAmount),
+                    targetAmount =  ServiceManager.Reports.Common.TLConverter.PrepareMoney(this.targetAmount),
                     gameTypeSettings = 
-                        Reports.Common.TLConverter.PrepareBizObjectListToTransportArray
+                        ServiceManager.Reports.Common.TLConverter.PrepareBizObjectListToTransportArray
                         <TGoldJackpotGameTypeSetting, 
                         BLGoldJackpotGameTypeSettings>(this.gameTypeSettings)
                 };
