@@ -8,7 +8,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         /// <summary>
         /// Short text of the id, the form that grids show and filters read back; null for no id.
         /// </summary>
-        public static string GuidToShortString(BLBaseGUID guid)
+        public static string GuidToShortString(this BLBaseGUID guid)
         {
             return guid?.ToShortString();
         }

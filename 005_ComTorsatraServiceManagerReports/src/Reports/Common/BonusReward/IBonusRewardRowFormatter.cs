@@ -1,12 +1,6 @@
 using System;
 using System.Text;
 
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formats;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.Enums;
-
-using BaseUI.DebugLogger;
-
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.BonusReward
 {
     /// <summary>
