@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
+    public TCasinoGameMathGui casinoGameMathGui;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;

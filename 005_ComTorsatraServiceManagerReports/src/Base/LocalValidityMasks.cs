@@ -16,6 +16,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// <summary>A percentage from 0 to 100 with at most two decimals.</summary>
         public static readonly ValidityData Percent = new ValidityData(@"(100([.,]0{0,2})?|\d{0,2}([.,]\d{0,2})?)", 6);
 
+        /// <summary>A whole number of at most two digits.</summary>
+        public static readonly ValidityData Integer2 = new ValidityData(@"\d{0,2}", 2);
+
+        /// <summary>A whole number of at most three digits.</summary>
+        public static readonly ValidityData Integer3 = new ValidityData(@"\d{0,3}", 3);
+
         /// <summary>An amount of money, signed, with at most two decimals.</summary>
         public static readonly ValidityData Currency = new ValidityData(@"-?\d{1,15}([.,]\d{0,2})?", 19);
 

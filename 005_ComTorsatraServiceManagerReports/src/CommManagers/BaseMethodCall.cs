@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Com.Torsatra.ServiceManager.CommManagers
@@ -16,5 +17,20 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// Makes the call and waits for its answer; a failed call throws its error.
         /// </summary>
         public abstract AsyncCallEventArgs Call();
+
+        /// <summary>
+        /// Makes the call without waiting; CallCompleted tells when it succeeded.
+        /// </summary>
+        public abstract void StartAsync();
+
+        /// <summary>
+        /// Raised once a call started by StartAsync has its answer, which ReturnedObjects then holds.
+        /// </summary>
+        public event Action<BaseMethodCall> CallCompleted;
+
+        protected void OnCallCompleted()
+        {
+            CallCompleted?.Invoke(this);
+        }
     }
 }

@@ -59,11 +59,19 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             return args;
         }
 
-        public async void StartAsync()
+        public override async void StartAsync()
         {
             AsyncCallEventArgs args = await SimplifiedServiceCall.AsyncCallTask(methodId, server, parameters, types);
-            if (!aborted)
-                Completed?.Invoke(this, args);
+            if (aborted)
+                return;
+            if (args.Error == null)
+            {
+                ChangedObjects = ToBusinessObjects(args.ChangedObjects ?? new object[0]);
+                ReturnedObjects = ToBusinessObjects(args.Objects ?? new object[0]);
+            }
+            Completed?.Invoke(this, args);
+            if (args.Error == null)
+                OnCallCompleted();
         }
 
         /// <summary>

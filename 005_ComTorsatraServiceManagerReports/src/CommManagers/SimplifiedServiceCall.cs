@@ -59,7 +59,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             Start(methodId, server, parameters, types, completed);
         }
 
-        public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, object[] parameters)
+        public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, params object[] parameters)
         {
             return AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
         }

@@ -47,6 +47,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.casinoGameMathGui != null)
+                CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -126,6 +128,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTourneyTypes TourneyTypes { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
+
+        public BLCasinoGameMathGui CasinoGameMathGui { get; }
 
         public BLSharedTypes SharedTypes { get; }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
@@ -23,6 +24,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     /// </summary>
     public class BLSessionData
     {
+        private readonly IDictionary<string, BLGameParametersWizardConfig> casinoGameWizardConfigs;
+
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
@@ -54,6 +57,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             RemoteSystemActivitiesConfig = new BLRemoteSystemActivitiesConfig(sessionData?.remoteSystemActivities ?? new TRemoteSystemActivity[0]);
             HistoryActionTypes = (sessionData?.historyActionTypes ?? new THandHistoryActionTypeConfig[0])
                 .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
+            casinoGameWizardConfigs = (sessionData?.casinoGameWizardConfigs ?? new TGameParametersWizardConfig[0])
+                .ToDictionary(config => config.gameName, config => new BLGameParametersWizardConfig(config));
             EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
                 .ToDictionary(type => (BLBaseGUID) type.Guid);
         }
@@ -137,6 +142,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The wallet type of that id; throws for a wallet the server did not send.
         /// </summary>
+        /// <summary>
+        /// Which parts of the game's parameters may be edited; throws for a game the server sent
+        /// no config for.
+        /// </summary>
+        public BLGameParametersWizardConfig GetCasinoGameWizardConfigs(string gameName)
+        {
+            return casinoGameWizardConfigs[gameName];
+        }
+
         public BLWalletType GetWalletType(BLBaseGUID walletId)
         {
             return walletTypes[walletId];

@@ -18,6 +18,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>Wallets that games are played from: the platform's own and external ones.</summary>
         public static readonly WalletAttributes Games = new WalletAttributes(WalletAttribute.Internal, WalletAttribute.External);
 
+        /// <summary>Wallets of play money, which is free.</summary>
+        public static readonly WalletAttributes Free = new WalletAttributes(WalletAttribute.PlayMoney);
+
         private readonly IReadOnlyList<WalletAttribute> combinations;
 
         public WalletAttributes(params WalletAttribute[] combinations)

@@ -399,7 +399,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 
                 BLSessionData sessionData = GetSessionData(server);
 
-                Dictionary<BLBaseGUID, string> freeWallets = sessionData.GetWalletTypes(WalletAttributes.Free);
+                IDictionary<BLBaseGUID, BLWalletType> freeWallets = sessionData.GetWalletTypes(WalletAttributes.Free);
 
                 // This throws if gameName is missing from the casino games config.
                 BLBaseGame game = sessionData.GamesConfig.CasinoGamesDictionary[gameName];

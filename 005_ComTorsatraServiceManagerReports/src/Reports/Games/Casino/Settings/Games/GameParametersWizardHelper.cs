@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             form.Show();
             // The note appears only for games with the machine lobby option, since machines may
             // override settings set at game level.
-            ServerConstants.BLGamesConfigOptions gameConfigOptions = sessionData.Constants.GamesConfigOptions;
+            ServiceManager.Reports.Common.ServerConstants.BLGamesConfigOptions gameConfigOptions = sessionData.Constants.GamesConfigOptions;
             global::Com.Torsatra.ServiceManager.Reports.Common.Games.BLBaseGame gameInfo = sessionData.GamesConfig.CasinoGamesDictionary[gameName];
             form.NoteVisible = gameInfo.Options.Contains(gameConfigOptions.MachineLobby);
             form.ShowWarning = true;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Reports.Properties;
