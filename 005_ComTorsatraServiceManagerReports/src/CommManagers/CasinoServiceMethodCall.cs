@@ -94,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             return objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
         }
 
-        private static IReadOnlyList<Type> BusinessTypes(Type transportType)
+        internal static IReadOnlyList<Type> BusinessTypes(Type transportType)
         {
             lock (businessTypes)
             {

@@ -59,9 +59,18 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             Start(methodId, server, parameters, types, completed);
         }
 
-        public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, params object[] parameters)
+        /// <summary>
+        /// A call that names no type: each transport of the answer becomes the business object
+        /// whose server constructor takes its type, as with a CasinoServiceMethodCall.
+        /// </summary>
+        public static async Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, params object[] parameters)
         {
-            return AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
+            AsyncCallEventArgs args = await AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
+            if (!args.IsLoaded)
+                return args;
+            List<object> objects = args.Objects.Select(transport => transport == null ? null
+                : Server.CreateObject(transport, server, CasinoServiceMethodCall.BusinessTypes(transport.GetType()))).ToList();
+            return new AsyncCallEventArgs(objects, args.ChangedObjects, args.TotalRecords, args.QueryId);
         }
 
         public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, Type type)
