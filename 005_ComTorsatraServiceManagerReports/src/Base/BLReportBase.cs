@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.BaseUI;
 using System.Linq.Expressions;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -15,6 +16,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
     [Serializable]
     public class BLReportBase : BLBaseSMObject
     {
+        /// <summary>
+        /// Edit mask of the bet, win, rake and pot amounts of a row.
+        /// </summary>
+        protected const EditMaskKeys MaskBetRange = EditMaskKeys.Money;
+
         protected BLReportBase()
         {
         }

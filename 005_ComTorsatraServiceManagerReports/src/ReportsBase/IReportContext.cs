@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase
@@ -10,5 +12,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         BLReportBaseFilter CurrentFilter { get; }
 
         void ReloadReport();
+
+        /// <summary>
+        /// The rows that the report shows, in the order shown.
+        /// </summary>
+        IEnumerable<BLBase> GetObjectsFromView();
     }
 }

@@ -127,6 +127,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             _ = LoadAsync();
         }
 
+        public IEnumerable<BLBase> GetObjectsFromView() => rows;
+
         public void Select(IEnumerable<BLBase> selection)
         {
             selectedObjects = selection.ToList();
