@@ -87,5 +87,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         {
             return milliseconds == null ? (TimeSpan?)null : TimeSpan.FromMilliseconds(milliseconds.Value);
         }
+
+        /// <summary>
+        /// Duration sent in whole minutes.
+        /// </summary>
+        public static TimeSpan? GetTimeSpanFromMinutes(this int? minutes)
+        {
+            return minutes == null ? (TimeSpan?)null : TimeSpan.FromMinutes(minutes.Value);
+        }
     }
 }

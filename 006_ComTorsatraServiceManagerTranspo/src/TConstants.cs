@@ -45,5 +45,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
     public TContestStatuses contestStatuses;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
+    public TDatePeriods datePeriods;
   }
 }

@@ -93,6 +93,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ContestStatuses = new ContestStatusIds(constants.contestStatuses);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
+            if (constants.datePeriods != null)
+                DatePeriodIds = new DatePeriodIds(constants.datePeriods);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -174,5 +176,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestStatusIds ContestStatuses { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
+
+        public DatePeriodIds DatePeriodIds { get; }
     }
 }

@@ -11,6 +11,8 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
     /// </summary>
     public abstract class AsyncSaveViewModel : DialogViewModel
     {
+        private bool isLoading;
+
         protected AsyncSaveViewModel()
         {
             SaveCommand = new AsyncCommand<object>(parameter => SaveIfValid());
@@ -20,6 +22,20 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
         /// Cannot run again while a save is under way.
         /// </summary>
         public AsyncCommand<object> SaveCommand { get; }
+
+        /// <summary>
+        /// True while the data to edit is being loaded.
+        /// </summary>
+        public bool IsLoading
+        {
+            get => isLoading;
+            protected set => SetPropertyValue(ref isLoading, value);
+        }
+
+        /// <summary>
+        /// Raised with the server's answer to each save: true when it took the data.
+        /// </summary>
+        public event Action<bool> Saved;
 
         protected override void Ok()
         {
@@ -50,6 +66,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
         /// </summary>
         protected void OnSave(bool saved)
         {
+            Saved?.Invoke(saved);
             if (saved)
             {
                 Close(true);

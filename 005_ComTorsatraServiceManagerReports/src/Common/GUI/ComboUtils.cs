@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Items;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
@@ -13,6 +14,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         public static ObservableCollection<ItemViewModel<T>> GetItemViewModels<T>(IEnumerable<KeyValuePair<T, string>> names)
         {
             return new ObservableCollection<ItemViewModel<T>>(names.Select(pair => new ItemViewModel<T>(pair.Key, pair.Value)));
+        }
+
+        public static ObservableCollection<GuidItemViewModel> GetGuidItemViewModels(IEnumerable<KeyValuePair<BLBaseGUID, string>> names)
+        {
+            return new ObservableCollection<GuidItemViewModel>(names.Select(pair => new GuidItemViewModel(pair.Key, pair.Value)));
         }
     }
 }

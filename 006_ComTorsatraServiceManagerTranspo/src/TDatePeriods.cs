@@ -1,0 +1,7 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  public class TDatePeriods : TBaseTransportObject
+  {
+    public int DAILY;
+  }
+}
