@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
+    public TCashoutStatus cashoutStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;

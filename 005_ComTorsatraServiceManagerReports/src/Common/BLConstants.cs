@@ -18,6 +18,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
                 BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.cashoutStatus != null)
+            {
+                CashoutStatus = new BLCashoutStatus();
+                CashoutStatus.Init(constants.cashoutStatus.opened, constants.cashoutStatus.closed);
+            }
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -100,6 +105,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBanStatuses BanStatuses { get; }
 
         public BLBanTypes BanTypes { get; }
+
+        public BLCashoutStatus CashoutStatus { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 

@@ -77,7 +77,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
 
 		protected override void LoadMeans()
 		{
-			if (bean.OperationType == CashoutApproveOperationType.ApproveCashoutRequest)
+			if (bean.OperationType == CashoutBean.CashoutOperationType.Cashout)
 			{
 				LoadMeansForCashoutRequest();
 			}
@@ -184,7 +184,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
 		private void ViewPaymentMeans(BLPlayerCashoutMean cashoutMean)
 		{
 			var paymentMeansRepository = new PaymentMeansRepository(server);
-			BLPlayerCashoutPaymentSystem paymentSystem = SessionDataCache.Instance[server].PaymentSystems[cashoutMean.PaymentSystemId];
+			BLPaymentSystem paymentSystem = SessionDataCache.Instance[server].PaymentSystems[cashoutMean.PaymentSystemId];
 			BLBaseGUID paymentMeansType = paymentSystem.PaymentMeansType;
 			// Null on the forced-cashout path, where no request exists.
 			BLBaseGUID cashoutRequestGuid = cashoutRequest?.Guid;

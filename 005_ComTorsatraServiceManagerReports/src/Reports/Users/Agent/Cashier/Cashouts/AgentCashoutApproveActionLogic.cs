@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.CommManager;
-using Com.Torsatra.ServiceManager.Reports.CommManager.Cashier;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
