@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Utils
             return decimal.Truncate(value * factor) / factor;
         }
 
-        public static decimal TruncateTo2DecimalPlaces(decimal value)
+        public static decimal TruncateTo2DecimalPlaces(this decimal value)
         {
             return TruncateDecimalPlaces(value, 2);
         }

@@ -3,7 +3,10 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -15,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
     /// Saved filters keep their fields through serialization.
     /// </summary>
     [Serializable]
-    public abstract class BLReportBaseFilter : ISerializable, BizLogic.Interfaces.ITransportable
+    public abstract class BLReportBaseFilter : ISerializable, BizLogic.Interfaces.ITransportable, BizLogic.Interfaces.IValidity
     {
         [NonSerialized]
         private IServer server;
@@ -85,6 +88,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         protected static string PropertyName<T>(Expression<Func<T>> property)
         {
             return ((MemberExpression)property.Body).Member.Name;
+        }
+
+        /// <summary>
+        /// The input rule of an edit mask, as the server's expression checks give it.
+        /// </summary>
+        public virtual ValidityData GetValidityData(EditMaskKeys key)
+        {
+            return BLExpressionsValidityCheck.GetValidityData(key, SessionDataCache.Instance[Server].Constants.ExpValCheck);
         }
 
         /// <summary>

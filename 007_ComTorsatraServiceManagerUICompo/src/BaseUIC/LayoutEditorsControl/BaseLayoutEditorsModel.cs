@@ -55,11 +55,12 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
         }
 
         /// <summary>
-        /// The input rule of the property's edit mask; none by default.
+        /// The input rule of the property's edit mask, as the shown object gives it; none when the
+        /// property has no mask or the object gives no rules.
         /// </summary>
         public virtual ValidityData GetValidityData(DescWrapper property)
         {
-            return null;
+            return property.HasEditMask ? (OriginalObject as BizLogic.Interfaces.IValidity)?.GetValidityData(property.EditMask) : null;
         }
 
         /// <summary>

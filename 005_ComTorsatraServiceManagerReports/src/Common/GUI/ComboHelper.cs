@@ -1,0 +1,84 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
+{
+    /// <summary>
+    /// Fills combo boxes with keys shown by their captions and reads the chosen key back.
+    /// </summary>
+    public static class ComboHelper
+    {
+        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(IEnumerable<KeyValuePair<T, string>> items)
+        {
+            return new ComboDictionaryItems<T>(items.Select(pair => new ComboDictionaryItem<T>(pair.Key, pair.Value)));
+        }
+
+        public static T GetComboDictionaryItemKey<T>(ComboDictionaryItems<T> items)
+        {
+            return items.SelectedKey;
+        }
+
+        /// <summary>
+        /// Shows the items and selects the chosen one.
+        /// </summary>
+        public static void AddComboDictionaryItems<T>(this ComboDictionaryItems<T> items, ComboBoxEdit combo)
+        {
+            Fill(combo, items);
+            combo.SelectedItem = items.SelectedItem;
+        }
+
+        /// <summary>
+        /// Takes the item selected in the combo box as the chosen one.
+        /// </summary>
+        public static void SelectComboDictionaryItem<T>(this ComboDictionaryItems<T> items, ComboBoxEdit combo)
+        {
+            if (combo.SelectedItem is ComboDictionaryItem<T> item)
+            {
+                items.SelectedKey = item.Key;
+            }
+        }
+
+        public static void AddComboDictionaryItems<TKey, TValue>(this IDictionary<TKey, TValue> items, ComboBoxEdit combo)
+        {
+            Fill(combo, items.Select(pair => new ComboDictionaryItem<TKey>(pair.Key, pair.Value?.ToString())));
+        }
+
+        public static void AddComboDictionaryItems<TKey, TValue>(this IDictionary<TKey, TValue> items, TKey selected, ComboBoxEdit combo)
+        {
+            AddComboDictionaryItems(items, combo);
+            SelectItemByKey(selected, combo);
+        }
+
+        /// <summary>
+        /// Puts an item with no key, shown as nullText, before the items.
+        /// </summary>
+        public static void AddComboDictionaryItemsWithNullItem<TKey>(IDictionary<TKey, string> items, ComboBoxEdit combo, string nullText)
+        {
+            Fill(combo, new[] { new ComboDictionaryItem<TKey>(default(TKey), nullText) }
+                .Concat(items.Select(pair => new ComboDictionaryItem<TKey>(pair.Key, pair.Value))));
+        }
+
+        /// <summary>
+        /// The key of the selected item; the default of T when none is selected.
+        /// </summary>
+        public static T GetSelectedKey<T>(ComboBoxEdit combo)
+        {
+            return combo.SelectedItem is ComboDictionaryItem<T> item ? item.Key : default(T);
+        }
+
+        /// <summary>
+        /// Selects the item of the key; nothing when no item has it.
+        /// </summary>
+        public static void SelectItemByKey<T>(T key, ComboBoxEdit combo)
+        {
+            combo.SelectedItem = combo.Properties.Items.OfType<ComboDictionaryItem<T>>().FirstOrDefault(item => Equals(item.Key, key));
+        }
+
+        private static void Fill<T>(ComboBoxEdit combo, IEnumerable<ComboDictionaryItem<T>> items)
+        {
+            combo.Properties.Items.Clear();
+            combo.Properties.Items.AddRange(items.Cast<object>());
+        }
+    }
+}

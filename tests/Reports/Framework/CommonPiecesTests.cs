@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
+{
+    public class CommonPiecesTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly Assembly Reports = typeof(ReportContext).Assembly;
+
+        private readonly GameServerFixture server;
+
+        public CommonPiecesTests(GameServerFixture server)
+        {
+            this.server = server;
+        }
+
+        [Fact]
+        public async Task BonusRewards_OfOneKindAndName_AreShownOnceWithTheirCount()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            Type converter = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Common.BonusReward.BonusRewardTransportConverter", true);
+            var rewards = new TBonusReward[]
+            {
+                new TTicketToTournamentSettingsBonusReward { tournamentSettingsCaption = new TTournamentSettingsCaptionData { name = "Sunday" } },
+                new TUpgradeCpLevelBonusReward { levelName = "Gold" },
+                new TTicketToTournamentSettingsBonusReward { tournamentSettingsCaption = new TTournamentSettingsCaptionData { name = "Sunday" } },
+                new TRandomBonusReward { name = "Wheel" }
+            };
+
+            object values = converter.GetMethod("GetBonusRewardSummableValues").Invoke(null, new object[] { rewards, logged });
+
+            Assert.Equal(4, ((System.Collections.IList)values.GetType().GetProperty("Objects").GetValue(values)).Count);
+            Assert.Equal("Ticket to tournament settings: Sunday x2, Comp points level: Gold, Random prize: Wheel", values.ToString());
+        }
+
+        [Fact]
+        public void CurrencyValues_ShowTheAmountInEveryOtherCurrency_Truncated()
+        {
+            var eur = new BLBaseGUID(0L, 1L);
+            var usd = new BLBaseGUID(0L, 2L);
+            var gbp = new BLBaseGUID(0L, 3L);
+            const string Namespace = "Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies.";
+            object bean = Activator.CreateInstance(Reports.GetType(Namespace + "CurrenciesBean", true), true);
+            var codes = new Dictionary<BLBaseGUID, string> { { eur, "EUR" }, { usd, "USD" }, { gbp, "GBP" } };
+            Set(bean, "Currencies", codes);
+            Set(bean, "CurrencyCodes", codes);
+            Set(bean, "DefaultCurrency", eur);
+            Set(bean, "ExchangesDictionary", new Dictionary<BLBaseGUID, decimal> { { eur, 1m }, { usd, 0.5m }, { gbp, 3m } });
+            var control = (Control)Activator.CreateInstance(Reports.GetType(Namespace + "CurrencyValuesControl", true), true);
+            Label label = control.Controls.OfType<LabelControl>().Single();
+
+            control.GetType().GetMethod("Init").Invoke(control, new object[] { bean, new CurrencyMoney(10m, usd) });
+
+            // 10 USD at 0.5 is 5 EUR and 1.666... GBP, cut to two places.
+            Assert.Equal("USD", control.Controls.OfType<ComboBoxEdit>().Single().Text);
+            Assert.Equal(new[] { "5.00", "1.66" }, label.Text.Split(',').Select(text => text.Trim()));
+            Assert.Equal(new CurrencyMoney(10m, usd), control.GetType().GetProperty("Value").GetValue(control));
+        }
+
+        private static void Set(object target, string property, object value)
+        {
+            target.GetType().GetProperty(property).SetValue(target, value);
+        }
+    }
+}
