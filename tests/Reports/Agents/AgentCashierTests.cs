@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -133,6 +134,43 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             }
             finally
             {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Revenue_payment_on_the_agent_s_summary_sends_the_agent_and_the_comment_and_closes_its_dialog()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            TAgentPaymentRequest sent = null;
+            EventHandler<ObjectsChangedEventArgs> changed = (sender, e) => sent = e.ChangedObjects.OfType<TAgentPaymentRequest>().FirstOrDefault() ?? sent;
+            SimplifiedServiceCall.ObjectsChanged += changed;
+            try
+            {
+                var summary = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("AgentExplorer").RootReport, admin);
+                var east = new BLBaseGUID("00000000000000000000000000000701");
+                ((IGUIDListFilter)summary.CurrentFilter).Ids = new BLGUIDList { east };
+                Assert.True((await summary.LoadAsync()).IsLoaded);
+                summary.Select(new[] { summary.Rows.Single() });
+                IAction payment = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Revenue payment");
+                Assert.Equal(ActionState.Enabled, summary.GetActionState(payment));
+                UiSteps.OnUiThread(() =>
+                {
+                    summary.RunAction(payment);
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "MakePaymentForm");
+                    Assert.Contains("east-agent", dialog.Controls.OfType<TextBox>().Select(box => box.Text));
+                    dialog.Controls.Find("commentEdit", false).Single().Text = "March revenue";
+                    ((CheckBox)dialog.Controls.Find("subAgentsCheck", false).Single()).Checked = true;
+                    dialog.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                    UiSteps.PumpUntil(() => dialog.IsDisposed);
+                });
+                Assert.Equal(east, new BLBaseGUID(sent.agentIds.Single()));
+                Assert.Equal("March revenue", sent.comment);
+                Assert.True(sent.includeAllSubAgents);
+            }
+            finally
+            {
+                SimplifiedServiceCall.ObjectsChanged -= changed;
                 await ServerManager.Instance.Logout(admin);
             }
         }
