@@ -94,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new TDateRange { start = range.From?.Date, end = range.To?.Date.AddDays(1).AddTicks(-1) };
         }
 
-        public static TDecimalRange PrepareDecimalRange(BLDecimalRange range)
+        public static TDecimalRange PrepareDecimalRange(this BLDecimalRange range)
         {
             return range == null || range.IsEmpty ? null : range.CreateTransport();
         }

@@ -21,6 +21,7 @@ public class CashierFolder : ReportFolder
             new DataImportBatchDescriptor(),
             new TransfersToAgentDescriptor(),
             new TransfersToPlayerDescriptor(),
+            new PlayerRevenuePaymentDescriptor(),
             new SimulatorStrategyAdjustmentsDescriptor(),
             new ReportFolder("Settings",
                 new CurrencyExchangeRateDescriptor(),
