@@ -35,6 +35,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
+    public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;

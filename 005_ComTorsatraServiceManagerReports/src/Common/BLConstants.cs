@@ -41,6 +41,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
+            if (constants.tournamentRegistrationTypes != null)
+                TournamentRegistrationTypes = new BLTournamentRegistrationTypes(constants.tournamentRegistrationTypes);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botStrategyStatus != null)
@@ -122,6 +124,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
 

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
@@ -102,7 +104,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("Completed", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Visible", Cell(summary, run, "Visibility"));
 
-            var tables = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
+            var tables = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             await tables.LoadAsync();
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)tables.GetTransportFilter()).tournamentGuids).value);
             Assert.Equal(new[] { "Sunday Million #1", "Sunday Million #2" }, tables.Rows.Select(row => Cell(tables, row, "TableName")).OrderBy(name => name));
@@ -218,6 +220,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(ActionState.Disabled, history.GetActionState(cancel));
             history.Select(history.Rows.Where(row => row.Guid.Equals(SundayMillion) || row.Guid.Equals(RummyCup)));
             Assert.Equal(ActionState.Enabled, history.GetActionState(cancel));
+        }
+   
+        [Fact]
+        public async Task ActionsHistory_ShowsEachAmountByPocket_ATicketRegistrationByTicket_ForTheRunsOfEachExplorer()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer"), logged, SundayMillion);
+            foreach (var explorer in new[] { "TournamentExplorer", "SitNGoExplorer" })
+            {
+                var actions = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer(explorer).ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
+                Assert.True((await actions.LoadAsync()).IsLoaded);
+                Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TTournamentActionsHistoryFilter)actions.GetTransportFilter()).tournamentGuids).value);
+                BLBase cash = actions.Rows.Single(row => Cell(actions, row, "PlayerLogin").ToString() == "carol");
+                Assert.Equal("Registration", Cell(actions, cash, "OperationType").ToString());
+                Assert.Equal("10.00 + 1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
+                var ticket = (ISummableValuesContainer)Cell(actions, actions.Rows.Single(row => row != cash), "Amount");
+                Assert.Equal("0.00 by ticket", ticket.ToString().Replace(",", "."));
+                Assert.Equal(SummableValueType.Ticket, ((SummableValue)Assert.Single(ticket.Values)).Type);
+            }
+
+            var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
+            Assert.True((await windfall.LoadAsync()).IsLoaded);
+            Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
         }
     }
 }

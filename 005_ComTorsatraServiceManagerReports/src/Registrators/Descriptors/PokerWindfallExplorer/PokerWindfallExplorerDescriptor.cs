@@ -5,7 +5,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 {
 	/// <summary>
 	/// Explorer of one poker windfall run, opened by the links of its name
-	/// (PokerWindfallExplorerLink): its summary, its players and its tables.
+	/// (PokerWindfallExplorerLink): its summary, its players, its tables and its actions history.
 	/// </summary>
 	public class PokerWindfallExplorerDescriptor : ExplorerDescriptor
 	{
@@ -15,6 +15,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 		public override ReportDescriptor RootReport => new PokerWindfallSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new PokerWindfallPlayersDescriptor(), new PokerWindfallTablesDescriptor() };
+			new ITreeConfigReportItem[] { new PokerWindfallPlayersDescriptor(), new PokerWindfallTablesDescriptor(), new PokerWindfallActionsHistoryDescriptor() };
 	}
 }

@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 		public override ReportDescriptor RootReport => new SitNGoSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new SitNGoTablesDescriptor() };
+			new ITreeConfigReportItem[] { new SitNGoTablesDescriptor(), new SitNGoActionsHistoryDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction() };

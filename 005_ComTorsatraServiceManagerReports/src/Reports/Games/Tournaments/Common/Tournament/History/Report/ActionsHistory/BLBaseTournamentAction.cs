@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
+using ExplorerLink = Com.Torsatra.ServiceManager.Reports.Common.ExplorerLink;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report.ActionsHistory;
 
@@ -65,6 +66,10 @@ internal abstract class BLBaseTournamentAction : BLReportBase
             nameof(Amount),
             nameof(Details)
         };
+    }
+
+    protected BLBaseTournamentAction()
+    {
     }
 
     protected BLBaseTournamentAction(TTournamentAction transport, IServer server)

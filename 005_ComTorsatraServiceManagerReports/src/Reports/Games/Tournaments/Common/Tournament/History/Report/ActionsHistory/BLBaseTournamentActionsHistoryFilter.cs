@@ -97,6 +97,10 @@ internal abstract class BLBaseTournamentActionsHistoryFilter : BLReportBaseFilte
         }
     }
 
+    protected BLBaseTournamentActionsHistoryFilter()
+    {
+    }
+
     protected BLBaseTournamentActionsHistoryFilter(IServer server)
         : base(server)
     {
