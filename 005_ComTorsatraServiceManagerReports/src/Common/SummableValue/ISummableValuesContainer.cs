@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace Com.Torsatra.ServiceManager.Reports.Common.SummableValue
 {
     /// <summary>
-    /// A cell value made of several summable values (an amount split across pockets): totals add
-    /// up each of its values.
+    /// A cell made of several summable values, e.g. amounts in several pockets.
     /// </summary>
     public interface ISummableValuesContainer
     {

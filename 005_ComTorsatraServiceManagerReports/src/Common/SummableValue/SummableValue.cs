@@ -1,35 +1,35 @@
 namespace Com.Torsatra.ServiceManager.Reports.Common.SummableValue
 {
     /// <summary>
-    /// A count of things that are not money (tickets): values of one type sum together.
+    /// A count of things of one type, e.g. tickets; counts of one type sum together.
     /// </summary>
     public class SummableValue : ISummableValue
     {
-        public SummableValue(SummableValueType type, decimal value)
+        public SummableValue(SummableValueType type, int count)
         {
             Type = type;
-            Value = value;
+            Count = count;
         }
 
         public SummableValueType Type { get; }
 
-        public decimal Value { get; }
+        public int Count { get; }
 
-        public ISummableValueKey Key => new SummableValueTypeKey(Type);
+        public ISummableValueKey Key => new SummableValueKey<SummableValueType>(Type);
 
         public ISummableValue Add(ISummableValue value)
         {
-            return new SummableValue(Type, Value + ((SummableValue)value).Value);
+            return new SummableValue(Type, Count + ((SummableValue)value).Count);
         }
 
         public ISummableValue Divide(int count)
         {
-            return new SummableValue(Type, Value / count);
+            return new SummableValue(Type, Count / count);
         }
 
         public override string ToString()
         {
-            return $"{Value:0.##} {Type}";
+            return Count + " " + Type;
         }
     }
 }

@@ -1,7 +1,7 @@
 namespace Com.Torsatra.ServiceManager.Reports.Common.SummableValue
 {
     /// <summary>
-    /// What a summable value other than money counts.
+    /// What a counted SummableValue counts.
     /// </summary>
     public enum SummableValueType
     {
