@@ -10,6 +10,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// <summary>A text of at most 100 characters.</summary>
         public static readonly ValidityData Chars100 = new ValidityData(@"[\s\S]{0,100}", 100);
 
+        /// <summary>A text of at most 16 characters.</summary>
+        public static readonly ValidityData LimitSize16 = new ValidityData(@"[\s\S]{0,16}", 16);
+
         /// <summary>A password: letters, digits and signs, no spaces, at most 32.</summary>
         public static readonly ValidityData Password = new ValidityData(@"\S{0,32}", 32);
 
