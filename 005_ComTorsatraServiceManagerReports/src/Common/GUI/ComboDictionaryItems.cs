@@ -4,20 +4,18 @@ using System.Linq;
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {
     /// <summary>
-    /// The entries offered by a combo box and the key of the one chosen.
+    /// The items a combo box offers and the key chosen among them; the first key is chosen until
+    /// another is.
     /// </summary>
-    public class ComboDictionaryItems<T>
+    public class ComboDictionaryItems<T> : List<ComboDictionaryItem<T>>
     {
-        public ComboDictionaryItems(IEnumerable<ComboDictionaryItem<T>> items, T selectedKey)
+        public ComboDictionaryItems(IEnumerable<ComboDictionaryItem<T>> items) : base(items)
         {
-            Items = items.ToList();
-            SelectedKey = selectedKey;
+            SelectedKey = Count == 0 ? default(T) : this[0].Key;
         }
-
-        public IList<ComboDictionaryItem<T>> Items { get; }
 
         public T SelectedKey { get; set; }
 
-        public ComboDictionaryItem<T> SelectedItem => Items.FirstOrDefault(item => Equals(item.Key, SelectedKey));
+        public ComboDictionaryItem<T> SelectedItem => this.FirstOrDefault(item => Equals(item.Key, SelectedKey));
     }
 }

@@ -6,22 +6,20 @@ using DevExpress.XtraEditors;
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {
     /// <summary>
-    /// Fills Windows Forms combo boxes with keyed entries and reads the chosen key back.
+    /// Fills combo boxes with keys shown by their captions and reads the chosen key back.
     /// </summary>
     public static class ComboHelper
     {
-        /// <summary>
-        /// The first entry is chosen when no key is given.
-        /// </summary>
         public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(this IEnumerable<KeyValuePair<T, string>> items)
         {
-            var list = items.Select(pair => new ComboDictionaryItem<T>(pair.Key, pair.Value)).ToList();
-            return new ComboDictionaryItems<T>(list, list.Select(item => item.Key).FirstOrDefault());
+            return new ComboDictionaryItems<T>(items.Select(pair => new ComboDictionaryItem<T>(pair.Key, pair.Value)));
         }
 
-        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(this IEnumerable<KeyValuePair<T, string>> items, T selectedKey)
+        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(this IEnumerable<KeyValuePair<T, string>> items, T selected)
         {
-            return new ComboDictionaryItems<T>(items.Select(pair => new ComboDictionaryItem<T>(pair.Key, pair.Value)), selectedKey);
+            var result = CreateComboDictionaryItems(items);
+            result.SelectedKey = selected;
+            return result;
         }
 
         public static T GetComboDictionaryItemKey<T>(this ComboDictionaryItems<T> items)
@@ -29,60 +27,70 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
             return items.SelectedKey;
         }
 
-        public static void AddComboDictionaryItems<T>(this ComboDictionaryItems<T> items, ComboBoxEdit comboBox)
+        /// <summary>
+        /// Shows the items and selects the chosen one.
+        /// </summary>
+        public static void AddComboDictionaryItems<T>(this ComboDictionaryItems<T> items, ComboBoxEdit combo)
         {
-            Fill(comboBox, items.Items);
-            comboBox.SelectedItem = items.SelectedItem;
-        }
-
-        public static void AddComboDictionaryItems<TKey, TValue>(this IEnumerable<KeyValuePair<TKey, TValue>> items, ComboBoxEdit comboBox)
-        {
-            Fill(comboBox, items.Select(pair => new ComboDictionaryItem<TKey>(pair.Key, pair.Value?.ToString())));
-        }
-
-        public static void AddComboDictionaryItems<T>(this IDictionary<T, string> items, T selectedKey, ComboBoxEdit comboBox)
-        {
-            items.AddComboDictionaryItems<T, string>(comboBox);
-            SelectItemByKey(selectedKey, comboBox);
+            Fill(combo, items);
+            combo.SelectedItem = items.SelectedItem;
         }
 
         /// <summary>
-        /// The first entry, shown as nullText, stands for no choice: its key is the empty GUID.
+        /// Takes the item selected in the combo box as the chosen one.
         /// </summary>
-        public static void AddComboDictionaryItemsWithNullItem(IDictionary<BLBaseGUID, string> items, ComboBoxEdit comboBox, string nullText)
+        public static void SelectComboDictionaryItem<T>(this ComboDictionaryItems<T> items, ComboBoxEdit combo)
         {
-            var entries = new[] { new ComboDictionaryItem<BLBaseGUID>(BLBaseGUID.EmptyGuid, nullText) }
-                .Concat(items.Select(pair => new ComboDictionaryItem<BLBaseGUID>(pair.Key, pair.Value)));
-            Fill(comboBox, entries);
+            if (combo.SelectedItem is ComboDictionaryItem<T> item)
+            {
+                items.SelectedKey = item.Key;
+            }
+        }
+
+        public static void AddComboDictionaryItems<TKey, TValue>(this IDictionary<TKey, TValue> items, ComboBoxEdit combo)
+        {
+            Fill(combo, items.Select(pair => new ComboDictionaryItem<TKey>(pair.Key, pair.Value?.ToString())));
+        }
+
+        public static void AddComboDictionaryItems<TKey, TValue>(this IDictionary<TKey, TValue> items, TKey selected, ComboBoxEdit combo)
+        {
+            AddComboDictionaryItems(items, combo);
+            SelectItemByKey(selected, combo);
         }
 
         /// <summary>
-        /// Keeps the key of the entry chosen in the combo box (the default when none is).
+        /// Puts an item standing for no choice, shown as nullText, before the items: its key is
+        /// the empty GUID.
         /// </summary>
-        public static void SelectComboDictionaryItem<T>(this ComboDictionaryItems<T> items, ComboBoxEdit comboBox)
+        public static void AddComboDictionaryItemsWithNullItem(IDictionary<BLBaseGUID, string> items, ComboBoxEdit combo, string nullText)
         {
-            items.SelectedKey = GetSelectedKey<T>(comboBox);
-        }
-
-        public static T GetSelectedKey<T>(ComboBoxEdit comboBox)
-        {
-            return comboBox.SelectedItem is ComboDictionaryItem<T> item ? item.Key : default(T);
+            Fill(combo, new[] { new ComboDictionaryItem<BLBaseGUID>(BLBaseGUID.EmptyGuid, nullText) }
+                .Concat(items.Select(pair => new ComboDictionaryItem<BLBaseGUID>(pair.Key, pair.Value))));
         }
 
         /// <summary>
-        /// Chooses the entry of the key; when none has it, the no-choice entry if the box has one.
+        /// The key of the selected item; the default of T when none is selected.
         /// </summary>
-        public static void SelectItemByKey<T>(T key, ComboBoxEdit comboBox)
+        public static T GetSelectedKey<T>(ComboBoxEdit combo)
         {
-            var entries = comboBox.Properties.Items.OfType<ComboDictionaryItem<T>>().ToList();
-            comboBox.SelectedItem = entries.FirstOrDefault(item => Equals(item.Key, key))
-                                    ?? entries.FirstOrDefault(item => BLBaseGUID.EmptyGuid.Equals(item.Key));
+            return combo.SelectedItem is ComboDictionaryItem<T> item ? item.Key : default(T);
         }
 
-        private static void Fill<T>(ComboBoxEdit comboBox, IEnumerable<ComboDictionaryItem<T>> entries)
+        /// <summary>
+        /// Selects the item of the key; when no item has it, the no-choice item if there is one,
+        /// else nothing.
+        /// </summary>
+        public static void SelectItemByKey<T>(T key, ComboBoxEdit combo)
         {
-            comboBox.Properties.Items.Clear();
-            comboBox.Properties.Items.AddRange(entries);
+            var items = combo.Properties.Items.OfType<ComboDictionaryItem<T>>().ToList();
+            combo.SelectedItem = items.FirstOrDefault(item => Equals(item.Key, key))
+                                 ?? items.FirstOrDefault(item => BLBaseGUID.EmptyGuid.Equals(item.Key));
+        }
+
+        private static void Fill<T>(ComboBoxEdit combo, IEnumerable<ComboDictionaryItem<T>> items)
+        {
+            combo.Properties.Items.Clear();
+            combo.Properties.Items.AddRange(items.Cast<object>());
         }
     }
 }
