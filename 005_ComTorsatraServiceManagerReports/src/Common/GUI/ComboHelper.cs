@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
 using DevExpress.XtraEditors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
@@ -9,12 +10,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
     /// </summary>
     public static class ComboHelper
     {
-        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(IEnumerable<KeyValuePair<T, string>> items)
+        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(this IEnumerable<KeyValuePair<T, string>> items)
         {
             return new ComboDictionaryItems<T>(items.Select(pair => new ComboDictionaryItem<T>(pair.Key, pair.Value)));
         }
 
-        public static T GetComboDictionaryItemKey<T>(ComboDictionaryItems<T> items)
+        public static ComboDictionaryItems<T> CreateComboDictionaryItems<T>(this IEnumerable<KeyValuePair<T, string>> items, T selected)
+        {
+            var result = CreateComboDictionaryItems(items);
+            result.SelectedKey = selected;
+            return result;
+        }
+
+        public static T GetComboDictionaryItemKey<T>(this ComboDictionaryItems<T> items)
         {
             return items.SelectedKey;
         }
@@ -51,12 +59,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         }
 
         /// <summary>
-        /// Puts an item with no key, shown as nullText, before the items.
+        /// Puts an item standing for no choice, shown as nullText, before the items: its key is
+        /// the empty GUID.
         /// </summary>
-        public static void AddComboDictionaryItemsWithNullItem<TKey>(IDictionary<TKey, string> items, ComboBoxEdit combo, string nullText)
+        public static void AddComboDictionaryItemsWithNullItem(IDictionary<BLBaseGUID, string> items, ComboBoxEdit combo, string nullText)
         {
-            Fill(combo, new[] { new ComboDictionaryItem<TKey>(default(TKey), nullText) }
-                .Concat(items.Select(pair => new ComboDictionaryItem<TKey>(pair.Key, pair.Value))));
+            Fill(combo, new[] { new ComboDictionaryItem<BLBaseGUID>(BLBaseGUID.EmptyGuid, nullText) }
+                .Concat(items.Select(pair => new ComboDictionaryItem<BLBaseGUID>(pair.Key, pair.Value))));
         }
 
         /// <summary>
@@ -68,11 +77,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         }
 
         /// <summary>
-        /// Selects the item of the key; nothing when no item has it.
+        /// Selects the item of the key; when no item has it, the no-choice item if there is one,
+        /// else nothing.
         /// </summary>
         public static void SelectItemByKey<T>(T key, ComboBoxEdit combo)
         {
-            combo.SelectedItem = combo.Properties.Items.OfType<ComboDictionaryItem<T>>().FirstOrDefault(item => Equals(item.Key, key));
+            var items = combo.Properties.Items.OfType<ComboDictionaryItem<T>>().ToList();
+            combo.SelectedItem = items.FirstOrDefault(item => Equals(item.Key, key))
+                                 ?? items.FirstOrDefault(item => BLBaseGUID.EmptyGuid.Equals(item.Key));
         }
 
         private static void Fill<T>(ComboBoxEdit combo, IEnumerable<ComboDictionaryItem<T>> items)
