@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
     public TCasinoGameMathGui casinoGameMathGui;
+    public TCashoutStatus cashoutStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
@@ -36,6 +37,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
+    public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
@@ -46,5 +48,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
     public TContestStatuses contestStatuses;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
+    public TDatePeriods datePeriods;
   }
 }

@@ -18,6 +18,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
                 BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.cashoutStatus != null)
+            {
+                CashoutStatus = new BLCashoutStatus();
+                CashoutStatus.Init(constants.cashoutStatus.opened, constants.cashoutStatus.closed);
+            }
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -41,6 +46,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
+            if (constants.tournamentRegistrationTypes != null)
+                TournamentRegistrationTypes = new BLTournamentRegistrationTypes(constants.tournamentRegistrationTypes);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botStrategyStatus != null)
@@ -95,6 +102,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ContestStatuses = new ContestStatusIds(constants.contestStatuses);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
+            if (constants.datePeriods != null)
+                DatePeriodIds = new DatePeriodIds(constants.datePeriods);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -102,6 +111,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBanStatuses BanStatuses { get; }
 
         public BLBanTypes BanTypes { get; }
+
+        public BLCashoutStatus CashoutStatus { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 
@@ -124,6 +135,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
 
@@ -178,5 +191,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestStatusIds ContestStatuses { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
+
+        public DatePeriodIds DatePeriodIds { get; }
     }
 }
