@@ -28,6 +28,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         public event Action<BaseMethodCall> CallCompleted;
 
+        protected bool HasCallCompletedHandlers => CallCompleted != null;
+
         protected void OnCallCompleted()
         {
             CallCompleted?.Invoke(this);

@@ -64,7 +64,8 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             AsyncCallEventArgs args = await SimplifiedServiceCall.AsyncCallTask(methodId, server, parameters, types);
             if (aborted)
                 return;
-            if (args.Error == null)
+            // The answer becomes business objects only for the handlers that read it.
+            if (args.Error == null && HasCallCompletedHandlers)
             {
                 ChangedObjects = ToBusinessObjects(args.ChangedObjects ?? new object[0]);
                 ReturnedObjects = ToBusinessObjects(args.Objects ?? new object[0]);

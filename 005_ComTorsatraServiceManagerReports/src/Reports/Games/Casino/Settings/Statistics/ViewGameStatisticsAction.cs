@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Stat
         protected override void Execute(BLBase selectedObject)
         {
             var game = (BLSlotGame)selectedObject;
-            var call = new CasinoServiceMethodCall(MethodIdCM.GET_GAME_STATISTICS, new object[] { game.GameName, false }, game.Server);
+            var call = new CasinoServiceMethodCall(MethodIdCM.GET_GAME_STATISTICS, new object[] { game.GameName, false }, typeof(BLGameStatistics), game.Server);
             call.CallCompleted += sender => OpenObjectManager.Instance.OpenObject((BLBase)sender.ReturnedObjects[0]);
             call.StartAsync();
         }
