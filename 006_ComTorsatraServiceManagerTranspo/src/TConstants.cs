@@ -47,5 +47,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TContestStatuses contestStatuses;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
+    public TPlayerHandAttributeTypes playerHandAttributeTypes;
   }
 }

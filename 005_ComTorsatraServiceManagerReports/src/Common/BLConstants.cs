@@ -100,6 +100,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
             if (constants.datePeriods != null)
                 DatePeriodIds = new DatePeriodIds(constants.datePeriods);
+            if (constants.playerHandAttributeTypes != null)
+                PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -185,5 +187,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
 
         public DatePeriodIds DatePeriodIds { get; }
+
+        public PlayerHandAttributeTypeIds PlayerHandAttributeTypes { get; }
     }
 }

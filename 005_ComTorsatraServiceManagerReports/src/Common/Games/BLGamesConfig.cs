@@ -14,8 +14,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         {
             foreach (TAbstractGame game in config?.games ?? new TAbstractGame[0])
             {
-                BLBaseGame blGame = game is TAbstractClubGame clubGame ? new BLBaseClubGame(clubGame) : new BLBaseGame(game);
+                BLBaseGame blGame = game is TPokerGame pokerGame ? new BLPokerGame(pokerGame)
+                    : game is TAbstractClubGame clubGame ? new BLBaseClubGame(clubGame) : new BLBaseGame(game);
                 GamesDictionary[game.name] = blGame;
+                if (game is TPokerGame)
+                    PokerGamesDictionary[game.name] = blGame;
                 if (game is TRummyGame)
                     RummyGamesDictionary[game.name] = blGame;
                 if (game is TCasinoGame)
@@ -31,6 +34,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         }
 
         public IDictionary<string, BLBaseGame> GamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
+
+        public IDictionary<string, BLBaseGame> PokerGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 
         public IDictionary<string, BLBaseGame> RummyGamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 

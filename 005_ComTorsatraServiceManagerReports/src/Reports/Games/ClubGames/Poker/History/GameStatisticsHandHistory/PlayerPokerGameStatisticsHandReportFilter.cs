@@ -90,7 +90,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
     /// game session to the base hand columns.
     /// </summary>
     [ClassVersionAttribute("1.4")]
-    internal class PokerGameStatisticsHandHistoryReport : Common.GameStatistics.BasePokerStatisticsHandHistoryReport, HandsHistory.IPlayerPokerHand
+    internal class PokerGameStatisticsHandHistoryReport : Poker.Common.GameStatistics.BasePokerStatisticsHandHistoryReport, HandsHistory.IPlayerPokerHand
     {
         /// <summary>
         /// Get-only, so it is fixed at construction. The view action uses it to open this hand's

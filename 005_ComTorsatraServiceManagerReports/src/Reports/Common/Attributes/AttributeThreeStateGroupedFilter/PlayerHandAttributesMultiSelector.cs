@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Common.HandAttribute;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes
+{
+    internal static partial class AttributeThreeStateGroupedFilter
+    {
+        /// <summary>
+        /// Attributes of a player's hand in a filter, each required (true), refused (false) or not
+        /// considered (null); keyed by the server's attribute ids.
+        /// </summary>
+        [Serializable]
+        internal class PlayerHandAttributesMultiSelector : IThreeStateMultiSelector
+        {
+            private readonly Dictionary<object, string> dictionary = new Dictionary<object, string>();
+            private Dictionary<object, bool?> states = new Dictionary<object, bool?>();
+
+            public PlayerHandAttributesMultiSelector(SelectorParameters parameters)
+            {
+                var ids = SessionDataCache.Instance[parameters.Server].Constants?.PlayerHandAttributeTypes;
+                if (ids == null)
+                {
+                    return;
+                }
+
+                var converter = new PlayerHandAttributeTypeEnumConverter(ids);
+                foreach (PlayerHandAttributeType attribute in Enum.GetValues(typeof(PlayerHandAttributeType)))
+                {
+                    dictionary[converter.CreateId(attribute)] = attribute.ToString();
+                }
+            }
+
+            public IReadOnlyDictionary<object, string> Dictionary => dictionary;
+
+            public IReadOnlyDictionary<object, bool?> States
+            {
+                get => states;
+                set => states = value?.Where(pair => dictionary.ContainsKey(pair.Key)).ToDictionary(pair => pair.Key, pair => pair.Value)
+                    ?? new Dictionary<object, bool?>();
+            }
+
+            public override string ToString()
+            {
+                return string.Join(", ", states.Where(pair => pair.Value != null)
+                    .Select(pair => (pair.Value == true ? "" : "not ") + dictionary[pair.Key]));
+            }
+        }
+    }
+}
