@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -27,6 +28,16 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         public BLDateRange(TDateRange transport)
             : this(transport?.start, transport?.end)
         {
+        }
+
+        protected BLDateRange(SerializationInfo serializationInfo, StreamingContext context)
+            : base(serializationInfo, context)
+        {
+        }
+
+        protected override BLDateTimeRange Create()
+        {
+            return new BLDateRange();
         }
     }
 }

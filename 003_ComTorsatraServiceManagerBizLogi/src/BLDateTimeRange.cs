@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -8,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
     /// Period of a filter; it travels as the start and end of a TDateRange.
     /// </summary>
     [Serializable]
-    public class BLDateTimeRange : BaseRange<DateTime>
+    public class BLDateTimeRange : BaseRange<DateTime>, ISerializable, ICloneable
     {
         public BLDateTimeRange()
         {
@@ -49,6 +50,44 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         public BLDateTimeRange(TDateRange transport)
             : this(transport?.start, transport?.end)
         {
+        }
+
+        public BLDateTimeRange(BLDateTimeRange range)
+            : this(range?.From, range?.To)
+        {
+        }
+
+        protected BLDateTimeRange(SerializationInfo serializationInfo, StreamingContext context)
+        {
+            From = (DateTime?)serializationInfo.GetValue(nameof(From), typeof(DateTime?));
+            To = (DateTime?)serializationInfo.GetValue(nameof(To), typeof(DateTime?));
+        }
+
+        public virtual void GetObjectData(SerializationInfo serializationInfo, StreamingContext context)
+        {
+            serializationInfo.AddValue(nameof(From), From);
+            serializationInfo.AddValue(nameof(To), To);
+        }
+
+        /// <summary>
+        /// A range of the same class with the same values.
+        /// </summary>
+        public object Clone()
+        {
+            BLDateTimeRange range = Create();
+            CopyTo(range);
+            return range;
+        }
+
+        protected virtual void CopyTo(BLDateTimeRange range)
+        {
+            range.From = From;
+            range.To = To;
+        }
+
+        protected virtual BLDateTimeRange Create()
+        {
+            return new BLDateTimeRange();
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl.GUIConverters;
+using DateRange = Com.Torsatra.ServiceManager.BizLogic.DateRange;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 {
