@@ -18,12 +18,15 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPaymentProcessingStatuses paymentProcessingStatus;
     public TPaymentSystems paymentsystem;
+    public TPlayerMetricsTypes playerMetricsTypes;
+    public TPlayerStatsSettingsStatus playerStatsSettingsStatus;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
@@ -38,6 +41,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;

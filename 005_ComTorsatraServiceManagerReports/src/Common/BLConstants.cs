@@ -28,6 +28,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.userAccessAreas != null)
+                UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
+            if (constants.playerStatsSettingsStatus != null)
+                PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
+            if (constants.playerMetricsTypes != null)
+                PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.metricsDimensionTypes != null)
+                MetricsDimensionTypes = new BLMetricsDimensionTypes(constants.metricsDimensionTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
             if (constants.handHistoryActionType != null)
@@ -110,6 +118,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLInitiatorTypes InitiatorTypes { get; }
 
         public BLUserTypes UserTypes { get; }
+
+        public BLUserAccessAreas UserAccessAreas { get; }
+
+        public BLPlayerStatsSettingsStatus PlayerStatsSettingsStatus { get; }
+
+        public BLPlayerMetricsTypes PlayerMetricsTypes { get; }
+
+        public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 

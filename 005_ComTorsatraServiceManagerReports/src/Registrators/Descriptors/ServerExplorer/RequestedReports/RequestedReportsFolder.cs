@@ -4,7 +4,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RequestedReports
 {
     /// <summary>
-    /// Folder holding the requested reports list; the statistics node joins it once its reports build.
+    /// Folder holding the requested reports list and the statistics node, shown in this order.
     /// </summary>
     [Feature(FeatureKeys.REQUESTED_REPORTS)]
     public class RequestedReportsFolder : ReportFolder
@@ -13,7 +13,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
             : base("Requested reports",
                 new ITreeConfigReportItem[]
                     {
-                        new RequestedReportsDescriptor()
+                        new RequestedReportsDescriptor(),
+                        new StatisticsDescriptor()
                     })
         {}
     }

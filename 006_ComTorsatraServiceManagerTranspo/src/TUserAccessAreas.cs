@@ -1,0 +1,10 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  /// <summary>
+  /// The ids of the access areas that user access rules apply to.
+  /// </summary>
+  public class TUserAccessAreas : TBaseTransportObject
+  {
+    public int statisticsDataFilter;
+  }
+}
