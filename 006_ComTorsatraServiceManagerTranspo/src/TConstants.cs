@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
+    public TCashoutStatus cashoutStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
@@ -49,5 +50,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
     public TContestStatuses contestStatuses;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
+    public TDatePeriods datePeriods;
   }
 }

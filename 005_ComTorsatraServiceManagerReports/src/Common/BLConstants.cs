@@ -18,6 +18,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
                 BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.cashoutStatus != null)
+            {
+                CashoutStatus = new BLCashoutStatus();
+                CashoutStatus.Init(constants.cashoutStatus.opened, constants.cashoutStatus.closed);
+            }
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -101,6 +106,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ContestStatuses = new ContestStatusIds(constants.contestStatuses);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
+            if (constants.datePeriods != null)
+                DatePeriodIds = new DatePeriodIds(constants.datePeriods);
         }
 
         public BLAgentStatuses AgentStatuses { get; }
@@ -108,6 +115,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBanStatuses BanStatuses { get; }
 
         public BLBanTypes BanTypes { get; }
+
+        public BLCashoutStatus CashoutStatus { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 
@@ -190,5 +199,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestStatusIds ContestStatuses { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
+
+        public DatePeriodIds DatePeriodIds { get; }
     }
 }
