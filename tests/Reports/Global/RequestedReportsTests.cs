@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         private async Task<ReportContext> OpenList(ControllersManager manager, IServer admin)
         {
             ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ExplorerTreeNode list = explorer.Tree.Single(node => node.Title == "Requested reports").Children.Single();
+            ExplorerTreeNode list = explorer.Tree.Single(node => node.Title == "Requested reports").Children.Single(child => child.Title == "Requested reports list");
             return await manager.OpenReport(list.Report, explorer);
         }
 
