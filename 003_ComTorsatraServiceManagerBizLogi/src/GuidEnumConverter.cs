@@ -47,6 +47,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return ids[value];
         }
 
+        public IReadOnlyList<BLBaseGUID> CreateIdsList(IEnumerable<TEnum> values)
+        {
+            return values.Select(CreateId).ToList();
+        }
+
         /// <summary>
         /// The entries of a server dictionary keyed by the enum instead of the ids; entries whose
         /// id the enum does not know are left out.

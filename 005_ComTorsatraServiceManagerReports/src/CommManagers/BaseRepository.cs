@@ -1,4 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.CommManagers
 {
@@ -13,5 +14,10 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         {
             this.server = server;
         }
+
+        /// <summary>
+        /// The server's code tables, from the session data of the server.
+        /// </summary>
+        protected BLConstants Constants => SessionDataCache.Instance[server].Constants;
     }
 }

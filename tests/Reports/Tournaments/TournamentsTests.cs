@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
@@ -111,7 +112,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 
             summary.Select(new[] { run });
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
-            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Enabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
             var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
@@ -243,6 +244,44 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
             Assert.True((await windfall.LoadAsync()).IsLoaded);
             Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
+        }
+   
+        [Fact]
+        public async Task PauseAll_FromTheServerTree_AsksTheMessageForPlayers_AndSendsThePauseOnlyOnOk()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var explorer = new ExplorerContext(ExplorerRegistry.Instance.GetExplorer("ServerExplorer"), logged, null);
+            IAction pauseAll = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Pause ALL tournaments");
+            Assert.Equal(ActionState.Enabled, pauseAll.CheckActionState(new ActionArgs(explorer)));
+            foreach (var answer in new[] { DialogResult.Cancel, DialogResult.OK })
+            {
+                var calls = new List<Type>();
+                EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+                SimplifiedServiceCall.ObjectsChanged += onChanged;
+                string caption = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        caption = dialog.Text;
+                        TextBox memo = All(dialog).OfType<TextBox>().Single();
+                        Assert.Equal(100, memo.MaxLength);
+                        memo.Text = "Server maintenance";
+                        dialog.DialogResult = answer;
+                    };
+                    timer.Start();
+                    pauseAll.Call(new ActionArgs(explorer));
+                    UiSteps.PumpUntil(() => caption != null && calls.Count == (answer == DialogResult.OK ? 2 : 1));
+                    timer.Dispose();
+                });
+                SimplifiedServiceCall.ObjectsChanged -= onChanged;
+                Assert.Equal("Pause ALL tournaments", caption);
+            }
         }
     }
 }

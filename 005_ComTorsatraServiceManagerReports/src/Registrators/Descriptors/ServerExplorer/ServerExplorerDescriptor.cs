@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersChat.Advertisements;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
@@ -39,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateRummyTableGroup(),
 				new CreateRummySitNGoAction(),
 				new CreateRummyTournamentAction(),
+				new PauseAllTournamentsServerAction(),
 				new CreateJokerslotSubgameAction(),
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),

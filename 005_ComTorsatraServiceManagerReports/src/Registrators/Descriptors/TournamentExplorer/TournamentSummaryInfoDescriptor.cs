@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -23,6 +24,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Tournamen
 		public override bool VisibleFilter => false;
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change tournament password (Tournament Explorer)"), new ActionSeparator(), new PauseTournamentAction("Pause tournament (Tournament Explorer)"), new UnpauseTournamentAction("Unpause tournament (Tournament Explorer)") };
+			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction(), new ChangeTournamentPasswordAction("Change tournament password (Tournament Explorer)"), new ActionSeparator(), new PauseTournamentAction("Pause tournament (Tournament Explorer)"), new UnpauseTournamentAction("Unpause tournament (Tournament Explorer)"), new PauseAllTournamentsAction() };
 	}
 }
