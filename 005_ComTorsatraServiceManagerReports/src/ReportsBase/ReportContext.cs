@@ -93,8 +93,17 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             if (!CurrentFilter.IsAppliable())
                 return new AsyncCallEventArgs(new object[0], null, 0, null);
             object filter = GetTransportFilter();
+            object[] parameters = filter == null ? new object[0] : new[] { filter };
+            if (Descriptor.ListType != null && typeof(BLViewListBase).IsAssignableFrom(Descriptor.ListType))
+            {
+                var list = (BLViewListBase)Activator.CreateInstance(Descriptor.ListType, true);
+                list.FilterLoad = CurrentFilter;
+                if (rootObject != null)
+                    list.ContextIdObjects = new object[] { (rootObject as INewContextObject)?.ContextId ?? rootObject.Guid };
+                parameters = list.GetParameters();
+            }
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
-                filter == null ? new object[0] : new[] { filter }, new[] { Descriptor.TargetObjectType });
+                parameters, new[] { Descriptor.TargetObjectType });
             if (args.IsLoaded)
             {
                 rows = args.Objects.OfType<BLBase>().Where(Descriptor.TargetObjectType.IsInstanceOfType).ToList();

@@ -7,7 +7,9 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using DevExpress.XtraEditors;
@@ -67,6 +69,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Assert.Equal("USD", control.Controls.OfType<ComboBoxEdit>().Single().Text);
             Assert.Equal(new[] { "5.00", "1.66" }, label.Text.Split(',').Select(text => text.Trim()));
             Assert.Equal(new CurrencyMoney(10m, usd), control.GetType().GetProperty("Value").GetValue(control));
+        }
+
+        [Fact]
+        public async Task ViewList_SendsTheExplorersObjectWithTheFilter_AndLoadsOnlyItsRows()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            AllDictionaries.Instance.GetDictionaries(logged).SetDictionary("SYNTH_PAYMENT_SYSTEMS", new GUIDDictionary { { new BLBaseGUID(0L, 1L), "Bank wire" } });
+            var player = new PlayerRoot(new TUser { guid = new BLBaseGUID(0L, 0xd811L).CreateTransport() }, logged);
+            var report = new ReportContext(new PlayerDepositLimitsDescriptor(), logged, player);
+
+            AsyncCallEventArgs args = await report.LoadAsync();
+
+            Assert.True(args.IsLoaded);
+            BLBase row = Assert.Single(report.Rows);
+            Assert.Equal(new BLBaseGUID(0L, 0xd801L), row.Guid);
+        }
+
+        private class PlayerRoot : BLBase
+        {
+            public PlayerRoot(TUser user, IServer server) : base(user, server)
+            {
+            }
+        }
+
+        private class PlayerDepositLimitsDescriptor : ReportDescriptor
+        {
+            private const string Namespace = "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.DepositLimits.";
+            public override string Title => "Deposit limits";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_DEPOSIT_LIMITS;
+            public override Type TargetObjectType => Reports.GetType(Namespace + "BLDepositLimitsForPlayer", true);
+            public override Type FilterReportType => Reports.GetType(Namespace + "BLDepositLimitsFilter", true);
+            public override Type ListType => Reports.GetType(Namespace + "BLDepositLimitsForPlayerList", true);
+            public override ReportsBase.Permissions.PermissionsInfo PermissionsInfo => null;
         }
 
         private static void Set(object target, string property, object value)

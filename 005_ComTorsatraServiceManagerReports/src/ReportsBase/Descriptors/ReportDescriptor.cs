@@ -62,8 +62,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         public virtual WebDocPage WebDocPage => null;
 
         /// <summary>
-        /// The list object that holds the rows, for reports whose method returns one list; null
-        /// when the method returns the rows themselves.
+        /// The list object of the report; a BLViewListBase makes the loading method's arguments.
+        /// Null when the method takes the filter alone.
         /// </summary>
         public virtual Type ListType => null;
     }
