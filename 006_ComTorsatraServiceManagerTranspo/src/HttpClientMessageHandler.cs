@@ -76,9 +76,12 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
                         return;
                     // The server may answer an error status with a JSON-RPC error body; that body
                     // is the reply then.
+                    // The formatter reads through buffers of its own, so replies that arrive
+                    // together are read one at a time.
                     try
                     {
-                        reply = formatter.Deserialize(new ReadOnlySequence<byte>(responseBody), formatter.Encoding);
+                        lock (formatter)
+                            reply = formatter.Deserialize(new ReadOnlySequence<byte>(responseBody), formatter.Encoding);
                     }
                     catch (Exception) when (!response.IsSuccessStatusCode || responseBody.Length == 0)
                     {

@@ -191,10 +191,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 // The stand-in keeps what the close call sends: the session's id, amounts and comment.
                 TRemoteGameSession closed = null;
                 Stopwatch watch = Stopwatch.StartNew();
-                // A read that fails under Mono's HTTP stack (a reply cut short) is made again.
                 while (closed?.comment != "paid by hand" && watch.ElapsedMilliseconds < 5000)
                     closed = (await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_REMOTE_GAME_SESSIONS, admin, new object[] { new TRemoteGameSessionFilter() }, null))
-                        .Objects.OfType<TRemoteGameSession>().SingleOrDefault() ?? closed;
+                        .Objects.OfType<TRemoteGameSession>().Single();
                 Assert.Equal(session.Guid, new BLBaseGUID(closed.guid));
                 Assert.Equal(55m, decimal.Parse(closed.win.value.value, CultureInfo.InvariantCulture));
                 Assert.Equal(40m, decimal.Parse(closed.bet.value.value, CultureInfo.InvariantCulture));
