@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteAct
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 
@@ -56,7 +57,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
             EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
                 .ToDictionary(type => (BLBaseGUID) type.Guid);
+            PlayerTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.playerTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
+            AgentTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.agentTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
         }
+
+        /// <summary>
+        /// The operation groups that the transaction history filters of players and of agents offer.
+        /// </summary>
+        public BLTransactionHistoryFilterItems PlayerTransactionHistoryFilter { get; }
+
+        public BLTransactionHistoryFilterItems AgentTransactionHistoryFilter { get; }
 
         /// <summary>
         /// How each kind of action of a hand history is named and marked, by its id.

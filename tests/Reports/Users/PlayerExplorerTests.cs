@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -8,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -44,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Level changes" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Detailed transaction history", "Level changes" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
@@ -98,6 +100,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal("jdoe", personal.Columns.Single(c => c.Name == "Account").GetValue(row));
             Assert.Equal("Riga", personal.Columns.Single(c => c.Name == "City").GetValue(row));
             Assert.Equal(new System.DateTime(1990, 5, 17), personal.Columns.Single(c => c.Name == "Birthday").GetValue(row));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Detailed_transaction_history_offers_the_players_operation_groups_and_sends_the_chosen_types()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var history = new ReportGridContext(explorer.ReportTree.OfType<PlayerDetailedTransactionHistoryDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            var types = (OperationTypesTreeMultiSelector)history.CurrentFilter.GetType().GetProperty("OperationTypes").GetValue(history.CurrentFilter);
+            Assert.Equal("Poker bet, Poker win, Deposit", types.ToString());
+            ((ITreeMultiSelector)types).SelectedKeys = new object[] { new BLBaseGUID(0L, 0xd12L) };
+            var sent = (TDetailedTransactionHistoryFilter)history.GetTransportFilter();
+            AsyncCallEventArgs loaded = await history.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.userIds.Single()));
+            Assert.Equal(new BLBaseGUID(0L, 0xd12L), new BLBaseGUID(sent.operationTypes.Single()));
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = history.Rows.Single();
+            Assert.Equal("Poker win", history.Columns.Single(c => c.Name == "OperationType").GetValue(row).ToString());
+            Assert.Equal("Table 7", history.Columns.Single(c => c.Name == "Details").GetValue(row));
             await ServerManager.Instance.Logout(server);
         }
     }
