@@ -33,6 +33,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.userAccessAreas != null)
+                UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
+            if (constants.playerStatsSettingsStatus != null)
+                PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
+            if (constants.playerMetricsTypes != null)
+                PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.metricsDimensionTypes != null)
+                MetricsDimensionTypes = new BLMetricsDimensionTypes(constants.metricsDimensionTypes);
             if (constants.playerStatus != null)
                 PlayerStatus = new BLPlayerStatus(constants.playerStatus);
             if (constants.handHistoryActionType != null)
@@ -46,6 +54,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
+            if (constants.tournamentRegistrationTypes != null)
+                TournamentRegistrationTypes = new BLTournamentRegistrationTypes(constants.tournamentRegistrationTypes);
             if (constants.tourneyTypes != null)
                 TourneyTypes = new BLTourneyTypes(constants.tourneyTypes);
             if (constants.botStrategyStatus != null)
@@ -120,6 +130,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLUserTypes UserTypes { get; }
 
+        public BLUserAccessAreas UserAccessAreas { get; }
+
+        public BLPlayerStatsSettingsStatus PlayerStatsSettingsStatus { get; }
+
+        public BLPlayerMetricsTypes PlayerMetricsTypes { get; }
+
+        public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
+
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
@@ -131,6 +149,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
 
