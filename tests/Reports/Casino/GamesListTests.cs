@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             return obj.GetType().GetProperty(property).GetValue(obj);
         }
 
-        private async Task Run(Action<ReportContext> steps)
+        private async Task Run(string title, Action<ReportContext, BLBase> steps)
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -47,14 +47,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             {
                 ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
                 ExplorerTreeNode folder = explorer.Tree.Single(node => node.Title == "Casino games");
-                ReportContext report = await manager.OpenReport(folder.Children.Single(node => node.Title == "Games list").Report, explorer);
-                Assert.NotNull(((TGamesListFilter)report.GetTransportFilter()).wallets);
-                BLBase game = Assert.Single(report.Rows);
-                Assert.Equal("Roulette", Get(game, "Caption"));
-                Assert.Equal("95.5", Get(game, "PayoutPercent"));
-                Assert.Equal("EUR", Get(game, "CurrencyCode"));
-                report.Select(new[] { game });
-                UiSteps.OnUiThread(() => steps(report));
+                ReportContext report = await manager.OpenReport(folder.Children.Single(node => node.Title == title).Report, explorer);
+                BLBase row = Assert.Single(report.Rows);
+                report.Select(new[] { row });
+                UiSteps.OnUiThread(() => steps(report, row));
             }
             finally
             {
@@ -62,36 +58,67 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             }
         }
 
+        /// <summary>
+        /// Opens the selected row's parameters with the default action, sets the payout and saves:
+        /// the wizard that Save sends, taken from it.
+        /// </summary>
+        private static object SaveParameters(ReportContext report, string formText, double payout, double newPayout)
+        {
+            report.RunDefaultAction();
+            Form form = null;
+            UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == formText)) != null);
+            object gameMath = Get(form, "GameMathSettingsControl");
+            Assert.Equal(payout, Get(gameMath, "PayoutPercent"));
+            gameMath.GetType().GetProperty("PayoutPercent").SetValue(gameMath, newPayout);
+            var save = (Action)Get(form, "Save");
+            All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+            UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
+            object wizard = save.Target.GetType().GetFields().Select(field => field.GetValue(save.Target)).Single(value => value?.GetType().Name.EndsWith("Wizard") == true);
+            Assert.Equal(newPayout, Get(Get(wizard, "GameMath"), "PayoutPercent"));
+            return wizard;
+        }
+
         [Fact]
         public async Task Game_parameters_form_shows_the_game_s_parameters_and_saves_the_user_s_payout()
         {
-            await Run(report =>
+            await Run("Games list", (report, game) =>
             {
+                Assert.NotNull(((TGamesListFilter)report.GetTransportFilter()).wallets);
+                Assert.Equal("Roulette", Get(game, "Caption"));
+                Assert.Equal("95.5", Get(game, "PayoutPercent"));
+                Assert.Equal("EUR", Get(game, "CurrencyCode"));
                 report.RunDefaultAction();
                 Form form = null;
                 UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette Game Parameters")) != null);
-                object gameMath = Get(form, "GameMathSettingsControl");
-                Assert.Equal(95.0, Get(gameMath, "PayoutPercent"));
                 Assert.Equal(1000m, Get(Get(form, "AutocontrolControl"), "BankAmount"));
-                object jackpots = Get(form, "JackpotsSettingsControl");
-                Assert.Equal(2.0, Get(jackpots, "TotalJackpots"));
+                Assert.Equal(2.0, Get(Get(form, "JackpotsSettingsControl"), "TotalJackpots"));
                 Assert.Contains(" + Total Jackpot % = 2.0", All(form).Select(control => control.Text));
+                form.Close();
 
-                gameMath.GetType().GetProperty("PayoutPercent").SetValue(gameMath, 80.0);
-                var save = (Action)Get(form, "Save");
-                All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
-                UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
-                // The wizard that the form filled and sent is the one its Save holds.
-                object wizard = save.Target.GetType().GetFields().Select(field => field.GetValue(save.Target)).Single(value => value?.GetType().Name == "BLGameParametersWizard");
-                Assert.Equal(80.0, Get(Get(wizard, "GameMath"), "PayoutPercent"));
+                object wizard = SaveParameters(report, "Roulette Game Parameters", 95.0, 80.0);
                 Assert.Equal(2.0, Get(Get(wizard, "Jackpots"), "JackpotsPercent"));
+            });
+        }
+
+        [Fact]
+        public async Task Game_room_is_listed_enabled_only_while_disabled_and_its_parameters_are_saved()
+        {
+            await Run("Game rooms list", (report, room) =>
+            {
+                Assert.Equal(new object[] { "Red room", "Roulette", false, 5 }, new[] { "Name", "GameName", "Active", "MachinesCount" }.Select(column => Get(room, column)));
+                IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+                Assert.Equal(ActionState.Enabled, report.GetActionState(Action("Enable game room")));
+                Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Disable game room")));
+
+                object wizard = SaveParameters(report, "Red room Room Parameters", 90.0, 85.0);
+                Assert.Equal("Red room", Get(wizard, "Name"));
             });
         }
 
         [Fact]
         public async Task Game_statistics_show_the_server_s_period_and_records()
         {
-            await Run(report =>
+            await Run("Games list", (report, game) =>
             {
                 report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View game statistics"));
                 Form form = null;

@@ -14,6 +14,7 @@ public class CasinoGamesFolder : ReportFolder
         : base(
             "Casino games",
             new SlotGameDescriptor(),
+            new GameRoomDescriptor(),
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor()
         )

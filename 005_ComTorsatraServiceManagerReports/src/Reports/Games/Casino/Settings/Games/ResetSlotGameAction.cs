@@ -50,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                 // Index 0 is the first parameter added, so "machines only" must stay the first
                 // entry added to the form.
                 bool isResetOnly = form.ResetParameterIndex == 0;
-                var call = new CasinoServiceMethodCall(MethodIdCM.RESET_GAME_MACHINES, new object[] { game.Guid, isResetOnly }, game.Server);
+                var call = new CasinoServiceMethodCall(MethodIdCM.RESET_GAME_MACHINES, new object[] { game.GameName, isResetOnly }, game.Server);
                 call.StartAsync();
             });
             form.Show();
