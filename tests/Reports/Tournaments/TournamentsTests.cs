@@ -114,6 +114,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
             Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Enabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
+            ReportGridContext windfallSummary = await OpenRoot(windfall, logged, SundayMillion);
+            Assert.Equal("11.00 (10.00 + 1.00 + 0.00 + 0.00)", Cell(windfallSummary, Assert.Single(windfallSummary.Rows), "BuyInCostDetails")?.ToString().Replace(",", "."));
             var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
 

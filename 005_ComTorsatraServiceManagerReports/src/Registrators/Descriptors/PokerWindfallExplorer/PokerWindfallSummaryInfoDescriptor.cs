@@ -1,21 +1,20 @@
 using System;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWindfallExplorer
 {
 	/// <summary>
-	/// The summary of the explorer's windfall run, shown as a card; the windfall's own summary
-	/// (BLPokerWindfallInfo) waits for the wallet pockets.
+	/// The summary of the explorer's windfall run, shown as a card.
 	/// </summary>
 	public class PokerWindfallSummaryInfoDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
 		public override string Title => "Summary info";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_INFO;
-		public override Type TargetObjectType => typeof(BLTournamentInfo);
+		public override Type TargetObjectType => typeof(BLPokerWindfallInfo);
 		public override Type FilterReportType => typeof(BLTournamentInfoFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall summary info (Windfall Explorer)");
 		public override bool IsShowAsCard => true;
