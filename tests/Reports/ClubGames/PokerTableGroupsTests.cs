@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
+{
+    /// <summary>
+    /// The poker table groups list through the report framework, against the server stand-in (its
+    /// data file holds the disabled group "Holdem 1/2" with two tables and one bad beat jackpot
+    /// win). No folder of the program lists the report, so the test names it in its own descriptor.
+    /// </summary>
+    public class PokerTableGroupsTests : IClassFixture<GameServerFixture>
+    {
+        private const string TableGroups = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups.";
+        private readonly GameServerFixture gameServer;
+
+        public PokerTableGroupsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private class TableGroupsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Table groups";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TABLE_GROUP_LIST;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(TableGroups + "PokerTableReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(TableGroups + "PokerTableReportFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker table group");
+        }
+
+        [Fact]
+        public async Task Report_shows_the_groups_with_their_buy_in_speed_tables_and_jackpot_wins()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new TableGroupsDescriptor(), server);
+            Assert.True((await report.LoadAsync()).IsLoaded);
+
+            BLBase row = Assert.Single(report.Rows);
+            Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
+            Assert.Equal("Holdem 1/2", column("Name").GetValue(row));
+            Assert.Equal("Disabled", column("Active").GetDisplayValue(row));
+            Assert.Equal("40.00 - 200.00, cap 100.00", column("BuyInAndCap").GetValue(row).ToString());
+            Assert.Equal("Action 15s, time bank 30s + 5s", column("GameSpeed").GetValue(row).ToString());
+            Assert.True(((NumericLinkValue)column("Tables").GetValue(row)).Showlink);
+            Assert.False(((NumericLinkValue)column("Sessions").GetValue(row)).Showlink);
+            Assert.StartsWith("600.00 (3)", (string)column("BbjWinStats").GetDisplayValue(row));
+            Assert.Contains("<b>Main BBJ (current JP)</b>", column("BbjWinStats").GetDescription(row));
+        }
+    }
+}
