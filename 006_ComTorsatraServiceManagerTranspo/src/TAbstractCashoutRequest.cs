@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAbstractCashoutRequest : TBaseTransportObject
+  public class TAbstractCashoutRequest : TIdentifiableTransportObject
   {
     public bool admin;
     public string adminComment;

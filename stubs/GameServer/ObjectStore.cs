@@ -38,7 +38,8 @@ namespace GameServer
         /// <summary>
         /// Objects of the kind that the read's noun names (getPromotionForEdit, listMedals and
         /// getNewsList read the kinds Promotion, Medal and News), of the given type, and, when ids
-        /// are given, only those with one of them in a TGuid field of their own.
+        /// are given, only those with one of them in a TGuid field of their own, and those with no
+        /// id at all (the one record of its kind, such as a player's tax figures).
         /// </summary>
         public List<object> Find(string noun, Type type, ICollection<string> ids)
         {
@@ -48,7 +49,7 @@ namespace GameServer
                 .ToList();
             if (ids.Count == 0)
                 return objects;
-            return objects.Where(obj => GuidsOf(obj).Any(ids.Contains)).ToList();
+            return objects.Where(obj => !GuidsOf(obj).Any() || GuidsOf(obj).Any(ids.Contains)).ToList();
         }
 
         /// <summary>

@@ -86,6 +86,16 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             return objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
         }
 
+        /// <summary>
+        /// The answer of a call that names no type, with each transport built as the business
+        /// class of its own type, as above.
+        /// </summary>
+        internal static AsyncCallEventArgs WithBusinessObjects(AsyncCallEventArgs args, IServer server)
+        {
+            List<object> objects = args.Objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
+            return new AsyncCallEventArgs(objects, objects, args.TotalRecords, args.QueryId);
+        }
+
         private static IReadOnlyList<Type> BusinessTypes(Type transportType)
         {
             lock (businessTypes)

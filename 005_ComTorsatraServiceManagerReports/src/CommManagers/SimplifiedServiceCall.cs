@@ -115,6 +115,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             EventHandler<AsyncCallEventArgs> completed)
         {
             AsyncCallEventArgs args = await AsyncCallTask(methodId, server, parameters, types);
+            // A handler of a call that names no type reads the business objects of the answer.
+            if (args.IsLoaded && (types == null || types.Count == 0))
+                args = CasinoServiceMethodCall.WithBusinessObjects(args, server);
             completed?.Invoke(null, args);
         }
     }

@@ -12,6 +12,7 @@ public class CashierFolder : ReportFolder
         : base("Cashier",
             new TransactionDescriptor(),
             new DepositDescriptor(),
+            new CashoutDescriptor(),
             new PaymentMeansDescriptor(),
             new CurrencyExchangeDescriptor(),
             new GameBonusExchangeDescriptor(),

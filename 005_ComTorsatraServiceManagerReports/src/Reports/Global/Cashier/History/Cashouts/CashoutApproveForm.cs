@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
 
             wallets.DisplayMember = nameof(BLWalletType.Name);
             wallets.SelectedIndexChanged += (sender, args) => WalletSelected();
-            means.CellEndEdit += (sender, args) => AmountEdited(args.RowIndex);
+            means.CellValueChanged += (sender, args) => AmountEdited(args.RowIndex);
             means.SelectionChanged += (sender, args) => viewButton.Enabled = bean.ViewPaymentMeansEnabled && SelectedMean() is BLPlayerCashoutMean;
             viewButton.Click += (sender, args) => bean.ViewPaymentMeans?.Invoke((BLPlayerCashoutMean)SelectedMean());
             saveButton.Click += (sender, args) => SaveClicked();
