@@ -19,12 +19,15 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPaymentProcessingStatuses paymentProcessingStatus;
     public TPaymentSystems paymentsystem;
+    public TPlayerMetricsTypes playerMetricsTypes;
+    public TPlayerStatsSettingsStatus playerStatsSettingsStatus;
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
@@ -36,9 +39,11 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
+    public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;
@@ -47,5 +52,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TContestStatuses contestStatuses;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
+    public TPlayerHandAttributeTypes playerHandAttributeTypes;
   }
 }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
@@ -102,14 +105,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("Completed", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Visible", Cell(summary, run, "Visibility"));
 
-            var tables = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(), logged, run);
+            var tables = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             await tables.LoadAsync();
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)tables.GetTransportFilter()).tournamentGuids).value);
             Assert.Equal(new[] { "Sunday Million #1", "Sunday Million #2" }, tables.Rows.Select(row => Cell(tables, row, "TableName")).OrderBy(name => name));
 
             summary.Select(new[] { run });
             var actions = summary.Descriptor.ActionTree.OfType<IAction>().ToList();
-            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled }, actions.Select(summary.GetActionState).ToArray());
+            Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Disabled, ActionState.Enabled }, actions.Select(summary.GetActionState).ToArray());
             ExplorerDescriptor windfall = ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer");
             var windfallTables = new ReportGridContext(windfall.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, run);
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)windfallTables.GetTransportFilter()).tournamentGuids).value);
@@ -218,6 +221,67 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(ActionState.Disabled, history.GetActionState(cancel));
             history.Select(history.Rows.Where(row => row.Guid.Equals(SundayMillion) || row.Guid.Equals(RummyCup)));
             Assert.Equal(ActionState.Enabled, history.GetActionState(cancel));
+        }
+   
+        [Fact]
+        public async Task ActionsHistory_ShowsEachAmountByPocket_ATicketRegistrationByTicket_ForTheRunsOfEachExplorer()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer"), logged, SundayMillion);
+            foreach (var explorer in new[] { "TournamentExplorer", "SitNGoExplorer" })
+            {
+                var actions = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer(explorer).ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
+                Assert.True((await actions.LoadAsync()).IsLoaded);
+                Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TTournamentActionsHistoryFilter)actions.GetTransportFilter()).tournamentGuids).value);
+                BLBase cash = actions.Rows.Single(row => Cell(actions, row, "PlayerLogin").ToString() == "carol");
+                Assert.Equal("Registration", Cell(actions, cash, "OperationType").ToString());
+                Assert.Equal("10.00 + 1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
+                var ticket = (ISummableValuesContainer)Cell(actions, actions.Rows.Single(row => row != cash), "Amount");
+                Assert.Equal("0.00 by ticket", ticket.ToString().Replace(",", "."));
+                Assert.Equal(SummableValueType.Ticket, ((SummableValue)Assert.Single(ticket.Values)).Type);
+            }
+
+            var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
+            Assert.True((await windfall.LoadAsync()).IsLoaded);
+            Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
+        }
+   
+        [Fact]
+        public async Task PauseAll_FromTheServerTree_AsksTheMessageForPlayers_AndSendsThePauseOnlyOnOk()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var explorer = new ExplorerContext(ExplorerRegistry.Instance.GetExplorer("ServerExplorer"), logged, null);
+            IAction pauseAll = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Pause ALL tournaments");
+            Assert.Equal(ActionState.Enabled, pauseAll.CheckActionState(new ActionArgs(explorer)));
+            foreach (var answer in new[] { DialogResult.Cancel, DialogResult.OK })
+            {
+                var calls = new List<Type>();
+                EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+                SimplifiedServiceCall.ObjectsChanged += onChanged;
+                string caption = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        caption = dialog.Text;
+                        TextBox memo = All(dialog).OfType<TextBox>().Single();
+                        Assert.Equal(100, memo.MaxLength);
+                        memo.Text = "Server maintenance";
+                        dialog.DialogResult = answer;
+                    };
+                    timer.Start();
+                    pauseAll.Call(new ActionArgs(explorer));
+                    UiSteps.PumpUntil(() => caption != null && calls.Count == (answer == DialogResult.OK ? 2 : 1));
+                    timer.Dispose();
+                });
+                SimplifiedServiceCall.ObjectsChanged -= onChanged;
+                Assert.Equal("Pause ALL tournaments", caption);
+            }
         }
     }
 }
