@@ -68,9 +68,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             AsyncCallEventArgs args = await AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
             if (!args.IsLoaded)
                 return args;
-            List<object> objects = args.Objects.Select(transport => transport == null ? null
-                : Server.CreateObject(transport, server, CasinoServiceMethodCall.BusinessTypes(transport.GetType()))).ToList();
-            return new AsyncCallEventArgs(objects, args.ChangedObjects, args.TotalRecords, args.QueryId);
+            return CasinoServiceMethodCall.WithBusinessObjects(args, server);
         }
 
         public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, Type type)
@@ -124,6 +122,9 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             EventHandler<AsyncCallEventArgs> completed)
         {
             AsyncCallEventArgs args = await AsyncCallTask(methodId, server, parameters, types);
+            // A handler of a call that names no type reads the business objects of the answer.
+            if (args.IsLoaded && (types == null || types.Count == 0))
+                args = CasinoServiceMethodCall.WithBusinessObjects(args, server);
             completed?.Invoke(null, args);
         }
     }
