@@ -19,6 +19,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;

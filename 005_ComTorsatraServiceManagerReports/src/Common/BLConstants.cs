@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.medalTypes != null)
+                MedalTypes = new BLMedalTypes(constants.medalTypes);
             if (constants.metricsDimensionTypes != null)
                 MetricsDimensionTypes = new BLMetricsDimensionTypes(constants.metricsDimensionTypes);
             if (constants.playerStatus != null)
@@ -137,6 +139,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPlayerMetricsTypes PlayerMetricsTypes { get; }
 
         public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
+
+        public BLMedalTypes MedalTypes { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersC
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -42,6 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateJokerslotSubgameAction(),
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
+				new CreateMedalAction(),
 			};
 	}
 }

@@ -1,0 +1,62 @@
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+{
+    /// <summary>
+    /// The create medal dialog of the Server Explorer's actions against the server stand-in.
+    /// </summary>
+    public class MedalTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public MedalTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        [Fact]
+        public async Task Create_medal_sends_the_type_weight_and_name_typed_and_closes()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                IAction create = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Create medal");
+                UiSteps.OnUiThread(() =>
+                {
+                    create.Call(new ActionArgs(explorer));
+                    Form form = Application.OpenForms.Cast<Form>().Single(window => window.Text == "Create medal");
+                    Control Field(string name) => form.Controls.Find(name, true).Single();
+                    Assert.Equal(1000m, ((NumericUpDown)Field("Weight")).Value);
+                    ((ComboBox)Field("Type")).SelectedValue = new BLBaseGUID(0L, 3L);
+                    ((NumericUpDown)Field("Weight")).Value = 10;
+                    Field("MedalName").Text = "Top player";
+                    ((Button)Field("OK")).PerformClick();
+                    UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                });
+                AsyncCallEventArgs listed = await SimplifiedServiceCall.CallAsync(MethodIdCM.LIST_MEDALS, admin, new object[] { new TMedalsListFilter() }, new System.Type[0]);
+                TMedal medal = Assert.Single(listed.Objects.OfType<TMedal>());
+                Assert.Equal(("Top player", 10, true), (Assert.Single(medal.names).value, medal.weight, medal.active));
+                Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 3L), medal.medalType.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
