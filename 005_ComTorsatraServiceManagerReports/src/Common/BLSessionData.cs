@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
@@ -56,7 +57,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .Select(config => new BLHandHistoryActionTypeConfig(config)).ToDictionary(config => config.Guid);
             EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
                 .ToDictionary(type => (BLBaseGUID) type.Guid);
+            PlayerTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.playerTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
+            AgentTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.agentTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
         }
+
+        /// <summary>
+        /// The groups of operation types that a player's or an agent's transaction history
+        /// filter offers.
+        /// </summary>
+        public BLTransactionHistoryFilterItems PlayerTransactionHistoryFilter { get; }
+
+        public BLTransactionHistoryFilterItems AgentTransactionHistoryFilter { get; }
 
         /// <summary>
         /// How each kind of action of a hand history is named and marked, by its id.

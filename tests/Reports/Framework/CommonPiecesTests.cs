@@ -4,12 +4,15 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using DevExpress.XtraEditors;
@@ -84,6 +87,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Assert.True(args.IsLoaded);
             BLBase row = Assert.Single(report.Rows);
             Assert.Equal(new BLBaseGUID(0L, 0xd801L), row.Guid);
+        }
+
+        [Fact]
+        public async Task OperationTypes_AreOfferedInTheSessionsGroups_AndTheChosenOnesSent()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var bet = new BLBaseGUID(0L, 0xe01L);
+            var win = new BLBaseGUID(0L, 0xe02L);
+            var deposit = new BLBaseGUID(0L, 0xe03L);
+            AllDictionaries.Instance.GetDictionaries(logged).SetDictionary("DYID_TRANSACTION_HISTORY_TYPE", new GUIDDictionary { { bet, "Bet" }, { win, "Win" }, { deposit, "Deposit" } });
+            Type type = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.DetailedTransactionHistory.BLPlayerDetailedTransactionHistoryFilter", true);
+            BLReportBaseFilter filter = ReportFilterFactory.CreateFilter(type, logged);
+            var selector = (ITreeMultiSelector)type.GetProperty("OperationTypes").GetValue(filter);
+
+            var all = (GroupTreeItem)Assert.Single(selector.Items);
+            Assert.Equal(new[] { "Games", "Operations" }, all.Items.Select(item => item.ToString()));
+            var poker = (GroupTreeItem)Assert.Single(((GroupTreeItem)all.Items[0]).Items);
+            Assert.Equal(new[] { "Bet", "Win" }, poker.Items.Select(item => item.ToString()));
+            Assert.Equal(new object[] { bet, win, deposit }, selector.SelectedKeys);
+
+            selector.SelectedKeys = new object[] { deposit };
+            object transport = filter.GetTransport();
+            var sent = (TGuid[])transport.GetType().GetField("operationTypes").GetValue(transport);
+            Assert.Equal(deposit, TLConverterBase.GetBaseGUID(Assert.Single(sent)));
         }
 
         private class PlayerRoot : BLBase
