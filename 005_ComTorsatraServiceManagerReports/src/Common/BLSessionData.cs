@@ -11,8 +11,8 @@ using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteActivity;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RemoteSystem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.MessageTemplates;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 
@@ -62,8 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// The groups of operation types that a player's or an agent's transaction history
-        /// filter offers.
+        /// The operation groups that the transaction history filters of players and of agents offer.
         /// </summary>
         public BLTransactionHistoryFilterItems PlayerTransactionHistoryFilter { get; }
 
