@@ -40,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransferDirectionTypes transferDirectionTypes;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;

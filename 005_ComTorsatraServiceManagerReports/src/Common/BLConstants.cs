@@ -80,6 +80,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.transferDirectionTypes != null)
+                TransferDirectionTypes = new BLTransferDirectionTypes(constants.transferDirectionTypes);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
             if (constants.paymentProcessingStatus != null)
@@ -151,6 +153,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWebmasterStatuses WebmasterStatuses { get; }
 
         public BLTransactionOperations TransactionOperations { get; }
+
+        public BLTransferDirectionTypes TransferDirectionTypes { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 

@@ -434,6 +434,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return money?.CreateTransport();
         }
 
+        public static TMoney PrepareMoney(decimal value, BLBaseGUID wallet)
+        {
+            return PrepareMoney(new Money(value, wallet, false));
+        }
+
         public static TMoney PrepareMoney(decimal? value)
         {
             return value == null ? null : new TMoney { value = TLConverterBase.PrepareDecimal(value.Value) };

@@ -70,7 +70,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Agent_explorer_cashier_reports_ask_for_the_explorer_s_agent_and_show_its_transfers_and_payments()
+        public async Task Agent_explorer_cashier_and_referring_reports_ask_for_the_explorer_s_agent_and_show_its_transfers_payments_and_referred_agents()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -78,14 +78,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             {
                 var east = new BLBaseGUID("00000000000000000000000000000701");
                 ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
-                ExplorerTreeNode cashier = explorer.Tree.Single(n => n.Title == "Cashier");
-                foreach (var (title, idField, column, value) in new[]
+                foreach (var (folder, title, idField, column, value) in new[]
                 {
-                    ("Transfers to agents", "agentIds", "RefAgentLogin", "west-agent"), ("Transfers to players", "agentIds", "PlayerLoginLink", "alice"),
-                    ("Payments", "agentIds", "ReferredPlayers", "4"), ("Chargebacks of referred players", "idList", "PlayerInfo", "alice")
+                    ("Cashier", "Transfers to agents", "agentIds", "RefAgentLogin", "west-agent"), ("Cashier", "Transfers to players", "agentIds", "PlayerLoginLink", "alice"),
+                    ("Cashier", "Payments", "agentIds", "ReferredPlayers", "4"), ("Cashier", "Chargebacks of referred players", "idList", "PlayerInfo", "alice"),
+                    ("Referring", "Referred agents", "idList", "ReferredAgentLogin", "west-agent")
                 })
                 {
-                    ReportContext report = await manager.OpenReport(cashier.Children.Single(n => n.Title == title).Report, explorer);
+                    ReportContext report = await manager.OpenReport(
+                        explorer.Tree.Single(n => n.Title == folder).Children.Single(n => n.Title == title).Report, explorer);
                     object sent = report.GetTransportFilter();
                     Assert.Equal(east, new BLBaseGUID(((TGuid[])sent.GetType().GetField(idField).GetValue(sent)).Single()));
                     var loaded = await report.LoadAsync();

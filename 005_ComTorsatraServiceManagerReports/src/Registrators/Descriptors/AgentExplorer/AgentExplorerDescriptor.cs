@@ -23,7 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigReportItem[]
 			{
 				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
-					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor())
+					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor()),
+				new ReportFolder("Referring", new AgentReferredAgentsDescriptor())
 			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>

@@ -96,7 +96,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
                 throw new TorsatraException("Unsupported tranfer type: " + transferType);
             }
 
-            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_AGENT_VISIBLE_CASH_WALLETS, server, new object[] { walletUserId }, UserWalletsLoadingCompleted);
+            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_AGENT_VISIBLE_CASH_WALLETS, server, new object[] { walletUserId }, typeof(BLUserWallets), UserWalletsLoadingCompleted);
 	    }
 
 	    private static BLTransferDirectionTypes GetTransferDirectionTypes(IServer server)
@@ -113,7 +113,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
 	        // One call fetches both balances for the selected wallet. The reply must contain both
 	        // ids, or the lookups in UserBalanceLoadingCompleted throw KeyNotFoundException.
 	        ICollection<BLBaseGUID> objectsIds = new[] {AgentId, ReferredAgentId};
-            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_AGENTS_BALANCES, server, new object[] { bean.SelectedWalletType.Guid, TLConverter.PrepareGUIDArray(objectsIds) }, UserBalanceLoadingCompleted);
+            SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_AGENTS_BALANCES, server, new object[] { bean.SelectedWalletType.Guid, TLConverter.PrepareGUIDArray(objectsIds) }, typeof(BLAgentBalance), UserBalanceLoadingCompleted);
 	    }
 
         private void UserWalletsLoadingCompleted(object sender, AsyncCallEventArgs eventArgs)
