@@ -45,6 +45,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransferDirectionTypes transferDirectionTypes;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
