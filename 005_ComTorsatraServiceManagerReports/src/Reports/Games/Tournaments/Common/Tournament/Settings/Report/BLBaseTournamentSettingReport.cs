@@ -4,7 +4,9 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
+using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.LocalizedText;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -28,6 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             CurrencyCode = game == null ? null : SessionData.GetWalletCurrencyCode(game.Wallet);
             BuyInCost = TLConverter.GetMoney(settings.totalCost);
             Status = TLConverter.GetTypesSelector("DYID_TOURNAMENT_SETTINGS_STATUS", server, settings.status);
+            Tags = new BLStrings(settings.tags);
         }
 
         protected BLBaseTournamentSettingReport()
@@ -57,6 +60,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         [CommonCategory]
         [DisplayText("Buy-in cost")]
         public Money BuyInCost { get; }
+
+        [CommonCategory]
+        [DisplayText("Tags")]
+        [Feature(FeatureKeys.TAGS)]
+        public BLStrings Tags { get; }
 
         [CommonCategory]
         [DisplayText("Status")]
