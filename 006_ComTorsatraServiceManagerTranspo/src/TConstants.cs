@@ -54,5 +54,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;
+    /// <summary>
+    /// The country that stands for none given ("N/A").
+    /// </summary>
+    public TGuid naCountryId;
   }
 }

@@ -17,6 +17,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         {
         }
 
+        protected BLReportBaseEditable(IServer server)
+            : base(server)
+        {
+        }
+
         protected BLReportBaseEditable(T transport, IServer server)
             : base(transport, server)
         {

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -12,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            NaCountryId = TLConverterBase.GetBaseGUID(constants.naCountryId);
             if (constants.agentStatuses != null)
                 AgentStatuses = new BLAgentStatuses(constants.agentStatuses);
             if (constants.banStatuses != null)
@@ -115,6 +117,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (constants.playerHandAttributeTypes != null)
                 PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
         }
+
+        /// <summary>
+        /// The country that stands for none given; null when the server names none.
+        /// </summary>
+        public BLBaseGUID NaCountryId { get; }
 
         public BLAgentStatuses AgentStatuses { get; }
 

@@ -319,6 +319,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new DateTime(birthday.year, birthday.month, birthday.day);
         }
 
+        /// <summary>
+        /// The birthday as the server takes it; null when none is known.
+        /// </summary>
+        public static TBirthday PrepareBirthday(BLBirthday birthday)
+        {
+            return birthday == null ? null : new TBirthday { year = birthday.Date.Year, month = birthday.Date.Month, day = birthday.Date.Day };
+        }
+
         public static BLUser GetUser(this TUser user, IServer server)
         {
             return user == null ? null : new BLUser(user, server);
