@@ -92,6 +92,14 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return new TGuid { value = ToLongString() };
         }
 
+        /// <summary>
+        /// The id as the server takes it, sent even when it is the empty id.
+        /// </summary>
+        public TGuid GetGuidWithoutEmptyCheck()
+        {
+            return CreateTransport();
+        }
+
         public override bool Equals(object obj)
         {
             if (!(obj is BLBaseGUID other))

@@ -13,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGamer holder;
     public string name;
     public double payoutPercent;
+    public bool roomActive;
     public bool testMode;
     public bool useJackpot;
     public TGuid weightTable;

@@ -129,5 +129,42 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 form.Close();
             });
         }
+
+        [Fact]
+        public async Task Game_machine_created_from_the_server_tree_is_refused_without_a_name_and_sent_with_one()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                IAction create = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Create casino game machine");
+                UiSteps.OnUiThread(() =>
+                {
+                    List<string> boxes = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    create.Call(new ActionArgs(explorer));
+                    Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Create casino game machine");
+                    List<Control> controls = All(form).ToList();
+                    Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
+                    Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
+                    save.PerformClick();
+                    UiSteps.PumpUntil(() => boxes.Count == 1);
+                    Assert.Equal("Game Machine Name can't be empty.", boxes[0]);
+
+                    Editor("Game machine name").Text = "Lucky 7";
+                    Editor("Coin value").Text = "0.5";
+                    save.PerformClick();
+                    UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
+                });
+                var filter = new TSlotMachineListFilter();
+                AsyncCallEventArgs machines = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_SLOT_MACHINE_LIST, admin, new object[] { filter }, null);
+                TSlotMachine machine = machines.Objects.OfType<TSlotMachine>().Single(m => m.name == "Lucky 7");
+                Assert.Equal(new object[] { "Roulette", "default", "0.5", 82.0, false }, new object[] { machine.gameName, machine.face, machine.coinValue.value.value, machine.payoutPercent, machine.active });
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }

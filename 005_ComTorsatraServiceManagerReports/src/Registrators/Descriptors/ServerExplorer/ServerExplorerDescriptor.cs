@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersChat.Advertisements;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
@@ -42,6 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateRummySitNGoAction(),
 				new CreateRummyTournamentAction(),
 				new PauseAllTournamentsServerAction(),
+				new CreateGameMachineAction(),
 				new CreateJokerslotSubgameAction(),
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),

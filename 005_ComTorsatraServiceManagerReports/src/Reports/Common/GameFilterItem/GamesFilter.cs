@@ -44,6 +44,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
         }
 
         /// <summary>
+        /// Names of the chosen games, every game of the selector when none is chosen.
+        /// </summary>
+        public IEnumerable<string> GetGameNames()
+        {
+            return GetGameNames(new BLBaseGUID[0]);
+        }
+
+        /// <summary>
         /// Names of the chosen games (every game of the selector when none is chosen) played from
         /// one of the wallets (any wallet when none is given).
         /// </summary>

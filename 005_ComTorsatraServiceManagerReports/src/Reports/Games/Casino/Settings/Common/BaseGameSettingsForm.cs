@@ -45,6 +45,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             set => SetTotal(value, Color.Red);
         }
 
+        /// <summary>
+        /// Puts a page of the form's own values before the settings pages.
+        /// </summary>
+        public void AddFirstPage(string text, Control control)
+        {
+            tabControl.TabPages.Insert(0, Page(text, control));
+            tabControl.SelectedIndex = 0;
+        }
+
         private void SetTotal(string text, Color color)
         {
             warningLabel.ForeColor = color;
@@ -72,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 
         private int Order(TabPage page)
         {
-            return page == gameMathPage ? 0 : page == autocontrolPage ? 1 : 2;
+            return page == gameMathPage ? 0 : page == autocontrolPage ? 1 : page == jackpotsPage ? 2 : -1;
         }
 
         private static TabPage Page(string text, Control control)

@@ -1,12 +1,10 @@
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.CommManagers.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.Reports.Reports.Registry;
 using Com.Torsatra.ServiceManager.Reports.Reports.Settings.Availability;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 

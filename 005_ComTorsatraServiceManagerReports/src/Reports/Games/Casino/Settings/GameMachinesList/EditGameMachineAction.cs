@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using System;
 using Com.Torsatra.ServiceManager.Reports.Reports.Settings.Availability;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
-using Com.Torsatra.ServiceManager.CommManagers.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList
