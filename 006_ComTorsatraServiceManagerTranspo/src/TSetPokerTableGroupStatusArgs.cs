@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetPokerTableGroupStatusArgs : TBaseTransportObject
   {
+    public bool active;
+    public TGuid[] ids;
   }
 }

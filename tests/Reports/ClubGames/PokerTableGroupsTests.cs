@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -15,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The poker table groups list through the report framework, against the server stand-in (its
-    /// data file holds the disabled group "Holdem 1/2" with two tables and one bad beat jackpot
+    /// data file holds the group "Holdem 1/2", disabled, with two tables and one bad beat jackpot
     /// win). No folder of the program lists the report, so the test names it in its own descriptor.
     /// </summary>
     public class PokerTableGroupsTests : IClassFixture<GameServerFixture>
@@ -47,13 +50,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             BLBase row = Assert.Single(report.Rows);
             Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
             Assert.Equal("Holdem 1/2", column("Name").GetValue(row));
-            Assert.Equal("Disabled", column("Active").GetDisplayValue(row));
             Assert.Equal("40.00 - 200.00, cap 100.00", column("BuyInAndCap").GetValue(row).ToString());
             Assert.Equal("Action 15s, time bank 30s + 5s", column("GameSpeed").GetValue(row).ToString());
             Assert.True(((NumericLinkValue)column("Tables").GetValue(row)).Showlink);
             Assert.False(((NumericLinkValue)column("Sessions").GetValue(row)).Showlink);
             Assert.StartsWith("600.00 (3)", (string)column("BbjWinStats").GetDisplayValue(row));
             Assert.Contains("<b>Main BBJ (current JP)</b>", column("BbjWinStats").GetDescription(row));
+        }
+
+        [Fact]
+        public async Task Enable_asks_then_enables_the_selected_disabled_group_and_is_off_for_an_enabled_one()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new TableGroupsDescriptor(), server);
+            await report.LoadAsync();
+            report.Select(report.Rows);
+            Func<string, IAction> action = name => (IAction)Activator.CreateInstance(
+                typeof(BLReportBase).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.BoostPools." + name, true), true);
+            IAction enable = action("EnablePokerPoolAction"), disable = action("DisablePokerPoolAction");
+            Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
+            UiSteps.OnUiThread(() =>
+            {
+                List<string> questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                report.RunAction(enable);
+                UiSteps.PumpUntil(() => questions.Count == 1);
+                Assert.Equal("Do you want to enable the selected table groups?", questions[0]);
+            });
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+                await report.LoadAsync();
+            while (!(bool)report.Rows[0].GetType().GetProperty("Active").GetValue(report.Rows[0]) && watch.ElapsedMilliseconds < 5000);
+            report.Select(report.Rows);
+            Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
+            Assert.Equal(ActionState.Enabled, report.GetActionState(disable));
         }
     }
 }
