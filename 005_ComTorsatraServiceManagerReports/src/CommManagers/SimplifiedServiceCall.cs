@@ -59,9 +59,16 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             Start(methodId, server, parameters, types, completed);
         }
 
-        public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, object[] parameters)
+        /// <summary>
+        /// A call that names no type: each transport of the answer becomes the business object
+        /// whose server constructor takes its type, as with a CasinoServiceMethodCall.
+        /// </summary>
+        public static async Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, params object[] parameters)
         {
-            return AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
+            AsyncCallEventArgs args = await AsyncCallTask(methodId, server, parameters, (IReadOnlyList<Type>)null);
+            if (!args.IsLoaded)
+                return args;
+            return CasinoServiceMethodCall.WithBusinessObjects(args, server);
         }
 
         public static Task<AsyncCallEventArgs> AsyncCallTask(MethodId methodId, IServer server, Type type)
