@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
@@ -17,6 +18,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
             rules = (transport?.rules ?? new TExpressionValidityRule[0])
                 .ToDictionary(rule => rule.key, rule => new ValidityData(rule.regExpMask, rule.length));
         }
+
+        /// <summary>
+        /// The server's rule of the users' passwords; the local password rule when it sets none.
+        /// </summary>
+        public ValidityData UserPassword => rules.TryGetValue("UserPassword", out ValidityData data) ? data : LocalValidityMasks.Password;
 
         /// <summary>
         /// The rule of the key; null (no mask) when the server sets none.

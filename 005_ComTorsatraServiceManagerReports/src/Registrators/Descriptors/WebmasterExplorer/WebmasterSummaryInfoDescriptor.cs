@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override IList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]
 			{
-				new LockWebmasterAffiliateAction(), new UnlockWebmasterAffiliateAction(), new SetAffiliateAliasForAffiliateAction()
+				new LockWebmasterAffiliateAction(), new UnlockWebmasterAffiliateAction(), new SetAffiliateAliasForAffiliateAction(), new ResetAffiliatePasswordAction()
 			};
 	}
 }
