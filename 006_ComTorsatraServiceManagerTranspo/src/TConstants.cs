@@ -19,6 +19,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
@@ -43,6 +44,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransferDirectionTypes transferDirectionTypes;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;

@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.medalTypes != null)
+                MedalTypes = new BLMedalTypes(constants.medalTypes);
             if (constants.metricsDimensionTypes != null)
                 MetricsDimensionTypes = new BLMetricsDimensionTypes(constants.metricsDimensionTypes);
             if (constants.playerStatus != null)
@@ -88,6 +90,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.transferDirectionTypes != null)
+                TransferDirectionTypes = new BLTransferDirectionTypes(constants.transferDirectionTypes);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
             if (constants.paymentProcessingStatus != null)
@@ -140,6 +144,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
 
+        public BLMedalTypes MedalTypes { get; }
+
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
@@ -169,6 +175,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWebmasterStatuses WebmasterStatuses { get; }
 
         public BLTransactionOperations TransactionOperations { get; }
+
+        public BLTransferDirectionTypes TransferDirectionTypes { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
