@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
+    public TCasinoGameMathGui casinoGameMathGui;
     public TCashoutStatus cashoutStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
@@ -55,5 +56,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;
+    /// <summary>
+    /// The country that stands for none given ("N/A").
+    /// </summary>
+    public TGuid naCountryId;
   }
 }

@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -12,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            NaCountryId = TLConverterBase.GetBaseGUID(constants.naCountryId);
             if (constants.agentStatuses != null)
                 AgentStatuses = new BLAgentStatuses(constants.agentStatuses);
             if (constants.banStatuses != null)
@@ -64,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.casinoGameMathGui != null)
+                CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -118,6 +122,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
         }
 
+        /// <summary>
+        /// The country that stands for none given; null when the server names none.
+        /// </summary>
+        public BLBaseGUID NaCountryId { get; }
+
         public BLAgentStatuses AgentStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
@@ -163,6 +172,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTourneyTypes TourneyTypes { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
+
+        public BLCasinoGameMathGui CasinoGameMathGui { get; }
 
         public BLSharedTypes SharedTypes { get; }
 
