@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
     public TGamesConfigOptions gamesConfigOptions;
+    public TGameBonusStatuses gameBonusStatuses;
     public TCustomFields customFields;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;

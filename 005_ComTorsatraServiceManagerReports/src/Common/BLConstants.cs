@@ -66,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.gameBonusStatuses != null)
+                GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -126,6 +128,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBaseGUID NaCountryId { get; }
 
         public BLAgentStatuses AgentStatuses { get; }
+
+        public BLGameBonusStatuses GameBonusStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
 
