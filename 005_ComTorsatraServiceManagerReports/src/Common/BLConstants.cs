@@ -68,6 +68,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.gameBonusStatuses != null)
                 GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
+            if (constants.casinoGameMathGui != null)
+                CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -174,6 +176,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTourneyTypes TourneyTypes { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
+
+        public BLCasinoGameMathGui CasinoGameMathGui { get; }
 
         public BLSharedTypes SharedTypes { get; }
 

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
+{
+    /// <summary>
+    /// The "Games list" of the Server Explorer's "Casino games" folder against the server stand-in,
+    /// which holds one casino game, its parameters and its statistics.
+    /// </summary>
+    public class GamesListTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public GamesListTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+        }
+
+        private static object Get(object obj, string property)
+        {
+            return obj.GetType().GetProperty(property).GetValue(obj);
+        }
+
+        private async Task Run(string title, Action<ReportContext, BLBase> steps)
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode folder = explorer.Tree.Single(node => node.Title == "Casino games");
+                ReportContext report = await manager.OpenReport(folder.Children.Single(node => node.Title == title).Report, explorer);
+                BLBase row = Assert.Single(report.Rows);
+                report.Select(new[] { row });
+                UiSteps.OnUiThread(() => steps(report, row));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        /// <summary>
+        /// Opens the selected row's parameters with the default action, sets the payout and saves:
+        /// the wizard that Save sends, taken from it.
+        /// </summary>
+        private static object SaveParameters(ReportContext report, string formText, double payout, double newPayout)
+        {
+            report.RunDefaultAction();
+            Form form = null;
+            UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == formText)) != null);
+            object gameMath = Get(form, "GameMathSettingsControl");
+            Assert.Equal(payout, Get(gameMath, "PayoutPercent"));
+            gameMath.GetType().GetProperty("PayoutPercent").SetValue(gameMath, newPayout);
+            var save = (Action)Get(form, "Save");
+            All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+            UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
+            object wizard = save.Target.GetType().GetFields().Select(field => field.GetValue(save.Target)).Single(value => value?.GetType().Name.EndsWith("Wizard") == true);
+            Assert.Equal(newPayout, Get(Get(wizard, "GameMath"), "PayoutPercent"));
+            return wizard;
+        }
+
+        [Fact]
+        public async Task Game_parameters_form_shows_the_game_s_parameters_and_saves_the_user_s_payout()
+        {
+            await Run("Games list", (report, game) =>
+            {
+                Assert.NotNull(((TGamesListFilter)report.GetTransportFilter()).wallets);
+                Assert.Equal("Roulette", Get(game, "Caption"));
+                Assert.Equal("95.5", Get(game, "PayoutPercent"));
+                Assert.Equal("EUR", Get(game, "CurrencyCode"));
+                report.RunDefaultAction();
+                Form form = null;
+                UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette Game Parameters")) != null);
+                Assert.Equal(1000m, Get(Get(form, "AutocontrolControl"), "BankAmount"));
+                Assert.Equal(2.0, Get(Get(form, "JackpotsSettingsControl"), "TotalJackpots"));
+                Assert.Contains(" + Total Jackpot % = 2.0", All(form).Select(control => control.Text));
+                form.Close();
+
+                object wizard = SaveParameters(report, "Roulette Game Parameters", 95.0, 80.0);
+                Assert.Equal(2.0, Get(Get(wizard, "Jackpots"), "JackpotsPercent"));
+            });
+        }
+
+        [Fact]
+        public async Task Game_room_is_listed_enabled_only_while_disabled_and_its_parameters_are_saved()
+        {
+            await Run("Game rooms list", (report, room) =>
+            {
+                Assert.Equal(new object[] { "Red room", "Roulette", false, 5 }, new[] { "Name", "GameName", "Active", "MachinesCount" }.Select(column => Get(room, column)));
+                IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+                Assert.Equal(ActionState.Enabled, report.GetActionState(Action("Enable game room")));
+                Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Disable game room")));
+
+                object wizard = SaveParameters(report, "Red room Room Parameters", 90.0, 85.0);
+                Assert.Equal("Red room", Get(wizard, "Name"));
+            });
+        }
+
+        [Fact]
+        public async Task Game_statistics_show_the_server_s_period_and_records()
+        {
+            await Run("Games list", (report, game) =>
+            {
+                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View game statistics"));
+                Form form = null;
+                UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette statistics")) != null);
+                object statistics = All(form).OfType<PropertyGrid>().Single().SelectedObject;
+                Assert.Equal(1, Get(statistics, "Records"));
+                Assert.Equal(new DateTime(2026, 12, 14), Get(statistics, "PeriodTo"));
+                form.Close();
+            });
+        }
+    }
+}
