@@ -66,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.gameBonusStatuses != null)
+                GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
             if (constants.casinoGameMathGui != null)
                 CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
@@ -128,6 +130,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBaseGUID NaCountryId { get; }
 
         public BLAgentStatuses AgentStatuses { get; }
+
+        public BLGameBonusStatuses GameBonusStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
 
