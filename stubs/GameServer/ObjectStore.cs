@@ -38,8 +38,8 @@ namespace GameServer
         /// <summary>
         /// Objects of the kind that the read's noun names (getPromotionForEdit, listMedals and
         /// getNewsList read the kinds Promotion, Medal and News), of the given type, and, when ids
-        /// are given, only those with one of them in a TGuid field of their own, and those with no
-        /// id at all (the one record of its kind, such as a player's tax figures).
+        /// are given, only those with one of them in a TGuid field of their own, and those that name
+        /// no one (the one record of its kind, such as a player's tax figures or a user's wallets).
         /// </summary>
         public List<object> Find(string noun, Type type, ICollection<string> ids)
         {
@@ -49,7 +49,15 @@ namespace GameServer
                 .ToList();
             if (ids.Count == 0)
                 return objects;
-            return objects.Where(obj => !GuidsOf(obj).Any() || GuidsOf(obj).Any(ids.Contains)).ToList();
+            return objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)).ToList();
+        }
+
+        // No id of its own, no identifiable object held and no TGuid field named as an id
+        // (...Id, ...Guid): its other TGuid fields (a wallet, a status) name no one.
+        private static bool NamesNoOne(object obj)
+        {
+            return !GuidsOf(obj).Any() || IdField(obj.GetType()) == null && !obj.GetType().GetFields().Any(f =>
+                f.GetValue(obj) is TIdentifiableTransportObject || f.FieldType == typeof(TGuid) && Regex.IsMatch(f.Name, "(Id|Guid)$"));
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -16,6 +17,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
@@ -172,6 +174,53 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             finally
             {
                 SimplifiedServiceCall.ObjectsChanged -= changed;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Transfer_to_a_referred_agent_refuses_a_zero_amount_and_more_than_the_paying_side_has_then_sends_it()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin,
+                    new BLGUID(new BLBaseGUID("00000000000000000000000000000701"), admin));
+                ReportContext report = await manager.OpenReport(
+                    explorer.Tree.Single(n => n.Title == "Referring").Children.Single(n => n.Title == "Referred agents").Report, explorer);
+                Assert.True((await report.LoadAsync()).IsLoaded);
+                report.Select(new[] { report.Rows.Single() });
+                IAction transfer = report.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Transfer");
+                Assert.Equal(ActionState.Enabled, report.GetActionState(transfer));
+                List<string> messages = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    report.RunAction(transfer);
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "TransferToAgentForm");
+                    Control Named(string name) => dialog.Controls.Find(name, false).Single();
+                    Button ok = dialog.Controls.OfType<Button>().Single(button => button.Text == "OK");
+                    void Send(string direction, string amount)
+                    {
+                        var directions = (ComboBoxEdit)Named("directionCombo");
+                        directions.SelectedItem = directions.Properties.Items.Cast<object>().Single(item => item.ToString() == direction);
+                        UiSteps.PumpUntil(() => ok.Enabled);
+                        Named("amountEdit").Text = amount;
+                        ok.PerformClick();
+                    }
+                    Assert.Contains(dialog.Controls.OfType<Label>(), label => label.Text == "Referred Agent:");
+                    Send("Transfer", "0");
+                    Assert.Equal("80.00", Named("referrerBalanceValue").Text);
+                    Send("Return", "20");
+                    Assert.Equal("15.00", Named("userBalanceValue").Text);
+                    Send("Transfer", "20");
+                    UiSteps.PumpUntil(() => dialog.IsDisposed);
+                });
+                Assert.Equal(new[] { "Amount must be positive.", "Not enough money." }, messages);
+            }
+            finally
+            {
                 await ServerManager.Instance.Logout(admin);
             }
         }
