@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentsPayments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Deposits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -22,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
-				new ReportFolder("Cashier", new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
+				new ReportFolder("Cashier", new AgentDetailedTransactionHistoryDescriptor(), new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
 					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor()),
 				new ReportFolder("Referring", new AgentReferredAgentsDescriptor())
 			};
@@ -31,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigActionItem[]
 			{
 				new AgentActivationAction(), new ActionSeparator(),
-				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction()
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction()
 			};
 	}
 }
