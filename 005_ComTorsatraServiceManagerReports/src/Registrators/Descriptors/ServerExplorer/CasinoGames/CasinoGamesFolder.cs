@@ -13,6 +13,8 @@ public class CasinoGamesFolder : ReportFolder
     public CasinoGamesFolder()
         : base(
             "Casino games",
+            new SlotGameDescriptor(),
+            new GameRoomDescriptor(),
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor()
         )
