@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TSharedTypes : TBaseTransportObject
   {
+    public int local;
     public int shared;
   }
 }

@@ -26,6 +26,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return TLConverterBase.GetDecimal(value);
         }
 
+        public static decimal GetDecimal(TMoney money)
+        {
+            return TLConverterBase.GetDecimal(money?.value);
+        }
+
         public static decimal GetDecimal(TChips chips)
         {
             return new Chips(chips).Value;

@@ -12,6 +12,7 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
@@ -83,6 +84,49 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             report.Select(report.Rows);
             Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
             Assert.Equal(ActionState.Enabled, report.GetActionState(disable));
+        }
+
+        /// <summary>
+        /// The table group editor's save and load: a group saved from its model is read back by
+        /// its id with the same values, shared the local way.
+        /// </summary>
+        [Fact]
+        public async Task Saved_group_settings_are_read_back_by_id_and_shared_locally()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            Func<string, Type> type = name => typeof(BLReportBase).Assembly.GetType(name, true);
+            var language = new BLBaseGUID(0, 1);
+            object setting = Activator.CreateInstance(type(TableGroups + "PokerTableGroupSetting"),
+                new Dictionary<BLBaseGUID, string> { [language] = "Oak 5/10" });
+            Action<string, object> set = (name, value) => setting.GetType().GetProperty(name).SetValue(setting, value);
+            set("GameName", "Texas Hold'em");
+            set("Seats", 6);
+            set("Stake", new BLDecimalRange(5m, 10m));
+            set("BuyIn", new BLDecimalRange(200m, 1000m));
+            set("Cap", 500m);
+            set("ActionTimeout", TimeSpan.FromSeconds(20));
+            Type attribute = type("Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common.PokerTableAttribute");
+            var attributes = Array.CreateInstance(attribute, 1);
+            attributes.SetValue(Enum.Parse(attribute, "Boost"), 0);
+            setting.GetType().GetMethod("SetPokerTableAttributes").Invoke(setting, new object[] { attributes });
+
+            object repository = Activator.CreateInstance(type(TableGroups + "PokerTableGroupRepository"), server);
+            var saved = await (Task<AsyncCallEventArgs>)repository.GetType().GetMethod("SetPokerTableGroupSetting").Invoke(repository, new[] { setting });
+            Assert.True(saved.IsLoaded);
+            var id = TLConverterBase.GetBaseGUID(saved.Objects.OfType<TPokerTableGroup>().Single().guid);
+
+            var read = (Task)repository.GetType().GetMethod("GetPokerTableGroupSettingById").Invoke(repository, new object[] { id });
+            await read;
+            object result = read.GetType().GetProperty("Result").GetValue(read);
+            object loaded = result.GetType().GetProperty("Value").GetValue(result);
+            Func<string, object> get = name => loaded.GetType().GetProperty(name).GetValue(loaded);
+            Assert.Equal("Oak 5/10", get("Name"));
+            Assert.Equal(new BLDecimalRange(5m, 10m).ToString(), get("Stake").ToString());
+            Assert.Equal(new BLDecimalRange(200m, 1000m).ToString(), get("BuyIn").ToString());
+            Assert.Equal(500m, get("Cap"));
+            Assert.Equal(TimeSpan.FromSeconds(20), get("ActionTimeout"));
+            Assert.Equal("Boost", string.Join(",", ((System.Collections.IEnumerable)get("PokerTableAttributes")).Cast<object>()));
+            Assert.Equal(new BLBaseGUID(0, 2), get("SharedType"));
         }
     }
 }

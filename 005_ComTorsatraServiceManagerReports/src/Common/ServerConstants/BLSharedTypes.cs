@@ -10,8 +10,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
     {
         public BLSharedTypes(TSharedTypes sharedTypes)
         {
+            Local = new BLBaseGUID(0, sharedTypes.local);
             Shared = new BLBaseGUID(0, sharedTypes.shared);
         }
+
+        public BLBaseGUID Local { get; }
 
         public BLBaseGUID Shared { get; }
     }
