@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.Password;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
@@ -284,6 +285,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 SimplifiedServiceCall.ObjectsChanged -= onChanged;
                 Assert.Equal("Pause ALL tournaments", caption);
             }
+        }
+   
+        [Fact]
+        public async Task PlayerTournamentsHistory_ListsThePlayersRuns_AndOffersACaptchaOnlyToAPlayerWithNoPlaceInARunningRun()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLUser(logged) { Guid = new BLGUID(new BLBaseGUID(0L, 77L), logged) };
+            ReportDescriptor descriptor = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tournaments history");
+            var history = new ReportGridContext(descriptor, logged, player);
+            Assert.True((await history.LoadAsync()).IsLoaded);
+            Assert.Equal(player.Guid, new BLBaseGUID(Assert.Single(((TPokerTournamentPlayerHistoryFilter)history.GetTransportFilter()).playerIdList)));
+            BLBase won = history.Rows.Single(row => Cell(history, row, "PlayerPlace").ToString() == "1");
+            BLBase playing = history.Rows.Single(row => row != won);
+            Assert.Equal("500.00", Cell(history, won, "PlayerPrize").ToString().Replace(",", "."));
+            IAction askCaptcha = descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Ask CAPTCHA");
+            history.Select(new[] { won });
+            Assert.Equal(ActionState.Disabled, history.GetActionState(askCaptcha));
+            history.Select(new[] { playing });
+            Assert.Equal(ActionState.Enabled, history.GetActionState(askCaptcha));
         }
     }
 }
