@@ -17,12 +17,14 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TIntegrationTypes integrationTypes;
     public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
+    public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
+    public TPaymentSystemPropertyTypes paymentSystemPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPaymentProcessingStatuses paymentProcessingStatus;
     public TPaymentSystems paymentsystem;

@@ -100,6 +100,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
+            if (constants.paymentSystemPropertyTypes != null)
+                PaymentSystemPropertyTypes = new PaymentSystemPropertyTypeIds(constants.paymentSystemPropertyTypes);
+            if (constants.emailTemplateTypes != null)
+                EmailTemplateTypes = new BLEmailTemplateTypes(constants.emailTemplateTypes);
             if (constants.leaderboardTypes != null)
                 LeaderboardTypes = new LeaderboardTypeIds(constants.leaderboardTypes);
             if (constants.leaderboardSettingsStatuses != null)
@@ -181,6 +185,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 
         public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
+
+        public PaymentSystemPropertyTypeIds PaymentSystemPropertyTypes { get; }
+
+        public BLEmailTemplateTypes EmailTemplateTypes { get; }
 
         public BLWalletPocket WalletPocket { get; }
 

@@ -143,6 +143,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The captions of the selected items, for lists whose items the server knows by name
+        /// (faces); null when none is selected.
+        /// </summary>
+        public static T[] PrepareArray<T>(ListSelector selector)
+        {
+            IReadOnlyList<BLBaseGUID> ids = selector?.GetSelectedIds();
+            return ids == null || ids.Count == 0 ? null : ids.Select(id => (T)(object)selector.Items[id]).ToArray();
+        }
+
+        /// <summary>
         /// The selected ids; null when none is selected.
         /// </summary>
         public static TGuid[] PrepareGUIDArray(this ListSelector selector)
@@ -192,7 +202,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The ids of a transport array; an empty list for none.
         /// </summary>
-        public static IReadOnlyList<BLBaseGUID> GetBaseGuidList(this TGuid[] guids)
+        public static List<BLBaseGUID> GetBaseGuidList(this TGuid[] guids)
         {
             return (guids ?? new TGuid[0]).Select(TLConverterBase.GetBaseGUID).ToList();
         }

@@ -6,7 +6,7 @@ using System.Drawing;
 namespace DevExpress.Utils
 {
     /// <summary>Images addressed by index, filled from a resource stream.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection()
         {
@@ -30,6 +30,14 @@ namespace DevExpress.Utils
                     Images.AddRange(value.Images);
                 }
             }
+        }
+
+        void ISupportInitialize.BeginInit()
+        {
+        }
+
+        void ISupportInitialize.EndInit()
+        {
         }
     }
 }

@@ -199,6 +199,11 @@ namespace DevExpress.XtraTreeList
                 CloseEditor();
                 ApplyOptions();
                 Rows.Clear();
+                // With no visible column yet (while a designer sets the list up) no row can show.
+                if (base.Columns.Count == 0)
+                {
+                    return;
+                }
                 foreach (var node in VisibleNodes(Nodes))
                 {
                     int index = Rows.Add();

@@ -27,6 +27,7 @@ public class CashierFolder : ReportFolder
             new ReportFolder("Settings",
                 new CurrencyExchangeRateDescriptor(),
                 new DepositLimitsDescriptor(),
+                new PaymentSystemSettingsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
                 new TransferLimitsDescriptor(),
                 new WalletExchangeSettingsDescriptor()))

@@ -3,6 +3,7 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PaymentSystemSettings
@@ -21,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
 			var currencies = transport.enabledCurrencies.GetGUIDsList();
 			// Currency GUIDs are shown as currency codes; a null list stays null.
 			Currencies = currencies?
-				.Select(item => ServerFormatProvider.GetCurrencyCode(item)).ToList();
+				.Select(item => SessionDataCache.Instance[Server].GetCurrencyCode(item)).ToList();
 			// A disabled payment system shows no faces at all, whatever visibleOnFaces holds; a
 			// null list becomes an empty one.
 			EnabledOn = transport.enabled ? transport.visibleOnFaces?.ToList() ?? new List<string>() : new List<string>();
