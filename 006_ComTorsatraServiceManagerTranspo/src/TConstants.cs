@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
     public TCaptchaResults captchaResults;
+    public TCasinoGameMathGui casinoGameMathGui;
     public TCashoutStatus cashoutStatus;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
@@ -20,6 +21,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
@@ -45,6 +47,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransferDirectionTypes transferDirectionTypes;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
@@ -55,5 +58,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;
+    /// <summary>
+    /// The country that stands for none given ("N/A").
+    /// </summary>
+    public TGuid naCountryId;
   }
 }

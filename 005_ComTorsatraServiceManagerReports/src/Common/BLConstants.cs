@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -12,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (constants == null)
                 return;
+            NaCountryId = TLConverterBase.GetBaseGUID(constants.naCountryId);
             if (constants.agentStatuses != null)
                 AgentStatuses = new BLAgentStatuses(constants.agentStatuses);
             if (constants.banStatuses != null)
@@ -39,6 +41,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.medalTypes != null)
+                MedalTypes = new BLMedalTypes(constants.medalTypes);
             if (constants.metricsDimensionTypes != null)
                 MetricsDimensionTypes = new BLMetricsDimensionTypes(constants.metricsDimensionTypes);
             if (constants.playerStatus != null)
@@ -62,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.casinoGameMathGui != null)
+                CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -88,6 +94,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.transferDirectionTypes != null)
+                TransferDirectionTypes = new BLTransferDirectionTypes(constants.transferDirectionTypes);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
             if (constants.paymentProcessingStatus != null)
@@ -118,6 +126,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
         }
 
+        /// <summary>
+        /// The country that stands for none given; null when the server names none.
+        /// </summary>
+        public BLBaseGUID NaCountryId { get; }
+
         public BLAgentStatuses AgentStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
@@ -144,6 +157,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
 
+        public BLMedalTypes MedalTypes { get; }
+
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
@@ -162,6 +177,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
 
+        public BLCasinoGameMathGui CasinoGameMathGui { get; }
+
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
@@ -173,6 +190,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWebmasterStatuses WebmasterStatuses { get; }
 
         public BLTransactionOperations TransactionOperations { get; }
+
+        public BLTransferDirectionTypes TransferDirectionTypes { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
