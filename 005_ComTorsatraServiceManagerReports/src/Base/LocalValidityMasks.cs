@@ -28,9 +28,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// <summary>An amount of money, signed, with at most two decimals.</summary>
         public static readonly ValidityData Currency = new ValidityData(@"-?\d{1,15}([.,]\d{0,2})?", 19);
 
-        /// <summary>A whole number of at most three digits.</summary>
-        public static readonly ValidityData Integer3 = new ValidityData(@"\d{0,3}", 3);
-
         /// <summary>A whole number above zero.</summary>
         public static readonly ValidityData PositiveNumber = new ValidityData(@"([1-9]\d{0,8})?", 9);
 
