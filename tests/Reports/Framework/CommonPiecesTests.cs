@@ -86,6 +86,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Assert.Equal(new BLBaseGUID(0L, 0xd801L), row.Guid);
         }
 
+        [Fact]
+        public async Task TournamentSearch_ListsOnlyTournamentsInTheWallets_WithTheirKindCodeStatusAndCost()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            const string Search = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Search.Tournament.";
+            Type status = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.TournamentStatus", true);
+            Array completed = Array.CreateInstance(status, 1);
+            completed.SetValue(Enum.Parse(status, "Completed"), 0);
+            object service = Activator.CreateInstance(Reports.GetType(Search + "FindTournamentService", true),
+                completed, new[] { new BLBaseGUID(0L, 2L) }, WalletAttributes.General, logged);
+            var found = (Task)service.GetType().GetMethod("Find").Invoke(service, new object[] { "Sun*" });
+            await found;
+
+            object result = found.GetType().GetProperty("Result").GetValue(found);
+            var rows = (System.Collections.IList)result.GetType().GetProperty("Objects").GetValue(result);
+            object tournament = rows[0].GetType().GetProperty("Tournament").GetValue(Assert.Single(rows.Cast<object>()));
+            Assert.Equal("Sunday Major", tournament.ToString());
+            Assert.Equal("T", tournament.GetType().GetProperty("TypeCode").GetValue(tournament));
+            Assert.Equal("Completed", tournament.GetType().GetProperty("StatusName").GetValue(tournament));
+            object item = Activator.CreateInstance(Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.FindTournament.FindTournamentItemViewModel", true),
+                tournament, null);
+            Assert.Equal("10.00", item.GetType().GetProperty("Cost").GetValue(item));
+        }
+
         private class PlayerRoot : BLBase
         {
             public PlayerRoot(TUser user, IServer server) : base(user, server)
