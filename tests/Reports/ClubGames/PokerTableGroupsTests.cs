@@ -128,5 +128,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal("Boost", string.Join(",", ((System.Collections.IEnumerable)get("PokerTableAttributes")).Cast<object>()));
             Assert.Equal(new BLBaseGUID(0, 2), get("SharedType"));
         }
+
+        /// <summary>
+        /// The quick seat block kinds of a category give the ways the client shows them (lists,
+        /// wizards and smart tiles, direct links), each once, in the order first met.
+        /// </summary>
+        [Fact]
+        public void Quick_seat_block_kinds_give_each_way_of_showing_once_in_order()
+        {
+            const string quickSeats = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.";
+            Type kind = typeof(BLReportBase).Assembly.GetType(quickSeats + "QuickSeatBlockType", true);
+            var kinds = Array.CreateInstance(kind, 4);
+            new[] { "DirectLink", "WindfallList", "PokerBoostSmartTile", "TableList" }.Select((name, i) => (name, i)).ToList()
+                .ForEach(pair => kinds.SetValue(Enum.Parse(kind, pair.name), pair.i));
+            var types = (System.Collections.IEnumerable)typeof(BLReportBase).Assembly.GetType(quickSeats + "QuickSeatBlockTypes", true)
+                .GetMethod("GetQuickSeatUiTypes").Invoke(null, new object[] { kinds });
+            Assert.Equal("DirectLink,GamesList,SeatingWizard", string.Join(",", types.Cast<object>()));
+        }
     }
 }

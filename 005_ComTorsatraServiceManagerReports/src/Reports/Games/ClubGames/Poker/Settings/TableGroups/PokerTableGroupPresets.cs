@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic.DictionaryService;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.History;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups
