@@ -42,6 +42,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
+    public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;

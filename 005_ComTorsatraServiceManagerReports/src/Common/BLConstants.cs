@@ -58,6 +58,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
+            if (constants.tournamentAttributes != null)
+                TournamentAttributeIds = new TournamentAttributeIds(constants.tournamentAttributes);
             if (constants.tournamentRegistrationTypes != null)
                 TournamentRegistrationTypes = new BLTournamentRegistrationTypes(constants.tournamentRegistrationTypes);
             if (constants.tourneyTypes != null)
@@ -170,6 +172,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public TournamentAttributeIds TournamentAttributeIds { get; }
 
         public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 

@@ -46,9 +46,9 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                         BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { typeof(SelectorParameters) }, null);
                     if (constructor == null)
                         continue;
-                    Attribute attribute = field.GetCustomAttributes().FirstOrDefault(a => !(a is NonSerializedAttribute
-                        || a is System.Runtime.CompilerServices.CompilerGeneratedAttribute || a is System.Diagnostics.DebuggerBrowsableAttribute));
-                    field.SetValue(owner, constructor.Invoke(new object[] { new SelectorParameters(server, attribute) }));
+                    Attribute[] attributes = field.GetCustomAttributes().Where(a => !(a is NonSerializedAttribute
+                        || a is System.Runtime.CompilerServices.CompilerGeneratedAttribute || a is System.Diagnostics.DebuggerBrowsableAttribute)).ToArray();
+                    field.SetValue(owner, constructor.Invoke(new object[] { new SelectorParameters(server, attributes.FirstOrDefault(), attributes) }));
                 }
             }
         }

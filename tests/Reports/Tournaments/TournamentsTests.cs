@@ -5,6 +5,7 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -304,6 +305,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(ActionState.Disabled, history.GetActionState(askCaptcha));
             history.Select(new[] { playing });
             Assert.Equal(ActionState.Enabled, history.GetActionState(askCaptcha));
+
+            // The sit'n'go history sends the attributes required or refused; the tournament jackpot is not offered.
+            var sitNGos = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Sit'n'go history"), logged, player);
+            var attributes = (IThreeStateMultiSelector)sitNGos.CurrentFilter.GetType().GetProperty("Attribute").GetValue(sitNGos.CurrentFilter);
+            Assert.Equal(new[] { "AllInOrFold", "AllInTournament", "ButtonBlind", "DealMaking", "Flipout", "Seats10Max" }, attributes.Dictionary.Values.OrderBy(name => name));
+            attributes.States = new Dictionary<object, bool?> { { attributes.Dictionary.Single(pair => pair.Value == "DealMaking").Key, false } };
+            TAttributeState state = Assert.Single(((TPokerTournamentPlayerHistoryFilter)sitNGos.GetTransportFilter()).attributes);
+            Assert.Equal(new BLBaseGUID(0L, 4L), new BLBaseGUID(state.attribute));
+            Assert.False(state.enabled);
+            Assert.True((await sitNGos.LoadAsync()).IsLoaded);
         }
     }
 }

@@ -77,7 +77,11 @@ internal abstract class BLBaseTournamentHistoryFilter : BLReportBaseFilter
 
     [FilterCategory]
     [DisplayText("Status")]
-    public ListSelector Statuses => statuses;
+    public ListSelector Statuses
+    {
+        get { return statuses; }
+        set { statuses = value; }
+    }
 
     public override object GetTransport()
     {
