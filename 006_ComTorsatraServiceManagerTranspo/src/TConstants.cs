@@ -19,6 +19,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGamesConfigOptions gamesConfigOptions;
     public TGameBonusStatuses gameBonusStatuses;
     public TCustomFields customFields;
+    public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TMedalTypes medalTypes;
@@ -26,6 +27,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
+    public TPaymentSystemPropertyTypes paymentSystemPropertyTypes;
     public TPaymentOperationStatuses paymentOperationStatuses;
     public TPaymentProcessingStatuses paymentProcessingStatus;
     public TPaymentSystems paymentsystem;
