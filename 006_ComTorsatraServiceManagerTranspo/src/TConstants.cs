@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
+    public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
     public TCustomFields customFields;
     public TEmailTemplateTypes emailTemplateTypes;

@@ -68,6 +68,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
             if (constants.casinoGameMathGui != null)
                 CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
+            if (constants.gameAdjustmentType != null)
+                GameAdjustmentType = new BLGameAdjustmentType(constants.gameAdjustmentType);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -174,6 +176,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
+
+        public BLGameAdjustmentType GameAdjustmentType { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
 
