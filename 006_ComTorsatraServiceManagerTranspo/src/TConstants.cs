@@ -18,6 +18,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TIntegrationTypes integrationTypes;
     public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
+    public TGameBonusStatuses gameBonusStatuses;
     public TCustomFields customFields;
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
