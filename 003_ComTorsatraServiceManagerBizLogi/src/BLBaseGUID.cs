@@ -22,6 +22,13 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         private readonly string text;
         private readonly bool isNumber;
 
+        /// <summary>
+        /// The empty id (0).
+        /// </summary>
+        public BLBaseGUID() : this(0, 0)
+        {
+        }
+
         public BLBaseGUID(long high, long low)
         {
             this.high = high;

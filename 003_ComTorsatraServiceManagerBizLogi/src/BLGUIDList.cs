@@ -29,6 +29,11 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         }
     
 
+        public void Add(IEnumerable<BLBaseGUID> guids)
+        {
+            AddRange(guids);
+        }
+
         /// <summary>
         /// The server that the ids belong to, which a call about them goes to; null when none
         /// names one.

@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAffiliateMoneyParameter : TBaseTransportObject
+  public class TAffiliateMoneyParameter : TAffiliateParameter
   {
     public TMoney amount;
   }

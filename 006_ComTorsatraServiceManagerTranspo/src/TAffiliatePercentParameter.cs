@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAffiliatePercentParameter : TBaseTransportObject
+  public class TAffiliatePercentParameter : TAffiliateParameter
   {
     public TDecimal percent;
   }

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -86,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             var lockUnlock = explorer.ActionTree.OfType<IAction>().Take(2).ToList();
             Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, lockUnlock.Select(north.GetActionState).ToArray());
 
-            var mail = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(), server, north.Rows.Single());
+            var mail = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().First(), server, north.Rows.Single());
             Assert.True((await mail.LoadAsync()).IsLoaded);
             Assert.Equal(NorthPartner, new BLBaseGUID(((TGuid[])mail.GetTransportFilter()).Single()));
             Assert.Equal("north-partner", Cell(mail, "Account"));
@@ -124,6 +127,47 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             }
             Assert.Equal("Southy", Cell(south, "Alias"));
             await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Affiliate_percents_show_the_affiliate_s_programs_and_their_change_refuses_a_wrong_value_then_sends_it()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer"), server, new BLGUID(NorthPartner, server));
+                ReportContext percents = await manager.OpenReport(explorer.Tree.Single(n => n.Title == "Affiliate percents").Report, explorer);
+                object Column(BLBase row, string name) => percents.Columns.Single(c => c.Name == name).GetValue(row);
+                Assert.Equal("Rake, %", Column(percents.Rows[0], "Parameter"));
+                Assert.StartsWith("Per depositor, ", (string)Column(percents.Rows[1], "Parameter"));
+                Assert.Equal(new object[] { 25m, 10m }, percents.Rows.Select(row => Column(row, "Percent")).ToArray());
+                percents.Select(new[] { percents.Rows[0] });
+                IAction change = percents.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Change percents");
+                Assert.Equal(ActionState.Enabled, percents.GetActionState(change));
+                List<string> messages = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    percents.RunAction(change);
+                    Form form = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "PercentsForm");
+                    UiSteps.PumpUntil(() => form.Controls.ContainsKey("value1"));
+                    Control rake = form.Controls["value0"];
+                    Assert.Equal("25", rake.Text);
+                    Button ok = form.Controls.OfType<Button>().Single(button => button.Text == "OK");
+                    rake.Text = "25,5x";
+                    ok.PerformClick();
+                    Assert.False(form.IsDisposed);
+                    rake.Text = "30,5";
+                    ok.PerformClick();
+                    UiSteps.PumpUntil(() => form.IsDisposed);
+                });
+                Assert.Equal(new[] { "The value of Rake, % is not valid." }, messages);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(server);
+            }
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override ReportDescriptor RootReport => new WebmasterSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new WebmasterEmailSettingsDescriptor() };
+			new ITreeConfigReportItem[] { new WebmasterEmailSettingsDescriptor(), new AffiliatePercentsDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]
