@@ -66,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.gameBonusStatuses != null)
+                GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
             if (constants.casinoGameMathGui != null)
                 CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
@@ -108,6 +110,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentMeansPropertyCategories = new BLPaymentMeansPropertyCategories(constants.paymentMeansPropertyCategories);
             if (constants.paymentMeansPropertyTypes != null)
                 PaymentMeansPropertyTypes = new BLPaymentMeansPropertyTypes(constants.paymentMeansPropertyTypes);
+            if (constants.paymentSystemPropertyTypes != null)
+                PaymentSystemPropertyTypes = new PaymentSystemPropertyTypeIds(constants.paymentSystemPropertyTypes);
+            if (constants.emailTemplateTypes != null)
+                EmailTemplateTypes = new BLEmailTemplateTypes(constants.emailTemplateTypes);
             if (constants.leaderboardTypes != null)
                 LeaderboardTypes = new LeaderboardTypeIds(constants.leaderboardTypes);
             if (constants.leaderboardSettingsStatuses != null)
@@ -128,6 +134,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBaseGUID NaCountryId { get; }
 
         public BLAgentStatuses AgentStatuses { get; }
+
+        public BLGameBonusStatuses GameBonusStatuses { get; }
 
         public BLBanStatuses BanStatuses { get; }
 
@@ -200,6 +208,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
 
         public BLPaymentMeansPropertyTypes PaymentMeansPropertyTypes { get; }
+
+        public PaymentSystemPropertyTypeIds PaymentSystemPropertyTypes { get; }
+
+        public BLEmailTemplateTypes EmailTemplateTypes { get; }
 
         public BLWalletPocket WalletPocket { get; }
 
