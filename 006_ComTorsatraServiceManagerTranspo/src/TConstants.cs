@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
+    public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
     public TGameBonusStatuses gameBonusStatuses;
     public TCustomFields customFields;
@@ -44,6 +45,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
+    public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
