@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Creditbacks;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -16,5 +17,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override Type TargetObjectType => typeof(BLAgentCreditback);
 		public override Type FilterReportType => typeof(BLAgentCreditbackFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent credit backs (Agent Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new ViewAgentWithdrawalsPaymentMeansAction() };
 	}
 }

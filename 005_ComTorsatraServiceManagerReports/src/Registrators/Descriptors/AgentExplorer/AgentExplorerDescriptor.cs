@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
-				new ReportFolder("Cashier", new AgentDetailedTransactionHistoryDescriptor(), new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
+				new ReportFolder("Cashier", new AgentDetailedTransactionHistoryDescriptor(), new AgentDepositsDescriptor(), new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
 					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor()),
 				new ReportFolder("Referring", new AgentReferredAgentsDescriptor())
 			};
