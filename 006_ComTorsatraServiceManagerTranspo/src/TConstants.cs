@@ -39,6 +39,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTamperTokenStatuses tamperTokenStatuses;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;

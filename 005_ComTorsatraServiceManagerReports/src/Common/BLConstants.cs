@@ -39,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.tamperTokenStatuses != null)
+                TamperTokenStatuses = new BLTamperTokenStatuses(constants.tamperTokenStatuses);
             if (constants.medalTypes != null)
                 MedalTypes = new BLMedalTypes(constants.medalTypes);
             if (constants.metricsDimensionTypes != null)
@@ -143,6 +145,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLMetricsDimensionTypes MetricsDimensionTypes { get; }
 
         public BLMedalTypes MedalTypes { get; }
+
+        public BLTamperTokenStatuses TamperTokenStatuses { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 

@@ -1,6 +1,5 @@
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Base.Actions;
 using Com.Torsatra.ServiceManager.UIComponents;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.TamperToken
