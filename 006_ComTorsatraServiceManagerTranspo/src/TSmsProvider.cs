@@ -1,6 +1,9 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TSmsProvider : TIdentifiableTransportObject
+  /// <summary>
+  /// An SMS provider as it is read for editing and saved back.
+  /// </summary>
+  public class TSmsProvider : TSmsProviderListItem
   {
   }
 }

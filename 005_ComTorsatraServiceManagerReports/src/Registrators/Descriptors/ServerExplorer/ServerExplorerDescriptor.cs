@@ -30,6 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new RequestedReports.RequestedReportsFolder(),
 				new RummyGames.RummyGamesFolder(),
 				new Shop.ShopFolder(),
+				new Tools.ToolsFolder(),
 			};
 
 		/// <summary>
