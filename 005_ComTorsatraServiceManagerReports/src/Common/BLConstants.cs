@@ -66,6 +66,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BotStrategyStatus = new BLBotStrategyStatus(constants.botStrategyStatus);
             if (constants.botSettingsStatus != null)
                 BotSettingsStatus = new BLBotSettingsStatus(constants.botSettingsStatus.active, constants.botSettingsStatus.inactive);
+            if (constants.casinoGameMathGui != null)
+                CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -92,6 +94,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
                 TransactionOperations = new BLTransactionOperations(constants.transactionOperations);
+            if (constants.transferDirectionTypes != null)
+                TransferDirectionTypes = new BLTransferDirectionTypes(constants.transferDirectionTypes);
             if (constants.paymentOperationStatuses != null)
                 PaymentOperationStatuses = new BLPaymentOperationStatuses(constants.paymentOperationStatuses);
             if (constants.paymentProcessingStatus != null)
@@ -166,6 +170,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
 
+        public BLCasinoGameMathGui CasinoGameMathGui { get; }
+
         public BLSharedTypes SharedTypes { get; }
 
         public BLBotSettingsStatus BotSettingsStatus { get; }
@@ -177,6 +183,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLWebmasterStatuses WebmasterStatuses { get; }
 
         public BLTransactionOperations TransactionOperations { get; }
+
+        public BLTransferDirectionTypes TransferDirectionTypes { get; }
 
         public BLPaymentOperationStatuses PaymentOperationStatuses { get; }
 
