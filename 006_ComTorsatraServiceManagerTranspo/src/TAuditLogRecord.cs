@@ -2,5 +2,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TAuditLogRecord : TIdentifiableTransportObject
   {
+    public System.DateTime? date;
+    public TInitiator initiator;
+    public string description;
   }
 }

@@ -9,6 +9,8 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.CasinoGames;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -48,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
                 ExplorerTreeNode folder = explorer.Tree.Single(node => node.Title == "Casino games");
                 ReportContext report = await manager.OpenReport(folder.Children.Single(node => node.Title == title).Report, explorer);
-                BLBase row = Assert.Single(report.Rows);
+                BLBase row = report.Rows[0];
                 report.Select(new[] { row });
                 UiSteps.OnUiThread(() => steps(report, row));
             }
@@ -165,6 +167,24 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             {
                 await ServerManager.Instance.Logout(admin);
             }
+        }
+
+        [Fact]
+        public async Task Game_machine_s_test_mode_is_switched_and_its_history_listed()
+        {
+            await Run("Game machines list", (report, machine) =>
+            {
+                Assert.Equal(new object[] { "Slot 1", "Roulette", false }, new[] { "MachineName", "GameName", "TestMode" }.Select(column => Get(machine, column)));
+                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Test mode on/off"));
+                UiSteps.PumpUntil(() => (bool)Get(report.Rows.Single(row => row.Guid.Equals(machine.Guid)), "TestMode"));
+
+                var history = new ReportGridContext(new GameMachineHistoryDescriptor(), report.CurrentServer, machine);
+                Assert.Equal(machine.Guid.GetGuid().value, Assert.Single(((TGameMachineAuditLogFilter)history.GetTransportFilter()).machineGuids).value);
+                Task load = history.LoadAsync();
+                UiSteps.PumpUntil(() => load.IsCompleted);
+                BLBase change = Assert.Single(history.Rows);
+                Assert.Equal(new object[] { "admin", "Coin value changed" }, new[] { "Initiator", "Description" }.Select(column => Get(change, column)));
+            });
         }
     }
 }

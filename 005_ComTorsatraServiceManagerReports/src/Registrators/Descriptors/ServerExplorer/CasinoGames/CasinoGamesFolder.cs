@@ -15,6 +15,7 @@ public class CasinoGamesFolder : ReportFolder
             "Casino games",
             new SlotGameDescriptor(),
             new GameRoomDescriptor(),
+            new GameMachineDescriptor(),
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor()
         )
