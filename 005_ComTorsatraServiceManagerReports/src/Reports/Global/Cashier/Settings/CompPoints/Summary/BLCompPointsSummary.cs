@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Co
     using Base;
     using Registrators;
     using Common;
+    using Com.Torsatra.ServiceManager.Reports.Common;
     using TransportLayer;
 
     /// <summary>
