@@ -5,6 +5,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TAbstractTournamentHistoryFilter : TAbstractTournamentFilter
   {
+    public TDecimalRange buyInCost;
+    public TDecimalRange buyInFee;
+    public TDecimalRange buyInPrizeFee;
     public TDateRange finishDate;
     public string[] gameNames;
     public string name;
@@ -12,5 +15,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDateRange startDate;
     public TGuid[] statuses;
     public TGuid tournamentId;
+    public TGuid tourneyType;
   }
 }

@@ -316,5 +316,43 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.False(state.enabled);
             Assert.True((await sitNGos.LoadAsync()).IsLoaded);
         }
+   
+        [Fact]
+        public async Task PlayerWindfallHistory_AsksForWindfallRuns_AndUnregistersTheStillRegisteredPlayerOnceConfirmed()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLUser(logged) { Guid = new BLGUID(new BLBaseGUID(0L, 77L), logged) };
+            ReportDescriptor descriptor = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Windfall history");
+            var history = new ReportGridContext(descriptor, logged, player);
+            Assert.True((await history.LoadAsync()).IsLoaded);
+            var filter = (TPokerWindfallPlayerHistoryFilter)history.GetTransportFilter();
+            Assert.Equal(new BLBaseGUID(0L, 4L), new BLBaseGUID(filter.tourneyType));
+            Assert.Equal(player.Guid, new BLBaseGUID(Assert.Single(filter.playerIdList)));
+            BLBase run = Assert.Single(history.Rows);
+            Assert.Equal("Windfall 5", Cell(history, run, "WindfallNameLink").ToString());
+
+            IAction unregister = descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Unregister player from windfall");
+            history.Select(new[] { run });
+            Assert.Equal(ActionState.Enabled, history.GetActionState(unregister));
+            var calls = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            List<string> questions = null;
+            UiSteps.OnUiThread(() =>
+            {
+                questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                history.RunAction(unregister);
+                UiSteps.PumpUntil(() => calls.Count > 0);
+            });
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal("Unregister player carol from windfall Windfall 5?", Assert.Single(questions));
+
+            // In the windfall's players, a finished or unregistered player is not unregistered again.
+            var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, run);
+            ((IGUIDListFilter)players.CurrentFilter).Ids = new BLGUIDList { SundayMillion };
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            players.Select(players.Rows);
+            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
+        }
     }
 }

@@ -46,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",

@@ -1,14 +1,17 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.Players;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWindfallExplorer
 {
 	/// <summary>
-	/// The players registered in the explorer's windfall run.
+	/// The players registered in the explorer's windfall run; a player still registered can be
+	/// unregistered.
 	/// </summary>
 	public class PokerWindfallPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -17,5 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 		public override Type TargetObjectType => typeof(BLPokerWindfallPlayers);
 		public override Type FilterReportType => typeof(BLTournamentPlayersFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall players (Windfall Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new UnregisterPokerWindfallPlayerAction() };
 	}
 }

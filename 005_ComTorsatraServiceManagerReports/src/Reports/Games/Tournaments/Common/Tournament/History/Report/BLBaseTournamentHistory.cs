@@ -21,6 +21,7 @@ internal abstract class BLBaseTournamentHistory : BLReportBase, ITournamentHisto
     protected BLBaseTournamentHistory(TAbstractTournamentHistory transport, IServer server)
         : base(transport, server)
     {
+        TournamentGuid = Guid;
         Name = transport.name;
         SettingsId = TLConverterBase.GetBaseGUID(transport.settingsId);
         CreationDate = transport.creationDate;
@@ -56,6 +57,11 @@ internal abstract class BLBaseTournamentHistory : BLReportBase, ITournamentHisto
     [CommonCategory]
     [DisplayText("ID")]
     public string Id => Guid?.ToString();
+
+    /// <summary>
+    /// The run's id; it stays when a player's row takes the player entry's id as its Guid.
+    /// </summary>
+    public BLBaseGUID TournamentGuid { get; }
 
     [CommonCategory]
     [DisplayText("Name")]

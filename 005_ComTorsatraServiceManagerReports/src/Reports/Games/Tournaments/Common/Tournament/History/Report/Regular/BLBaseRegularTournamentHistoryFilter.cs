@@ -10,14 +10,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
 
 /// <summary>
 /// Filter of the regular tournament history reports: the sit'n'go filter with the tournament
-/// setting, the series and a hand played in the tournament.
+/// setting and the series.
 /// </summary>
 [Serializable]
 [ClassVersion("1.0")]
 internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHistoryFilter
 {
     private string seriesName;
-    private long? hand;
 
     protected BLBaseRegularTournamentHistoryFilter(IServer server)
         : base(server)
@@ -49,20 +48,12 @@ internal abstract class BLBaseRegularTournamentHistoryFilter : BLBaseSitNGoHisto
         set { seriesName = value; }
     }
 
-    [FilterCategory]
-    [DisplayText("Hand")]
-    public long? Hand
-    {
-        get { return hand; }
-        set { hand = value; }
-    }
-
     protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
     {
         if (baseFilter is TPokerTournamentHistoryFilter filter)
         {
             filter.seriesName = TLConverter.PrepareString(seriesName);
-            filter.hand = hand;
+            filter.hand = Hand;
         }
         return base.InitFilter(baseFilter);
     }

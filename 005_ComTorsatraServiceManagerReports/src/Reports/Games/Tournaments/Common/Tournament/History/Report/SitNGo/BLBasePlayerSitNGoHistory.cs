@@ -29,7 +29,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
             : base(obj.history, server)
         {
             var pocket = Constants.WalletPocket;
-            TournamentGuid = Guid;
             Guid = new BLGUID(obj.guid, server);
             Entry = obj.entryNumber;
             BuyIn = obj.buyIn;
@@ -159,8 +158,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         [DisplayText("Bounty JP fees")]
         [Feature(FeatureKeys.BOUNTY_JACKPOT)]
         public Money BountyJpFee { get; }
-
-        public BLBaseGUID TournamentGuid { get; }
 
         /// <summary> Entry number of the player in the run. </summary>
         public int Entry { get; }
