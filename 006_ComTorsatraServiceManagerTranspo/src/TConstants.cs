@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
+    public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
     public TGameBonusStatuses gameBonusStatuses;
     public TCustomFields customFields;
@@ -43,6 +44,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTamperTokenStatuses tamperTokenStatuses;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
