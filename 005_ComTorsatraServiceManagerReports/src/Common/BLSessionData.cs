@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -30,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
+            ServerFormatProvider = new ServerFormatProvider(sessionData?.walletFormats, sessionData?.currencyFormats,
+                sessionData?.walletTypes, Constants.WalletPocket);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
@@ -198,9 +199,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLOptions Options { get; }
 
         /// <summary>
-        /// Formats amounts and dates for display; the current culture's.
+        /// Formats amounts with the server's wallet and currency formats.
         /// </summary>
-        public IFormatProvider ServerFormatProvider { get; } = CultureInfo.CurrentCulture;
+        public IFormatProvider ServerFormatProvider { get; }
 
         /// <summary>
         /// The codes of the server's currencies by currency id, e.g. "EUR".

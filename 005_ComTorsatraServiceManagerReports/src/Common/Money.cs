@@ -29,12 +29,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// Zero in the wallet.
         /// </summary>
         public Money(BLBaseGUID wallet)
-            : this(Decimal.Zero, wallet, null, false)
+            : this(Decimal.Zero, wallet, false)
         {
         }
 
+        /// <summary>
+        /// An amount of the wallet that names no pocket is in its cash pocket.
+        /// </summary>
         public Money(Decimal value, BLBaseGUID wallet, bool extendedPrecision = false)
-            : this(value, wallet, null, extendedPrecision)
+            : this(value, wallet, wallet == null ? (PocketType?)null : PocketType.Cash, extendedPrecision)
         {
         }
 

@@ -424,7 +424,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (money == null)
                 return null;
-            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), null, isWPNId);
+            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), isWPNId);
         }
 
         /// <summary>
