@@ -61,8 +61,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     Control Shown(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     // Tax falls on what is paid above the deposit benefit of 10: first 25% of the 40
                     // left of the whole request.
-                    UiSteps.PumpUntil(() => means.Rows.Count == 1 && Shown("Available balance").Text.StartsWith(70m.ToString("n2"))
-                        && Shown("Tax").Text.StartsWith(10m.ToString("n2")));
+                    UiSteps.PumpUntil(() => means.Rows.Count == 1 && Shown("Available balance").Text.StartsWith("€" + 70m.ToString("n2"))
+                        && Shown("Tax").Text.StartsWith("€" + 10m.ToString("n2")));
                     Assert.Equal("4111", means.Rows[0].Cells["Account"].Value);
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
 
@@ -70,8 +70,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     Assert.False(save.Enabled);
                     means.Rows[0].Cells["Amount"].Value = 30m.ToString();
                     Assert.True(save.Enabled);
-                    Assert.StartsWith(20m.ToString("n2"), Shown("Rolled back").Text);
-                    Assert.StartsWith(5m.ToString("n2"), Shown("Tax").Text);
+                    Assert.StartsWith("€" + 20m.ToString("n2"), Shown("Rolled back").Text);
+                    Assert.StartsWith("€" + 5m.ToString("n2"), Shown("Tax").Text);
 
                     save.PerformClick();
                     UiSteps.PumpUntil(() => dialog.IsDisposed);

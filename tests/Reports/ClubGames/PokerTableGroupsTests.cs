@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal("Action 15s, time bank 30s + 5s", column("GameSpeed").GetValue(row).ToString());
             Assert.True(((NumericLinkValue)column("Tables").GetValue(row)).Showlink);
             Assert.False(((NumericLinkValue)column("Sessions").GetValue(row)).Showlink);
-            Assert.StartsWith("600.00 (3)", (string)column("BbjWinStats").GetDisplayValue(row));
+            Assert.StartsWith("€600.00 (3)", (string)column("BbjWinStats").GetDisplayValue(row));
             Assert.Contains("<b>Main BBJ (current JP)</b>", column("BbjWinStats").GetDescription(row));
         }
 

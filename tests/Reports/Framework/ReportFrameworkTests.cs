@@ -3,7 +3,9 @@ using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -100,6 +102,20 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             Assert.Equal("red", report.Columns[0].GetDisplayValue(row));
             var other = new TWebmaster();
             Assert.Same(other, Server.CreateObject(other, logged, new[] { typeof(CampaignRow) }));
+        }
+
+        [Fact]
+        public async Task Money_IsShownInTheLoggedInServersWalletFormat_APlainAmountInItsCashPocket()
+        {
+            IServer logged = await Login();
+            var row = (CampaignRow)Server.CreateObject(new TCampaign { name = "n" }, logged, new[] { typeof(CampaignRow) });
+            TGuid euro = new BLBaseGUID(0, 1).CreateTransport();
+            BLWalletPocket pockets = row.Constants.WalletPocket;
+
+            Money plain = new TMoney { wallet = euro, value = TLConverter.PrepareDecimal(1234.5m) }.GetMoney();
+            Money tm = new TPocketMoney { wallet = euro, pocket = pockets.Tm.CreateTransport(), value = TLConverter.PrepareDecimal(5m) }.GetMoney(pockets);
+            Assert.Equal("€" + 1234.5m.ToString("n2"), string.Format(row.ServerFormatProvider, "{0}", plain));
+            Assert.Equal("€" + 5m.ToString("n2") + " TM", string.Format(row.ServerFormatProvider, "{0}", tm));
         }
 
         [Fact]

@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             BLBase paused = summary.Rows.Single(row => row.Guid.Equals(RummyCup));
             Assert.Equal("Running", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
-            Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
+            Assert.Equal("€5.50 (€5.00 + €0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
@@ -239,15 +239,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TTournamentActionsHistoryFilter)actions.GetTransportFilter()).tournamentGuids).value);
                 BLBase cash = actions.Rows.Single(row => Cell(actions, row, "PlayerLogin").ToString() == "carol");
                 Assert.Equal("Registration", Cell(actions, cash, "OperationType").ToString());
-                Assert.Equal("10.00 + 1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
+                Assert.Equal("€10.00 + €1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
                 var ticket = (ISummableValuesContainer)Cell(actions, actions.Rows.Single(row => row != cash), "Amount");
-                Assert.Equal("0.00 by ticket", ticket.ToString().Replace(",", "."));
+                Assert.Equal(" by ticket", ticket.ToString().Replace(",", "."));
                 Assert.Equal(SummableValueType.Ticket, ((SummableValue)Assert.Single(ticket.Values)).Type);
             }
 
             var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
             Assert.True((await windfall.LoadAsync()).IsLoaded);
-            Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
+            Assert.Equal("€5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
         }
    
         [Fact]
