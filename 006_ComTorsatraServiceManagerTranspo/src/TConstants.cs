@@ -37,6 +37,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
+    public TPromoTypes promoTypes;
+    public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;

@@ -41,6 +41,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.promoTypes != null)
+                PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.promoUsageStatuses != null)
+                PromoUsageStatuses = new BLPromoUsageStatuses(constants.promoUsageStatuses);
             if (constants.tamperTokenStatuses != null)
                 TamperTokenStatuses = new BLTamperTokenStatuses(constants.tamperTokenStatuses);
             if (constants.medalTypes != null)
@@ -170,6 +174,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLMedalTypes MedalTypes { get; }
 
         public BLTamperTokenStatuses TamperTokenStatuses { get; }
+
+        public BLPromoTypes PromoTypes { get; }
+
+        public BLPromoUsageStatuses PromoUsageStatuses { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 
