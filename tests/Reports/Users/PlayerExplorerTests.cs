@@ -46,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Detailed transaction history", "Level changes" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Cash adjustments", "Detailed transaction history", "Level changes" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
@@ -123,6 +123,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             BLBase row = history.Rows.Single();
             Assert.Equal("Poker win", history.Columns.Single(c => c.Name == "OperationType").GetValue(row).ToString());
             Assert.Equal("Table 7", history.Columns.Single(c => c.Name == "Details").GetValue(row));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Login_history_sends_the_typed_address_for_the_player_and_shows_the_sessions_client_and_system()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var history = new ReportGridContext(explorer.ReportTree.OfType<PlayerLoginHistoryDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            history.CurrentFilter.GetType().GetProperty("IpAddress").SetValue(history.CurrentFilter, "10.0.0.7");
+            var sent = (TPlayerLoginHistoryFilter)history.GetTransportFilter();
+            AsyncCallEventArgs loaded = await history.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.playerIds.Single()));
+            Assert.Equal("10.0.0.7", sent.ipAddress);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = history.Rows.Single();
+            Assert.Equal("Android", history.Columns.Single(c => c.Name == "Client").GetValue(row));
+            Assert.Equal("Linux", history.Columns.Single(c => c.Name == "OperatingSystem").GetValue(row));
+            Assert.Equal(new System.DateTime(2026, 12, 6, 9, 30, 0), history.Columns.Single(c => c.Name == "LogoutDate").GetValue(row));
             await ServerManager.Instance.Logout(server);
         }
     }

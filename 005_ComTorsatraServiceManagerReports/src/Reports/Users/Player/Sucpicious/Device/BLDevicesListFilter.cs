@@ -9,7 +9,6 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Com.Torsatra.ServiceManager.UIComponents.RangeEditor;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Device

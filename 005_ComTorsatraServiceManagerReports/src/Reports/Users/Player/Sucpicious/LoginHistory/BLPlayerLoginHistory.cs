@@ -124,7 +124,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Lo
     [DisplayText("Face")]
     public string Face { get; }
 
-    [FeatureAttribute(FeatureKeys.IOVATION)]
+    [Feature(FeatureKeys.IOVATION)]
     [CommonCategory]
     [DisplayText("Iovation device ID")]
     [MemoString]
@@ -133,7 +133,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Lo
     [CommonCategory]
     [DisplayText("Iovation check")]
     [MemoString]
-    [FeatureAttribute(FeatureKeys.IOVATION)]
+    [Feature(FeatureKeys.IOVATION)]
     public string IovationCheck { get; }
 
     public override string GetCaption()
