@@ -46,7 +46,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
+<<<<<<< HEAD
             Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Cash adjustments", "Detailed transaction history", "Level changes" }, explorer.Tree.Select(node => node.Title));
+=======
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history" }, explorer.Tree.Select(node => node.Title));
+>>>>>>> main
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
