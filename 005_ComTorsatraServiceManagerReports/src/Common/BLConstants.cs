@@ -58,6 +58,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
+            if (constants.tournamentAttributes != null)
+                TournamentAttributeIds = new TournamentAttributeIds(constants.tournamentAttributes);
             if (constants.tournamentRegistrationTypes != null)
                 TournamentRegistrationTypes = new BLTournamentRegistrationTypes(constants.tournamentRegistrationTypes);
             if (constants.tourneyTypes != null)
@@ -70,6 +72,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
             if (constants.casinoGameMathGui != null)
                 CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
+            if (constants.gameAdjustmentType != null)
+                GameAdjustmentType = new BLGameAdjustmentType(constants.gameAdjustmentType);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -175,9 +179,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
+        public TournamentAttributeIds TournamentAttributeIds { get; }
+
         public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
+
+        public BLGameAdjustmentType GameAdjustmentType { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
 
