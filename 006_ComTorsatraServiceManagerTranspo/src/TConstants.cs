@@ -44,6 +44,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTamperTokenStatuses tamperTokenStatuses;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
