@@ -428,17 +428,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
-        /// codes, and stays null when they are unknown. Null transport gives zero.
-        /// </summary>
-        /// <summary>
-        /// A plain amount carries no pocket, so the wallet pocket is not read.
+        /// A plain amount names no pocket, so the wallet pocket is not read: it is in the cash pocket.
         /// </summary>
         public static Money GetMoney(this TMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             return GetMoney(money, isWPNId);
         }
 
+        /// <summary>
+        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
+        /// codes, and stays null when they are unknown. Null transport gives zero.
+        /// </summary>
         public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             if (money == null)
