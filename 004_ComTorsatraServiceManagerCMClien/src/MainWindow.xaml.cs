@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
                 return;
             if (grid.Columns.Count == 0)
                 foreach (ReportProperty column in report.Columns.Where(column => column.Visible))
-                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding(column.Name), SortMemberPath = column.Name });
+                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding(column.Name), SortMemberPath = column.Name, CanUserSort = column.AllowSort });
             EventHandler showRows = (s, args) => grid.Dispatcher.Invoke(() =>
             {
                 grid.ItemsSource = null;

@@ -57,6 +57,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TLeaderboardTypes leaderboardTypes;
     public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
     public TContestStatuses contestStatuses;
+    public TContestRankStatuses contestRankStatuses;
+    public TLeaderboardSchedulePeriods leaderboardSchedulePeriods;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;

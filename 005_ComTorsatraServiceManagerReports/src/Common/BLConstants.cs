@@ -122,6 +122,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 LeaderboardSettingsStatusIds = new ContestSettingsStatusIds(constants.leaderboardSettingsStatuses);
             if (constants.contestStatuses != null)
                 ContestStatuses = new ContestStatusIds(constants.contestStatuses);
+            if (constants.contestRankStatuses != null)
+                ContestRankStatusIds = new ContestRankStatusIds(constants.contestRankStatuses);
+            if (constants.leaderboardSchedulePeriods != null)
+                LeaderboardSchedulePeriodIds = new LeaderboardSchedulePeriodIds(constants.leaderboardSchedulePeriods);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
             if (constants.datePeriods != null)
@@ -238,6 +242,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestSettingsStatusIds LeaderboardSettingsStatusIds { get; }
 
         public ContestStatusIds ContestStatuses { get; }
+
+        public ContestRankStatusIds ContestRankStatusIds { get; }
+
+        public LeaderboardSchedulePeriodIds LeaderboardSchedulePeriodIds { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
 

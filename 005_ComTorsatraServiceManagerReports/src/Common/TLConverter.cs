@@ -148,6 +148,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The states that a three-state filter field holds, as PrepareAttributeStates sends them.
+        /// </summary>
+        public static TAttributeState[] PrepareAttributeStates(BaseUI.ThreeState.IThreeStateMultiSelector selector)
+        {
+            return PrepareAttributeStates(selector?.States);
+        }
+
+        /// <summary>
         /// The captions of the selected items, for lists whose items the server knows by name
         /// (faces); null when none is selected.
         /// </summary>

@@ -20,6 +20,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             Descriptor = ReportPropertyDescriptors.GetPropertyDescriptor(ownerType, property.Name, property.PropertyType);
             Caption = property.GetCustomAttribute<DisplayNameAttribute>()?.DisplayName ?? property.Name;
             Visible = property.GetCustomAttribute<DefaultHiddenAttribute>() == null;
+            AllowSort = property.GetCustomAttribute<AllowSortAttribute>()?.AllowSort ?? true;
         }
 
         public PropertyInfo Property { get; }
@@ -37,6 +38,11 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
         /// False for a column hidden until the admin shows it ([DefaultHidden]).
         /// </summary>
         public bool Visible { get; set; }
+
+        /// <summary>
+        /// False for a column the grid does not sort by ([AllowSort(false)]).
+        /// </summary>
+        public bool AllowSort { get; }
 
         public object GetValue(object component)
         {

@@ -6,5 +6,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
     internal enum ContestSchedulePeriod
     {
         OnlyOnce,
+        Hourly,
+        Daily,
+        Weekly,
+        Monthly,
     }
 }

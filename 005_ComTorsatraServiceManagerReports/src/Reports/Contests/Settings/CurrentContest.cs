@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
     using System;
 
     using Com.Torsatra.ServiceManager.BizLogic;
-    using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.Leaderboards;
+    using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList;
 
     /// <summary>
     /// The contest that a setting runs now, as the settings list shows it.

@@ -1,4 +1,4 @@
-namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.Leaderboards
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList
 {
     /// <summary>
     /// Status of one contest (leaderboard); the server names each by an id of its constants.

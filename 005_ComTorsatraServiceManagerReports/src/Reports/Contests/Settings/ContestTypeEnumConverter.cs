@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 
-namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.Transport
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
 {
     /// <summary>
     /// Maps the contest types to the ids of the server's leaderboard type constants, both ways.
