@@ -41,6 +41,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.tamperTokenStatuses != null)
+                TamperTokenStatuses = new BLTamperTokenStatuses(constants.tamperTokenStatuses);
             if (constants.medalTypes != null)
                 MedalTypes = new BLMedalTypes(constants.medalTypes);
             if (constants.metricsDimensionTypes != null)
@@ -72,6 +74,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 GameBonusStatuses = new BLGameBonusStatuses(constants.gameBonusStatuses);
             if (constants.casinoGameMathGui != null)
                 CasinoGameMathGui = new BLCasinoGameMathGui(constants.casinoGameMathGui.empty, constants.casinoGameMathGui.fightingKings);
+            if (constants.gameAdjustmentType != null)
+                GameAdjustmentType = new BLGameAdjustmentType(constants.gameAdjustmentType);
             if (constants.gamesConfigOptions != null)
                 GamesConfigOptions = new BLGamesConfigOptions(constants.gamesConfigOptions);
             if (constants.remoteGameSessionStatus != null)
@@ -169,6 +173,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLMedalTypes MedalTypes { get; }
 
+        public BLTamperTokenStatuses TamperTokenStatuses { get; }
+
         public BLPlayerStatus PlayerStatus { get; }
 
         public BLPokerTableAttributes PokerTableAttributes { get; }
@@ -186,6 +192,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
 
         public BLTourneyTypes TourneyTypes { get; }
+
+        public BLGameAdjustmentType GameAdjustmentType { get; }
 
         public BLGamesConfigOptions GamesConfigOptions { get; }
 
