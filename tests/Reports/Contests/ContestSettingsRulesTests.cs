@@ -63,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Contests
             Assert.Equal("Completed", Get(current, "Status").ToString());
             Assert.Equal("Spring", Get(current, "Name"));
 
-            object types = Create(Settings + "Transport.ContestTypeEnumConverter", constants.LeaderboardTypes);
+            object types = Create(Settings + "ContestTypeEnumConverter", constants.LeaderboardTypes);
             object lottery = Call(types, "CreateEnum", Id(4L));
             Assert.Equal("Lottery", lottery.ToString());
             Assert.Equal(Id(4L), Call(types, "CreateId", lottery));
