@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TMoney pendingAmount;
     public System.DateTime? playerRegDate;
     public TGuid status;
-    public int userComment;
+    public string userComment;
     public string userCommentPrefix;
   }
 }

@@ -64,6 +64,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     UiSteps.PumpUntil(() => means.Rows.Count == 1 && Shown("Available balance").Text.StartsWith(70m.ToString("n2"))
                         && Shown("Tax").Text.StartsWith(10m.ToString("n2")));
                     Assert.Equal("4111", means.Rows[0].Cells["Account"].Value);
+                    Assert.Equal("To my Visa, please", Shown("User comment").Text);
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
 
                     means.Rows[0].Cells["Amount"].Value = 60m.ToString();
