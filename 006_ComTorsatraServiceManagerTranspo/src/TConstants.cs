@@ -37,6 +37,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
+    public TPromoTypes promoTypes;
+    public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
@@ -44,6 +46,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportStatuses requestedReportStatuses;
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
+    public TTamperTokenStatuses tamperTokenStatuses;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;

@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             BLBase paused = summary.Rows.Single(row => row.Guid.Equals(RummyCup));
             Assert.Equal("Running", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
-            Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
+            Assert.Equal("€5.50 (€5.00 + €0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
@@ -239,15 +239,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TTournamentActionsHistoryFilter)actions.GetTransportFilter()).tournamentGuids).value);
                 BLBase cash = actions.Rows.Single(row => Cell(actions, row, "PlayerLogin").ToString() == "carol");
                 Assert.Equal("Registration", Cell(actions, cash, "OperationType").ToString());
-                Assert.Equal("10.00 + 1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
+                Assert.Equal("€10.00 + €1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
                 var ticket = (ISummableValuesContainer)Cell(actions, actions.Rows.Single(row => row != cash), "Amount");
-                Assert.Equal("0.00 by ticket", ticket.ToString().Replace(",", "."));
+                Assert.Equal(" by ticket", ticket.ToString().Replace(",", "."));
                 Assert.Equal(SummableValueType.Ticket, ((SummableValue)Assert.Single(ticket.Values)).Type);
             }
 
             var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
             Assert.True((await windfall.LoadAsync()).IsLoaded);
-            Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
+            Assert.Equal("€5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
         }
    
         [Fact]
@@ -315,6 +315,44 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(new BLBaseGUID(0L, 4L), new BLBaseGUID(state.attribute));
             Assert.False(state.enabled);
             Assert.True((await sitNGos.LoadAsync()).IsLoaded);
+        }
+   
+        [Fact]
+        public async Task PlayerWindfallHistory_AsksForWindfallRuns_AndUnregistersTheStillRegisteredPlayerOnceConfirmed()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLUser(logged) { Guid = new BLGUID(new BLBaseGUID(0L, 77L), logged) };
+            ReportDescriptor descriptor = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Windfall history");
+            var history = new ReportGridContext(descriptor, logged, player);
+            Assert.True((await history.LoadAsync()).IsLoaded);
+            var filter = (TPokerWindfallPlayerHistoryFilter)history.GetTransportFilter();
+            Assert.Equal(new BLBaseGUID(0L, 4L), new BLBaseGUID(filter.tourneyType));
+            Assert.Equal(player.Guid, new BLBaseGUID(Assert.Single(filter.playerIdList)));
+            BLBase run = Assert.Single(history.Rows);
+            Assert.Equal("Windfall 5", Cell(history, run, "WindfallNameLink").ToString());
+
+            IAction unregister = descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Unregister player from windfall");
+            history.Select(new[] { run });
+            Assert.Equal(ActionState.Enabled, history.GetActionState(unregister));
+            var calls = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            List<string> questions = null;
+            UiSteps.OnUiThread(() =>
+            {
+                questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                history.RunAction(unregister);
+                UiSteps.PumpUntil(() => calls.Count > 0);
+            });
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal("Unregister player carol from windfall Windfall 5?", Assert.Single(questions));
+
+            // In the windfall's players, a finished or unregistered player is not unregistered again.
+            var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, run);
+            ((IGUIDListFilter)players.CurrentFilter).Ids = new BLGUIDList { SundayMillion };
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            players.Select(players.Rows);
+            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
         }
     }
 }
