@@ -354,5 +354,46 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             players.Select(players.Rows);
             Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
         }
+   
+        [Fact]
+        public async Task TournamentTables_OfferTheHandsOfATableWithHands_AndSendTheTypedMessageToTheChatOfTheSelectedTables()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer"), logged, SundayMillion);
+            var tables = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, summary.Rows.Single());
+            Assert.True((await tables.LoadAsync()).IsLoaded);
+            var actions = tables.Descriptor.ActionTree.OfType<IAction>().ToList();
+            tables.Select(tables.Rows.Where(row => Cell(tables, row, "TableName").ToString().EndsWith("#2")));
+            Assert.Equal(ActionState.Disabled, tables.GetActionState(actions[0]));
+            tables.Select(tables.Rows);
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(actions[1]));
+
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            string caption = null;
+            UiSteps.OnUiThread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    caption = dialog.Text;
+                    All(dialog).OfType<TextBox>().Single().Text = "Final table in five minutes";
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                tables.RunAction(actions[1]);
+                timer.Dispose();
+                var answered = System.Diagnostics.Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
+            });
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            Assert.Equal("Send message to tables chat: 2", caption);
+            Assert.Null(failed);
+        }
     }
 }

@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.TablesHistory;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWindfallExplorer
 {
 	/// <summary>
-	/// The tables the explorer's windfall run was played at.
+	/// The tables the explorer's windfall run was played at: their hands, and a message to their chat.
 	/// </summary>
 	public class PokerWindfallTablesDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -16,5 +19,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 		public override Type TargetObjectType => typeof(BLPokerWindfallTable);
 		public override Type FilterReportType => typeof(BLPokerWindfallTableFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall tables (Windfall Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new ViewDetailedHandHistoryForPokerTournamentTableAction(), new ActionSeparator(), new SendChatMessageWindfallTableAction() };
 	}
 }
