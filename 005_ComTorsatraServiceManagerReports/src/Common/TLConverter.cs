@@ -316,6 +316,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
         }
 
+        public static ListSelector GetListSelector(string dictionaryId, IServer server, bool emptyListAllowed)
+        {
+            return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server), emptyListAllowed);
+        }
+
         /// <summary>
         /// The transport objects of the business objects; null for no list.
         /// </summary>

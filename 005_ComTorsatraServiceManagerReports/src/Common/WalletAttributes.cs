@@ -15,6 +15,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>Wallets of money that is accounted for.</summary>
         public static readonly WalletAttributes General = new WalletAttributes(WalletAttribute.Accountable);
 
+        /// <summary>Wallets of money that is accounted for, and wallets of points.</summary>
+        public static readonly WalletAttributes GeneralPoints = new WalletAttributes(WalletAttribute.Accountable, WalletAttribute.Points);
+
         /// <summary>Wallets that games are played from: the platform's own and external ones.</summary>
         public static readonly WalletAttributes Games = new WalletAttributes(WalletAttribute.Internal, WalletAttribute.External);
 

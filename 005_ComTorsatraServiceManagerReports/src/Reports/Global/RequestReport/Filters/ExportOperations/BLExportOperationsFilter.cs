@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
     using TransportLayer;
     using Utils;
     using FaceFilterDisplayTextAttribute = BaseUI.DisplayTextAttribute;
+    using ServerConstants = ServiceManager.Reports.Common.ServerConstants;
 
     /// <summary>
     /// The export operations filter model.
