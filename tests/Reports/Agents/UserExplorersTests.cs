@@ -171,6 +171,35 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
+        public async Task Affiliate_referred_players_show_each_player_s_campaign_and_offer_activate_for_a_disabled_link_and_deactivate_for_an_enabled_one()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("WebmasterExplorer"), server, new BLGUID(NorthPartner, server));
+                ReportContext players = await manager.OpenReport(
+                    explorer.Tree.Single(n => n.Title == "Referring").Children.Single(n => n.Title == "Referred players").Report, explorer);
+                Assert.Equal(NorthPartner, new BLBaseGUID(((TIdListFilter)players.GetTransportFilter()).idList.Single()));
+                object Column(BLBase row, string name) => players.Columns.Single(c => c.Name == name).GetValue(row);
+                Assert.Equal(new[] { "alice", "bob" }, players.Rows.Select(row => Column(row, "PlayerAccount").ToString()).ToArray());
+                Assert.Equal("Spring", Column(players.Rows[0], "CampaignName"));
+                Assert.Equal("Revenue share", Column(players.Rows[0], "Program").ToString());
+                IAction activate = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Activate link");
+                IAction deactivate = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Deactivate link");
+                foreach (var (row, activateState, deactivateState) in new[] { (0, ActionState.Disabled, ActionState.Enabled), (1, ActionState.Enabled, ActionState.Disabled) })
+                {
+                    players.Select(new[] { players.Rows[row] });
+                    Assert.Equal(new[] { activateState, deactivateState }, new[] { players.GetActionState(activate), players.GetActionState(deactivate) });
+                }
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(server);
+            }
+        }
+
+        [Fact]
         public async Task Agent_explorer_opened_by_name_shows_the_agent_and_its_net_revenue()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);

@@ -16,7 +16,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override ReportDescriptor RootReport => new WebmasterSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new WebmasterEmailSettingsDescriptor(), new AffiliatePercentsDescriptor() };
+			new ITreeConfigReportItem[]
+			{
+				new WebmasterEmailSettingsDescriptor(), new AffiliatePercentsDescriptor(), new ReportFolder("Referring", new AffiliateReferredPlayersDescriptor())
+			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]

@@ -19,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInf
         /// </summary>
         public void Call(IList<BLBase> selectedObjects, IServer server)
         {
-            Common.BLWebmaster webmaster = selectedObjects.GetFirstElement<BLWebmasterSummaryInfo>().Webmaster;
+            Users.Common.BLWebmaster webmaster = selectedObjects.GetFirstElement<BLWebmasterSummaryInfo>().Webmaster;
 
             int selectedObjectsCount = selectedObjects.Count;
             bool multyObjectMode = selectedObjectsCount > 1;
