@@ -41,6 +41,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
+            if (constants.promoTypes != null)
+                PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.promoUsageStatuses != null)
+                PromoUsageStatuses = new BLPromoUsageStatuses(constants.promoUsageStatuses);
             if (constants.tamperTokenStatuses != null)
                 TamperTokenStatuses = new BLTamperTokenStatuses(constants.tamperTokenStatuses);
             if (constants.medalTypes != null)
@@ -126,6 +130,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 LeaderboardSettingsStatusIds = new ContestSettingsStatusIds(constants.leaderboardSettingsStatuses);
             if (constants.contestStatuses != null)
                 ContestStatuses = new ContestStatusIds(constants.contestStatuses);
+            if (constants.contestRankStatuses != null)
+                ContestRankStatusIds = new ContestRankStatusIds(constants.contestRankStatuses);
+            if (constants.leaderboardSchedulePeriods != null)
+                LeaderboardSchedulePeriodIds = new LeaderboardSchedulePeriodIds(constants.leaderboardSchedulePeriods);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
             if (constants.datePeriods != null)
@@ -170,6 +178,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLMedalTypes MedalTypes { get; }
 
         public BLTamperTokenStatuses TamperTokenStatuses { get; }
+
+        public BLPromoTypes PromoTypes { get; }
+
+        public BLPromoUsageStatuses PromoUsageStatuses { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 
@@ -246,6 +258,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestSettingsStatusIds LeaderboardSettingsStatusIds { get; }
 
         public ContestStatusIds ContestStatuses { get; }
+
+        public ContestRankStatusIds ContestRankStatusIds { get; }
+
+        public LeaderboardSchedulePeriodIds LeaderboardSchedulePeriodIds { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
 
