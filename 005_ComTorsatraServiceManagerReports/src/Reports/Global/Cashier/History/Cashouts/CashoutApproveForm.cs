@@ -100,9 +100,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
             layout.Controls.Add(editor);
         }
 
+        /// <summary>
+        /// An amount as the server formats its wallet (with the currency's sign).
+        /// </summary>
         private string Format(Money money)
         {
-            return money.ToString(bean.FormatProvider) + " " + bean.CurrencyCode;
+            return money.ToString(bean.FormatProvider);
         }
 
         private IPaymentMean SelectedMean()
