@@ -148,6 +148,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The states that a three-state filter field holds, as PrepareAttributeStates sends them.
+        /// </summary>
+        public static TAttributeState[] PrepareAttributeStates(BaseUI.ThreeState.IThreeStateMultiSelector selector)
+        {
+            return PrepareAttributeStates(selector?.States);
+        }
+
+        /// <summary>
         /// The captions of the selected items, for lists whose items the server knows by name
         /// (faces); null when none is selected.
         /// </summary>
@@ -428,17 +436,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
-        /// codes, and stays null when they are unknown. Null transport gives zero.
-        /// </summary>
-        /// <summary>
-        /// A plain amount carries no pocket, so the wallet pocket is not read.
+        /// A plain amount names no pocket, so the wallet pocket is not read: it is in the cash pocket.
         /// </summary>
         public static Money GetMoney(this TMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             return GetMoney(money, isWPNId);
         }
 
+        /// <summary>
+        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
+        /// codes, and stays null when they are unknown. Null transport gives zero.
+        /// </summary>
         public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             if (money == null)
