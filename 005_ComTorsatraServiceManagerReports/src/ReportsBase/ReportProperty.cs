@@ -61,7 +61,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         public Color? GetColor(object component)
         {
-            return Descriptor?.Format(PropertyAspect.Color, GetValue(component), component as BLReportBase) as Color?;
+            return Descriptor?.Format(PropertyAspect.Color, GetValue(component), component as BLReportBase) as Color?
+                ?? (component is BLReportBase row ? ReportPropertyDescriptors.GetObjectDescriptor(row.GetType())?.GetRowColor(row) : null);
         }
 
         public override string ToString()

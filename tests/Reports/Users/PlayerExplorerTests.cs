@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
@@ -14,6 +15,7 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.UIComponents;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
@@ -46,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
@@ -145,6 +147,27 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal("Android", history.Columns.Single(c => c.Name == "Client").GetValue(row));
             Assert.Equal("Linux", history.Columns.Single(c => c.Name == "OperatingSystem").GetValue(row));
             Assert.Equal(new System.DateTime(2026, 12, 6, 9, 30, 0), history.Columns.Single(c => c.Name == "LogoutDate").GetValue(row));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Deposits_check_asks_for_the_players_deposits_and_paints_the_fraud_ones_red()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var deposits = new ReportGridContext(explorer.ReportTree.OfType<PlayerDepositAnalizerDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            var sent = (TDepositAnalizerFilter)deposits.GetTransportFilter();
+            AsyncCallEventArgs loaded = await deposits.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.players.Single()));
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            ReportProperty amount = deposits.Columns.Single(c => c.Name == "WalletAmount");
+            BLBase fraud = deposits.Rows.Single(row => ((Money)amount.GetValue(row)).Value == 500m);
+            BLBase clean = deposits.Rows.Single(row => ((Money)amount.GetValue(row)).Value == 20m);
+            Assert.Equal(UserColors.RedColor, amount.GetColor(fraud));
+            Assert.Null(amount.GetColor(clean));
             await ServerManager.Instance.Logout(server);
         }
     }

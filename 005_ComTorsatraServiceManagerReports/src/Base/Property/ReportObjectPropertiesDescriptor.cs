@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
@@ -14,6 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
     public abstract class ReportObjectPropertiesDescriptor<T> : IReportObjectPropertiesDescriptor where T : BLReportBase
     {
         private readonly Dictionary<string, IReportPropertyDescriptor> properties = new Dictionary<string, IReportPropertyDescriptor>();
+        private Func<T, Color?> rowColor;
 
         public Type ObjectType => typeof(T);
 
@@ -68,6 +70,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
             HighlightEvenBand = true;
         }
 
+        /// <summary>
+        /// Colours every cell of a row that the formatter gives a colour; a cell's own colour
+        /// comes first.
+        /// </summary>
+        protected void HasColorFormatter(Func<T, Color?> formatter)
+        {
+            rowColor = formatter;
+        }
+
+        public Color? GetRowColor(BLReportBase row)
+        {
+            return rowColor != null && row is T typed ? rowColor(typed) : null;
+        }
+
         private static string GetName(LambdaExpression property)
         {
             Expression body = property.Body is UnaryExpression unary ? unary.Operand : property.Body;
@@ -80,6 +96,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Base.Property
         Type ObjectType { get; }
 
         bool HighlightEvenBand { get; }
+
+        Color? GetRowColor(BLReportBase row);
 
         void Configure();
 
