@@ -37,6 +37,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerStatuses playerStatus;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
+    public TPromoTypes promoTypes;
+    public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;
     public TReferredStatusTypes referredStatusType;
@@ -59,6 +61,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TLeaderboardTypes leaderboardTypes;
     public TLeaderboardSettingsStatuses leaderboardSettingsStatuses;
     public TContestStatuses contestStatuses;
+    public TContestRankStatuses contestRankStatuses;
+    public TLeaderboardSchedulePeriods leaderboardSchedulePeriods;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;

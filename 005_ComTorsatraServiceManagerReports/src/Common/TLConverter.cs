@@ -148,6 +148,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The states that a three-state filter field holds, as PrepareAttributeStates sends them.
+        /// </summary>
+        public static TAttributeState[] PrepareAttributeStates(BaseUI.ThreeState.IThreeStateMultiSelector selector)
+        {
+            return PrepareAttributeStates(selector?.States);
+        }
+
+        /// <summary>
         /// The captions of the selected items, for lists whose items the server knows by name
         /// (faces); null when none is selected.
         /// </summary>
@@ -316,6 +324,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server));
         }
 
+        public static ListSelector GetListSelector(string dictionaryId, IServer server, bool emptyListAllowed)
+        {
+            return new ListSelector(AllDictionaries.Instance.GetDictionary(dictionaryId, server), emptyListAllowed);
+        }
+
         /// <summary>
         /// The transport objects of the business objects; null for no list.
         /// </summary>
@@ -424,21 +437,21 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (money == null)
                 return null;
-            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), null, isWPNId);
+            return new Money(money.value.GetDecimal(), TLConverterBase.GetBaseGUID(money.wallet), isWPNId);
         }
 
         /// <summary>
-        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
-        /// codes, and stays null when they are unknown. Null transport gives zero.
-        /// </summary>
-        /// <summary>
-        /// A plain amount carries no pocket, so the wallet pocket is not read.
+        /// A plain amount names no pocket, so the wallet pocket is not read: it is in the cash pocket.
         /// </summary>
         public static Money GetMoney(this TMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             return GetMoney(money, isWPNId);
         }
 
+        /// <summary>
+        /// The amount in its wallet and pocket; the pocket is read through the server's pocket
+        /// codes, and stays null when they are unknown. Null transport gives zero.
+        /// </summary>
         public static Money GetMoney(this TPocketMoney money, BLWalletPocket walletPocket, bool isWPNId = false)
         {
             if (money == null)

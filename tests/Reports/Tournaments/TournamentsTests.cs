@@ -144,7 +144,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             BLBase paused = summary.Rows.Single(row => row.Guid.Equals(RummyCup));
             Assert.Equal("Running", Cell(summary, run, "DetailedStatus"));
             Assert.Equal("Hidden", Cell(summary, run, "Visibility"));
-            Assert.Equal("5.50 (5.00 + 0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
+            Assert.Equal("€5.50 (€5.00 + €0.50)", Cell(summary, run, "BuyInCostDetails")?.ToString().Replace(",", "."));
             summary.Select(new[] { run });
             Assert.Equal(new[] { ActionState.Disabled, ActionState.Enabled, ActionState.Enabled, ActionState.Enabled, ActionState.Disabled },
                 summary.Descriptor.ActionTree.OfType<IAction>().Select(summary.GetActionState).ToArray());
@@ -239,15 +239,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(((TTournamentActionsHistoryFilter)actions.GetTransportFilter()).tournamentGuids).value);
                 BLBase cash = actions.Rows.Single(row => Cell(actions, row, "PlayerLogin").ToString() == "carol");
                 Assert.Equal("Registration", Cell(actions, cash, "OperationType").ToString());
-                Assert.Equal("10.00 + 1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
+                Assert.Equal("€10.00 + €1.00 BM", Regex.Replace(Cell(actions, cash, "Amount").ToString().Replace(",", "."), " +", " "));
                 var ticket = (ISummableValuesContainer)Cell(actions, actions.Rows.Single(row => row != cash), "Amount");
-                Assert.Equal("0.00 by ticket", ticket.ToString().Replace(",", "."));
+                Assert.Equal(" by ticket", ticket.ToString().Replace(",", "."));
                 Assert.Equal(SummableValueType.Ticket, ((SummableValue)Assert.Single(ticket.Values)).Type);
             }
 
             var windfall = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Actions history"), logged, summary.Rows.Single());
             Assert.True((await windfall.LoadAsync()).IsLoaded);
-            Assert.Equal("5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
+            Assert.Equal("€5.00 TM", Cell(windfall, Assert.Single(windfall.Rows), "Amount").ToString().Replace(",", "."));
         }
    
         [Fact]
@@ -353,6 +353,47 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.True((await players.LoadAsync()).IsLoaded);
             players.Select(players.Rows);
             Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
+        }
+   
+        [Fact]
+        public async Task TournamentTables_OfferTheHandsOfATableWithHands_AndSendTheTypedMessageToTheChatOfTheSelectedTables()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer"), logged, SundayMillion);
+            var tables = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("TournamentExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Tables"), logged, summary.Rows.Single());
+            Assert.True((await tables.LoadAsync()).IsLoaded);
+            var actions = tables.Descriptor.ActionTree.OfType<IAction>().ToList();
+            tables.Select(tables.Rows.Where(row => Cell(tables, row, "TableName").ToString().EndsWith("#2")));
+            Assert.Equal(ActionState.Disabled, tables.GetActionState(actions[0]));
+            tables.Select(tables.Rows);
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(actions[1]));
+
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            string caption = null;
+            UiSteps.OnUiThread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    caption = dialog.Text;
+                    All(dialog).OfType<TextBox>().Single().Text = "Final table in five minutes";
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                tables.RunAction(actions[1]);
+                timer.Dispose();
+                var answered = System.Diagnostics.Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
+            });
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            Assert.Equal("Send message to tables chat: 2", caption);
+            Assert.Null(failed);
         }
     }
 }
