@@ -1,4 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.LocalizedText
 {
@@ -15,5 +16,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.LocalizedText
         public BLBaseGUID Language { get; }
 
         public string Text { get; set; }
+
+        public TLocalizedString CreateTransport()
+        {
+            return new TLocalizedString { language = Language.PrepareGuid(), value = Text };
+        }
     }
 }
