@@ -1,0 +1,103 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
+{
+    /// <summary>
+    /// The contests list and a contest's ranks through the report framework, against the server
+    /// stand-in (its data file holds the hidden contest "Weekly race" with two participants). No
+    /// folder of the program lists these reports, so the test names them in its own descriptors.
+    /// </summary>
+    public class ContestsTests : IClassFixture<GameServerFixture>
+    {
+        private const string Leaderboards = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.";
+        private readonly GameServerFixture gameServer;
+
+        public ContestsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private class Descriptor : ReportDescriptor
+        {
+            private readonly MethodId method;
+            private readonly string row, filter;
+
+            public Descriptor(MethodId method, string row, string filter)
+            {
+                this.method = method;
+                this.row = row;
+                this.filter = filter;
+            }
+
+            public override string Title => row;
+            public override MethodId LoadingMethodId => method;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Leaderboards + row, true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Leaderboards + filter, true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View contests");
+        }
+
+        [Fact]
+        public async Task Contests_list_shows_status_schedule_and_the_instant_prizes_paid_out_of_the_limit()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new Descriptor(MethodIdCM.GET_CONTESTS_LIST,
+                "LeaderboardsList.ContestReport", "LeaderboardsList.ContestReportFilter"), server);
+            Assert.True((await report.LoadAsync()).IsLoaded);
+
+            BLBase row = Assert.Single(report.Rows);
+            Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
+            Assert.Equal("Weekly race", column("Name").GetValue(row));
+            Assert.Equal("Hand for hand", column("ContestTypeName").GetValue(row));
+            Assert.Equal("Seat players (Hidden)", column("StatusString").GetDisplayValue(row));
+            Assert.Equal("Weekly x2", column("Schedule").GetValue(row).ToString());
+
+            ReportProperty instantPrizes = column("InstantPrizes");
+            Assert.False(instantPrizes.AllowSort);
+            Assert.Equal("100.00" + Environment.NewLine + "Random prize: T-shirt x2", instantPrizes.GetDisplayValue(row));
+            Assert.Equal("Paid 3/12 prizes", instantPrizes.GetDescription(row));
+            var progress = (ProgressValue)instantPrizes.Descriptor.Format(PropertyAspect.Progress, instantPrizes.GetValue(row), (BLReportBase)row);
+            Assert.Equal(25m, progress.Percent);
+            Assert.Equal(Color.LightBlue, progress.Color);
+        }
+
+        [Fact]
+        public async Task Ranks_of_a_contest_show_its_participants_with_place_prize_and_exclusion_rules()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new Descriptor(MethodIdCM.GET_CONTEST_RANKS,
+                "LeaderboardRanks.ContestParticipant", "LeaderboardRanks.ContestParticipantReportFilter"), server);
+            Assert.False(report.CurrentFilter.IsAppliable());
+            report.CurrentFilter.GetType().GetProperty("ContestId").SetValue(report.CurrentFilter, new BLBaseGUID(0L, 0xc871));
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            Assert.Equal("c871", ((TContestRanksFilter)report.GetTransportFilter()).contest.value.TrimStart('0'));
+
+            Assert.Equal(2, report.Rows.Count);
+            Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
+            BLBase unpaid = report.Rows.Single(r => column("Face").GetValue(r) as string == "default");
+            BLBase excluded = report.Rows.Single(r => r != unpaid);
+
+            Assert.Equal("1,234", column("Place").GetDisplayValue(unpaid));
+            Assert.Null(column("Place").GetColor(unpaid));
+            Assert.Equal("25.00", column("FinalPrizes").GetDisplayValue(unpaid).ToString());
+            Assert.Equal("Prize is not paid", column("FinalPrizes").GetDescription(unpaid));
+
+            Assert.Equal("-", column("Place").GetDisplayValue(excluded));
+            Assert.Null(column("Place").GetDescription(excluded));
+            Assert.NotNull(column("Place").GetColor(excluded));
+            Assert.Null(column("FinalPrizes").GetDescription(excluded));
+        }
+    }
+}
