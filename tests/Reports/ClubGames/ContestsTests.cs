@@ -66,7 +66,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             ReportProperty instantPrizes = column("InstantPrizes");
             Assert.False(instantPrizes.AllowSort);
-            Assert.Equal("100.00" + Environment.NewLine + "Random prize: T-shirt x2", instantPrizes.GetDisplayValue(row));
+            Assert.Equal("€100.00" + Environment.NewLine + "Random prize: T-shirt x2", instantPrizes.GetDisplayValue(row));
             Assert.Equal("Paid 3/12 prizes", instantPrizes.GetDescription(row));
             var progress = (ProgressValue)instantPrizes.Descriptor.Format(PropertyAspect.Progress, instantPrizes.GetValue(row), (BLReportBase)row);
             Assert.Equal(25m, progress.Percent);
