@@ -186,5 +186,24 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 Assert.Equal(new object[] { "admin", "Coin value changed" }, new[] { "Initiator", "Description" }.Select(column => Get(change, column)));
             });
         }
+
+        [Fact]
+        public async Task Casino_game_session_lists_its_rounds_and_shows_its_details()
+        {
+            await Run("Casino game sessions", (report, session) =>
+            {
+                Assert.NotNull(((TGameSessionFilter)report.GetTransportFilter()).datePeriod);
+                Assert.Equal(new object[] { "ann", "Roulette", "Slot 1", 2L }, new[] { "Player", "Game", "GameMachine", "GameCount" }.Select(column => Get(session, column)));
+                var rounds = new ReportGridContext(new GameRoundDescriptor(), report.CurrentServer, session);
+                Task load = rounds.LoadAsync();
+                UiSteps.PumpUntil(() => load.IsCompleted);
+                Assert.Equal(new[] { 1, 2 }, rounds.Rows.Select(round => (int)Get(round, "Number")));
+
+                report.RunDefaultAction();
+                Form details = null;
+                UiSteps.PumpUntil(() => (details = Application.OpenForms.Cast<Form>().FirstOrDefault(form => All(form).OfType<PropertyGrid>().Any(grid => grid.SelectedObject == session))) != null);
+                details.Close();
+            });
+        }
     }
 }

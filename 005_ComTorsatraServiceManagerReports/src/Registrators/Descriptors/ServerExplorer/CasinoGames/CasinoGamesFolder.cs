@@ -13,6 +13,7 @@ public class CasinoGamesFolder : ReportFolder
     public CasinoGamesFolder()
         : base(
             "Casino games",
+            new GameSessionDescriptor(),
             new SlotGameDescriptor(),
             new GameRoomDescriptor(),
             new GameMachineDescriptor(),
