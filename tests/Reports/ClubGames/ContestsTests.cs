@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
@@ -9,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -50,11 +53,17 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
-        public async Task Contests_list_shows_status_schedule_and_the_instant_prizes_paid_out_of_the_limit()
+        public async Task Contests_list_sends_types_and_attributes_and_shows_status_schedule_and_instant_prizes_paid_of_the_limit()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var report = new ReportGridContext(new Descriptor(MethodIdCM.GET_CONTESTS_LIST,
                 "LeaderboardsList.ContestReport", "LeaderboardsList.ContestReportFilter"), server);
+            Func<string, object> field = name => report.CurrentFilter.GetType().GetProperty(name).GetValue(report.CurrentFilter);
+            ((ListSelector)field("ContestTypes")).SelectItems(new BLBaseGUID(0L, 3));
+            ((IThreeStateMultiSelector)field("ContestAttribute")).States = new Dictionary<object, bool?> { [new BLBaseGUID(0L, 1)] = false };
+            var sent = (TContestListFilter)report.GetTransportFilter();
+            Assert.Equal("3", Assert.Single(sent.contestTypes).value.TrimStart('0'));
+            Assert.False(Assert.Single(sent.attributes).enabled);
             Assert.True((await report.LoadAsync()).IsLoaded);
 
             BLBase row = Assert.Single(report.Rows);
