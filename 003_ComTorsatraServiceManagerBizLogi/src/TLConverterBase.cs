@@ -51,7 +51,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             return date ?? DateTime.MinValue;
         }
 
-        public static DateTime? GetDateTimeNullable(DateTime? date)
+        public static DateTime? GetDateTimeNullable(this DateTime? date)
         {
             return date;
         }

@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -219,6 +220,36 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     UiSteps.PumpUntil(() => dialog.IsDisposed);
                 });
                 Assert.Equal(new[] { "Amount must be positive.", "Not enough money." }, messages);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Referred_players_of_the_agent_show_each_player_s_campaign_and_link_and_offer_deactivate_for_an_enabled_link_only()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                var east = new BLBaseGUID("00000000000000000000000000000701");
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
+                ReportContext players = await manager.OpenReport(
+                    explorer.Tree.Single(n => n.Title == "Referring").Children.Single(n => n.Title == "Referred players").Report, explorer);
+                Assert.Equal(east, new BLBaseGUID(((TAgentRevenueFromPlayersFilter)players.GetTransportFilter()).idList.Single()));
+                object Column(BLBase row, string name) => players.Columns.Single(c => c.Name == name).GetValue(row);
+                Assert.Equal(new[] { "alice", "bob" }, players.Rows.Select(row => Column(row, "PlayerLogin").ToString()).ToArray());
+                Assert.Equal("Revenue share", Column(players.Rows[0], "CampaignType"));
+                Assert.Equal(new[] { "Enabled", "Disabled" }, players.Rows.Select(row => ((ReferredStatusDetails)Column(row, "ReferredStatus")).Status).ToArray());
+                IAction deactivate = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Deactivate link");
+                var states = players.Rows.Select(row =>
+                {
+                    players.Select(new[] { row });
+                    return players.GetActionState(deactivate);
+                }).ToArray();
+                Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, states);
             }
             finally
             {
