@@ -91,12 +91,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         /// <summary>
         /// The period; with wholeDays the period runs from the start of its first day to the end
-        /// of its last day. Null for no period.
+        /// of its last day. No period gives null, or an open range when returnNullIfEmpty is false.
         /// </summary>
-        public static TDateRange PrepareDateRange(this BLDateTimeRange range, bool wholeDays = false)
+        public static TDateRange PrepareDateRange(this BLDateTimeRange range, bool wholeDays = false, bool returnNullIfEmpty = true)
         {
             if (range == null || range.IsEmpty)
-                return null;
+                return returnNullIfEmpty ? null : new TDateRange();
             if (!wholeDays)
                 return range.CreateTransport();
             return new TDateRange { start = range.From?.Date, end = range.To?.Date.AddDays(1).AddTicks(-1) };
