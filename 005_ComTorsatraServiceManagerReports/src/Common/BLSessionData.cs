@@ -29,7 +29,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSessionData(TSessionData sessionData, IServer server)
         {
             Constants = new BLConstants(sessionData?.constants);
-            ServerFormatProvider = new ServerFormatProvider(sessionData?.walletFormats, sessionData?.currencyFormats,
+            formatProvider = new ServerFormatProvider(sessionData?.walletFormats, sessionData?.currencyFormats,
                 sessionData?.walletTypes, Constants.WalletPocket);
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
@@ -38,8 +38,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
-            currencyCodes = (sessionData?.currencyFormats ?? new TCurrencyFormat[0])
-                .ToDictionary(format => TLConverterBase.GetBaseGUID(format.guid), format => format.currencyCode);
             Languages = (sessionData?.languages ?? new TLanguage[0]).Select(language => new BLLanguage(language))
                 .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
@@ -80,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public IReadOnlyDictionary<BLBaseGUID, BLHandHistoryActionTypeConfig> HistoryActionTypes { get; }
 
         private readonly IDictionary<BLBaseGUID, BLWalletType> walletTypes;
-        private readonly IDictionary<BLBaseGUID, string> currencyCodes;
+        private readonly ServerFormatProvider formatProvider;
 
         /// <summary>
         /// The languages of the server's texts, by id.
@@ -151,9 +149,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBaseGUID DefaultLanguageId { get; }
 
         /// <summary>
-        /// The wallet type of that id; throws for a wallet the server did not send.
-        /// </summary>
-        /// <summary>
         /// Which parts of the game's parameters may be edited; throws for a game the server sent
         /// no config for.
         /// </summary>
@@ -162,6 +157,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return casinoGameWizardConfigs[gameName];
         }
 
+        /// <summary>
+        /// The wallet type of that id; throws for a wallet the server did not send.
+        /// </summary>
         public BLWalletType GetWalletType(BLBaseGUID walletId)
         {
             return walletTypes[walletId];
@@ -177,20 +175,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// The code of the currency that the wallet holds, e.g. "EUR".
+        /// The wallet's code as its format provider gives it (the wallet type's short name).
         /// </summary>
         public string GetWalletCurrencyCode(BLBaseGUID walletId)
         {
-            return currencyCodes[GetWalletType(walletId).Currency];
+            return formatProvider.GetWalletCurrencyCode(walletId);
         }
 
         /// <summary>
-        /// The currency code of an amount in a pocket of a wallet: every pocket holds the wallet's
-        /// currency.
+        /// The wallet's code followed by the suffix of that pocket's wallet format.
         /// </summary>
         public string GetPocketWalletCurrencyCode(PocketType? pocket, BLBaseGUID walletId)
         {
-            return GetWalletCurrencyCode(walletId);
+            return formatProvider.GetPocketWalletCurrencyCode(pocket, walletId);
         }
 
         /// <summary>
@@ -201,22 +198,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// Formats amounts with the server's wallet and currency formats.
         /// </summary>
-        public IFormatProvider ServerFormatProvider { get; }
+        public IFormatProvider ServerFormatProvider => formatProvider;
 
         /// <summary>
         /// The codes of the server's currencies by currency id, e.g. "EUR".
         /// </summary>
         public IDictionary<BLBaseGUID, string> GetCurrencyCodes()
         {
-            return new Dictionary<BLBaseGUID, string>(currencyCodes);
+            return formatProvider.GetCurrencyCodes();
         }
 
         /// <summary>
-        /// The code of the currency, e.g. "EUR"; null for a currency the server did not describe.
+        /// The code of the currency, e.g. "EUR".
         /// </summary>
         public string GetCurrencyCode(BLBaseGUID currencyId)
         {
-            return currencyId != null && currencyCodes.TryGetValue(currencyId, out string code) ? code : null;
+            return formatProvider.GetCurrencyCode(currencyId);
         }
     }
 }
