@@ -13,6 +13,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCaptchaResults captchaResults;
     public TCasinoGameMathGui casinoGameMathGui;
     public TCashoutStatus cashoutStatus;
+    public TCompPointsStructureTypes compPointsStructureTypes;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;

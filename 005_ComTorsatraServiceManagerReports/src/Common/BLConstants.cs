@@ -25,6 +25,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 CashoutStatus = new BLCashoutStatus();
                 CashoutStatus.Init(constants.cashoutStatus.opened, constants.cashoutStatus.closed);
             }
+            if (constants.compPointsStructureTypes != null)
+                CompPointsStructureTypes = new BLCompPointsStructureTypes(constants.compPointsStructureTypes);
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -156,6 +158,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBanTypes BanTypes { get; }
 
         public BLCashoutStatus CashoutStatus { get; }
+
+        public BLCompPointsStructureTypes CompPointsStructureTypes { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 

@@ -233,7 +233,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return PrepareGUIDArray(objects?.Select(obj => (BLBaseGUID)obj.Guid));
         }
 
-        public static TGuid[] PrepareGuidArray(IEnumerable<BLBaseGUID> ids)
+        public static TGuid[] PrepareGuidArray(this IEnumerable<BLBaseGUID> ids)
         {
             return PrepareGUIDArray(ids);
         }
