@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
+using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Common
 {
@@ -9,8 +11,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
     /// </summary>
     internal class TournamentAttributeEnumConverter : GuidEnumConverter<TournamentAttribute>
     {
+        private readonly HashSet<BLBaseGUID> known;
+
         public TournamentAttributeEnumConverter(TournamentAttributeIds ids)
-            : base(new Dictionary<TournamentAttribute, BLBaseGUID>
+            : this(new Dictionary<TournamentAttribute, BLBaseGUID>
             {
                 { TournamentAttribute.AllInOrFold, ids.AllInOrFold },
                 { TournamentAttribute.AllInTournament, ids.AllInTournament },
@@ -21,6 +25,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
                 { TournamentAttribute.TournamentJackpot, ids.TournamentJackpot }
             })
         {
+        }
+
+        private TournamentAttributeEnumConverter(Dictionary<TournamentAttribute, BLBaseGUID> ids)
+            : base(ids)
+        {
+            known = new HashSet<BLBaseGUID>(ids.Values);
+        }
+
+        /// <summary>
+        /// The attributes of the ids; an id of an attribute this client does not know is left out.
+        /// </summary>
+        public IReadOnlyList<TournamentAttribute> CreateEnumList(TGuid[] ids)
+        {
+            return CreateEnumList(TLConverterBase.GetGUIDsList(ids).Where(known.Contains));
         }
     }
 }
