@@ -1,0 +1,29 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
+{
+    /// <summary>
+    /// Bonus settings being edited, shared between an action logic and its form.
+    /// </summary>
+    internal class BonusSettingsBean
+    {
+        public BonusSettingsBean()
+        {
+            BonusSettings = new List<BLBaseBonusSetting>();
+        }
+
+        /// <summary>
+        /// Fires when the form's data has loaded, with the load's success.
+        /// </summary>
+        public Action<bool> OnLoad;
+
+        public IReadOnlyList<BLBaseBonusSetting> BonusSettings { get; private set; }
+
+        public void SetBonusSettings(IEnumerable<BLBaseBonusSetting> bonusSettings)
+        {
+            BonusSettings = bonusSettings?.ToList() ?? new List<BLBaseBonusSetting>();
+        }
+    }
+}
