@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Cash adjustments", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Cash adjustments", "Credit backs", "Detailed transaction history", "Level changes", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
@@ -168,6 +168,26 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             BLBase clean = deposits.Rows.Single(row => ((Money)amount.GetValue(row)).Value == 20m);
             Assert.Equal(UserColors.RedColor, amount.GetColor(fraud));
             Assert.Null(amount.GetColor(clean));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Credit_backs_send_the_typed_external_id_for_the_player_and_show_the_paid_back_amount()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var creditBacks = new ReportGridContext(explorer.ReportTree.OfType<PlayerCreditBacksDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            creditBacks.CurrentFilter.GetType().GetProperty("ExternalId").SetValue(creditBacks.CurrentFilter, "EXT-W1");
+            var sent = (TPlayerWithdrawalFilter)creditBacks.GetTransportFilter();
+            AsyncCallEventArgs loaded = await creditBacks.LoadAsync();
+
+            Assert.Equal("EXT-W1", sent.externalId);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = creditBacks.Rows.Single();
+            Assert.Equal(30m, ((CurrencyMoney)creditBacks.Columns.Single(c => c.Name == "OrderAmount").GetValue(row)).Value);
+            Assert.Equal("Refund", creditBacks.Columns.Single(c => c.Name == "Comment").GetValue(row));
             await ServerManager.Instance.Logout(server);
         }
     }

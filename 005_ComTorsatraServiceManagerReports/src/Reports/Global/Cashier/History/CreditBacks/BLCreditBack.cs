@@ -144,6 +144,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
         /// </summary>
         public BLGUID ContextId => user.Guid;
 
+        protected BLCreditBack()
+        {
+        }
+
         protected BLCreditBack(TWithdrawal withdrawal, IServer server)
             : base(withdrawal, server, withdrawal.externalId, withdrawal.paymentSystemType, withdrawal.paymentMeansGuid, withdrawal.status)
         {
