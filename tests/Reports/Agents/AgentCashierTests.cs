@@ -228,7 +228,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Referred_players_of_the_agent_show_each_player_s_campaign_and_link_and_offer_deactivate_for_an_enabled_link_only()
+        public async Task Referred_players_of_the_agent_show_each_player_s_campaign_and_link_offer_deactivate_for_an_enabled_link_only_and_a_transfer_within_the_agent_s_balance()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -250,6 +250,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     return players.GetActionState(deactivate);
                 }).ToArray();
                 Assert.Equal(new[] { ActionState.Enabled, ActionState.Disabled }, states);
+
+                // The transfer to bob: the agent pays from its cash wallet, within its balance.
+                players.Select(new[] { players.Rows[1] });
+                IAction transfer = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Transfer");
+                Assert.Equal(ActionState.Enabled, players.GetActionState(transfer));
+                List<string> messages = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    players.RunAction(transfer);
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "TransferForm");
+                    Button ok = dialog.Controls.OfType<Button>().Single(button => button.Text == "OK");
+                    UiSteps.PumpUntil(() => ok.Enabled);
+                    Assert.Contains(dialog.Controls.OfType<Label>(), label => label.Text == "Referred Player:");
+                    Assert.Equal("25.00", dialog.Controls.Find("userBalanceValue", false).Single().Text);
+                    dialog.Controls.Find("amountEdit", false).Single().Text = "90";
+                    ok.PerformClick();
+                    dialog.Controls.Find("amountEdit", false).Single().Text = "20";
+                    ok.PerformClick();
+                    UiSteps.PumpUntil(() => dialog.IsDisposed);
+                });
+                Assert.Equal(new[] { "Not enough money." }, messages);
             }
             finally
             {

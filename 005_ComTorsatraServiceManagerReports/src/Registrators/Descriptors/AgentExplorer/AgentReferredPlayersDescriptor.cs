@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transfers.TransfersToPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -8,7 +9,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {
 	/// <summary>
-	/// The players that the explorer's agent refers, with the deactivation of the link to one.
+	/// The players that the explorer's agent refers, with the transfer to or from one and the deactivation of the link to one.
 	/// </summary>
 	public class AgentReferredPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -19,6 +20,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent referred players (Agent Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new DeactivateAgentRefferedPlayerAction() };
+			new ITreeConfigActionItem[] { new CreateTransferBetweenAgentAndPlayerAction(), new DeactivateAgentRefferedPlayerAction() };
 	}
 }
