@@ -63,6 +63,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TContestStatuses contestStatuses;
     public TContestRankStatuses contestRankStatuses;
     public TLeaderboardSchedulePeriods leaderboardSchedulePeriods;
+    public TMissionTypes missionTypes;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;

@@ -134,6 +134,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ContestRankStatusIds = new ContestRankStatusIds(constants.contestRankStatuses);
             if (constants.leaderboardSchedulePeriods != null)
                 LeaderboardSchedulePeriodIds = new LeaderboardSchedulePeriodIds(constants.leaderboardSchedulePeriods);
+            if (constants.missionTypes != null)
+                MissionTypes = new MissionTypeIds(constants.missionTypes);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
             if (constants.datePeriods != null)
@@ -262,6 +264,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestRankStatusIds ContestRankStatusIds { get; }
 
         public LeaderboardSchedulePeriodIds LeaderboardSchedulePeriodIds { get; }
+
+        public MissionTypeIds MissionTypes { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
 

@@ -433,7 +433,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return amounts?.Select(amount => PrepareMoney(amount)).ToArray();
         }
 
-        public static Money? GetMoneyNullable(TMoney money, bool isWPNId = false)
+        public static Money? GetMoneyNullable(this TMoney money, bool isWPNId = false)
         {
             if (money == null)
                 return null;
@@ -465,7 +465,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return money.CreateTransport();
         }
 
-        public static TMoney PrepareMoney(Money? money)
+        public static TMoney PrepareMoney(this Money? money)
         {
             return money?.CreateTransport();
         }
@@ -513,7 +513,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The texts by language id.
         /// </summary>
-        public static IDictionary<BLBaseGUID, string> GetLocalizedStrings(TLocalizedString[] strings)
+        public static IDictionary<BLBaseGUID, string> GetLocalizedStrings(this TLocalizedString[] strings)
         {
             var texts = new Dictionary<BLBaseGUID, string>();
             foreach (TLocalizedString text in strings ?? new TLocalizedString[0])
@@ -524,7 +524,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The non-empty texts, each with its language id.
         /// </summary>
-        public static TLocalizedString[] PrepareLocalizedStrings(IDictionary<BLBaseGUID, string> texts)
+        public static TLocalizedString[] PrepareLocalizedStrings(this IDictionary<BLBaseGUID, string> texts)
         {
             return (texts ?? new Dictionary<BLBaseGUID, string>())
                 .Where(pair => !string.IsNullOrEmpty(pair.Value))

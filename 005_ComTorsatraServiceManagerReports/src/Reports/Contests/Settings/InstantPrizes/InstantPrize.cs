@@ -1,3 +1,5 @@
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
+
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.InstantPrizes
 {
     /// <summary>
@@ -6,6 +8,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings.InstantP
     /// </summary>
     internal class InstantPrize
     {
+        public InstantPrize(BLBaseBonusSetting bonusSetting)
+        {
+            BonusSetting = bonusSetting;
+        }
+
+        public BLBaseBonusSetting BonusSetting { get; }
+
         public int? InstantPrizesCountPerPlayerLimit { get; set; }
 
         public int? InstantPrizesCountTotalLimit { get; set; }
