@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCasinoGameMathGui casinoGameMathGui;
     public TCashoutStatus cashoutStatus;
     public TCompPointsStructureTypes compPointsStructureTypes;
+    public TCpExchangeCounterPeriods cpExchangeCounterPeriods;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;

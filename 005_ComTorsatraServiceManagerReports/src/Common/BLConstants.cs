@@ -27,6 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             }
             if (constants.compPointsStructureTypes != null)
                 CompPointsStructureTypes = new BLCompPointsStructureTypes(constants.compPointsStructureTypes);
+            if (constants.cpExchangeCounterPeriods != null)
+                CpExchangeCounterPeriods = new BLCpExchangeCounterPeriods(constants.cpExchangeCounterPeriods);
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -160,6 +162,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLCashoutStatus CashoutStatus { get; }
 
         public BLCompPointsStructureTypes CompPointsStructureTypes { get; }
+
+        public BLCpExchangeCounterPeriods CpExchangeCounterPeriods { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 

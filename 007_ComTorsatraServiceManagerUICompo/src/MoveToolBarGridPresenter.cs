@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 
-namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.ToolBarGrid
+namespace Com.Torsatra.ServiceManager.UIComponents
 {
     /// <summary>
     /// Keeps an ordered list of rows: the view's buttons add a row after the focused one, delete

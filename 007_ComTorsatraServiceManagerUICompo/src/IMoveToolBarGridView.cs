@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.ToolBarGrid
+namespace Com.Torsatra.ServiceManager.UIComponents
 {
     /// <summary>
     /// Grid of ordered rows with Add, Delete, Move up and Move down buttons, driven by a
