@@ -100,5 +100,42 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Contests
             Assert.Equal("<b>Win</b>", descriptions.Single(pair => pair.Key.Equals(english.Guid)).Value);
             Assert.Single(descriptions);
         }
+
+        [Fact]
+        public async Task Mission_based_parameters_keep_each_missions_kind_and_are_renumbered_in_list_order()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            object cache = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache", true).GetProperty("Instance", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            BLConstants constants = ((BLSessionData)cache.GetType().GetProperty("Item").GetValue(cache, new object[] { server })).Constants;
+            var english = new TGuid { value = "1" };
+            var prize = new TFlatAmountBonusSetting();
+            var hands = new TPlayHandsMission
+            {
+                missionNumber = 7, missionPoints = new TDecimal { value = "2.5" }, maxHitsPerParticipant = 3, instantPrize = prize,
+                names = new[] { new TLocalizedString { language = english, value = "Play" } },
+                descriptions = new[] { new TLocalizedString { language = english, value = "Play 10 hands" } }
+            };
+            var lobby = new TEnterLobbyMission { missionNumber = 2, names = new[] { new TLocalizedString { language = english, value = "Visit" } } };
+            MethodInfo load = Reports.GetType(Settings + "Transport.ContestSettingParametersTransportConverter", true).GetMethod("GetParameters");
+            MethodInfo save = load.DeclaringType.GetMethod("CreateTransport");
+
+            object parameters = load.Invoke(null, new object[] { new TContestSettingsWizard { parameters = new TMbParameters { hideLeaderboard = true, missions = new TAbstractMission[] { hands, lobby } } }, server });
+            var sent = (TMbParameters)save.Invoke(null, new[] { parameters, constants });
+
+            Assert.True(sent.hideLeaderboard);
+            var handsSent = Assert.IsType<TPlayHandsMission>(sent.missions[0]);
+            var lobbySent = Assert.IsType<TEnterLobbyMission>(sent.missions[1]);
+            Assert.Equal(new[] { 0, 1 }, new[] { handsSent.missionNumber, lobbySent.missionNumber });
+            Assert.Equal(new[] { Id(9L), Id(3L) }, new[] { handsSent.missionType.GetBaseGUID(), lobbySent.missionType.GetBaseGUID() });
+            Assert.Equal(2.5m, handsSent.missionPoints.GetDecimal());
+            Assert.Equal(3, handsSent.maxHitsPerParticipant);
+            Assert.Same(prize, handsSent.instantPrize);
+            Assert.Equal(new[] { "Play", "Play 10 hands" }, new[] { Assert.Single(handsSent.names).value, Assert.Single(handsSent.descriptions).value });
+            Assert.Null(lobbySent.descriptions);
+            Assert.Null(lobbySent.instantPrize);
+
+            var unknown = new TContestSettingsWizard { parameters = new TMbParameters { missions = new[] { new TAbstractMission() } } };
+            Assert.IsType<TorsatraException>(Assert.Throws<TargetInvocationException>(() => load.Invoke(null, new object[] { unknown, server })).InnerException);
+        }
     }
 }
