@@ -4,12 +4,26 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {
     /// <summary>
-    /// A bonus that a promotion, promotional code, deposit bonus, level benefit or manual bonus
-    /// pays. Each kind converts to and from its own transport class; BonusSettingsTransportConverter
-    /// picks the kind.
+    /// A bonus given to a player: a promotion's, a promotional code's, a deposit bonus's, a level's
+    /// or a contest's prize. The kinds that carry values derive from it; a kind that carries none
+    /// is sent back as the server gave it.
     /// </summary>
-    public abstract class BLBaseBonusSetting : ITransportable<TAbstractBonusSetting>
+    internal class BLBaseBonusSetting : ITransportable<TAbstractBonusSetting>
     {
-        public abstract TAbstractBonusSetting CreateTransport();
+        private readonly TAbstractBonusSetting transport;
+
+        public BLBaseBonusSetting(TAbstractBonusSetting transport)
+        {
+            this.transport = transport;
+        }
+
+        protected BLBaseBonusSetting()
+        {
+        }
+
+        public virtual TAbstractBonusSetting CreateTransport()
+        {
+            return transport;
+        }
     }
 }

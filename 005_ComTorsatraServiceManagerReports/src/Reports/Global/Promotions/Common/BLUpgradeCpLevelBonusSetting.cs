@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
     /// <summary>
     /// Moves the player to a comp points level, forcibly or only upwards.
     /// </summary>
-    public class BLUpgradeCpLevelBonusSetting : BLBaseBonusSetting
+    internal class BLUpgradeCpLevelBonusSetting : BLBaseBonusSetting
     {
         public BLUpgradeCpLevelBonusSetting(TUpgradeCpLevelBonusSetting transport)
         {

@@ -8,12 +8,13 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {
     /// <summary>
-    /// Converts bonus settings between their transport classes and the bonus setting kinds.
+    /// Converts bonus settings between the transport and the model, one by one or as lists in
+    /// their order.
     /// </summary>
-    public static class BonusSettingsTransportConverter
+    internal static class BonusSettingsTransportConverter
     {
         /// <summary>
-        /// A null transport gives null.
+        /// Null gives null; a kind that carries no values stays a BLBaseBonusSetting.
         /// </summary>
         public static BLBaseBonusSetting GetSetting(TAbstractBonusSetting transport, IServer server)
         {
@@ -30,16 +31,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
                 case TUpgradeCpLevelBonusSetting upgradeCpLevel:
                     return new BLUpgradeCpLevelBonusSetting(upgradeCpLevel);
                 default:
-                    return new BLPlainBonusSetting(transport.GetType());
+                    return new BLBaseBonusSetting(transport);
             }
         }
 
         /// <summary>
-        /// A null array gives an empty list.
+        /// A null list gives an empty one.
         /// </summary>
-        public static IReadOnlyList<BLBaseBonusSetting> GetSettings(TAbstractBonusSetting[] transports, IServer server)
+        public static IReadOnlyList<BLBaseBonusSetting> GetSettings(TAbstractBonusSetting[] transport, IServer server)
         {
-            return (transports ?? new TAbstractBonusSetting[0]).Select(transport => GetSetting(transport, server)).ToList();
+            return (transport ?? new TAbstractBonusSetting[0]).Select(setting => GetSetting(setting, server)).ToList();
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
     /// A report row that tells which promotion paid it, so OpenPromotionAction can open that
     /// promotion's settings.
     /// </summary>
-    public interface IPromotion
+    internal interface IPromotion
     {
         BLBaseGUID PromoTypeId { get; }
 

@@ -9,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.R
     /// <summary>
     /// A bonus drawn at random among its options.
     /// </summary>
-    public class BLRandomPrizeBonusSetting : BLBaseBonusSetting
+    internal class BLRandomPrizeBonusSetting : BLBaseBonusSetting
     {
         public BLRandomPrizeBonusSetting(TRandomPrizeBonusSetting transport, IServer server)
         {

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.R
     /// <summary>
     /// One bonus that a random prize may pay, with its chance in percent.
     /// </summary>
-    public class BLRandomPrizeOption
+    internal class BLRandomPrizeOption
     {
         public BLRandomPrizeOption(TRandomPrizeOption transport, IServer server)
         {

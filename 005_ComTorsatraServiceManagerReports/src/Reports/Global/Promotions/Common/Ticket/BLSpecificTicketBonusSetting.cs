@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.T
     /// <summary>
     /// A ticket to one given tournament.
     /// </summary>
-    public class BLSpecificTicketBonusSetting : BLBaseBonusSetting
+    internal class BLSpecificTicketBonusSetting : BLBaseBonusSetting
     {
         public BLSpecificTicketBonusSetting(TSpecificTicketBonusSetting transport)
         {

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.T
     /// <summary>
     /// A ticket to the next tournament of the given tournament settings.
     /// </summary>
-    public class BLTicketBonusSetting : BLBaseBonusSetting
+    internal class BLTicketBonusSetting : BLBaseBonusSetting
     {
         public BLTicketBonusSetting(TTicketBonusSetting transport)
         {
