@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.Base;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Com.Torsatra.ServiceManager.Base;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
