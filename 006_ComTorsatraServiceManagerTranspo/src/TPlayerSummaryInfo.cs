@@ -7,6 +7,11 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   public class TPlayerSummaryInfo : TIdentifiableTransportObject
   {
     public bool chatAllowed;
+    /// <summary>
+    /// The player's own disconnection protection settings of poker and of chinese poker, if any.
+    /// </summary>
+    public TGuid chineseDpSettingId;
+    public TGuid pokerDpSettingId;
     public TPlayer player;
   }
 }

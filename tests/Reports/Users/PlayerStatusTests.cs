@@ -88,5 +88,58 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             ControllersManager.Instance.CloseExplorer(explorer);
             await ServerManager.Instance.Logout(server);
         }
+
+        [Fact]
+        public async Task Reset_disconnection_settings_is_offered_only_with_a_setting_and_resets_the_enabled_game_then_reloads_the_summary()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLBaseGUID(0L, 82L);
+            ExplorerContext explorer = await ControllersManager.Instance.OpenExplorer(
+                ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(player, server));
+            ReportContext summary = ControllersManager.Instance.Controllers.Last();
+            BLBase Row(TGuid setting) => (BLBase)Activator.CreateInstance(summary.Descriptor.TargetObjectType, BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new object[]
+                {
+                    new TPlayerSummaryInfo
+                    {
+                        guid = player.CreateTransport(), pokerDpSettingId = setting,
+                        player = new TPlayer { guid = player.CreateTransport(), login = "kim", type = new TGuid { value = "1" }, status = new TGuid { value = "1" } }
+                    },
+                    server
+                }, null);
+            IAction reset = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Reset disconnection settings");
+            summary.Select(new[] { Row(null) });
+            // A player with no setting of his own has nothing to reset.
+            Assert.NotEqual(ActionState.Enabled, summary.GetActionState(reset));
+            summary.Select(new[] { Row(new TGuid { value = "d71" }) });
+            Assert.Equal(ActionState.Enabled, summary.GetActionState(reset));
+
+            bool? pokerOffered = null, chineseOffered = null;
+            var reloaded = new TaskCompletionSource<bool>();
+            summary.RowsChanged += (sender, e) => reloaded.TrySetResult(true);
+            UiSteps.OnUiThread(() =>
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    pokerOffered = dialog.Controls.Find("pokerCheckEdit", true).Single().Visible;
+                    chineseOffered = dialog.Controls.Find("chineseCheckEdit", true).Single().Visible;
+                    ((Button)dialog.Controls.Find("resetSimpleButton", true).Single()).PerformClick();
+                };
+                timer.Start();
+                summary.RunAction(reset);
+                timer.Dispose();
+                // The server's answer brings the reload of the summary.
+                UiSteps.PumpUntil(() => reloaded.Task.IsCompleted);
+            });
+            Assert.True(pokerOffered);
+            Assert.False(chineseOffered);
+            ControllersManager.Instance.CloseExplorer(explorer);
+            await ServerManager.Instance.Logout(server);
+        }
     }
 }

@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.BonusAdju
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CashAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.PlayMoney;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.Tokens;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.DisconnectionProtection;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -20,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 	{
 		public override string Title => "Summary info";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_SUMMARY;
-		public override Type TargetObjectType => typeof(BLPlayerSummaryInfo);
+		public override Type TargetObjectType => typeof(BLPlayerSummaryInfoForPlayer);
 		public override Type FilterReportType => typeof(BLPlayerSummaryInfoFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
 		public override bool VisibleFilter => false;
@@ -29,7 +30,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 			new ITreeConfigActionItem[]
 			{
 				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction(),
-				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction()
+				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction(),
+				new ResetPlayerDisconnectionProtectionSettingAction()
 			};
 	}
 }

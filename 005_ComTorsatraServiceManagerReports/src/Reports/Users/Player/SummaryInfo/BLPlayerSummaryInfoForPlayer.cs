@@ -18,6 +18,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 		protected BLPlayerSummaryInfoForPlayer(TPlayerSummaryInfo transport, IServer server)
 			: base(transport, server)
 		{
+			PokerDpSettingId = TLConverterBase.GetBaseGUID(transport.pokerDpSettingId);
+			ChineseDpSettingId = TLConverterBase.GetBaseGUID(transport.chineseDpSettingId);
 		}
+
+		public string Account => Player.Account;
+
+		/// <summary>
+		/// The player's own disconnection protection settings; null when the player has none.
+		/// </summary>
+		public BLBaseGUID PokerDpSettingId { get; }
+
+		public BLBaseGUID ChineseDpSettingId { get; }
 	}
 }
