@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TCasinoGameMathGui casinoGameMathGui;
     public TCashoutStatus cashoutStatus;
     public TCompPointsStructureTypes compPointsStructureTypes;
+    public TCpExchangeCounterPeriods cpExchangeCounterPeriods;
     public TDowngradeLevelRule downgradeLevelRule;
     public TExpressionsValidityCheck expValCheck;
     public TIntegrationTypes integrationTypes;
@@ -64,6 +65,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TContestStatuses contestStatuses;
     public TContestRankStatuses contestRankStatuses;
     public TLeaderboardSchedulePeriods leaderboardSchedulePeriods;
+    public TMissionTypes missionTypes;
     public TShowInactiveContestsPeriod showInactiveContestsPeriod;
     public TDatePeriods datePeriods;
     public TPlayerHandAttributeTypes playerHandAttributeTypes;

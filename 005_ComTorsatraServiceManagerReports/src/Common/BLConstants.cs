@@ -27,6 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             }
             if (constants.compPointsStructureTypes != null)
                 CompPointsStructureTypes = new BLCompPointsStructureTypes(constants.compPointsStructureTypes);
+            if (constants.cpExchangeCounterPeriods != null)
+                CpExchangeCounterPeriods = new BLCpExchangeCounterPeriods(constants.cpExchangeCounterPeriods);
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -136,6 +138,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ContestRankStatusIds = new ContestRankStatusIds(constants.contestRankStatuses);
             if (constants.leaderboardSchedulePeriods != null)
                 LeaderboardSchedulePeriodIds = new LeaderboardSchedulePeriodIds(constants.leaderboardSchedulePeriods);
+            if (constants.missionTypes != null)
+                MissionTypes = new MissionTypeIds(constants.missionTypes);
             if (constants.showInactiveContestsPeriod != null)
                 ShowInactiveContestsPeriod = new ShowInactiveContestsPeriod(constants.showInactiveContestsPeriod);
             if (constants.datePeriods != null)
@@ -160,6 +164,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLCashoutStatus CashoutStatus { get; }
 
         public BLCompPointsStructureTypes CompPointsStructureTypes { get; }
+
+        public BLCpExchangeCounterPeriods CpExchangeCounterPeriods { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 
@@ -266,6 +272,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public ContestRankStatusIds ContestRankStatusIds { get; }
 
         public LeaderboardSchedulePeriodIds LeaderboardSchedulePeriodIds { get; }
+
+        public MissionTypeIds MissionTypes { get; }
 
         public ShowInactiveContestsPeriod ShowInactiveContestsPeriod { get; }
 
