@@ -17,6 +17,14 @@ namespace Com.Torsatra.ServiceManager.BaseUI
         }
 
         /// <summary>
+        /// The same, for the callers that name the flag as the property does.
+        /// </summary>
+        public DictionarySelectorAttribute(string dictionaryId, bool emptyListAllowed)
+            : this(dictionaryId, emptyListAllowed, false)
+        {
+        }
+
+        /// <summary>
         /// Name of the server dictionary (DYID_...) whose values fill the selector.
         /// </summary>
         public string DictionaryId { get; }
