@@ -1,0 +1,162 @@
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
+namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Common.Statistics
+{
+    /// <summary>
+    /// Filter of the poker tournament statistics by buy-in: the shared criteria and a range for
+    /// each statistic column; subclasses create the TPlayerPokerTournamentStatisticsFilter they
+    /// send and pass it to InitFilter, which fills the fields defined here.
+    /// </summary>
+    [Serializable]
+    internal abstract class BasePokerTournamentStatisticsReportFilter : BasePokerTournamentStatisticsCommonReportFilter
+    {
+        protected BasePokerTournamentStatisticsReportFilter(IServer server) : base(server)
+        {
+        }
+
+        protected BasePokerTournamentStatisticsReportFilter(SerializationInfo si, StreamingContext ctx) : base(si, ctx)
+        {
+        }
+
+        protected BasePokerTournamentStatisticsReportFilter()
+        {
+        }
+
+        [FilterCategory]
+        [DisplayText("Tournaments")]
+        public BLIntRangeFilter Tournaments { get; set; }
+
+        [FilterCategory]
+        [DisplayText("Net")]
+        [EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Net { get; set; }
+
+        [FilterCategory, DisplayText("ROI"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Roi { get; set; }
+
+        [FilterCategory]
+        [DisplayText("Hands")]
+        public BLIntRangeFilter Hands { get; set; }
+
+        [FilterCategory, DisplayText("VPIP"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Vpip { get; set; }
+
+        [FilterCategory, DisplayText("PFR"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Pfr { get; set; }
+
+        [FilterCategory, DisplayText("3Bet PF"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange ThreeBetPf { get; set; }
+
+        [FilterCategory, DisplayText("Att to steal"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange AttSteal { get; set; }
+
+        [FilterCategory, DisplayText("Fold to steal"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange FoldSteal { get; set; }
+
+        [FilterCategory, DisplayText("Steal from CO"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange StealFromCo { get; set; }
+
+        [FilterCategory, DisplayText("Steal from BTN"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange StealFromBtn { get; set; }
+
+        [FilterCategory, DisplayText("SB fold to steal"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange SbFoldSteal { get; set; }
+
+        [FilterCategory, DisplayText("BB fold to steal"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange BbFoldSteal { get; set; }
+
+        [FilterCategory, DisplayText("BTN fold to 3bet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange BtnFold3Bet { get; set; }
+
+        [FilterCategory, DisplayText("Fold PF after R"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange FoldPfAfterR { get; set; }
+
+        [FilterCategory, DisplayText("Cbet Flop"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Cbet { get; set; }
+
+        [FilterCategory, DisplayText("Raise F Cbet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange RaiseFcBet { get; set; }
+
+        [FilterCategory, DisplayText("Call 3Bet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Call3Bet { get; set; }
+
+        [FilterCategory, DisplayText("Fold to 3Bet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Fold3Bet { get; set; }
+
+        [FilterCategory, DisplayText("Fold to 4Bet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Fold4Bet { get; set; }
+
+        [FilterCategory, DisplayText("Fold to 5Bet"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange Fold5Bet { get; set; }
+
+        [FilterCategory, DisplayText("Folds post-flop"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange FoldPostF { get; set; }
+
+        [FilterCategory, DisplayText("Calls post-flop"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange CallPostF { get; set; }
+
+        [FilterCategory, DisplayText("Raises post-flop"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange RaisePostF { get; set; }
+
+        [FilterCategory, DisplayText("Total AF"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange TotalAf { get; set; }
+
+        [FilterCategory, DisplayText("WTSD"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange WentToSd { get; set; }
+
+        [FilterCategory, DisplayText("WSD"), EditMaskString(EditMaskKeys.NumDigitsDot)]
+        public BLDecimalRange WonAtSd { get; set; }
+
+        /// <summary>
+        /// Expects a TPlayerPokerTournamentStatisticsFilter (or a subclass); the players the caller
+        /// set stay as they are, and game names are limited to the wallets that are selected.
+        /// </summary>
+        protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
+        {
+            var filter = (TPlayerPokerTournamentStatisticsFilter)baseFilter;
+            filter.startDate = TLConverter.PrepareDateRange(StartDate);
+            filter.finishDate = TLConverter.PrepareDateRange(EndDate);
+            filter.tournamentTypes = TLConverter.PrepareGUIDArray(TourneyTypes);
+            filter.gameNames = Games.GetGameNames(Wallets.GetSelectedIds()).ToArray();
+            filter.seats = TLConverter.PrepareInRangeFilter(Seats);
+            filter.buyInCost = TLConverter.PrepareDecimalRange(BuyInCost);
+            filter.tournamentAttributes = TLConverter.PrepareAttributeStates(TournamentAttributes.States);
+            filter.handAttributes = TLConverter.PrepareAttributeStates(HandAttributes.States);
+            filter.tags = Tags.Tags;
+            filter.tournaments = TLConverter.PrepareInRangeFilter(Tournaments);
+            filter.net = TLConverter.PrepareDecimalRange(Net);
+            filter.roi = TLConverter.PrepareDecimalRange(Roi);
+            filter.hands = TLConverter.PrepareInRangeFilter(Hands);
+            filter.vpip = TLConverter.PrepareDecimalRange(Vpip);
+            filter.pfr = TLConverter.PrepareDecimalRange(Pfr);
+            filter.threeBetPf = TLConverter.PrepareDecimalRange(ThreeBetPf);
+            filter.attSteal = TLConverter.PrepareDecimalRange(AttSteal);
+            filter.foldSteal = TLConverter.PrepareDecimalRange(FoldSteal);
+            filter.stealFromCO = TLConverter.PrepareDecimalRange(StealFromCo);
+            filter.stealFromBtn = TLConverter.PrepareDecimalRange(StealFromBtn);
+            filter.sbFoldSteal = TLConverter.PrepareDecimalRange(SbFoldSteal);
+            filter.bbFoldSteal = TLConverter.PrepareDecimalRange(BbFoldSteal);
+            filter.btnFold3Bet = TLConverter.PrepareDecimalRange(BtnFold3Bet);
+            filter.foldPfAfterR = TLConverter.PrepareDecimalRange(FoldPfAfterR);
+            filter.cbet = TLConverter.PrepareDecimalRange(Cbet);
+            filter.raiseFCBet = TLConverter.PrepareDecimalRange(RaiseFcBet);
+            filter.call3Bet = TLConverter.PrepareDecimalRange(Call3Bet);
+            filter.fold3Bet = TLConverter.PrepareDecimalRange(Fold3Bet);
+            filter.fold4Bet = TLConverter.PrepareDecimalRange(Fold4Bet);
+            filter.fold5Bet = TLConverter.PrepareDecimalRange(Fold5Bet);
+            filter.foldPostF = TLConverter.PrepareDecimalRange(FoldPostF);
+            filter.callPostF = TLConverter.PrepareDecimalRange(CallPostF);
+            filter.raisePostF = TLConverter.PrepareDecimalRange(RaisePostF);
+            filter.totalAF = TLConverter.PrepareDecimalRange(TotalAf);
+            filter.wentToSd = TLConverter.PrepareDecimalRange(WentToSd);
+            filter.wonAtSd = TLConverter.PrepareDecimalRange(WonAtSd);
+            return base.InitFilter(filter);
+        }
+    }
+}

@@ -1,0 +1,73 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
+{
+    /// <summary>
+    /// The poker tournament statistics by buy-in (one row per player, game, type and buy-in)
+    /// through the report framework, against the server stand-in (its data file holds Ann's two
+    /// regular hold'em tournaments). No folder of the program lists the report, so the test names
+    /// it in its own descriptor.
+    /// </summary>
+    public class TournamentStatisticsTests : IClassFixture<GameServerFixture>
+    {
+        private const string Statistics = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics.";
+        private readonly GameServerFixture gameServer;
+
+        public TournamentStatisticsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private class StatisticsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Tournament statistics";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerTournamentStatisticsReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerTournamentStatisticsReportFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
+        }
+
+        private static object Cell(ReportContext report, BLBase row, string column) =>
+            report.Columns.Single(property => property.Name == column).GetValue(row);
+
+        [Fact]
+        public async Task Report_sends_the_ranges_the_user_set_and_shows_the_players_rows()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new StatisticsDescriptor(), server);
+            object filter = report.CurrentFilter;
+            filter.GetType().GetProperty("Roi").SetValue(filter, new BLDecimalRange(null, 0m));
+            filter.GetType().GetProperty("Tournaments").SetValue(filter, new BLIntRangeFilter(2, null));
+            filter.GetType().GetProperty("BuyInCost").SetValue(filter, new BLDecimalRange(10m, 20m));
+
+            var sent = (TPokerTournamentStatisticsFilter)report.GetTransportFilter();
+            Assert.Equal("0", sent.roi.high.value);
+            Assert.Equal(2, sent.tournaments.from);
+            Assert.Equal("10", sent.buyInCost.low.value);
+            Assert.Null(sent.vpip);
+            Assert.Contains("Texas Hold'em", sent.gameNames);
+            Assert.NotNull(sent.startDate);
+
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            BLBase row = Assert.Single(report.Rows);
+            Assert.Equal("Ann", Cell(report, row, "PlayerNickname"));
+            Assert.Equal("Regular", Cell(report, row, "TourneyTypeString"));
+            Assert.Equal(-100m, Cell(report, row, "Roi"));
+            var tournaments = (NumericLinkValue)Cell(report, row, "Tournaments");
+            Assert.Equal(2, tournaments.Value);
+            Assert.True(tournaments.ShowButton);
+        }
+    }
+}
