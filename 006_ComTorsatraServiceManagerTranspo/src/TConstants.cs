@@ -55,6 +55,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;

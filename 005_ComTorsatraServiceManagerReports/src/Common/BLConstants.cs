@@ -29,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 CompPointsStructureTypes = new BLCompPointsStructureTypes(constants.compPointsStructureTypes);
             if (constants.cpExchangeCounterPeriods != null)
                 CpExchangeCounterPeriods = new BLCpExchangeCounterPeriods(constants.cpExchangeCounterPeriods);
+            if (constants.transactionPromoCodeStatus != null)
+                TransactionPromoCodeStatus = new BLTransactionPromoCodeStatus(constants.transactionPromoCodeStatus);
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -166,6 +168,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLCompPointsStructureTypes CompPointsStructureTypes { get; }
 
         public BLCpExchangeCounterPeriods CpExchangeCounterPeriods { get; }
+
+        public BLTransactionPromoCodeStatus TransactionPromoCodeStatus { get; }
 
         public BLCaptchaResults CaptchaResults { get; }
 

@@ -368,6 +368,22 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return user?.CreateTransport();
         }
 
+        /// <summary>
+        /// Amounts per currency; a missing array gives an empty list.
+        /// </summary>
+        public static IReadOnlyList<CurrencyMoney> GetCurrencyMoneysArray(TCurrencyMoney[] moneys)
+        {
+            return moneys == null ? new List<CurrencyMoney>() : moneys.Select(money => new CurrencyMoney(money)).ToList();
+        }
+
+        /// <summary>
+        /// The amounts as the server takes them; null when there are none.
+        /// </summary>
+        public static TCurrencyMoney[] PrepareCurrencyMoneysArray(IEnumerable<CurrencyMoney> moneys)
+        {
+            return moneys == null || !moneys.Any() ? null : moneys.Select(money => money.CreateTransport()).ToArray();
+        }
+
         internal static BLWebmaster GetWebmaster(TWebmaster webmaster, IServer server)
         {
             return webmaster == null ? null : new BLWebmaster(webmaster, server);

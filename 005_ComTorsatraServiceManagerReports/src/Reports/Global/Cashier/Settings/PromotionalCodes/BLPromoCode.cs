@@ -2,10 +2,10 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System.Collections.Generic;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentOrders.Selectors;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.Transport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 

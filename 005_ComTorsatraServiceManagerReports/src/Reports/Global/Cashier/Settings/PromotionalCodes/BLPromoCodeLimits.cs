@@ -4,7 +4,6 @@ using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentOrders.Selectors;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Players.PlayersFilters.Selectors;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.Transport;
 using Com.Torsatra.ServiceManager.TransportLayer;
