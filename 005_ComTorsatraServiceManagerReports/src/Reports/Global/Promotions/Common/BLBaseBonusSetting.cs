@@ -4,8 +4,9 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {
     /// <summary>
-    /// A bonus given to a player: a promotion's, a promotional code's or a contest's prize. A kind
-    /// that is not edited is sent back as the server gave it.
+    /// A bonus given to a player: a promotion's, a promotional code's, a deposit bonus's, a level's
+    /// or a contest's prize. The kinds that carry values derive from it; a kind that carries none
+    /// is sent back as the server gave it.
     /// </summary>
     internal class BLBaseBonusSetting : ITransportable<TAbstractBonusSetting>
     {
@@ -14,6 +15,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         public BLBaseBonusSetting(TAbstractBonusSetting transport)
         {
             this.transport = transport;
+        }
+
+        protected BLBaseBonusSetting()
+        {
         }
 
         public virtual TAbstractBonusSetting CreateTransport()
