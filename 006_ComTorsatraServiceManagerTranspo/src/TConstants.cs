@@ -25,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TSuspicions suspicions;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;

@@ -37,6 +37,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 CustomFields = new BLCustomFields(constants.customFields);
             if (constants.initiatorTypes != null)
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
+            if (constants.suspicions != null)
+                Suspicions = new BLSuspicions(constants.suspicions);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.userAccessAreas != null)
@@ -174,6 +176,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLCustomFields CustomFields { get; }
 
         public BLInitiatorTypes InitiatorTypes { get; }
+
+        public BLSuspicions Suspicions { get; }
 
         public BLUserTypes UserTypes { get; }
 

@@ -1,4 +1,5 @@
 using System;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 {
@@ -8,6 +9,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
     [Serializable]
     internal class AliasSelector
     {
+        /// <summary>
+        /// Built by the report filter factory for the filter's field, set to any alias.
+        /// </summary>
+        public AliasSelector(SelectorParameters parameters)
+        {
+        }
+
         public AliasFilterValue Value { get; set; } = new AliasFilterValue();
 
         public override string ToString()
