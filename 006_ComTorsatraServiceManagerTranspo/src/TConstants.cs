@@ -25,6 +25,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
+    public TSuspicions suspicions;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
@@ -55,6 +56,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentStatuses tournamentStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
+    public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;

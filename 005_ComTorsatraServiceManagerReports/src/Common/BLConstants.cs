@@ -29,6 +29,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 CompPointsStructureTypes = new BLCompPointsStructureTypes(constants.compPointsStructureTypes);
             if (constants.cpExchangeCounterPeriods != null)
                 CpExchangeCounterPeriods = new BLCpExchangeCounterPeriods(constants.cpExchangeCounterPeriods);
+            if (constants.transactionPromoCodeStatus != null)
+                TransactionPromoCodeStatus = new BLTransactionPromoCodeStatus(constants.transactionPromoCodeStatus);
             if (constants.captchaResults != null)
                 CaptchaResults = new BLCaptchaResults(constants.captchaResults);
             if (constants.downgradeLevelRule != null)
@@ -37,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 CustomFields = new BLCustomFields(constants.customFields);
             if (constants.initiatorTypes != null)
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
+            if (constants.suspicions != null)
+                Suspicions = new BLSuspicions(constants.suspicions);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.userAccessAreas != null)
@@ -167,6 +171,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLCpExchangeCounterPeriods CpExchangeCounterPeriods { get; }
 
+        public BLTransactionPromoCodeStatus TransactionPromoCodeStatus { get; }
+
         public BLCaptchaResults CaptchaResults { get; }
 
         public DowngradeLevelRuleId DowngradeLevelRuleId { get; }
@@ -174,6 +180,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLCustomFields CustomFields { get; }
 
         public BLInitiatorTypes InitiatorTypes { get; }
+
+        public BLSuspicions Suspicions { get; }
 
         public BLUserTypes UserTypes { get; }
 
