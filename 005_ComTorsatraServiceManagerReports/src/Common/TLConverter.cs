@@ -69,6 +69,25 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return TLConverterBase.GetBaseGUID(guid);
         }
 
+        /// <summary>
+        /// A yes/no choice of the SYNTH_TRUSTED_NOT_TRUSTED dictionaries: id 1 is true, id 2 false;
+        /// no value gives null.
+        /// </summary>
+        public static BLBaseGUID GetBooleanGuid(bool? value)
+        {
+            return value.HasValue ? new BLBaseGUID(0, value.Value ? 1 : 2) : null;
+        }
+
+        /// <summary>
+        /// The reverse of GetBooleanGuid: any other id (the "any" choice) gives null.
+        /// </summary>
+        public static bool? PrepareNullableBool(BLBaseGUID value)
+        {
+            if (new BLBaseGUID(0, 1).Equals(value))
+                return true;
+            return new BLBaseGUID(0, 2).Equals(value) ? false : (bool?)null;
+        }
+
         public static TimeSpan? GetTimeSpan(long? milliseconds)
         {
             return TLConverterBase.GetTimeSpan(milliseconds);
