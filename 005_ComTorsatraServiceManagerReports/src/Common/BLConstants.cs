@@ -20,6 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 BanStatuses = new BLBanStatuses(constants.banStatuses);
             if (constants.banTypes != null)
                 BanTypes = new BLBanTypes(constants.banTypes);
+            if (constants.campaignTypes != null)
+                CampaignTypes = new BLCampaignTypes(constants.campaignTypes);
             if (constants.cashoutStatus != null)
             {
                 CashoutStatus = new BLCashoutStatus();
@@ -158,6 +160,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLBanStatuses BanStatuses { get; }
 
         public BLBanTypes BanTypes { get; }
+
+        public BLCampaignTypes CampaignTypes { get; }
 
         public BLCashoutStatus CashoutStatus { get; }
 

@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentReven
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentsPayments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Deposits;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -11,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 	/// <summary>
 	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
 	/// agent's summary, its transfers, payments, credit backs and referred players' chargebacks,
-	/// the activation of a pending agent and its cash and revenue adjustments.
+	/// the activation of a pending agent and its cash and revenue adjustments, and the manual referring of a player to it.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -32,7 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigActionItem[]
 			{
 				new AgentActivationAction(), new ActionSeparator(),
-				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction()
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction(),
+				new ActionSeparator(), new ManualAgentReferringPlayerAction()
 			};
 	}
 }

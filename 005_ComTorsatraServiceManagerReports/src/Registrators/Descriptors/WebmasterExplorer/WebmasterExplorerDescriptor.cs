@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.ReferredAffiliates;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -6,7 +8,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 {
 	/// <summary>
 	/// The explorer of one affiliate, opened by the links of affiliate columns
-	/// (AffiliateExplorerLink): its summary, the lock, unlock and alias actions on it, and its email settings.
+	/// (AffiliateExplorerLink): its summary, the lock, unlock, alias and manual referring actions on it, and its email settings.
 	/// </summary>
 	public class WebmasterExplorerDescriptor : ExplorerDescriptor
 	{
@@ -24,7 +26,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[]
 			{
-				new LockWebmasterAffiliateAction(), new UnlockWebmasterAffiliateAction(), new SetAffiliateAliasForAffiliateAction()
+				new LockWebmasterAffiliateAction(), new UnlockWebmasterAffiliateAction(), new SetAffiliateAliasForAffiliateAction(),
+				new ActionSeparator(), new ManualWebmasterReferringPlayerAction(), new ManualWebmasterReferringWebmasterAction()
 			};
 	}
 }
