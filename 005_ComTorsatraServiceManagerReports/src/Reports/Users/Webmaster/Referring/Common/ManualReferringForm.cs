@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Helpers;
@@ -22,6 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 		private readonly Label referralLabel = new Label { Name = "referralLabel", Location = new Point(12, 66), Size = new Size(400, 20) };
 		private readonly ComboBox campaignBox = new ComboBox { Name = "campaignBox", Location = new Point(120, 92), Size = new Size(292, 20), DropDownStyle = ComboBoxStyle.DropDownList };
 		private readonly Button referButton = new Button { Name = "referButton", Text = "Refer", Location = new Point(256, 126), Enabled = false };
+		private readonly HashSet<Control> popupControls = new HashSet<Control>();
 		private readonly Button cancelButton = new Button { Name = "cancelButton", Text = "Cancel", Location = new Point(337, 126), DialogResult = DialogResult.Cancel };
 
 		public ManualReferringForm(ManualReferringBean bean)
@@ -42,6 +44,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 				bean.SelectedCampaign = (campaignBox.SelectedItem as CollectionItem<BLAgentCampaign>)?.Value;
 				UpdateReferButton();
 			};
+			userEdit.Popup += (sender, e) => popupControls.Add(userEdit.Properties.PopupControl);
 			referButton.Click += (sender, e) => bean.OnReferUser?.Invoke();
 			cancelButton.Click += (sender, e) => Close();
 		}
@@ -65,6 +68,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Referring.
 				Close();
 			});
 			Show();
+		}
+
+		/// <summary>
+		/// The search box's popup contents belong to no form: they go with this one.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				foreach (Control control in popupControls)
+					control.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void UpdateReferral()
