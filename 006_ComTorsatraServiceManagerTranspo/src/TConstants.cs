@@ -42,6 +42,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromoBonusHistoryTypes promoBonusHistoryTypes;
     public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;

@@ -53,6 +53,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
             if (constants.promoTypes != null)
                 PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.promoBonusHistoryTypes != null)
+                PromoBonusHistoryType = new BLPromoBonusHistoryType(constants.promoBonusHistoryTypes);
             if (constants.promoUsageStatuses != null)
                 PromoUsageStatuses = new BLPromoUsageStatuses(constants.promoUsageStatuses);
             if (constants.tamperTokenStatuses != null)
@@ -204,6 +206,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPromoTypes PromoTypes { get; }
 
         public BLPromoUsageStatuses PromoUsageStatuses { get; }
+
+        public BLPromoBonusHistoryType PromoBonusHistoryType { get; }
 
         public BLPlayerStatus PlayerStatus { get; }
 

@@ -1,0 +1,10 @@
+namespace Com.Torsatra.ServiceManager.TransportLayer
+{
+  /// <summary>
+  /// Codes of the kinds of bonus history record.
+  /// </summary>
+  public class TPromoBonusHistoryTypes : TBaseTransportObject
+  {
+    public int FRAUD;
+  }
+}
