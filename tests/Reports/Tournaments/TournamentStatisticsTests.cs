@@ -39,6 +39,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
         }
 
+        private class HistoryDescriptor : ReportDescriptor
+        {
+            public override string Title => "Tournaments history";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS_HISTORY;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.PokerTournamentStatisticsHistoryReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.PlayerPokerTournamentStatisticsHistoryReportFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
+        }
+
         private static object Cell(ReportContext report, BLBase row, string column) =>
             report.Columns.Single(property => property.Name == column).GetValue(row);
 
@@ -68,6 +77,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var tournaments = (NumericLinkValue)Cell(report, row, "Tournaments");
             Assert.Equal(2, tournaments.Value);
             Assert.True(tournaments.ShowButton);
+        }
+    
+        [Fact]
+        public async Task History_sends_the_row_s_player_and_shows_the_player_s_tournaments()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new HistoryDescriptor(), server);
+            var ann = new BLBaseGUID("00000000000000000000000000000912");
+            ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { ann };
+
+            var sent = (TPokerTournamentStatisticsHistoryFilter)report.GetTransportFilter();
+            Assert.Equal(ann, new BLBaseGUID(Assert.Single(sent.players).value));
+
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            BLBase row = Assert.Single(report.Rows);
+            Assert.Equal("Sunday Million", Cell(report, row, "TournamentName"));
+            var hands = (NumericLinkValue)Cell(report, row, "Hands");
+            Assert.Equal(85, hands.Value);
+            Assert.True(hands.ShowButton);
         }
     }
 }
