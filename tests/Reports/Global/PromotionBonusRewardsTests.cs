@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
     /// <summary>
     /// The bonus rewards report, which no descriptor of the code lists, opened through a descriptor
     /// of the test against the server stand-in (its data file holds one random prize bonus), and
-    /// the bonus settings that its rows carry.
+    /// the bonus settings that its rows and promotions carry, converted back to their transport.
     /// </summary>
     public class PromotionBonusRewardsTests : IClassFixture<GameServerFixture>
     {
@@ -67,6 +67,38 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             {
                 await ServerManager.Instance.Logout(admin);
             }
+        }
+
+        [Fact]
+        public void A_promotion_keeps_its_trust_choice_schedule_and_ticket_bonus_through_conversion()
+        {
+            Type type = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotions.BLPromotion");
+            var start = new DateTime(2026, 1, 1);
+            TPromotion Convert(bool? trusted)
+            {
+                var sent = new TPromotion
+                {
+                    allowedTrusted = trusted,
+                    schedule = new TPromotionSchedule { startDate = start, activityPeriods = new[] { new TPromotionActivityPeriod { startTime = 60, endTime = 120 } } },
+                    bonusesSettings = new TAbstractBonusSetting[]
+                    {
+                        new TTicketBonusSetting { lbpRate = true, startingStack = new TDecimal { value = "1500" }, ticketSettingsId = new BLBaseGUID(0, 7).CreateTransport() },
+                        new TOfflinePrizeBonusSetting()
+                    }
+                };
+                object promotion = Activator.CreateInstance(type, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { sent, null }, null);
+                return (TPromotion)type.GetMethod("CreateTransport").Invoke(promotion, null);
+            }
+
+            Assert.Equal(new bool?[] { true, false, null }, new bool?[] { true, false, null }.Select(trusted => Convert(trusted).allowedTrusted));
+            TPromotion back = Convert(null);
+            Assert.Equal(start, back.schedule.startDate);
+            Assert.Equal(120, back.schedule.activityPeriods.Single().endTime);
+            var ticket = Assert.IsType<TTicketBonusSetting>(back.bonusesSettings[0]);
+            Assert.True(ticket.lbpRate);
+            Assert.Equal(1500m, decimal.Parse(ticket.startingStack.value, System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(new BLBaseGUID(0, 7), new BLBaseGUID(ticket.ticketSettingsId));
+            Assert.IsType<TOfflinePrizeBonusSetting>(back.bonusesSettings[1]);
         }
 
         private class BonusRewardsDescriptor : ReportDescriptor
