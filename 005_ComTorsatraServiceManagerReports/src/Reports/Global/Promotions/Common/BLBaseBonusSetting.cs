@@ -21,6 +21,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         {
         }
 
+        /// <summary>
+        /// A copy to edit apart from this one.
+        /// </summary>
+        public virtual BLBaseBonusSetting Clone()
+        {
+            return (BLBaseBonusSetting)MemberwiseClone();
+        }
+
         public virtual TAbstractBonusSetting CreateTransport()
         {
             return transport;
