@@ -48,6 +48,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
         }
 
+        private class HandsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Tournament hands";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS_HANDS_HISTORY;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PokerTournamentStatisticsHandHistoryReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PlayerPokerTournamentStatisticsHandReportFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
+        }
+
         private static object Cell(ReportContext report, BLBase row, string column) =>
             report.Columns.Single(property => property.Name == column).GetValue(row);
 
@@ -96,6 +105,23 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var hands = (NumericLinkValue)Cell(report, row, "Hands");
             Assert.Equal(85, hands.Value);
             Assert.True(hands.ShowButton);
+        }
+    
+        [Fact]
+        public async Task Hands_filter_applies_only_with_the_tournaments_of_the_rows_and_sends_them()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new HandsDescriptor(), server);
+            var filter = (BLReportBaseFilter)report.CurrentFilter;
+            var sundayMillion = new BLBaseGUID("00000000000000000000000000000101");
+            Assert.False(filter.IsAppliable());
+
+            filter.GetType().GetProperty("TournamentIds").SetValue(filter, new[] { sundayMillion });
+            ((IGUIDListFilter)filter).Ids = new BLGUIDList { new BLBaseGUID("00000000000000000000000000000912") };
+            Assert.True(filter.IsAppliable());
+            var sent = (TPokerTournamentStatisticsHandFilter)report.GetTransportFilter();
+            Assert.Equal(sundayMillion, new BLBaseGUID(Assert.Single(sent.tournamentIds).value));
+            Assert.Single(sent.players);
         }
     }
 }
