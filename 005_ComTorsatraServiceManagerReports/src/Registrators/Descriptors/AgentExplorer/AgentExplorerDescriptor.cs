@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigReportItem[]
 			{
 				new ReportFolder("Cashier", new AgentDetailedTransactionHistoryDescriptor(), new AgentDepositsDescriptor(), new AgentTransfersToAgentsDescriptor(), new AgentTransfersToPlayersDescriptor(), new AgentPaymentsDescriptor(),
-					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor()),
+					new AgentCreditbacksDescriptor(), new AgentChargebacksDescriptor(), new AgentPromotionalCodesDescriptor()),
 				new ReportFolder("Referring", new AgentReferredAgentsDescriptor(), new AgentReferredPlayersDescriptor())
 			};
 
