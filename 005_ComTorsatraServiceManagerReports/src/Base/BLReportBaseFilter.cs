@@ -134,6 +134,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
             valueField?.SetValue(transport, data.FilterGuid == null ? data.Value : default(T));
         }
 
+        protected void SetUploadFilterData<TTransport, T>(UploadFilterData<T> data, TTransport transport)
+            where TTransport : TUploadableFilterGuid
+        {
+            SetUploadFilterData<T>(data, transport);
+        }
+
         protected void SetUploadFilterData(UploadFilterData<string> data, ref TGuid filterGuid, ref string value)
         {
             filterGuid = data?.FilterGuid?.CreateTransport();

@@ -81,6 +81,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The reverse of GetBooleanGuid: any other id (the "any" choice) gives null.
         /// </summary>
+        public static bool? PrepareNullableBool(TypesSelector selector)
+        {
+            return PrepareNullableBool(selector?.Selected);
+        }
+
         public static bool? PrepareNullableBool(BLBaseGUID value)
         {
             if (new BLBaseGUID(0, 1).Equals(value))
