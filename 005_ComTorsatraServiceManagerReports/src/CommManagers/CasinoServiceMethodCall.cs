@@ -90,9 +90,7 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         private IReadOnlyList<object> ToBusinessObjects(IReadOnlyList<object> objects)
         {
-            if (types != null)
-                return objects;
-            return objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
+            return types != null ? objects : BusinessObjects(objects, server);
         }
 
         /// <summary>
@@ -101,8 +99,13 @@ namespace Com.Torsatra.ServiceManager.CommManagers
         /// </summary>
         internal static AsyncCallEventArgs WithBusinessObjects(AsyncCallEventArgs args, IServer server)
         {
-            List<object> objects = args.Objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
+            List<object> objects = BusinessObjects(args.Objects, server);
             return new AsyncCallEventArgs(objects, objects, args.TotalRecords, args.QueryId);
+        }
+
+        private static List<object> BusinessObjects(IReadOnlyList<object> objects, IServer server)
+        {
+            return objects.Select(transport => transport == null ? null : Server.CreateObject(transport, server, BusinessTypes(transport.GetType()))).ToList();
         }
 
         private static IReadOnlyList<Type> BusinessTypes(Type transportType)

@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
@@ -49,9 +50,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 }, null);
             return new ReportGridContext(new RummyTableGroupDescriptor(), server);
         }
-
-        private static object Cell(ReportContext report, BLBase row, string column) =>
-            report.Columns.Single(property => property.Name == column).GetValue(row);
 
         private static BLBase Row(ReportContext report, string name) =>
             report.Rows.Single(row => (string)Cell(report, row, "Name") == name);

@@ -16,6 +16,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 {
@@ -31,9 +32,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         {
             this.gameServer = gameServer;
         }
-
-        private static object Cell(ReportContext report, BLBase row, string column) =>
-            report.Columns.Single(property => property.Name == column).GetValue(row);
 
         [Fact]
         public async Task Products_list_shows_the_stored_products_and_disable_is_offered_only_for_an_active_one()

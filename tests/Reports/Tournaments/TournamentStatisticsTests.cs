@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 {
@@ -56,9 +57,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PlayerPokerTournamentStatisticsHandReportFilter", true);
             public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
         }
-
-        private static object Cell(ReportContext report, BLBase row, string column) =>
-            report.Columns.Single(property => property.Name == column).GetValue(row);
 
         [Fact]
         public async Task Report_sends_the_ranges_the_user_set_and_shows_the_players_rows()

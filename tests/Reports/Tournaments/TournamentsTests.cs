@@ -21,6 +21,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 {
@@ -36,11 +37,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public TournamentsTests(GameServerFixture server)
         {
             this.server = server;
-        }
-
-        private static object Cell(ReportContext report, BLBase row, string column)
-        {
-            return report.Columns.Single(c => c.Name == column).GetValue(row);
         }
 
         private static async Task<ReportGridContext> OpenRoot(ExplorerDescriptor explorer, IServer logged, params BLBaseGUID[] runs)
