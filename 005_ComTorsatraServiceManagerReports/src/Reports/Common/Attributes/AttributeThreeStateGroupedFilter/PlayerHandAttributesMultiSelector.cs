@@ -15,11 +15,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes
         /// considered (null); keyed by the server's attribute ids.
         /// </summary>
         [Serializable]
-        internal class PlayerHandAttributesMultiSelector : IThreeStateMultiSelector
+        internal class PlayerHandAttributesMultiSelector : ThreeStateMultiSelector
         {
-            private readonly Dictionary<object, string> dictionary = new Dictionary<object, string>();
-            private Dictionary<object, bool?> states = new Dictionary<object, bool?>();
-
             public PlayerHandAttributesMultiSelector(SelectorParameters parameters)
             {
                 var ids = SessionDataCache.Instance[parameters.Server].Constants?.PlayerHandAttributeTypes;
@@ -33,21 +30,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Attributes
                 {
                     dictionary[converter.CreateId(attribute)] = attribute.ToString();
                 }
-            }
-
-            public IReadOnlyDictionary<object, string> Dictionary => dictionary;
-
-            public IReadOnlyDictionary<object, bool?> States
-            {
-                get => states;
-                set => states = value?.Where(pair => dictionary.ContainsKey(pair.Key)).ToDictionary(pair => pair.Key, pair => pair.Value)
-                    ?? new Dictionary<object, bool?>();
-            }
-
-            public override string ToString()
-            {
-                return string.Join(", ", states.Where(pair => pair.Value != null)
-                    .Select(pair => (pair.Value == true ? "" : "not ") + dictionary[pair.Key]));
             }
         }
     }
