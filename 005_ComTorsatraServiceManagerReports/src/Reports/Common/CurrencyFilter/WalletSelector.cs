@@ -6,21 +6,21 @@ using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter
 {
-    /// <summary>
-    /// Picks one wallet among those of the given kinds, the first one at the start.
-    /// </summary>
-    internal class WalletSelector : TypesSelector
-    {
-        public WalletSelector(WalletAttributes walletAttributes, IServer server)
-            : this(SessionDataCache.Instance[server].GetWalletTypes(walletAttributes).ToDictionary(pair => pair.Key, pair => pair.Value.Name))
-        {
-        }
+	/// <summary>
+	/// Picks one wallet among those of the given kinds, the first one at the start.
+	/// </summary>
+	internal class WalletSelector : TypesSelector
+	{
+		public WalletSelector(WalletAttributes walletAttributes, IServer server)
+			: this(SessionDataCache.Instance[server].GetWalletTypes(walletAttributes).ToDictionary(pair => pair.Key, pair => pair.Value.Name))
+		{
+		}
 
-        private WalletSelector(IReadOnlyDictionary<BLBaseGUID, string> wallets)
-            : base(wallets, wallets.Keys.FirstOrDefault())
-        {
-        }
+		private WalletSelector(IReadOnlyDictionary<BLBaseGUID, string> wallets)
+			: base(wallets, wallets.Keys.FirstOrDefault())
+		{
+		}
 
-        public BLBaseGUID SelectedWalletId => Selected;
-    }
+		public BLBaseGUID SelectedWalletId => Selected;
+	}
 }

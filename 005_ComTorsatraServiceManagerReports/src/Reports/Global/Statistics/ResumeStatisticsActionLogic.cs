@@ -4,11 +4,11 @@ using Com.Torsatra.ServiceManager.BizLogic;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Statistics
 {
-    internal class ResumeStatisticsActionLogic : BaseSetStatisticsStatusActionLogic
-    {
-        public ResumeStatisticsActionLogic(PlayerStatisticsService service, ICollection<BLBaseGUID> guids, IServer server, string statisticName)
-            : base(service, guids, statisticName, server, "Resume", true)
-        {
-        }
-    }
+	internal class ResumeStatisticsActionLogic : BaseSetStatisticsStatusActionLogic
+	{
+		public ResumeStatisticsActionLogic(PlayerStatisticsService service, ICollection<BLBaseGUID> guids, IServer server, string statisticName)
+			: base(service, guids, statisticName, server, "Resume", true)
+		{
+		}
+	}
 }
