@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.BizLogic
 {
@@ -25,6 +26,14 @@ namespace Com.Torsatra.ServiceManager.BizLogic
         /// </summary>
         public BLGUIDList(IEnumerable guids)
             : base(guids.Cast<BLBaseGUID>())
+        {
+        }
+
+        /// <summary>
+        /// The ids that the server answers with.
+        /// </summary>
+        public BLGUIDList(TGuids transport, IServer server)
+            : base((transport.guids ?? new TGuid[0]).Select(TLConverterBase.GetBaseGUID))
         {
         }
     

@@ -39,6 +39,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerMetricsTypes playerMetricsTypes;
     public TPlayerStatsSettingsStatus playerStatsSettingsStatus;
     public TPlayerStatuses playerStatus;
+    public TPrepaidCardStatuses prepaidCardStatuses;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;

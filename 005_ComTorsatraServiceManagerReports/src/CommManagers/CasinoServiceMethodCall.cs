@@ -114,10 +114,12 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             {
                 if (!businessTypes.TryGetValue(transportType, out IReadOnlyList<Type> found))
                 {
-                    List<Type> candidates = AssemblyTypes.GetLoadableTypes(typeof(CasinoServiceMethodCall).Assembly, type => !type.IsAbstract
+                    // The business classes are those of the reports and of BizLogic (a list of ids).
+                    List<Type> candidates = new[] { typeof(CasinoServiceMethodCall).Assembly, typeof(BLGUIDList).Assembly }
+                        .SelectMany(assembly => AssemblyTypes.GetLoadableTypes(assembly, type => !type.IsAbstract
                         && type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                             .Any(constructor => constructor.GetParameters().Select(parameter => parameter.ParameterType)
-                                .SequenceEqual(new[] { transportType, typeof(IServer) }))).ToList();
+                                .SequenceEqual(new[] { transportType, typeof(IServer) })))).ToList();
                     Type named = candidates.FirstOrDefault(type => type.Name == "BL" + transportType.Name.Substring(1));
                     businessTypes[transportType] = found = named != null ? new[] { named } : candidates.Count == 1 ? candidates : new Type[0];
                 }

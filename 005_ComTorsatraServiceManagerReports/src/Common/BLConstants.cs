@@ -126,6 +126,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
             if (constants.paymentsystem != null)
                 Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
+            if (constants.prepaidCardStatuses != null)
+                PrepaidCardStatuses = new BLPrepaidCardStatuses(constants.prepaidCardStatuses);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -252,6 +254,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
 
         public BLPaymentSystems Paymentsystem { get; }
+
+        public BLPrepaidCardStatuses PrepaidCardStatuses { get; }
 
         public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 

@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -35,6 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
             GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            if (sessionData?.prepaidCardsConfig != null)
+                PrepaidCardsConfig = new BLPrepaidCardsConfig(sessionData.prepaidCardsConfig);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
@@ -135,6 +138,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public GUIDDictionary Countries { get; }
 
         public BLGamesConfig GamesConfig { get; }
+
+        /// <summary>
+        /// How the server numbers its prepaid cards; null when it sends no such settings.
+        /// </summary>
+        public BLPrepaidCardsConfig PrepaidCardsConfig { get; }
 
         /// <summary>
         /// The remote systems that the server is joined to.

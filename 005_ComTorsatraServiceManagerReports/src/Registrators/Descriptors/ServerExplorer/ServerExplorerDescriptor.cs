@@ -6,6 +6,8 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.Import;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -49,6 +51,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 				new CreateMedalAction(),
+				new CreatePrepaidCardsAction(),
+				new ImportPrepaidCardsAction(),
+				new AssignPrepaidCardsRangeAction(),
 			};
 	}
 }

@@ -14,6 +14,7 @@ public class CashierFolder : ReportFolder
             new DepositDescriptor(),
             new CashoutDescriptor(),
             new PaymentMeansDescriptor(),
+            new PrepaidCardsDescriptor(),
             new CurrencyExchangeDescriptor(),
             new GameBonusExchangeDescriptor(),
             new TournamentMoneyAdjustmentsDescriptor(),
