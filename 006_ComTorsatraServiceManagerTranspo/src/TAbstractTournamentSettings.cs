@@ -1,6 +1,6 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TAbstractTournamentSettings : TBaseTransportObject
+  public class TAbstractTournamentSettings : TIdentifiableTransportObject
   {
     public TLocalizedString[] captions;
     public string gameName;

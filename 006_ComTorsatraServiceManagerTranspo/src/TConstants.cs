@@ -56,6 +56,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneySettingsStatuses tourneySettingsStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;

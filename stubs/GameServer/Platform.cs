@@ -56,7 +56,8 @@ namespace GameServer
 
             if (ReadVerbs.Contains(verb))
                 return Answer(resultType, store.Find(noun, ElementType(resultType), Ids(args)), args);
-            if (RemoveVerbs.Contains(verb))
+            // markTournamentSettingsDeleted(ids) removes them as deleteX(ids) would.
+            if (RemoveVerbs.Contains(verb) || verb == "mark" && noun.EndsWith("Deleted"))
             {
                 store.Remove(Ids(args));
                 return Answer(resultType, new List<object>(), args);

@@ -74,6 +74,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneySettingsStatuses != null)
+                TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tournamentAttributes != null)
@@ -220,6 +222,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }
 

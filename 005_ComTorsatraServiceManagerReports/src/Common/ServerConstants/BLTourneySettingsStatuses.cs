@@ -1,3 +1,6 @@
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.TransportLayer;
+
 namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
 {
     /// <summary>
@@ -5,5 +8,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
     /// </summary>
     public class BLTourneySettingsStatuses
     {
+        public BLTourneySettingsStatuses(TTourneySettingsStatuses statuses)
+        {
+            Closed = new BLBaseGUID(0, statuses.closed);
+            Virgin = new BLBaseGUID(0, statuses.virgin);
+        }
+
+        public BLBaseGUID Closed { get; }
+
+        public BLBaseGUID Virgin { get; }
     }
 }

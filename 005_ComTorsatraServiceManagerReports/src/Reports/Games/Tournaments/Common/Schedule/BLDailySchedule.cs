@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
     /// <summary>
     /// A tournament that starts every day.
     /// </summary>
-    internal class BLDailySchedule
+    internal class BLDailySchedule : BLBaseSchedule
     {
     }
 }

@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
     /// <summary>
     /// A tournament that starts every hour.
     /// </summary>
-    internal class BLHourlySchedule
+    internal class BLHourlySchedule : BLBaseSchedule
     {
     }
 }

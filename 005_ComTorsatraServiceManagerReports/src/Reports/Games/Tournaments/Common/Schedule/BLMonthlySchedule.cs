@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
     /// <summary>
     /// A tournament that starts on days of the month.
     /// </summary>
-    internal class BLMonthlySchedule
+    internal class BLMonthlySchedule : BLBaseSchedule
     {
     }
 }

@@ -3,7 +3,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
     /// <summary>
     /// A tournament that starts once, at a date.
     /// </summary>
-    internal class BLOnceSchedule
+    internal class BLOnceSchedule : BLBaseSchedule
     {
     }
 }

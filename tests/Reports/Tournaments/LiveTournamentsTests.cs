@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
+{
+    /// <summary>
+    /// The live poker tournaments and their complete and delete actions through the report
+    /// framework, against the server stand-in (its data file holds a new setting, Riga Open, and
+    /// an announced, visible one, Oslo Main Event). No folder of the program lists the report, so
+    /// the test names it in its own descriptor.
+    /// </summary>
+    public class LiveTournamentsTests : IClassFixture<GameServerFixture>
+    {
+        private const string Live = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments.";
+        private static readonly BLBaseGUID RigaOpen = new BLBaseGUID("00000000000000000000000000000361");
+        private static readonly BLBaseGUID OsloMainEvent = new BLBaseGUID("00000000000000000000000000000362");
+        private readonly GameServerFixture gameServer;
+
+        public LiveTournamentsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private class LiveTournamentsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Live tournaments";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_LIVE_POKER_TOURNAMENTS;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournament", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournamentFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Live tournaments (Server Explorer)");
+            public override IList<ITreeConfigActionItem> ActionTree => new[] { "CompleteLiveTournamentAction", "DeleteLiveTournamentAction" }
+                .Select(name => (ITreeConfigActionItem)Activator.CreateInstance(typeof(BLReportBase).Assembly.GetType(Live + name, true), true)).ToList();
+        }
+
+        /// <summary>
+        /// Runs the action on the row, answering its question as the user would, until the
+        /// call has come back (done) or failed; returns the question.
+        /// </summary>
+        private static string RunConfirmed(ReportGridContext report, BLBase row, IAction action, DialogResult answer, Func<bool> done)
+        {
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            List<string> questions = null;
+            report.Select(new[] { row });
+            UiSteps.OnUiThread(() =>
+            {
+                questions = UiSteps.AnswerMessageBoxes(answer);
+                report.RunAction(action);
+                UiSteps.PumpUntil(() => done() || failed != null);
+            });
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            Assert.Null(failed);
+            return Assert.Single(questions);
+        }
+
+        [Fact]
+        public async Task LiveTournaments_ShowTheSettingsAndTheirRuns_CompleteTheVisibleRun_AndDeleteOnlyANewSetting()
+        {
+            IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new LiveTournamentsDescriptor(), logged);
+            report.CurrentFilter.GetType().GetProperty("SeriesName").SetValue(report.CurrentFilter, "Nordic");
+            Assert.Equal("Nordic", ((TLivePokerTournamentFilter)report.GetTransportFilter()).seriesName);
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            BLBase riga = report.Rows.Single(row => row.Guid.Equals(RigaOpen));
+            BLBase oslo = report.Rows.Single(row => row.Guid.Equals(OsloMainEvent));
+
+            Assert.Equal("Riga Open", Cell(report, riga, "Name"));
+            Assert.Equal("New", Cell(report, riga, "Status").ToString());
+            Assert.Equal(0, Cell(report, riga, "TotalPlayers"));
+            Assert.Equal("Texas Hold'em", Cell(report, oslo, "GameType"));
+            Assert.Equal("Announced", Cell(report, oslo, "Status").ToString());
+            Assert.Equal(12, Cell(report, oslo, "TotalPlayers"));
+            Assert.Equal(new DateTime(2026, 12, 18, 18, 0, 0), Cell(report, oslo, "StartDate"));
+
+            // Only a shown run can be completed; only a new setting, with no run, can be deleted.
+            IAction complete = report.Descriptor.ActionTree.OfType<IAction>().First();
+            IAction delete = report.Descriptor.ActionTree.OfType<IAction>().Last();
+            report.Select(new[] { riga });
+            Assert.Equal(ActionState.Disabled, report.GetActionState(complete));
+            Assert.Equal(ActionState.Enabled, report.GetActionState(delete));
+            report.Select(new[] { oslo });
+            Assert.Equal(ActionState.Enabled, report.GetActionState(complete));
+            Assert.Equal(ActionState.Hidden, report.GetActionState(delete));
+
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            Assert.Equal("Complete and hide 'Oslo Main Event' live tournament? You cannot enable it again.",
+                RunConfirmed(report, oslo, complete, DialogResult.Yes, () => waited.ElapsedMilliseconds > 500));
+            var changed = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => changed.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            waited.Restart();
+            Assert.Equal("Delete live tournament?", RunConfirmed(report, riga, delete, DialogResult.No, () => waited.ElapsedMilliseconds > 500));
+            Assert.Empty(changed);
+            RunConfirmed(report, riga, delete, DialogResult.Yes, () => changed.Count > 0);
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal(report.Descriptor.TargetObjectType, Assert.Single(changed));
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            Assert.DoesNotContain(report.Rows, row => row.Guid.Equals(RigaOpen));
+            Assert.Contains(report.Rows, row => row.Guid.Equals(OsloMainEvent));
+        }
+    }
+}
