@@ -429,6 +429,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return agent == null ? null : new BLPlayer(agent, server);
         }
 
+        internal static BLPublicPlayerInfo GetPublicPlayerInfo(TPublicPlayerInfo player, IServer server)
+        {
+            return player == null ? null : new BLPublicPlayerInfo(player, server);
+        }
+
         internal static BLAgentInfo GetAgentInfo(TAgentInfo agent, IServer server)
         {
             return agent == null ? null : new BLAgentInfo(agent, server);

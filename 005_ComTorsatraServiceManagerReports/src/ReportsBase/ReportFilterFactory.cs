@@ -47,7 +47,8 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                     if (constructor == null)
                         continue;
                     Attribute[] attributes = field.GetCustomAttributes().Where(a => !(a is NonSerializedAttribute
-                        || a is System.Runtime.CompilerServices.CompilerGeneratedAttribute || a is System.Diagnostics.DebuggerBrowsableAttribute)).ToArray();
+                        || a is System.Runtime.CompilerServices.CompilerGeneratedAttribute || a is System.Diagnostics.DebuggerBrowsableAttribute
+                        || a.GetType().FullName == "System.Runtime.CompilerServices.NullableAttribute")).ToArray();
                     field.SetValue(owner, constructor.Invoke(new object[] { new SelectorParameters(server, attributes.FirstOrDefault(), attributes) }));
                 }
             }

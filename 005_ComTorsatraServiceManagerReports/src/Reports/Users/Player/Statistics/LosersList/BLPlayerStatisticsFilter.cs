@@ -3,6 +3,7 @@ using System.Runtime.Serialization;
 using System.Security.Permissions;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 
 using Com.Torsatra.ServiceManager.BizLogic;

@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
+{
+    /// <summary>
+    /// The fraud control reports on players: the Player Explorer's player links and black list,
+    /// and the suspicious players and losers lists, against the server stand-in.
+    /// </summary>
+    public class PlayerFraudControlTests : IClassFixture<GameServerFixture>
+    {
+        private const string Player = "Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.";
+
+        private readonly GameServerFixture gameServer;
+
+        public PlayerFraudControlTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        // No descriptor of the program lists these two server-wide reports.
+        private class SuspiciousPlayersDescriptor : ReportDescriptor
+        {
+            public override string Title => "Suspicious players";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_SUSPICIOUS_PLAYERS;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Player + "Sucpicious.SuspiciousPlayers.BLSuspiciousPlayer", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Player + "Sucpicious.SuspiciousPlayers.BLSuspiciousPlayersFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Ban player");
+        }
+
+        private class LosersDescriptor : ReportDescriptor
+        {
+            public override string Title => "Losers";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_LOSERS_STAT;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Player + "Statistics.LosersList.BLStatLosers", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Player + "Statistics.LosersList.BLPlayerStatisticsFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Ban player");
+        }
+
+        [Fact]
+        public async Task Player_links_of_the_explorer_ask_for_the_player_and_show_the_conflict_player_and_the_suspicion_raised()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var links = new ReportGridContext(explorer.ReportTree.OfType<PlayerLinksDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            var sent = (TPlayerAnalizerFilter)links.GetTransportFilter();
+            AsyncCallEventArgs loaded = await links.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.players.Single()));
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = links.Rows.Single();
+            Assert.Equal("jdoe2", ReportCells.Cell(links, row, "ConflictPlayer").ToString());
+            Assert.Equal(true, ReportCells.Cell(links, row, "IPP"));
+            Assert.Equal(false, ReportCells.Cell(links, row, "FNPP"));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Black_list_of_the_explorer_asks_for_the_player_and_shows_the_matched_entry_by_its_kind()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var blackList = new ReportGridContext(explorer.ReportTree.OfType<PlayerBlackListDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+
+            blackList.CurrentFilter.GetType().GetProperty("Value").SetValue(blackList.CurrentFilter, "blocked");
+            var sent = (TBlackListFilter)blackList.GetTransportFilter();
+            AsyncCallEventArgs loaded = await blackList.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.players.Single()));
+            Assert.Equal("blocked", sent.value);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = blackList.Rows.Single();
+            Assert.Equal("jdoe", ReportCells.Cell(blackList, row, "PlayerName"));
+            Assert.Equal("Email", ReportCells.Cell(blackList, row, "Type").ToString());
+            Assert.Equal("jdoe@blocked.example", ReportCells.Cell(blackList, row, "Value"));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Suspicious_players_send_the_chosen_suspicions_of_every_kind_together_and_show_the_flags()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new SuspiciousPlayersDescriptor(), server, null);
+            object filter = report.CurrentFilter;
+            ((ListSelector)filter.GetType().GetProperty("PlayerPlayer").GetValue(filter)).SelectItems(new BLBaseGUID(0L, 2L));
+            ((ListSelector)filter.GetType().GetProperty("Others").GetValue(filter)).SelectItems(new BLBaseGUID(0L, 4L));
+
+            var sent = (TSuspiciousPlayersFilter)report.GetTransportFilter();
+            AsyncCallEventArgs loaded = await report.LoadAsync();
+
+            Assert.Equal(new[] { new BLBaseGUID(0L, 2L), new BLBaseGUID(0L, 4L) }, sent.suspicionsId.Select(id => new BLBaseGUID(id)));
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase row = report.Rows.Single();
+            Assert.Equal(true, ReportCells.Cell(report, row, "FDB"));
+            Assert.Equal(false, ReportCells.Cell(report, row, "IPP"));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Losers_send_the_chosen_wallet_and_the_typed_login()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new LosersDescriptor(), server, null);
+
+            var sent = (TPlayerStatisticsFilter)report.GetTransportFilter();
+            AsyncCallEventArgs loaded = await report.LoadAsync();
+
+            Assert.Equal(new BLBaseGUID(0L, 1L), new BLBaseGUID(sent.wallet));
+            Assert.NotNull(sent.login);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            await ServerManager.Instance.Logout(server);
+        }
+    }
+}
