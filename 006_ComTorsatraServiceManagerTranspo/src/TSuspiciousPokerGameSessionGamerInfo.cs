@@ -6,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerNotes notes;
     public TGuid[] permanentlyExcludedFromGroups;
     public TGuid[] permanentlyIncludedInGroups;
+    public System.DateTime? registrationDate;
     public TGuid[] simplyIncludedInGroups;
   }
 }
