@@ -16,6 +16,7 @@ public class CashierFolder : ReportFolder
             new PaymentMeansDescriptor(),
             new PrepaidCardsDescriptor(),
             new CurrencyExchangeDescriptor(),
+            new GameBonusDescriptor(),
             new GameBonusExchangeDescriptor(),
             new TournamentMoneyAdjustmentsDescriptor(),
             new ExportWithdrawalsDescriptor(),
