@@ -8,7 +8,8 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Common
 {
     /// <summary>
-    /// Settings of a poker tournament: the shared fields with its blind structure and boost.
+    /// Settings of a poker tournament: the shared fields with its blind structure, boost and the kicking out
+    /// of inactive players.
     /// </summary>
     internal class BLPokerTournamentSettings : BLBaseTournamentSetting
     {
@@ -22,16 +23,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Se
         {
             BlindStructureId = TLConverterBase.GetBaseGUID(obj.blindId);
             BoostPoker = obj.boostPoker;
+            KickOutInactivePlayers = obj.kickOutInactivePlayers;
         }
 
         public bool BoostPoker { get; set; }
+
+        public bool KickOutInactivePlayers { get; set; }
 
         protected override TAbstractTournamentSettings CreateTournamentSetting()
         {
             return new TPokerTournamentSettings
             {
                 blindId = TLConverter.PrepareGuid(BlindStructureId),
-                boostPoker = BoostPoker
+                boostPoker = BoostPoker,
+                kickOutInactivePlayers = KickOutInactivePlayers
             };
         }
     }
