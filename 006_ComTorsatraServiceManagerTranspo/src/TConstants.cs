@@ -22,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
     public TGameBonusStatuses gameBonusStatuses;
+    public TGameMetaTypes gameMetaTypes;
     public TCustomFields customFields;
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
@@ -52,6 +53,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTamperTokenStatuses tamperTokenStatuses;
+    public TTopPlayersFilterTypes topPlayersFilterType;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;

@@ -1,6 +1,11 @@
 namespace Com.Torsatra.ServiceManager.TransportLayer
 {
-  public class TTableGamesStatisticsFilter : TBaseFilter
+  /// <summary>
+  /// The request of the table games statistics report; no file names options of it, so it
+  /// carries none.
+  /// </summary>
+  [TClass(name = "TableGamesStatisticsFilter")]
+  public class TTableGamesStatisticsFilter : TReportFilter
   {
   }
 }

@@ -114,6 +114,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
                 RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
+            if (constants.gameMetaTypes != null)
+                GameMetaTypes = new BLGameMetaTypes(constants.gameMetaTypes);
+            if (constants.topPlayersFilterType != null)
+                TopPlayersFilterType = new BLTopPlayersFilterTypes(constants.topPlayersFilterType);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
@@ -274,6 +278,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 
         public BLRequestedReportTypes RequestedReportTypes { get; }
+
+        public BLGameMetaTypes GameMetaTypes { get; }
+
+        public BLTopPlayersFilterTypes TopPlayersFilterType { get; }
 
         public ProductTypeIds ProductTypeIds { get; }
 

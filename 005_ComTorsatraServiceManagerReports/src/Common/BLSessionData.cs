@@ -34,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
-            GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            GamesConfig = new BLGamesConfig(sessionData?.gameConfig, Constants.GameMetaTypes);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
@@ -181,6 +181,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return formatProvider.GetWalletCurrencyCode(walletId);
         }
+
+        /// <summary>
+        /// The code of the server's default wallet; null when the options name none.
+        /// </summary>
+        public string DefaultWalletCurrencyCode => Options?.DefaultWalletId == null ? null : GetWalletCurrencyCode(Options.DefaultWalletId);
 
         /// <summary>
         /// The wallet's code followed by the suffix of that pocket's wallet format.

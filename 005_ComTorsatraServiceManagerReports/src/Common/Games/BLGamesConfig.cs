@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.Games
@@ -10,8 +11,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
     /// </summary>
     public class BLGamesConfig
     {
-        public BLGamesConfig(TGamesConfig config)
+        /// <summary>
+        /// The kinds of games are named only when the constants give their ids.
+        /// </summary>
+        public BLGamesConfig(TGamesConfig config, BLGameMetaTypes gameMetaTypes = null)
         {
+            if (gameMetaTypes != null)
+                GameMetaTypesDictionary = new GameMetaTypeEnumConverter(gameMetaTypes).ConvertDictionary((config?.gameMetaTypes ?? new TGameMetaType[0])
+                    .Select(type => new KeyValuePair<BLBaseGUID, string>(TLConverterBase.GetBaseGUID(type.guid), type.name)));
             foreach (TAbstractGame game in config?.games ?? new TAbstractGame[0])
             {
                 BLBaseGame blGame = game is TPokerGame pokerGame ? new BLPokerGame(pokerGame)
@@ -32,6 +39,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
                     RemoteGamesDictionary[game.Key] = game.Value;
             }
         }
+
+        public IReadOnlyDictionary<GameMetaType, string> GameMetaTypesDictionary { get; } = new Dictionary<GameMetaType, string>();
 
         public IDictionary<string, BLBaseGame> GamesDictionary { get; } = new Dictionary<string, BLBaseGame>();
 

@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Histor
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -49,6 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 				new CreateMedalAction(),
+				new CreateRequestedReportAction(),
 			};
 	}
 }

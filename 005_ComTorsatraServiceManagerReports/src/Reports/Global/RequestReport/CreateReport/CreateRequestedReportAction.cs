@@ -2,6 +2,8 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filters.TournamentStatistics;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -44,8 +46,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
 
         private TournamentStatisticsReportActionLogic tournamentStatisticsReportActionLogic;
 
-        private readonly Common.ServerConstants.BLConstants constants;
-        private readonly Common.BLSessionData sessionData;
+        private readonly ServiceManager.Reports.Common.BLConstants constants;
+        private readonly ServiceManager.Reports.Common.BLSessionData sessionData;
         private readonly FeatureManager featureManager;
 
         public CreateRequestedReportActionLogic( IServer server )
@@ -67,7 +69,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
 
         public void Call()
         {
-            Common.ServerConstants.BLRequestedReportTypes requestedReportTypes = constants.RequestedReportTypes;
+            ServiceManager.Reports.Common.ServerConstants.BLRequestedReportTypes requestedReportTypes = constants.RequestedReportTypes;
             bean.RequestedReportTypes = requestedReportTypes;
             bean.TopPlayersFilterTypes = constants.TopPlayersFilterType;
 
@@ -76,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             bean.RequestedReportWizard = new BLRequestedReportWizard( server );
 
             GUIDDictionary reportTypesAllDictionaries =
-                Common.Dictionaries.AllDictionaries.Instance.GetDictionary(
+                ServiceManager.Reports.Common.Dictionaries.AllDictionaries.Instance.GetDictionary(
                     "DYID_REQUESTED_REPORT_TYPE", server
                 );
             bean.ReportTypes = new System.Collections.Generic.Dictionary<BLBaseGUID, string>( );
@@ -146,7 +148,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Creat
             // notified.
             if( System.Linq.Enumerable.Any( eventArgs.LogicErrors ) )
             {
-                Common.GUI.GUIUtils.ShowLogicErrorMessages( eventArgs.LogicErrors );
+                ServiceManager.Reports.Common.GUI.GUIUtils.ShowLogicErrorMessages( eventArgs.LogicErrors );
             }
         }
     }

@@ -32,6 +32,11 @@ internal abstract class BLBaseReportFilterView
 
     protected BLConstants Constants => SessionData.Constants;
 
+    /// <summary>
+    /// The session data, as the views read its games config.
+    /// </summary>
+    protected BLSessionData Config => SessionData;
+
     public abstract IReadOnlyList<(string caption, object value)> Properties { get; }
 
     /// <summary>

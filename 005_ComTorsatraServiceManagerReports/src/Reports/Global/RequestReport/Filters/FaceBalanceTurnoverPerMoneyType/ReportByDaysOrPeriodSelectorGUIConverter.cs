@@ -1,4 +1,3 @@
-using Com.Torsatra.ServiceManager.BaseUI.State;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.DateRange;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
