@@ -6,6 +6,8 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.Import;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
@@ -51,6 +53,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateProductAction(),
 				new CreateMedalAction(),
 				new CreateRequestedReportAction(),
+				new CreatePrepaidCardsAction(),
+				new ImportPrepaidCardsAction(),
+				new AssignPrepaidCardsRangeAction(),
 			};
 	}
 }
