@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
-            GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            GamesConfig = new BLGamesConfig(sessionData?.gameConfig, Constants.GameMetaTypes);
             if (sessionData?.prepaidCardsConfig != null)
                 PrepaidCardsConfig = new BLPrepaidCardsConfig(sessionData.prepaidCardsConfig);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
@@ -189,6 +189,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return formatProvider.GetWalletCurrencyCode(walletId);
         }
+
+        /// <summary>
+        /// The code of the server's default wallet; null when the options name none.
+        /// </summary>
+        public string DefaultWalletCurrencyCode => Options?.DefaultWalletId == null ? null : GetWalletCurrencyCode(Options.DefaultWalletId);
 
         /// <summary>
         /// The wallet's code followed by the suffix of that pocket's wallet format.
