@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settin
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.Import;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -51,6 +52,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 				new CreateMedalAction(),
+				new CreateRequestedReportAction(),
 				new CreatePrepaidCardsAction(),
 				new ImportPrepaidCardsAction(),
 				new AssignPrepaidCardsRangeAction(),
