@@ -24,6 +24,7 @@ public class CashierFolder : ReportFolder
             new DataImportBatchDescriptor(),
             new TransfersToAgentDescriptor(),
             new TransfersToPlayerDescriptor(),
+            new PlayerToPlayerTransferDescriptor(),
             new PlayerRevenuePaymentDescriptor(),
             new SimulatorStrategyAdjustmentsDescriptor(),
             new ReportFolder("Settings",
