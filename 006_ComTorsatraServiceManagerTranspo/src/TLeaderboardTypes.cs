@@ -6,5 +6,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public int CASH_DROP_V2;
     public int HHB;
     public int LOTTERY;
+    public int MISSION_BASED;
   }
 }

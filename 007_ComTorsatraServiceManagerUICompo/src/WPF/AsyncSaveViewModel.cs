@@ -12,16 +12,30 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF
     public abstract class AsyncSaveViewModel : DialogViewModel
     {
         private bool isLoading;
+        private bool saveEnabled = true;
 
         protected AsyncSaveViewModel()
         {
-            SaveCommand = new AsyncCommand<object>(parameter => SaveIfValid());
+            SaveCommand = new AsyncCommand<object>(parameter => SaveIfValid(), parameter => SaveEnabled);
         }
 
         /// <summary>
         /// Cannot run again while a save is under way.
         /// </summary>
         public AsyncCommand<object> SaveCommand { get; }
+
+        /// <summary>
+        /// Whether Save can run; a dialog turns it off until it has what it saves.
+        /// </summary>
+        public bool SaveEnabled
+        {
+            get => saveEnabled;
+            protected set
+            {
+                SetPropertyValue(ref saveEnabled, value);
+                SaveCommand.RaiseCanExecuteChanged();
+            }
+        }
 
         /// <summary>
         /// True while the data to edit is being loaded.

@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
             CashDropV2 = new BLBaseGUID(0L, transport.CASH_DROP_V2);
             Hhb = new BLBaseGUID(0L, transport.HHB);
             Lottery = new BLBaseGUID(0L, transport.LOTTERY);
+            MissionBased = new BLBaseGUID(0L, transport.MISSION_BASED);
         }
 
         public BLBaseGUID CashDrop { get; }
@@ -23,5 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         public BLBaseGUID Hhb { get; }
 
         public BLBaseGUID Lottery { get; }
+
+        public BLBaseGUID MissionBased { get; }
     }
 }

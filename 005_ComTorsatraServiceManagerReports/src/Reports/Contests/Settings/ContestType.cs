@@ -10,5 +10,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
         CashDropV2,
         Hhb,
         Lottery,
+        MissionBased,
     }
 }

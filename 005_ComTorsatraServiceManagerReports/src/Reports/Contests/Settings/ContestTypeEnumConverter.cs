@@ -16,6 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Contests.Settings
                 [ContestType.CashDropV2] = ids.CashDropV2,
                 [ContestType.Hhb] = ids.Hhb,
                 [ContestType.Lottery] = ids.Lottery,
+                [ContestType.MissionBased] = ids.MissionBased,
             })
         {
         }
