@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
@@ -74,11 +75,45 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                     UiSteps.PumpUntil(() => form.IsDisposed);
                 });
                 AsyncCallEventArgs listed = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_REQUESTED_REPORTS, admin, new object[] { new TRequestedReportsFilter() }, new Type[0]);
-                TRequestedReportWizard sent = Assert.Single(listed.Objects.OfType<TRequestedReportWizard>());
+                TRequestedReportWizard sent = listed.Objects.OfType<TRequestedReportWizard>().Single(wizard => wizard.reportType.GetBaseGUID().Low == 5L);
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 5L), sent.reportType.GetBaseGUID());
                 var turnover = Assert.IsType<TFaceBalanceTurnoverPerMoneyTypeFilter>(sent.filter);
                 Assert.Equal((11L, 2026, null), (turnover.month.GetBaseGUID().Low, turnover.year, turnover.period));
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 1L), turnover.walletType.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Tournament_statistics_are_requested_for_the_satellite_series_found_by_name()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                IAction request = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Request report");
+                UiSteps.OnUiThread(() =>
+                {
+                    request.Call(new ActionArgs(explorer));
+                    Form form = Application.OpenForms.Cast<Form>().Single(window => window.Text == "Request report");
+                    Set(form, "SelectedReportType", new BLBaseGUID(0L, 6L));
+                    // The tournament, tournament settings and satellite series searches, in this order.
+                    var series = form.Controls.OfType<TableLayoutPanel>().Single().Controls.OfType<PopupContainerEdit>().Last();
+                    series.Text = "Winter";
+                    series.PerformClick(series.Properties.Buttons[0]);
+                    UiSteps.PumpUntil(() => series.EditValue?.ToString() == "Winter Series" && !(series.EditValue is string));
+                    form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(button => button.Text == "Request").PerformClick();
+                    UiSteps.PumpUntil(() => form.IsDisposed);
+                });
+                AsyncCallEventArgs listed = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_REQUESTED_REPORTS, admin, new object[] { new TRequestedReportsFilter() }, new Type[0]);
+                var statistics = Assert.IsType<TTournamentStatisticsFilter>(listed.Objects.OfType<TRequestedReportWizard>().Single(sent => sent.reportType.GetBaseGUID().Low == 6L).filter);
+                Assert.Null(statistics.tournamentId);
+                Assert.Null(statistics.tournamentSettingsId);
+                Assert.Equal<BLBaseGUID>(new BLBaseGUID("0000000000000000000000000000d9a1"), statistics.tournamentSeriesId.GetBaseGUID());
             }
             finally
             {
