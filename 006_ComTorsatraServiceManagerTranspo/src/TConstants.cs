@@ -60,6 +60,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
+    public TRegistrationFieldStatus registrationFieldStatus;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;

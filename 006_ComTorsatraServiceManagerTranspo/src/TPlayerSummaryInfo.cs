@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     /// </summary>
     public TGuid chineseDpSettingId;
     public TGuid pokerDpSettingId;
+    public string phone;
+    public bool phoneVerified;
     public TPlayer player;
   }
 }

@@ -45,6 +45,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 Suspicions = new BLSuspicions(constants.suspicions);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.registrationFieldStatus != null)
+                RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
             if (constants.playerStatsSettingsStatus != null)
@@ -190,6 +192,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSuspicions Suspicions { get; }
 
         public BLUserTypes UserTypes { get; }
+
+        public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
 

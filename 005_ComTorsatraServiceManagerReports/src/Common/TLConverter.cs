@@ -252,7 +252,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The ids of the objects.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBase> objects)
+        public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBase> objects)
         {
             return PrepareGUIDArray(objects?.Select(obj => (BLBaseGUID)obj.Guid));
         }

@@ -62,6 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Properties
         internal static string Q_REVERSAL_AGENT_CASHOUT => "Do you want to reverse the agent cashout?";
         internal static string Q_UNPAUSE_SELECTED_PAUSED_TOURNAMENTS => "Do you want to unpause {0} selected paused tournaments?";
         internal static string QUESTION_ACTIVATE_PROMOTIONAL_CODE => "Do you want to activate the promotional code?";
+        internal static string QUESTION_DEACTIVATE_PROMOTIONAL_CODE => "Do you want to deactivate the promotional code?";
         internal static string QUESTION_CLOSE_TABLE => "Do you want to close the table?";
         internal static string QUESTION_DELETE_RECORDS => "Do you want to delete the selected records?";
         internal static string QUESTION_DISABLE_TABLE_GROUP => "Do you want to disable the selected table groups?";

@@ -3,6 +3,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentReven
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentsPayments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Deposits;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.PromotionalCodes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.ReferredPlayers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -12,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 	/// <summary>
 	/// The explorer of one agent, opened by the links of agent columns (AgentExplorerLink): the
 	/// agent's summary, its transfers, payments, credit backs and referred players' chargebacks,
-	/// the activation of a pending agent and its cash and revenue adjustments, and the manual referring of a player to it.
+	/// the activation of a pending agent and its cash and revenue adjustments, the manual referring of a player to it and the promotional codes created for it.
 	/// </summary>
 	public class AgentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -34,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			{
 				new AgentActivationAction(), new ActionSeparator(),
 				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction(),
-				new ActionSeparator(), new ManualAgentReferringPlayerAction()
+				new ActionSeparator(), new ManualAgentReferringPlayerAction(), new CreatePromotionalCodeForAgentAction()
 			};
 	}
 }

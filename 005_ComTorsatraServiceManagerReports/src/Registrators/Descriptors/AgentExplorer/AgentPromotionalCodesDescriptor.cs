@@ -9,7 +9,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExplorer
 {
 	/// <summary>
-	/// The promotional codes that refer to the explorer's agent, with their activation.
+	/// The promotional codes that refer to the explorer's agent, opened, activated and deactivated from here.
 	/// </summary>
 	public class AgentPromotionalCodesDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -20,6 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent promotional codes (Agent Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new ActivateAgentPromotionalCodeAction() };
+			new ITreeConfigActionItem[] { new OpenAgentPromotionalCodeAction(), new ActivateAgentPromotionalCodeAction(), new DeactivateAgentPromotionalCodeAction() };
+
+		public override Type DefaultActionType => typeof(OpenAgentPromotionalCodeAction);
 	}
 }

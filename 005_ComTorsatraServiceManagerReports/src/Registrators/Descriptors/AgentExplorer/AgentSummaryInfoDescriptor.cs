@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentReven
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentsPayments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Deposits;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.PromotionalCodes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.SummaryInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -30,7 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigActionItem[]
 			{
 				new AgentActivationAction(), new ActionSeparator(),
-				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction()
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction(),
+				new ActionSeparator(), new CreatePromotionalCodeForAgentAction()
 			};
 	}
 }

@@ -25,8 +25,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override ICollection<ITreeConfigReportItem?> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
+				new Affiliates.AffiliatesFolder(),
+				new Agents.AgentsFolder(),
 				new Cashier.CashierFolder(),
 				new CasinoGames.CasinoGamesFolder(),
+				new Players.PlayersFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
 				new RummyGames.RummyGamesFolder(),

@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.EmailConfirmation;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
@@ -26,6 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 			Guid = Guid ?? Player.Guid;
 			StatusInfo = new PlayerStatusInfo(Player.Status, Player.ReactivateDate, Player.Trusted, Constants, ServerDictionaries);
 			ChatAllowed = transport.chatAllowed;
+			Phone = new PhoneWithConfirmation(transport.phone, transport.phoneVerified);
 		}
 
 		public BLPlayer Player { get; }
@@ -33,6 +35,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 		public PlayerStatus Status => StatusInfo.Status;
 
 		public bool ChatAllowed { get; }
+
+		public PhoneWithConfirmation Phone { get; }
 
 		[CommonCategory]
 		[DisplayText("Login")]

@@ -1,0 +1,18 @@
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Agents
+{
+	/// <summary>
+	/// Top-level "Agents" folder: the settings of agents, their access rules and registration settings.
+	/// </summary>
+	public class AgentsFolder : ReportFolder
+	{
+		public AgentsFolder()
+			: base("Agents",
+				new ReportFolder("Settings",
+					new AgentAccessRulesDescriptor(),
+					new AgentRegistrationSettingsDescriptor()))
+		{
+		}
+	}
+}

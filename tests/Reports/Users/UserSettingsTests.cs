@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
+{
+    /// <summary>
+    /// The settings of players, agents and affiliates (access rules, registration settings) from
+    /// the Server Explorer, and the agent's promotional codes from the Agent Explorer, against the
+    /// server stand-in.
+    /// </summary>
+    public class UserSettingsTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public UserSettingsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static string Text(ReportContext report, BLBase row, string column) =>
+            report.Columns.Single(property => property.Name == column).GetDisplayValue(row)?.ToString();
+
+        private static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+
+        private static async Task<ReportContext> Open(ControllersManager manager, IServer admin, string folder, string title)
+        {
+            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+            ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == folder).Children.Single(n => n.Title == "Settings").Children.Single(n => n.Title == title);
+            return await manager.OpenReport(node.Report, explorer);
+        }
+
+        private static async Task ReloadUntil(ReportContext report, Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+                await report.LoadAsync();
+            while (!done() && watch.ElapsedMilliseconds < 5000);
+            Assert.True(done());
+        }
+
+        // Runs the action on the row, answering Yes to its questions; with a change, waits for
+        // the properties window it opens, changes the object and saves it. Returns the window's
+        // buttons.
+        private static List<string> Run(ReportContext report, BLBase row, IAction action, Action<object> change = null, bool save = true)
+        {
+            var buttons = new List<string>();
+            UiSteps.OnUiThread(() =>
+            {
+                var questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                report.Select(new[] { row });
+                Assert.Equal(ActionState.Enabled, report.GetActionState(action));
+                report.RunAction(action);
+                if (change != null)
+                {
+                    Form editor = null;
+                    UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
+                    buttons.AddRange(editor.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>().Select(button => button.Text));
+                    change(editor.Controls.OfType<PropertyGrid>().Single().SelectedObject);
+                    editor.DialogResult = save ? DialogResult.OK : DialogResult.Cancel;
+                    editor.Close();
+                }
+                else
+                    UiSteps.PumpUntil(() => questions.Count == 1);
+                Stopwatch watch = Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => watch.ElapsedMilliseconds > 300);
+            });
+            return buttons;
+        }
+
+        [Fact]
+        public async Task Agent_access_rules_ask_for_the_agent_areas_and_are_edited_and_activated()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            var changed = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => changed.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            try
+            {
+                ReportContext rules = await Open(manager, admin, "Agents", "Access rules");
+                // With no area chosen, all the agents' areas (and only those) are asked for.
+                var sent = (TUserAccessRuleFilter)rules.GetTransportFilter();
+                Assert.Equal(new BLBaseGUID("000000000000000000000000000007a2"), Assert.Single(sent.accessAreas).GetBaseGUID());
+                var statuses = (ListSelector)rules.CurrentFilter.GetType().GetProperty("Statuses").GetValue(rules.CurrentFilter);
+                statuses.SelectItems(new BLBaseGUID(0L, 2L));
+                Assert.Equal(new BLBaseGUID(0L, 2L), Assert.Single(((TUserAccessRuleFilter)rules.GetTransportFilter()).statuses).GetBaseGUID());
+
+                Assert.True((await rules.LoadAsync()).IsLoaded);
+                BLBase dayShift = rules.Rows.Single(row => Text(rules, row, "Name") == "Day shift agents");
+                Assert.Equal(new[] { "Agent cashier", "Inactive", "admin" }, new[] { "Area", "Status", "LastChangerLogin" }.Select(column => Text(rules, dayShift, column)));
+
+                List<string> buttons = Run(rules, dayShift, Action(rules, "Open access rule"), rule =>
+                {
+                    Assert.Equal("hour >= 8", rule.GetType().GetProperty("RuleCode").GetValue(rule));
+                    rule.GetType().GetProperty("Name").SetValue(rule, "Night shift agents");
+                });
+                Assert.Contains("Save", buttons);
+                await ReloadUntil(rules, () => rules.Rows.Any(row => Text(rules, row, "Name") == "Night shift agents"));
+                // The rest of the rule goes back as it came.
+                Assert.Equal("Inactive", Text(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), "Status"));
+
+                changed.Clear();
+                Run(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), Action(rules, "Activate access rule"));
+                Assert.Contains(changed, type => type.Name == "BLAccessRuleItem");
+            }
+            finally
+            {
+                SimplifiedServiceCall.ObjectsChanged -= onChanged;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Access_rule_opens_read_only_with_the_view_permission_alone()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext rules = await Open(manager, admin, "Players", "Access rules");
+                Assert.Equal(new BLBaseGUID("000000000000000000000000000007a1"), Assert.Single(((TUserAccessRuleFilter)rules.GetTransportFilter()).accessAreas).GetBaseGUID());
+                Assert.True((await rules.LoadAsync()).IsLoaded);
+                BLBase trusted = rules.Rows.Single(row => Text(rules, row, "Name") == "Trusted players");
+
+                List<string> buttons = Run(rules, trusted, Action(rules, "Open access rule"),
+                    rule => rule.GetType().GetProperty("Name").SetValue(rule, "Changed"), save: false);
+                Assert.Equal(new[] { "Close" }, buttons);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Registration_settings_show_the_user_type_s_rules_and_save_the_changes()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext agents = await Open(manager, admin, "Agents", "Registration settings");
+                Assert.True((await agents.LoadAsync()).IsLoaded);
+                BLBase settings = Assert.Single(agents.Rows);
+                Assert.Equal(new[] { "Faces", "EmailActivation", "PasswordStrengthThreshold", "FailedLoginThresholdString", "RegistrationFieldMemo" },
+                    agents.Columns.Select(column => column.Name));
+                Assert.Equal("Strong", Text(agents, settings, "PasswordStrengthThreshold"));
+                Assert.Equal("After 3 failed logins: Decline login for 15", Text(agents, settings, "FailedLoginThresholdString"));
+                Assert.Equal("email: required at registration, not editable in profile", Text(agents, settings, "RegistrationFieldMemo"));
+
+                Run(agents, settings, Action(agents, "Edit registration settings"), editable =>
+                {
+                    Assert.Equal(8, editable.GetType().GetProperty("MinPasswordLength").GetValue(editable));
+                    editable.GetType().GetProperty("EmailActivation").SetValue(editable, false);
+                });
+                await ReloadUntil(agents, () => Text(agents, agents.Rows.Single(), "EmailActivation") == "False");
+                Assert.Equal("Strong", Text(agents, agents.Rows.Single(), "PasswordStrengthThreshold"));
+
+                ReportContext players = await Open(manager, admin, "Players", "Registration settings");
+                Assert.True((await players.LoadAsync()).IsLoaded);
+                BLBase playerSettings = Assert.Single(players.Rows);
+                Assert.Equal("Weak, at least 6 characters", Text(players, playerSettings, "PlayerPasswordStrengthThreshold"));
+                Assert.Equal("Animals", Text(players, playerSettings, "RegistrationAvatar"));
+                Run(players, playerSettings, Action(players, "Edit registration settings"),
+                    editable => editable.GetType().GetProperty("MinPasswordLength").SetValue(editable, 10));
+                await ReloadUntil(players, () => Text(players, players.Rows.Single(), "PlayerPasswordStrengthThreshold") == "Weak, at least 10 characters");
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Promotional_code_created_for_the_agent_refers_to_it_and_only_active_codes_are_deactivated()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                var east = new BLBaseGUID("00000000000000000000000000000701");
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(east, admin));
+                ReportContext codes = await manager.OpenReport(
+                    explorer.Tree.Single(n => n.Title == "Cashier").Children.Single(n => n.Title == "Promotional codes").Report, explorer);
+                Assert.True((await codes.LoadAsync()).IsLoaded);
+                BLBase inactive = codes.Rows.Single(row => Text(codes, row, "Name") == "EASTCODE");
+                codes.Select(new[] { inactive });
+                Assert.Equal(ActionState.Disabled, codes.GetActionState(Action(codes, "Deactivate promotional code")));
+                Assert.Equal(ActionState.Enabled, codes.GetActionState(Action(codes, "Activate promotional code")));
+
+                var summary = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("AgentExplorer").RootReport, admin);
+                ((IGUIDListFilter)summary.CurrentFilter).Ids = new BLGUIDList { east };
+                Assert.True((await summary.LoadAsync()).IsLoaded);
+                IAction create = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Add promotional code");
+                Run(summary, summary.Rows.Single(), create, code => code.GetType().GetProperty("Name").SetValue(code, "EASTSPRING"));
+
+                TPromoCode saved = null;
+                Stopwatch watch = Stopwatch.StartNew();
+                while (saved == null && watch.ElapsedMilliseconds < 5000)
+                {
+                    AsyncCallEventArgs read = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_PROMOTIONAL_CODE_FOR_EDIT, admin, new object[] { new TGuid() }, null);
+                    saved = read.Objects.OfType<TPromoCode>().FirstOrDefault(code => code.name == "EASTSPRING");
+                }
+                Assert.NotNull(saved);
+                Assert.Equal(east, saved.referrer.guid.GetBaseGUID());
+                Assert.Equal("east-agent", saved.referrer.login);
+                Assert.Equal(new BLBaseGUID(0L, 1L), saved.status.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
