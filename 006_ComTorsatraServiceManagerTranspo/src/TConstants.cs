@@ -64,6 +64,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
+    public TRegistrationFieldStatus registrationFieldStatus;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
