@@ -27,6 +27,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TSuspicions suspicions;
+    public TOnlinePlayersSessionType onlinePlayersSessionType;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;

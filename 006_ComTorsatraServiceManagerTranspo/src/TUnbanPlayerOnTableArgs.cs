@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TUnbanPlayerOnTableArgs : TBaseTransportObject
   {
+    public TGuid[] ids;
   }
 }

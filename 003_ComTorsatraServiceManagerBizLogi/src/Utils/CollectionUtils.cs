@@ -14,6 +14,11 @@ namespace Com.Torsatra.ServiceManager.Utils
             return collection == null || !collection.GetEnumerator().MoveNext();
         }
 
+        public static bool IsEmpty<T>(this ICollection<T> collection)
+        {
+            return collection == null || collection.Count == 0;
+        }
+
         public static bool IsEmptyOrContainsOnlyOneElement(IEnumerable collection)
         {
             return collection == null || collection.Cast<object>().Take(2).Count() < 2;

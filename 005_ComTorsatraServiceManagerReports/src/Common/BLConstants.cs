@@ -43,6 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.suspicions != null)
                 Suspicions = new BLSuspicions(constants.suspicions);
+            if (constants.onlinePlayersSessionType != null)
+                OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.userAccessAreas != null)
@@ -188,6 +190,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLInitiatorTypes InitiatorTypes { get; }
 
         public BLSuspicions Suspicions { get; }
+
+        public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
 
         public BLUserTypes UserTypes { get; }
 

@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settin
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -49,6 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 				new CreateMedalAction(),
+				new NewPlayerAction(),
 			};
 	}
 }

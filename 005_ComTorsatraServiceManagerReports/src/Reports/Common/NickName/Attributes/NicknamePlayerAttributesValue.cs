@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
@@ -33,6 +34,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.NickName.Attributes
             JackpotPaid = jackpotPaid;
             IsDisconnectionProtected = isDisconnectionProtected;
             ThirdPartySoft = thirdPartySoft ?? new List<BLBaseGUID>();
+        }
+
+        public NicknamePlayerAttributesValue(string nickname, BLBanInfo ban, BLCaptcha captcha, IEnumerable<BLBaseGUID> thirdPartySoft, bool jackpotPaid = false, bool isDisconnectionProtected = false, int? entry = null)
+            : this(nickname, ban, captcha, thirdPartySoft?.ToList(), jackpotPaid, isDisconnectionProtected, entry)
+        {
         }
     }
 }

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     {
       List<BLOnlinePlayer> list = selectedObjects.Cast<BLOnlinePlayer>().ToList();
       Com.Torsatra.ServiceManager.BizLogic.IServer server = list.First().Server;
-      Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLConstants constants = SessionDataCache.Instance[server].Constants;
+      Com.Torsatra.ServiceManager.Reports.Common.BLConstants constants = SessionDataCache.Instance[server].Constants;
       Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLOnlinePlayersSessionType onlinePlayersSessionType = constants.OnlinePlayersSessionType;
       foreach (BLOnlinePlayer blOnlinePlayer in list)
       {

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     {
       List<BLOnlinePlayer> source = selectedObjects.Cast<BLOnlinePlayer>().ToList<BLOnlinePlayer>();
       Com.Torsatra.ServiceManager.BizLogic.IServer server = source.First<BLOnlinePlayer>().Server;
-      Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLConstants constants = SessionDataCache.Instance[server].Constants;
+      Com.Torsatra.ServiceManager.Reports.Common.BLConstants constants = SessionDataCache.Instance[server].Constants;
       Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLOnlinePlayersSessionType onlinePlayersSessionType = constants.OnlinePlayersSessionType;
       BLBaseGUID active = constants.BanStatuses.Active;
       bool flag = false;
