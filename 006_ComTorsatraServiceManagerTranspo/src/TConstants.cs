@@ -40,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerMetricsTypes playerMetricsTypes;
     public TPlayerStatsSettingsStatus playerStatsSettingsStatus;
     public TPlayerStatuses playerStatus;
+    public TPrepaidCardStatuses prepaidCardStatuses;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
@@ -57,6 +58,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
     public TTournamentStatuses tournamentStatuses;
+    public TTourneySettingsStatuses tourneySettingsStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;

@@ -13,7 +13,7 @@ namespace GameServer
     /// </summary>
     public class Platform
     {
-        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view" };
+        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view", "export" };
         private static readonly string[] RemoveVerbs = { "delete", "del", "remove" };
 
         private readonly ServerData data;
@@ -56,7 +56,8 @@ namespace GameServer
 
             if (ReadVerbs.Contains(verb))
                 return Answer(resultType, store.Find(noun, ElementType(resultType), Ids(args)), args);
-            if (RemoveVerbs.Contains(verb))
+            // markTournamentSettingsDeleted(ids) removes them as deleteX(ids) would.
+            if (RemoveVerbs.Contains(verb) || verb == "mark" && noun.EndsWith("Deleted"))
             {
                 store.Remove(Ids(args));
                 return Answer(resultType, new List<object>(), args);

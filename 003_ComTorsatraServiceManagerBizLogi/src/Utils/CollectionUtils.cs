@@ -14,9 +14,9 @@ namespace Com.Torsatra.ServiceManager.Utils
             return collection == null || !collection.GetEnumerator().MoveNext();
         }
 
-        public static bool IsEmpty<T>(this ICollection<T> collection)
+        public static bool IsEmpty<T>(IEnumerable<T> collection)
         {
-            return collection == null || collection.Count == 0;
+            return IsEmpty((IEnumerable)collection);
         }
 
         public static bool IsEmptyOrContainsOnlyOneElement(IEnumerable collection)

@@ -76,6 +76,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tourneySettingsStatuses != null)
+                TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tournamentAttributes != null)
@@ -128,6 +130,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
             if (constants.paymentsystem != null)
                 Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
+            if (constants.prepaidCardStatuses != null)
+                PrepaidCardStatuses = new BLPrepaidCardStatuses(constants.prepaidCardStatuses);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -225,6 +229,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
+        public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
+
         public TournamentAttributeIds TournamentAttributeIds { get; }
 
         public BLTournamentRegistrationTypes TournamentRegistrationTypes { get; }
@@ -256,6 +262,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPaymentMeanStatuses PaymentMeanStatuses { get; }
 
         public BLPaymentSystems Paymentsystem { get; }
+
+        public BLPrepaidCardStatuses PrepaidCardStatuses { get; }
 
         public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
