@@ -47,6 +47,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.registrationFieldStatus != null)
+                RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
             if (constants.playerStatsSettingsStatus != null)
@@ -202,6 +204,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
 
         public BLUserTypes UserTypes { get; }
+
+        public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
 
