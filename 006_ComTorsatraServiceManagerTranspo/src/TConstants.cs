@@ -55,6 +55,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
+    public TTournamentOpponentSuspicions tournamentOpponentSuspicions;
     public TTournamentStatuses tournamentStatuses;
     public TTourneySettingsStatuses tourneySettingsStatuses;
     public TTourneyTypes tourneyTypes;

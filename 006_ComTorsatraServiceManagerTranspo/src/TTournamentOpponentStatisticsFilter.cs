@@ -4,10 +4,10 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public TLongRange gamesNumber;
     public string nickname;
-    public TPlayerLogin nicknameFilterGuid;
+    public TGuid nicknameFilterGuid;
     public TDateRange period;
     public string playerLogin;
-    public TPlayerLogin playerLoginFilterGuid;
+    public TGuid playerLoginFilterGuid;
     public TGuid[] suspicions;
     public TGuid[] tournamentType;
     public TGuid[] walletType;

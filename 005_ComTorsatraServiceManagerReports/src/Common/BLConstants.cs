@@ -74,6 +74,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentOpponentSuspicions != null)
+                TournamentOpponentSuspicions = new BLTournamentOpponentSuspicions(constants.tournamentOpponentSuspicions);
             if (constants.tourneySettingsStatuses != null)
                 TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
@@ -224,6 +226,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
         public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
+
+        public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }
 

@@ -225,6 +225,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
 
+        public static TGuid[] PrepareGUIDArray(this GroupedComboItemsMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this BaseMultiSelector<BLBaseGUID, string> selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());

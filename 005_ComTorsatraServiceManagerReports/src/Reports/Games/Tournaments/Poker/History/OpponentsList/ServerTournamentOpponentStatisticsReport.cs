@@ -28,7 +28,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
             HeroNickname = hero.Nickname;
             // Indexes the session country table by CountryId; an id not in the table fails here
             // when the row is built.
-            HeroCountry = SessionData.Countries[PlayerInfo.CountryId].Title;
+            HeroCountry = SessionData.Countries[PlayerInfo.CountryId];
             HeroStatus = new PlayerStatusInfo(hero.StatusId, hero.ReactivationDate, PlayerInfo.Trusted, Constants,
                 ServerDictionaries);
         }

@@ -1,4 +1,5 @@
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -7,7 +8,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
     /// <summary>
     /// Asks for the details of one result row, named by the query id and row id of the main report.
     /// </summary>
-    internal class TournamentOpponentStatisticsDetailsFilter : BLBaseFilter
+    internal class TournamentOpponentStatisticsDetailsFilter : BLReportBaseFilter
     {
         private readonly string resultQueryId;
         private readonly BLBaseGUID resultId;

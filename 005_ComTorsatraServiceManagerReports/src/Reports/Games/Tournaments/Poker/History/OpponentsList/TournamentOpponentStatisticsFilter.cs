@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.CurrencyFilter;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using DateRange = Com.Torsatra.ServiceManager.BizLogic.DateRange;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList
 {
@@ -30,7 +31,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         {
             DatePeriod = new BLDateRange(DateRange.RollingPeriodType.Last90Days);
             // Lists only pairs with at least 20 shared games by default; fewer games make the ROI
-            // comparisons noisy. Assumes the base constructor has already created GamesTogether.
+            // comparisons noisy.
+            GamesTogether = new BLLongRange();
             GamesTogether.From = 20;
         }
 

@@ -1,0 +1,93 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
+{
+    /// <summary>
+    /// The tournament opponents statistics, server-wide and for one player, through the report
+    /// framework against the server stand-in (its data file holds alice and carol's pair, which
+    /// raises the positive ROI and same IPs suspicions). No folder or explorer of the program
+    /// lists the reports, so the test names them in its own descriptors.
+    /// </summary>
+    public class TournamentOpponentsTests : IClassFixture<GameServerFixture>
+    {
+        private const string Opponents = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList.";
+        private readonly GameServerFixture gameServer;
+
+        public TournamentOpponentsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private class ServerOpponentsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Tournament opponents";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_TOURNAMENT_OPPONENT_STATISTICS;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Opponents + "ServerTournamentOpponentStatisticsReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Opponents + "ServerTournamentOpponentStatisticsFilter", true);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Server Explorer)");
+        }
+
+        private class PlayerOpponentsDescriptor : ReportDescriptor
+        {
+            public override string Title => "Tournament opponents";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_TOURNAMENT_OPPONENT_STATISTICS;
+            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Opponents + "PlayerTournamentOpponentStatisticsReport", true);
+            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Opponents + "PlayerTournamentOpponentStatisticsFilter", true);
+            public override Type ListType => typeof(PlayerOpponentsList);
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Player Explorer)");
+        }
+
+        /// <summary>The filter, then the explorer's player, as the loading method takes them.</summary>
+        private class PlayerOpponentsList : BLViewListBase
+        {
+            protected override object[] GetLoadParameters() =>
+                new object[] { FilterLoad, ContextIdObjects.Cast<BLBaseGUID>().Select(id => id.CreateTransport()).ToArray() };
+        }
+
+        [Fact]
+        public async Task Opponents_ServerWideAndForAPlayer_ShowEachPairsSidesResultsAndSuspicions_AskedWithTheChosenSuspicions()
+        {
+            IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new ServerOpponentsDescriptor(), logged);
+            report.CurrentFilter.GetType().GetProperty("SameIp").SetValue(report.CurrentFilter, true);
+            report.CurrentFilter.GetType().GetProperty("RoiImproved").SetValue(report.CurrentFilter, true);
+            var filter = (TTournamentOpponentStatisticsFilter)report.GetTransportFilter();
+            Assert.Equal(new[] { new BLBaseGUID(0L, 2L), new BLBaseGUID(0L, 4L) }, filter.suspicions.Select(id => new BLBaseGUID(id)));
+            Assert.Equal(20L, filter.gamesNumber.low);
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            BLBase pair = Assert.Single(report.Rows);
+            Assert.Equal("alice", Cell(report, pair, "HeroLogin").ToString());
+            Assert.Equal("Latvia", Cell(report, pair, "HeroCountry"));
+            Assert.Equal("carol", Cell(report, pair, "OpponentLogin").ToString());
+            Assert.Equal("Norway", Cell(report, pair, "OpponentCountry"));
+            Assert.Equal("Regular", Cell(report, pair, "GameType"));
+            Assert.Equal("Both ROI is positive, Same IPs", Cell(report, pair, "SuspicionTypes"));
+            Assert.Equal(24L, Cell(report, pair, "Games"));
+            Assert.Equal(50m, Cell(report, pair, "HeroRoi"));
+            Assert.Equal(-4m, Cell(report, pair, "OppRoiDiff"));
+            Assert.Equal("HeroLogin", ((BLReportBase)pair).DefaultExplorer);
+
+            var alice = new BLUser(logged) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), logged) };
+            var opponents = new ReportGridContext(new PlayerOpponentsDescriptor(), logged, alice);
+            opponents.CurrentFilter.GetType().GetProperty("GamesTogether").SetValue(opponents.CurrentFilter, new BLLongRange(5, null));
+            Assert.True((await opponents.LoadAsync()).IsLoaded);
+            BLBase opponent = Assert.Single(opponents.Rows);
+            Assert.Equal("alice", Cell(opponents, opponent, "Hero"));
+            Assert.Equal("carol", Cell(opponents, opponent, "OpponentLogin").ToString());
+            Assert.Equal("OpponentLogin", ((BLReportBase)opponent).DefaultExplorer);
+        }
+    }
+}
