@@ -22,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGameAdjustmentTypes gameAdjustmentType;
     public TGamesConfigOptions gamesConfigOptions;
     public TGameBonusStatuses gameBonusStatuses;
+    public TGameMetaTypes gameMetaTypes;
     public TCustomFields customFields;
     public TEmailTemplateTypes emailTemplateTypes;
     public THandHistoryActionType handHistoryActionType;
@@ -39,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPlayerMetricsTypes playerMetricsTypes;
     public TPlayerStatsSettingsStatus playerStatsSettingsStatus;
     public TPlayerStatuses playerStatus;
+    public TPrepaidCardStatuses prepaidCardStatuses;
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
@@ -52,6 +54,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TRequestedReportTypes requestedReportTypes;
     public TSharedTypes sharedTypes;
     public TTamperTokenStatuses tamperTokenStatuses;
+    public TTopPlayersFilterTypes topPlayersFilterType;
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
@@ -62,6 +65,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
+    public TRegistrationFieldStatus registrationFieldStatus;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;

@@ -45,6 +45,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 Suspicions = new BLSuspicions(constants.suspicions);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.registrationFieldStatus != null)
+                RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
             if (constants.playerStatsSettingsStatus != null)
@@ -118,6 +120,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
                 RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
+            if (constants.gameMetaTypes != null)
+                GameMetaTypes = new BLGameMetaTypes(constants.gameMetaTypes);
+            if (constants.topPlayersFilterType != null)
+                TopPlayersFilterType = new BLTopPlayersFilterTypes(constants.topPlayersFilterType);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
@@ -130,6 +136,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
             if (constants.paymentsystem != null)
                 Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
+            if (constants.prepaidCardStatuses != null)
+                PrepaidCardStatuses = new BLPrepaidCardStatuses(constants.prepaidCardStatuses);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -194,6 +202,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSuspicions Suspicions { get; }
 
         public BLUserTypes UserTypes { get; }
+
+        public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
 
@@ -261,6 +271,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPaymentSystems Paymentsystem { get; }
 
+        public BLPrepaidCardStatuses PrepaidCardStatuses { get; }
+
         public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
@@ -282,6 +294,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 
         public BLRequestedReportTypes RequestedReportTypes { get; }
+
+        public BLGameMetaTypes GameMetaTypes { get; }
+
+        public BLTopPlayersFilterTypes TopPlayersFilterType { get; }
 
         public ProductTypeIds ProductTypeIds { get; }
 
