@@ -43,6 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.suspicions != null)
                 Suspicions = new BLSuspicions(constants.suspicions);
+            if (constants.onlinePlayersSessionType != null)
+                OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.registrationFieldStatus != null)
@@ -76,6 +78,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentOpponentSuspicions != null)
+                TournamentOpponentSuspicions = new BLTournamentOpponentSuspicions(constants.tournamentOpponentSuspicions);
             if (constants.tourneySettingsStatuses != null)
                 TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
@@ -199,6 +203,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLSuspicions Suspicions { get; }
 
+        public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
+
         public BLUserTypes UserTypes { get; }
 
         public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
@@ -234,6 +240,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
         public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
+
+        public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }
 
