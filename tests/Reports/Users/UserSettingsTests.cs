@@ -229,5 +229,65 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 await ServerManager.Instance.Logout(admin);
             }
         }
+        [Fact]
+        public async Task Marking_emails_and_phones_verified_skips_players_verified_deleted_or_without_them()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var changed = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => changed.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            try
+            {
+                ExplorerContext explorer = await ControllersManager.Instance.OpenExplorer(
+                    ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), admin, new BLGUID(new BLBaseGUID(0L, 81L), admin));
+                ReportContext summary = ControllersManager.Instance.Controllers.Last();
+                // Summary rows as the server sends them: status 1 active, 2 deleted, 5 pending.
+                BLBase Row(long id, string email, bool emailConfirmed, string phone, bool phoneVerified, string status) =>
+                    (BLBase)Activator.CreateInstance(summary.Descriptor.TargetObjectType, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+                        new object[]
+                        {
+                            new TPlayerSummaryInfo
+                            {
+                                guid = new BLBaseGUID(0L, id).CreateTransport(), phone = phone, phoneVerified = phoneVerified,
+                                player = new TPlayer { guid = new BLBaseGUID(0L, id).CreateTransport(), login = "p" + id, email = email, emailConfirmed = emailConfirmed,
+                                    type = new TGuid { value = "1" }, status = new TGuid { value = status } }
+                            },
+                            admin
+                        }, null);
+                BLBase pending = Row(81, "p81@mail", false, "+181", false, "5");
+                BLBase[] others = { Row(82, "p82@mail", true, "+182", true, "1"), Row(83, "p83@mail", false, "+183", false, "2"), Row(84, null, false, null, false, "1") };
+                IAction Action(string caption) => summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == caption);
+
+                summary.Select(others);
+                Assert.Equal(ActionState.Disabled, summary.GetActionState(Action("Mark email as verified")));
+                Assert.Equal(ActionState.Disabled, summary.GetActionState(Action("Mark phone as verified")));
+
+                var questions = new List<string>();
+                UiSteps.OnUiThread(() =>
+                {
+                    questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                    foreach (string caption in new[] { "Mark email as verified", "Mark phone as verified" })
+                    {
+                        int asked = questions.Count;
+                        summary.Select(others.Concat(new[] { pending }));
+                        summary.RunAction(Action(caption));
+                        UiSteps.PumpUntil(() => questions.Count == asked + 1);
+                    }
+                    Stopwatch watch = Stopwatch.StartNew();
+                    UiSteps.PumpUntil(() => watch.ElapsedMilliseconds > 300);
+                });
+                Assert.Equal(new[]
+                {
+                    "Mark email 'p81@mail' as verified for player p81 and activate player?",
+                    "Mark phone '+181' as verified for player p81?"
+                }, questions);
+                Assert.Equal(2, changed.Count(type => type.Name == "BLPlayerSummaryInfo"));
+            }
+            finally
+            {
+                SimplifiedServiceCall.ObjectsChanged -= onChanged;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }
