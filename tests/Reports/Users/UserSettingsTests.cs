@@ -190,7 +190,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         }
 
         [Fact]
-        public async Task Promotional_code_created_for_the_agent_refers_to_it_and_only_active_codes_are_deactivated()
+        public async Task Agent_promotional_codes_are_created_for_the_agent_and_opened_for_editing_and_only_active_ones_are_deactivated()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -205,6 +205,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 codes.Select(new[] { inactive });
                 Assert.Equal(ActionState.Disabled, codes.GetActionState(Action(codes, "Deactivate promotional code")));
                 Assert.Equal(ActionState.Enabled, codes.GetActionState(Action(codes, "Activate promotional code")));
+                Run(codes, inactive, Action(codes, "Open promotional code"), code =>
+                {
+                    Assert.Equal("EASTCODE", code.GetType().GetProperty("Name").GetValue(code));
+                    code.GetType().GetProperty("AliasPrefix").SetValue(code, "EAST-");
+                });
 
                 var summary = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("AgentExplorer").RootReport, admin);
                 ((IGUIDListFilter)summary.CurrentFilter).Ids = new BLGUIDList { east };
@@ -223,6 +228,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.Equal(east, saved.referrer.guid.GetBaseGUID());
                 Assert.Equal("east-agent", saved.referrer.login);
                 Assert.Equal(new BLBaseGUID(0L, 1L), saved.status.GetBaseGUID());
+                TPromoCode edited = (await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_PROMOTIONAL_CODE_FOR_EDIT, admin,
+                    new object[] { inactive.Guid.PrepareGuid() }, null)).Objects.OfType<TPromoCode>().Single(code => code.name == "EASTCODE");
+                Assert.Equal("EAST-", edited.aliasPrefix);
+                Assert.Equal("east-agent", edited.referrer.login);
             }
             finally
             {
