@@ -7,6 +7,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public int agentDepositApproved;
     public int agentDepositFailed;
+    public int massPlayer;
+    public int massWebmaster;
     public int playerDepositApproved;
     public int playerDepositFailed;
   }

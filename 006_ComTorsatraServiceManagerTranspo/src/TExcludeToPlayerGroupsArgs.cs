@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TExcludeToPlayerGroupsArgs : TBaseTransportObject
   {
+    public TGuid[] playerGroupGuids;
+    public TGuid[] playersGuids;
   }
 }

@@ -2,5 +2,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TIncludeToPlayerGroupsArgs : TBaseTransportObject
   {
+    public TGuid[] playerGroupGuids;
+    public TGuid[] playersGuids;
   }
 }

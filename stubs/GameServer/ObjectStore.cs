@@ -82,11 +82,18 @@ namespace GameServer
                 foreach (var value in values)
                 {
                     var name = Regex.Replace(Regex.Replace(value.Key, "(Guid|Id)s?$", ""), "^new(?=[A-Z])", "");
-                    var field = obj.GetType().GetFields().FirstOrDefault(f =>
-                        f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1
-                        && (value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)));
+                    var fields = obj.GetType().GetFields().Where(f =>
+                        value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)).ToList();
+                    // "selected" sets the field selection: the same stem when no name starts so.
+                    var field = fields.FirstOrDefault(f => f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1)
+                        ?? fields.FirstOrDefault(f => Stem(f.Name) == Stem(name));
                     field?.SetValue(obj, value.Value);
                 }
+        }
+
+        private static string Stem(string name)
+        {
+            return Regex.Replace(name.ToLowerInvariant(), "(ed|ion)$", "");
         }
 
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>

@@ -19,6 +19,8 @@ namespace GameServer
         private readonly ServerData data;
         private readonly ObjectStore store;
         private readonly Dictionary<string, TAdminLogin> sessions = new Dictionary<string, TAdminLogin>();
+        // The ids of the objects that each read answered, by the queryId its filter sent.
+        private readonly Dictionary<string, HashSet<string>> queries = new Dictionary<string, HashSet<string>>();
 
         public Platform(ServerData data)
         {
@@ -55,7 +57,13 @@ namespace GameServer
             var noun = prefix + name.Substring(verb.Length);
 
             if (ReadVerbs.Contains(verb))
-                return Answer(resultType, store.Find(noun, ElementType(resultType), Ids(args)), args);
+            {
+                var found = store.Find(noun, ElementType(resultType), Ids(args));
+                var queryId = args.OfType<TBaseFilter>().FirstOrDefault()?.queryId;
+                if (queryId != null)
+                    queries[queryId] = new HashSet<string>(found.Select(ObjectStore.IdOf).Where(id => id != null));
+                return Answer(resultType, found, args);
+            }
             if (RemoveVerbs.Contains(verb))
             {
                 store.Remove(Ids(args));
@@ -70,9 +78,11 @@ namespace GameServer
             foreach (var obj in sent)
                 store.Put(noun.EndsWith("Status") && obj.GetType().Name == "T" + noun.Substring(0, noun.Length - 6)
                     ? noun.Substring(0, noun.Length - 6) : noun, obj);
-            // setMedalStatus(medalsId, active) sets the field active of the medals named.
+            // setMedalStatus(medalsId, active) sets the field active of the medals named; a call
+            // naming the queryId of a read (changeWholeMailingListRecordState(queryId, selected))
+            // acts on the objects that read answered.
             if (sent.Count == 0)
-                store.Set(Ids(args), parameters.Skip(parameters.Length - args.Length)
+                store.Set(new HashSet<string>(Ids(args).Concat(args.OfType<string>().Where(queries.ContainsKey).SelectMany(q => queries[q]))), parameters.Skip(parameters.Length - args.Length)
                     .Select((p, i) => new { p.Name, Value = args[i] })
                     .Where(v => !(v.Value is TGuid[]))
                     .ToDictionary(v => v.Name, v => v.Value));

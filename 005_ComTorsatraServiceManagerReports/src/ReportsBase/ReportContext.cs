@@ -72,7 +72,12 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
 
         public ILinksManager LinksManager => ReportsBase.LinksManager.Instance;
 
-        public object CurrentNode => new Nodes.BLReportNode(Descriptor, rows);
+        public virtual object CurrentNode => new Nodes.BLReportNode(Descriptor, rows);
+
+        /// <summary>
+        /// The list object of the last load, for a descriptor with a ListType; null before.
+        /// </summary>
+        protected BLViewListBase ViewList { get; private set; }
 
         /// <summary>
         /// Whether the logged-in admin may open this report.
@@ -101,6 +106,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
                 if (rootObject != null)
                     list.ContextIdObjects = new object[] { (rootObject as INewContextObject)?.ContextId ?? rootObject.Guid };
                 parameters = list.GetParameters();
+                ViewList = list;
             }
             AsyncCallEventArgs args = await SimplifiedServiceCall.CallAsync(Descriptor.LoadingMethodId, CurrentServer,
                 parameters, new[] { Descriptor.TargetObjectType });

@@ -8,5 +8,6 @@ namespace Com.Torsatra.ServiceManager.CommManagers.DictionaryService
     public static class DictionaryServiceMethodIdCM
     {
         public static readonly MethodId GET_MAIL_TEMPLATE_ITEMS = new MethodId("getMailTemplateItems", ServiceType.Dictionary);
+        public static readonly MethodId LIST_PLAYER_GROUPS_NAMES = new MethodId("listPlayerGroupsNames", ServiceType.Dictionary);
     }
 }

@@ -14,11 +14,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
             AgentDepositFailed = new BLBaseGUID(0, types.agentDepositFailed);
             PlayerDepositApproved = new BLBaseGUID(0, types.playerDepositApproved);
             PlayerDepositFailed = new BLBaseGUID(0, types.playerDepositFailed);
+            MassPlayer = new BLBaseGUID(0, types.massPlayer);
+            MassWebmaster = new BLBaseGUID(0, types.massWebmaster);
         }
 
         public BLBaseGUID AgentDepositApproved { get; }
         public BLBaseGUID AgentDepositFailed { get; }
         public BLBaseGUID PlayerDepositApproved { get; }
         public BLBaseGUID PlayerDepositFailed { get; }
+        public BLBaseGUID MassPlayer { get; }
+        public BLBaseGUID MassWebmaster { get; }
     }
 }

@@ -7,13 +7,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 	/// </summary>
 	public class NewsAndNotificationsFolder: ReportFolder {
 		/// <summary>
-		/// Child order sets the order shown in the tree, news first; the player, mass bonus and
-		/// affiliate mailing lists join after the notifications once their reports build.
+		/// Child order sets the order shown in the tree, with news first and the affiliate list
+		/// last.
 		/// </summary>
 		public NewsAndNotificationsFolder() : base("News & Notifications",
 			new ITreeConfigReportItem[]
 			{
-				new NewsListItemDescriptor(), new PlayerNotificationDescriptor()
+				new NewsListItemDescriptor(), new PlayerNotificationDescriptor(),
+				new PlayerMailingListDescriptor(), new AffiliateMailingList()
 			})
 		{ }
 	}

@@ -4,7 +4,6 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Common.UploadFilter;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
-using Com.Torsatra.ServiceManager.ReportsBase.ReportClasses;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System.Runtime.Serialization;
@@ -20,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.MassBon
 	[Serializable]
 	[Paging]
 	[ClassVersion("1.17")]
-	class BLBonusListFilter : Common.MailingList.BLMailingBaseFilter
+	class BLBonusListFilter : Users.Common.MailingList.BLMailingBaseFilter
 	{
 		private BLBonusListFilter(IServer server) : base(server)
 		{

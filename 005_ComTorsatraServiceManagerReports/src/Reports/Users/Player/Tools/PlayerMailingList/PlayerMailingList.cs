@@ -20,7 +20,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Groups.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.PlayerGroups;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Actions;
 using Com.Torsatra.ServiceManager.ReportsBase.Nodes;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;

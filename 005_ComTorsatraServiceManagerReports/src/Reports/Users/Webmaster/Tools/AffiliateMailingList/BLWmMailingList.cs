@@ -10,7 +10,6 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Utils;
 using System.Runtime.Serialization;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.MailingList;
-using Resources = Com.Torsatra.ServiceManager.Reports.Reports.Users.CommonMailing.Resources;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Tools.AffiliateMailingList
 {

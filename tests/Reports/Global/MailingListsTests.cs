@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
+{
+    /// <summary>
+    /// The mailing lists of the Tools folder's News &amp; Notifications against the server stand-in
+    /// (its data file holds three players of the player mailing list, anna and boris ticked, and two
+    /// affiliates of the affiliate mailing list).
+    /// </summary>
+    public class MailingListsTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public MailingListsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static async Task<ReportContext> Open(ControllersManager manager, IServer admin, string title)
+        {
+            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+            ExplorerTreeNode folder = explorer.Tree.Single(node => node.Title == "Tools").Children.Single(node => node.Title == "News & Notifications");
+            return await manager.OpenReport(folder.Children.Single(node => node.Title == title).Report, explorer);
+        }
+
+        private static string Login(ReportContext report, BLBase row) => ReportCells.Cell(report, row, "Login").ToString();
+
+        private static Dictionary<string, bool> Ticks(ReportContext report) =>
+            report.Rows.ToDictionary(row => Login(report, row), row => (bool)ReportCells.Cell(report, row, "Selection"));
+
+        private static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+
+        // Highlights the rows and runs the action as the user does; when it asks for a choice, picks
+        // the items named (and types the text) in its dialog; notes the messages it shows.
+        private static List<string> Run(ReportContext report, IEnumerable<BLBase> rows, IAction action,
+            string[] pick = null, string text = null, List<string> offered = null)
+        {
+            List<string> messages = null;
+            UiSteps.OnUiThread(() =>
+            {
+                messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                bool chosen = pick == null;
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Controls.Find("Items", true).Any());
+                    if (dialog == null || pick == null)
+                        return;
+                    timer.Stop();
+                    var items = (ListBox)dialog.Controls.Find("Items", true).Single();
+                    offered?.AddRange(items.Items.Cast<string>());
+                    foreach (string item in pick)
+                        items.SetSelected(items.Items.IndexOf(item), true);
+                    if (text != null)
+                        dialog.Controls.Find("Text", true).Single().Text = text;
+                    dialog.Controls.Find("Items", true).Single().Parent.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                    chosen = true;
+                };
+                timer.Start();
+                report.Select(rows);
+                report.RunAction(action);
+                Stopwatch watch = Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => chosen && watch.ElapsedMilliseconds > 500);
+                timer.Dispose();
+            });
+            return messages;
+        }
+
+        private static async Task ReloadUntil(ReportContext report, Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+                await report.LoadAsync();
+            while (!done() && watch.ElapsedMilliseconds < 5000);
+            Assert.True(done());
+        }
+
+        [Fact]
+        public async Task Player_mailing_list_filters_by_group_ticks_rows_and_sends_the_chosen_template()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext list = await Open(manager, admin, "Player mailing list");
+                Assert.Equal(new Dictionary<string, bool> { { "anna", true }, { "boris", true }, { "clara", false } }, Ticks(list));
+
+                object groups = list.CurrentFilter.GetType().GetProperty("PlayerGroups").GetValue(list.CurrentFilter);
+                Assert.Equal(new[] { "Newcomers", "VIP club" }, ((BaseMultiSelector<BLBaseGUID, string>)groups).Items.Values.ToArray());
+                ((BaseMultiSelector<BLBaseGUID, string>)groups).SelectItems(new[] { new BLBaseGUID(0L, 0xd21L) });
+                groups.GetType().GetProperty("PermanentlyIncludedInGroups").SetValue(groups, true);
+                var sent = (TMailingListFilter)list.CurrentFilter.GetTransport();
+                Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xd21L), Assert.Single(sent.playerGroupGuids).GetBaseGUID());
+                Assert.True(sent.permanentlyIncludedInGroups);
+
+                // Uncheck boris; invert anna (ticked) and clara (not): one change a state.
+                BLBase Row(string login) => list.Rows.Single(row => Login(list, row) == login);
+                Run(list, new[] { Row("boris") }, Action(list, "Uncheck selection"));
+                await ReloadUntil(list, () => !Ticks(list)["boris"]);
+                Run(list, new[] { Row("anna"), Row("clara") }, Action(list, "Invert selection"));
+                await ReloadUntil(list, () => !Ticks(list)["anna"] && Ticks(list)["clara"]);
+                Run(list, new[] { Row("clara") }, Action(list, "Check all"));
+                await ReloadUntil(list, () => Ticks(list).Values.All(tick => tick));
+
+                var offered = new List<string>();
+                List<string> messages = Run(list, new[] { Row("anna") }, Action(list, "Send mail to players"), new[] { "Weekly news" }, null, offered);
+                Assert.Contains("Weekly news", offered);
+                Assert.Equal(new[] { "The mailing has been sent." }, messages);
+                Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe711L), ((TMailingListFilter)list.CurrentFilter.GetTransport()).letterTemplate.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Player_mailing_list_awards_the_players_of_the_rows_and_opens_their_explorer()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext list = await Open(manager, admin, "Player mailing list");
+                BLBase[] rows = list.Rows.Where(row => Login(list, row) != "boris").ToArray();
+                Run(list, rows, Action(list, "Award player"), new[] { "Loyal player" }, "Well played");
+                var offered = new List<string>();
+                Assert.Empty(Run(list, rows, Action(list, "Include to player groups"), new[] { "Newcomers" }, null, offered));
+                Assert.Equal(new[] { "Newcomers", "VIP club" }, offered);
+
+                AsyncCallEventArgs awards = await SimplifiedServiceCall.CallAsync(MethodIdCM.LIST_PLAYER_AWARDS, admin, new object[] { new TPlayerAwardListFilter() }, new Type[0]);
+                Assert.Equal(new[] { 0xd11L, 0xd13L }, awards.Objects.OfType<TCreatePlayerAward>()
+                    .Where(award => award.medalId.GetBaseGUID().Equals(new BLBaseGUID(0L, 0xd41L)) && award.comment == "Well played")
+                    .Select(award => award.playerId.GetBaseGUID().Low).OrderBy(id => id));
+
+                ExplorerDescriptor opened = null;
+                Action<ExplorerDescriptor, BLGUID> opening = (explorer, guid) => opened = guid.Equals(new BLBaseGUID(0L, 0xd12L)) ? explorer : null;
+                ExplorerRegistry.Instance.ExplorerOpening += opening;
+                list.Select(list.Rows.Where(row => Login(list, row) == "boris"));
+                list.RunDefaultAction();
+                ExplorerRegistry.Instance.ExplorerOpening -= opening;
+                Assert.Equal("PlayerExplorer", opened?.Id);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Affiliate_mailing_list_shows_the_affiliates_and_sends_the_chosen_template()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext list = await Open(manager, admin, "Affiliate mailing list");
+                BLBase north = list.Rows.Single(row => ReportCells.Cell(list, row, "Affiliate").ToString() == "north-partner");
+                Assert.Equal(new object[] { "nora@example.com", 40L, true }, new[] { "Email", "RefferedPlayers", "Selection" }.Select(column => ReportCells.Cell(list, north, column)));
+
+                Assert.Equal(new[] { "The mailing has been sent." },
+                    Run(list, new[] { north }, Action(list, "Send mail to affiliates"), new[] { "Partner news" }));
+                var sent = (TWmMailingListFilter)list.CurrentFilter.GetTransport();
+                Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe714L), sent.letterTemplate.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
