@@ -13,7 +13,7 @@ namespace GameServer
     /// </summary>
     public class Platform
     {
-        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view" };
+        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view", "export" };
         private static readonly string[] RemoveVerbs = { "delete", "del", "remove" };
 
         private readonly ServerData data;
@@ -64,7 +64,8 @@ namespace GameServer
                     queries[queryId] = new HashSet<string>(found.Select(ObjectStore.IdOf).Where(id => id != null));
                 return Answer(resultType, found, args);
             }
-            if (RemoveVerbs.Contains(verb))
+            // markTournamentSettingsDeleted(ids) removes them as deleteX(ids) would.
+            if (RemoveVerbs.Contains(verb) || verb == "mark" && noun.EndsWith("Deleted"))
             {
                 store.Remove(Ids(args));
                 return Answer(resultType, new List<object>(), args);

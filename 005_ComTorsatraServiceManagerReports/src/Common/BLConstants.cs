@@ -43,8 +43,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.suspicions != null)
                 Suspicions = new BLSuspicions(constants.suspicions);
+            if (constants.onlinePlayersSessionType != null)
+                OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.registrationFieldStatus != null)
+                RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
             if (constants.playerStatsSettingsStatus != null)
@@ -74,6 +78,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentOpponentSuspicions != null)
+                TournamentOpponentSuspicions = new BLTournamentOpponentSuspicions(constants.tournamentOpponentSuspicions);
+            if (constants.tourneySettingsStatuses != null)
+                TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
                 TournamentPlayerStatus = new BLTournamentPlayerStatus(constants.tournamentPlayerStatus);
             if (constants.tournamentAttributes != null)
@@ -114,6 +122,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RequestedReportStatuses = new BLRequestedReportStatuses(constants.requestedReportStatuses);
             if (constants.requestedReportTypes != null)
                 RequestedReportTypes = new BLRequestedReportTypes(constants.requestedReportTypes);
+            if (constants.gameMetaTypes != null)
+                GameMetaTypes = new BLGameMetaTypes(constants.gameMetaTypes);
+            if (constants.topPlayersFilterType != null)
+                TopPlayersFilterType = new BLTopPlayersFilterTypes(constants.topPlayersFilterType);
             if (constants.walletPocket != null)
                 WalletPocket = new BLWalletPocket(constants.walletPocket);
             if (constants.transactionOperations != null)
@@ -126,6 +138,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PaymentProcessingStatus = new BLPaymentProcessingStatuses(constants.paymentProcessingStatus);
             if (constants.paymentsystem != null)
                 Paymentsystem = new BLPaymentSystems(constants.paymentsystem);
+            if (constants.prepaidCardStatuses != null)
+                PrepaidCardStatuses = new BLPrepaidCardStatuses(constants.prepaidCardStatuses);
             if (constants.paymentMeanStatuses != null)
                 PaymentMeanStatuses = new BLPaymentMeanStatuses(constants.paymentMeanStatuses);
             if (constants.paymentMeansPropertyCategories != null)
@@ -189,7 +203,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLSuspicions Suspicions { get; }
 
+        public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
+
         public BLUserTypes UserTypes { get; }
+
+        public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
 
@@ -220,6 +238,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentStatuses TournamentStatuses { get; }
 
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
+
+        public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
+
+        public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }
 
@@ -253,6 +275,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLPaymentSystems Paymentsystem { get; }
 
+        public BLPrepaidCardStatuses PrepaidCardStatuses { get; }
+
         public BLPaymentProcessingStatuses PaymentProcessingStatus { get; }
 
         public BLPaymentMeansPropertyCategories PaymentMeansPropertyCategories { get; }
@@ -274,6 +298,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRequestedReportStatuses RequestedReportStatuses { get; }
 
         public BLRequestedReportTypes RequestedReportTypes { get; }
+
+        public BLGameMetaTypes GameMetaTypes { get; }
+
+        public BLTopPlayersFilterTypes TopPlayersFilterType { get; }
 
         public ProductTypeIds ProductTypeIds { get; }
 

@@ -15,6 +15,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -34,7 +35,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             Dictionaries = new ServerDictionariesContainer(sessionData?.dictionaries ?? new TServerDictionaryRecord[0]);
             if (sessionData?.options != null)
                 Options = new BLOptions(sessionData.options, Constants);
-            GamesConfig = new BLGamesConfig(sessionData?.gameConfig);
+            GamesConfig = new BLGamesConfig(sessionData?.gameConfig, Constants.GameMetaTypes);
+            if (sessionData?.prepaidCardsConfig != null)
+                PrepaidCardsConfig = new BLPrepaidCardsConfig(sessionData.prepaidCardsConfig);
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
@@ -137,6 +140,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLGamesConfig GamesConfig { get; }
 
         /// <summary>
+        /// How the server numbers its prepaid cards; null when it sends no such settings.
+        /// </summary>
+        public BLPrepaidCardsConfig PrepaidCardsConfig { get; }
+
+        /// <summary>
         /// The remote systems that the server is joined to.
         /// </summary>
         public BLRemoteSystemsConfig RemoteSystemsConfig { get; }
@@ -181,6 +189,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             return formatProvider.GetWalletCurrencyCode(walletId);
         }
+
+        /// <summary>
+        /// The code of the server's default wallet; null when the options name none.
+        /// </summary>
+        public string DefaultWalletCurrencyCode => Options?.DefaultWalletId == null ? null : GetWalletCurrencyCode(Options.DefaultWalletId);
 
         /// <summary>
         /// The wallet's code followed by the suffix of that pocket's wallet format.

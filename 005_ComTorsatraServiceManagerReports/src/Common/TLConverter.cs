@@ -225,6 +225,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
         }
 
+        public static TGuid[] PrepareGUIDArray(this GroupedComboItemsMultiSelector<BLBaseGUID, string> selector)
+        {
+            return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
+        }
+
         public static TGuid[] PrepareGUIDArray(this BaseMultiSelector<BLBaseGUID, string> selector)
         {
             return selector == null ? null : PrepareGUIDArray(selector.GetSelectedIds());
@@ -252,7 +257,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The ids of the objects.
         /// </summary>
-        public static TGuid[] PrepareGUIDArray(IEnumerable<BLBase> objects)
+        public static TGuid[] PrepareGUIDArray(this IEnumerable<BLBase> objects)
         {
             return PrepareGUIDArray(objects?.Select(obj => (BLBaseGUID)obj.Guid));
         }
@@ -427,6 +432,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         internal static BLPlayer GetPlayer(TAgentInfo agent, IServer server)
         {
             return agent == null ? null : new BLPlayer(agent, server);
+        }
+
+        internal static BLPublicPlayerInfo GetPublicPlayerInfo(TPublicPlayerInfo player, IServer server)
+        {
+            return player == null ? null : new BLPublicPlayerInfo(player, server);
         }
 
         internal static BLAgentInfo GetAgentInfo(TAgentInfo agent, IServer server)

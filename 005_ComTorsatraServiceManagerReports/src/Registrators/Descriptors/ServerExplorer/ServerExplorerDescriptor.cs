@@ -6,8 +6,12 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Sit_N_Go;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Rummy.Settings.Tournaments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.Import;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -25,8 +29,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override ICollection<ITreeConfigReportItem?> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
+				new Affiliates.AffiliatesFolder(),
+				new Agents.AgentsFolder(),
 				new Cashier.CashierFolder(),
 				new CasinoGames.CasinoGamesFolder(),
+				new Players.PlayersFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
 				new RummyGames.RummyGamesFolder(),
@@ -49,6 +56,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
 				new CreateMedalAction(),
+				new CreateRequestedReportAction(),
+				new CreatePrepaidCardsAction(),
+				new ImportPrepaidCardsAction(),
+				new AssignPrepaidCardsRangeAction(),
+				new NewPlayerAction(),
 			};
 	}
 }
