@@ -80,9 +80,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PRe
 
         public override object GetTransport()
         {
+            // The player goes as the reference that the server sends, with its user type.
+            TPlayer player = Player?.GetPlayer();
+            if (player != null)
+                player.type = TLConverter.PrepareGuid(Player.UserType);
             return new TPlayerReferringSettings
             {
-                player = Player?.GetPlayer(),
+                player = player,
                 campaignType = CampaignType.PrepareSelected(),
                 bonusStatus = BonusStatus.PrepareSelected(),
                 rewardsMemo = rewardsMemo
