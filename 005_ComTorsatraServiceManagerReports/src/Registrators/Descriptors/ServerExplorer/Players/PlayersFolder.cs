@@ -11,7 +11,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			: base("Players",
 				new ReportFolder("Settings",
 					new PlayerAccessRulesDescriptor(),
-					new PlayerRegistrationSettingsDescriptor()))
+					new PlayerRegistrationSettingsDescriptor(),
+					new PlayerDisconnectionProtectionDescriptor()))
 		{
 		}
 	}
