@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TAgentStatuses agentStatuses;
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
+    public TBonusSettingTypes bonusSettingTypes;
     public TCampaignTypes campaignTypes;
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;

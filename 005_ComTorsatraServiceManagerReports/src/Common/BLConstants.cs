@@ -53,6 +53,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
             if (constants.promoTypes != null)
                 PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.bonusSettingTypes != null)
+                BonusSettingTypes = new BLBonusSettingTypes(constants.bonusSettingTypes);
             if (constants.promoBonusHistoryTypes != null)
                 PromoBonusHistoryType = new BLPromoBonusHistoryType(constants.promoBonusHistoryTypes);
             if (constants.promoUsageStatuses != null)
@@ -204,6 +206,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTamperTokenStatuses TamperTokenStatuses { get; }
 
         public BLPromoTypes PromoTypes { get; }
+
+        public BLBonusSettingTypes BonusSettingTypes { get; }
 
         public BLPromoUsageStatuses PromoUsageStatuses { get; }
 

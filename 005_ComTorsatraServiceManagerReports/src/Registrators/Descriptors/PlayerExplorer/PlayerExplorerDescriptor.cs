@@ -16,6 +16,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override ReportDescriptor RootReport => new PlayerSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new PlayerPersonalInfoDescriptor(), new PlayerEmailSettingsDescriptor(), new PlayerBetsPayoutsDescriptor(), new PlayerIPsDescriptor(), new PlayerLoginHistoryDescriptor(), new PlayerDevicesDescriptor(), new PlayerIovationDevicesDescriptor(), new PlayerDepositAnalizerDescriptor(), new PlayerAffiliateLinksDescriptor(), new PlayerCashAdjustmentsDescriptor(), new PlayerCreditBacksDescriptor(), new PlayerDetailedTransactionHistoryDescriptor(), new PlayerLevelChangesDescriptor(), new PlayerTournamentsHistoryDescriptor(), new PlayerSitNGoHistoryDescriptor(), new PlayerWindfallHistoryDescriptor() };
+			new ITreeConfigReportItem[] { new PlayerPersonalInfoDescriptor(), new PlayerEmailSettingsDescriptor(), new PlayerBetsPayoutsDescriptor(), new PlayerIPsDescriptor(), new PlayerLoginHistoryDescriptor(), new PlayerDevicesDescriptor(), new PlayerIovationDevicesDescriptor(), new PlayerDepositAnalizerDescriptor(), new PlayerAffiliateLinksDescriptor(), new PlayerCashAdjustmentsDescriptor(), new PlayerCreditBacksDescriptor(), new PlayerDetailedTransactionHistoryDescriptor(), new PlayerLevelChangesDescriptor(), new PlayerDepositBonusSettingsDescriptor(), new PlayerTournamentsHistoryDescriptor(), new PlayerSitNGoHistoryDescriptor(), new PlayerWindfallHistoryDescriptor() };
 	}
 }

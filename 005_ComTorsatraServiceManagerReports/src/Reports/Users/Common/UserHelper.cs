@@ -162,7 +162,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 			return IsPlayerEnabled(player.Status);
 		}
 
-		public static bool IsPlayerEnabled(BLPlayer player)
+		public static bool IsPlayerEnabled(this BLPlayer player)
 		{
 			BLPlayerStatus playerStatusGuid = GetConstants(player.Server).PlayerStatus;
 			return IsPlayerEnabled(player.Status, playerStatusGuid);

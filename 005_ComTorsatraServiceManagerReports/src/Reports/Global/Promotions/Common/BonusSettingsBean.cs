@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BizLogic;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
 {
@@ -20,6 +21,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common
         public Action<bool> OnLoad;
 
         public IReadOnlyList<BLBaseBonusSetting> BonusSettings { get; private set; }
+
+        /// <summary>
+        /// The kinds of bonus the editor offers, by type id, with their names.
+        /// </summary>
+        public IDictionary<BLBaseGUID, string> AvailableBonusTypes { get; set; } = new Dictionary<BLBaseGUID, string>();
+
+        /// <summary>
+        /// What the settings are described with (type and level names); null until loaded.
+        /// </summary>
+        public BonusSettingsData Data { get; set; }
 
         public void SetBonusSettings(IEnumerable<BLBaseBonusSetting> bonusSettings)
         {

@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Dictionaries = Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
 
 // ReSharper disable PossibleInvalidOperationException
