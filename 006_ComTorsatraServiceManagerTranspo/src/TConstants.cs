@@ -44,6 +44,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromotionDeferredPayment promotionDeferredPayment;
+    public TPromotionPriorities promotionPriorities;
+    public TPromotionRecurrence promotionRecurrence;
     public TPromoBonusHistoryTypes promoBonusHistoryTypes;
     public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;

@@ -55,6 +55,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PromoTypes = new BLPromoTypes(constants.promoTypes);
             if (constants.bonusSettingTypes != null)
                 BonusSettingTypes = new BLBonusSettingTypes(constants.bonusSettingTypes);
+            if (constants.promotionDeferredPayment != null)
+                PromotionDeferredPayment = new BLPromotionDeferredPayment(constants.promotionDeferredPayment);
+            if (constants.promotionPriorities != null)
+                PromotionPriorities = new BLPromotionPriorities(constants.promotionPriorities);
+            if (constants.promotionRecurrence != null)
+                PromotionRecurrence = new BLPromotionRecurrence(constants.promotionRecurrence);
             if (constants.promoBonusHistoryTypes != null)
                 PromoBonusHistoryType = new BLPromoBonusHistoryType(constants.promoBonusHistoryTypes);
             if (constants.promoUsageStatuses != null)
@@ -212,6 +218,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLPromoTypes PromoTypes { get; }
 
         public BLBonusSettingTypes BonusSettingTypes { get; }
+
+        public BLPromotionDeferredPayment PromotionDeferredPayment { get; }
+
+        public BLPromotionPriorities PromotionPriorities { get; }
+
+        public BLPromotionRecurrence PromotionRecurrence { get; }
 
         public BLPromoUsageStatuses PromoUsageStatuses { get; }
 

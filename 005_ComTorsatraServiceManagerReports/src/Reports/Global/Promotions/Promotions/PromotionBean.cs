@@ -19,6 +19,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 	{
 		public Action<bool> OnSave;
 
+		/// <summary>
+		/// Sends the promotion; true when the request went out, the outcome comes through OnSave.
+		/// </summary>
+		public Func<bool> Save;
+
 		public BLPromotion Promotion
 		{
 			get;
