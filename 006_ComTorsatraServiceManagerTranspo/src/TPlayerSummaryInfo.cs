@@ -13,5 +13,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGuid chineseDpSettingId;
     public TGuid pokerDpSettingId;
     public TPlayer player;
+    public TPlayerLevelInfo playerLevelInfo;
   }
 }

@@ -29,6 +29,11 @@ namespace Com.Torsatra.ServiceManager.CommManagers
             Start(methodId, server, parameters, null, null);
         }
 
+        public static void AsyncCall(MethodId methodId, IServer server, EventHandler<AsyncCallEventArgs> completed)
+        {
+            Start(methodId, server, null, null, completed);
+        }
+
         public static void AsyncCall(MethodId methodId, IServer server, object[] parameters, Type type)
         {
             Start(methodId, server, parameters, new[] { type }, null);

@@ -26,6 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 			Guid = Guid ?? Player.Guid;
 			StatusInfo = new PlayerStatusInfo(Player.Status, Player.ReactivateDate, Player.Trusted, Constants, ServerDictionaries);
 			ChatAllowed = transport.chatAllowed;
+			PlayerLevelInfo = new BLPlayerLevelInfo(transport.playerLevelInfo ?? new TPlayerLevelInfo());
 		}
 
 		public BLPlayer Player { get; }
@@ -33,6 +34,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 		public PlayerStatus Status => StatusInfo.Status;
 
 		public bool ChatAllowed { get; }
+
+		/// <summary>
+		/// The name of the player's comp points level as the server describes it.
+		/// </summary>
+		public BLPlayerLevelInfo PlayerLevelInfo { get; }
 
 		[CommonCategory]
 		[DisplayText("Login")]

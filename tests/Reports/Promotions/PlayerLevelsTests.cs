@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
+{
+    /// <summary>
+    /// Comp points levels: assigning a level to players (a players report of the test's own, as no
+    /// descriptor of the code lists players in the Server Explorer), against the server stand-in,
+    /// whose data file holds two Silver players and the levels Silver and Gold; and the level
+    /// names' conversion to and from their per-language transport.
+    /// </summary>
+    public class PlayerLevelsTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly System.Reflection.Assembly Reports = typeof(ServerExplorerDescriptor).Assembly;
+        private readonly GameServerFixture gameServer;
+
+        public PlayerLevelsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        [Fact]
+        public async Task Assign_level_shows_the_players_levels_and_sends_the_chosen_level_and_closes()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                var report = new ReportGridContext(new PlayersDescriptor(), server);
+                ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID(0L, 0x5a21L), new BLBaseGUID(0L, 0x5a22L) };
+                Assert.True((await report.LoadAsync()).IsLoaded);
+                Assert.Equal(2, report.Rows.Count);
+                report.Select(report.Rows);
+                IAction assign = report.GetActions().OfType<IAction>().Single();
+                Assert.Equal(ActionState.Enabled, report.GetActionState(assign));
+
+                UiSteps.OnUiThread(() =>
+                {
+                    report.RunAction(assign);
+                    Form form = Application.OpenForms.Cast<Form>().Single(window => window.Text == "Assign level");
+                    Control Field(string name) => form.Controls.Find(name, true).Single();
+                    var level = (ComboBox)Field("Level");
+                    UiSteps.PumpUntil(() => level.Items.Count == 2);
+                    Assert.Equal("erin, finn", Field("Players").Text);
+                    Assert.Equal("Silver - 2", Field("Levels").Text);
+                    level.SelectedValue = new BLBaseGUID(0L, 0x5a12L);
+                    Field("Reason").Text = "loyal";
+                    ((Button)Field("OK")).PerformClick();
+                    UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                });
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(server);
+            }
+        }
+
+        [Fact]
+        public void Level_names_keep_description_only_languages_and_send_no_blank_text()
+        {
+            Type converter = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl.PlayerLevels.CompPointsLevelNameTransportConverter");
+            TLocalizedString Text(long language, string value) => new TLocalizedString { language = new BLBaseGUID(0L, language).CreateTransport(), value = value };
+            var names = ((System.Collections.IEnumerable)converter.GetMethod("CreateFromTransport").Invoke(null, new object[]
+            {
+                new[] { Text(1, "Gold"), Text(2, " ") },
+                new[] { Text(1, "Top"), Text(3, "Oro") }
+            })).Cast<object>().ToList();
+            string Get(object name, string property) => (string)name.GetType().GetProperty(property).GetValue(name);
+            Assert.Equal(new[] { "Gold", " ", null }, names.Select(name => Get(name, "Name")));
+            Assert.Equal(new[] { "Top", null, "Oro" }, names.Select(name => Get(name, "Description")));
+            // No captions: no names, whatever the descriptions.
+            Assert.Empty((System.Collections.IEnumerable)converter.GetMethod("CreateFromTransport").Invoke(null, new object[] { null, new[] { Text(1, "Top") } }));
+
+            var listType = typeof(List<>).MakeGenericType(names[0].GetType());
+            var list = (System.Collections.IList)Activator.CreateInstance(listType);
+            names.ForEach(name => list.Add(name));
+            object sent = converter.GetMethod("CreateTransport").Invoke(null, new object[] { list });
+            var captions = (TLocalizedString[])sent.GetType().GetField("Item1").GetValue(sent);
+            var descriptions = (TLocalizedString[])sent.GetType().GetField("Item2").GetValue(sent);
+            Assert.Equal(new[] { "Gold" }, captions.Select(caption => caption.value));
+            Assert.Equal(new[] { "Top", "Oro" }, descriptions.Select(description => description.value));
+        }
+
+        private class PlayersDescriptor : ReportDescriptor
+        {
+            public override string Title => "Players";
+            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_SUMMARY;
+            public override Type TargetObjectType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.BLPlayerSummaryInfo");
+            public override Type FilterReportType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.BLPlayerSummaryInfoFilter");
+            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
+            public override IList<ITreeConfigActionItem> ActionTree => new[]
+            {
+                (ITreeConfigActionItem)Activator.CreateInstance(Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl.PlayerLevels.AssignCompPointsLevelAction"), true)
+            };
+        }
+    }
+}
