@@ -29,6 +29,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TSuspicions suspicions;
+    public TOnlinePlayersSessionType onlinePlayersSessionType;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
@@ -62,6 +63,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
+    public TTournamentOpponentSuspicions tournamentOpponentSuspicions;
     public TTournamentStatuses tournamentStatuses;
     public TTourneySettingsStatuses tourneySettingsStatuses;
     public TTourneyTypes tourneyTypes;
