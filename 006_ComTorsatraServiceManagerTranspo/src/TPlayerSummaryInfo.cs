@@ -15,5 +15,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public string phone;
     public bool phoneVerified;
     public TPlayer player;
+    public TPlayerLevelInfo playerLevelInfo;
   }
 }
