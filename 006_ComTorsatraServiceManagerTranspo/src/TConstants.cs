@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TAgentStatuses agentStatuses;
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
+    public TBonusSettingTypes bonusSettingTypes;
     public TCampaignTypes campaignTypes;
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
@@ -45,6 +46,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromotionDeferredPayment promotionDeferredPayment;
+    public TPromotionPriorities promotionPriorities;
+    public TPromotionRecurrence promotionRecurrence;
     public TPromoBonusHistoryTypes promoBonusHistoryTypes;
     public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
