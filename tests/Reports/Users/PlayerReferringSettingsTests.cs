@@ -65,7 +65,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
-            SimplifiedServiceCall.CallFailed += (o, e) => Console.WriteLine("FAILED " + e.Error);
             try
             {
                 ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), admin, new BLGUID(new BLBaseGUID(0L, 77L), admin));
