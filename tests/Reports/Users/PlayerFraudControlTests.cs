@@ -32,16 +32,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             this.gameServer = gameServer;
         }
 
-        // No descriptor of the program lists these two server-wide reports.
-        private class SuspiciousPlayersDescriptor : ReportDescriptor
-        {
-            public override string Title => "Suspicious players";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_SUSPICIOUS_PLAYERS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Player + "Sucpicious.SuspiciousPlayers.BLSuspiciousPlayer", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Player + "Sucpicious.SuspiciousPlayers.BLSuspiciousPlayersFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Ban player");
-        }
-
+        // No descriptor of the program lists the losers.
         private class LosersDescriptor : ReportDescriptor
         {
             public override string Title => "Losers";
@@ -97,7 +88,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         public async Task Suspicious_players_send_the_chosen_suspicions_of_every_kind_together_and_show_the_flags()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new SuspiciousPlayersDescriptor(), server, null);
+            var report = new ReportGridContext(new Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players.SuspiciousPlayersDescriptor(), server, null);
             object filter = report.CurrentFilter;
             ((ListSelector)filter.GetType().GetProperty("PlayerPlayer").GetValue(filter)).SelectItems(new BLBaseGUID(0L, 2L));
             ((ListSelector)filter.GetType().GetProperty("Others").GetValue(filter)).SelectItems(new BLBaseGUID(0L, 4L));

@@ -3,12 +3,15 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players
 {
 	/// <summary>
-	/// Top-level "Players" folder: the settings of players, their access rules and registration settings.
+	/// Top-level "Players" folder: the players online and the suspicious ones, and the settings of
+	/// players, their access rules, registration settings and disconnection protection.
 	/// </summary>
 	public class PlayersFolder : ReportFolder
 	{
 		public PlayersFolder()
 			: base("Players",
+				new OnlinePlayersDescriptor(),
+				new SuspiciousPlayersDescriptor(),
 				new ReportFolder("Settings",
 					new PlayerAccessRulesDescriptor(),
 					new PlayerRegistrationSettingsDescriptor(),
