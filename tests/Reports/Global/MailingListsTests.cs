@@ -47,37 +47,37 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         private static IAction Action(ReportContext report, string caption) =>
             report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
 
-        // Highlights the rows and runs the action as the user does; when it asks for a choice, picks
-        // the items named (and types the text) in its dialog; notes the messages it shows.
+        // Highlights the rows and runs the action as the user does; in each dialog it opens, picks
+        // the next item named (typing the text where it asks for one); notes the items the first
+        // dialog offered and the messages shown.
         private static List<string> Run(ReportContext report, IEnumerable<BLBase> rows, IAction action,
-            string[] pick = null, string text = null, List<string> offered = null)
+            string text = null, List<string> offered = null, params string[] picks)
         {
             List<string> messages = null;
             UiSteps.OnUiThread(() =>
             {
                 messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
-                bool chosen = pick == null;
+                var pending = new Queue<string>(picks);
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (sender, e) =>
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Controls.Find("Items", true).Any());
-                    if (dialog == null || pick == null)
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.Controls.Find("Items", true).Any());
+                    if (dialog == null || pending.Count == 0)
                         return;
-                    timer.Stop();
                     var items = (ListBox)dialog.Controls.Find("Items", true).Single();
-                    offered?.AddRange(items.Items.Cast<string>());
-                    foreach (string item in pick)
-                        items.SetSelected(items.Items.IndexOf(item), true);
-                    if (text != null)
-                        dialog.Controls.Find("Text", true).Single().Text = text;
-                    dialog.Controls.Find("Items", true).Single().Parent.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
-                    chosen = true;
+                    if (pending.Count == picks.Length)
+                        offered?.AddRange(items.Items.Cast<string>());
+                    items.SetSelected(items.Items.IndexOf(pending.Dequeue()), true);
+                    Control comment = dialog.Controls.Find("Text", true).SingleOrDefault();
+                    if (comment != null)
+                        comment.Text = text;
+                    items.Parent.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
                 };
                 timer.Start();
                 report.Select(rows);
                 report.RunAction(action);
                 Stopwatch watch = Stopwatch.StartNew();
-                UiSteps.PumpUntil(() => chosen && watch.ElapsedMilliseconds > 500);
+                UiSteps.PumpUntil(() => pending.Count == 0 && watch.ElapsedMilliseconds > 500);
                 timer.Dispose();
             });
             return messages;
@@ -120,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 await ReloadUntil(list, () => Ticks(list).Values.All(tick => tick));
 
                 var offered = new List<string>();
-                List<string> messages = Run(list, new[] { Row("anna") }, Action(list, "Send mail to players"), new[] { "Weekly news" }, null, offered);
+                List<string> messages = Run(list, new[] { Row("anna") }, Action(list, "Send mail to players"), null, offered, "Weekly news");
                 Assert.Contains("Weekly news", offered);
                 Assert.Equal(new[] { "The mailing has been sent." }, messages);
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe711L), ((TMailingListFilter)list.CurrentFilter.GetTransport()).letterTemplate.GetBaseGUID());
@@ -140,9 +140,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             {
                 ReportContext list = await Open(manager, admin, "Player mailing list");
                 BLBase[] rows = list.Rows.Where(row => Login(list, row) != "boris").ToArray();
-                Run(list, rows, Action(list, "Award player"), new[] { "Loyal player" }, "Well played");
+                Run(list, rows, Action(list, "Award player"), "Well played", null, "Loyal player");
                 var offered = new List<string>();
-                Assert.Empty(Run(list, rows, Action(list, "Include to player groups"), new[] { "Newcomers" }, null, offered));
+                Assert.Empty(Run(list, rows, Action(list, "Include to player groups"), null, offered, "Newcomers"));
                 Assert.Equal(new[] { "Newcomers", "VIP club" }, offered);
 
                 AsyncCallEventArgs awards = await SimplifiedServiceCall.CallAsync(MethodIdCM.LIST_PLAYER_AWARDS, admin, new object[] { new TPlayerAwardListFilter() }, new Type[0]);
@@ -176,9 +176,34 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.Equal(new object[] { "nora@example.com", 40L, true }, new[] { "Email", "RefferedPlayers", "Selection" }.Select(column => ReportCells.Cell(list, north, column)));
 
                 Assert.Equal(new[] { "The mailing has been sent." },
-                    Run(list, new[] { north }, Action(list, "Send mail to affiliates"), new[] { "Partner news" }));
+                    Run(list, new[] { north }, Action(list, "Send mail to affiliates"), null, null, "Partner news"));
                 var sent = (TWmMailingListFilter)list.CurrentFilter.GetTransport();
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe714L), sent.letterTemplate.GetBaseGUID());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Mass_bonus_list_gives_the_chosen_code_to_the_list_and_to_the_highlighted_players()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext list = await Open(manager, admin, "Mass bonus list");
+                BLBase anna = Assert.Single(list.Rows);
+                Assert.Equal("anna", Login(list, anna));
+                var sent = (TBonusListFilter)list.CurrentFilter.GetTransport();
+                Assert.Null(sent.hasDeposits);
+
+                var offered = new List<string>();
+                Assert.Equal(new[] { "The mailing has been sent." },
+                    Run(list, new[] { anna }, Action(list, "Give bonus and send mail to players"), "Spring", offered, "Weekly news", "SPRING10"));
+                Assert.Contains("Weekly news", offered);
+                Assert.Equal(new[] { "The bonus has been given." }, Run(list, new[] { anna }, Action(list, "Give a bonus"), "Spring", null, "SPRING10"));
             }
             finally
             {

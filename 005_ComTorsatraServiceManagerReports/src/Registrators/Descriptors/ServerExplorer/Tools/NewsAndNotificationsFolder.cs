@@ -14,7 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigReportItem[]
 			{
 				new NewsListItemDescriptor(), new PlayerNotificationDescriptor(),
-				new PlayerMailingListDescriptor(), new AffiliateMailingList()
+				new PlayerMailingListDescriptor(), new MassBonusListDescriptor(), new AffiliateMailingList()
 			})
 		{ }
 	}
