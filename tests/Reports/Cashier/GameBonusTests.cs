@@ -33,12 +33,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 
         /// <summary>
         /// The list sends the chosen statuses; an active bonus shows what is left of it, another
-        /// what was used, each with the part in play. Exchange is offered for active bonuses only,
-        /// the games filter for a bonus that has one, which opens it; a deleted bonus leaves the
-        /// list.
+        /// what was used, each with the part in play. Exchange is offered for active bonuses only
+        /// and sent with a comment, the games filter for a bonus that has one, which shows it; a
+        /// deleted bonus leaves the list.
         /// </summary>
         [Fact]
-        public async Task Game_bonuses_show_their_amounts_open_their_games_filter_and_are_deleted()
+        public async Task Game_bonuses_show_their_amounts_and_games_filter_and_are_exchanged_and_deleted()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -67,20 +67,27 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Assert.Equal(ActionState.Enabled, report.GetActionState(Action("Open games filter")));
 
                 var shown = new List<string>();
+                var changed = new List<ObjectsChangedEventArgs>();
+                System.EventHandler<ObjectsChangedEventArgs> onChanged = (sender, args) => changed.Add(args);
+                SimplifiedServiceCall.ObjectsChanged += onChanged;
                 UiSteps.OnUiThread(() =>
                 {
+                    // The games filter is only shown; the exchange is sent with the comment given.
                     var timer = new Timer { Interval = 50 };
                     timer.Tick += (sender, args) =>
                     {
-                        foreach (MemoEditForm form in Application.OpenForms.OfType<MemoEditForm>().Where(form => form.Text == "Open games filter" && form.DialogResult == DialogResult.None).ToList())
+                        foreach (MemoEditForm form in Application.OpenForms.OfType<MemoEditForm>().Where(form => form.DialogResult == DialogResult.None).ToList())
                         {
                             shown.Add(form.GroupText + ": " + form.MemoText);
-                            form.DialogResult = DialogResult.Cancel;
+                            form.MemoText = "Asked by the player";
+                            form.DialogResult = form.Text == "Exchange game bonus" ? DialogResult.OK : DialogResult.Cancel;
                         }
                     };
                     timer.Start();
                     report.RunAction(Action("Open games filter"));
                     UiSteps.PumpUntil(() => shown.Count == 1);
+                    report.RunAction(Action("Exchange game bonus"));
+                    UiSteps.PumpUntil(() => changed.Count == 1);
                     timer.Stop();
 
                     List<string> questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
@@ -88,7 +95,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     report.RunAction(Action("Delete game bonus"));
                     UiSteps.PumpUntil(() => questions.Count == 1);
                 });
-                Assert.Equal("Slots only: game.category == 'slots'", Assert.Single(shown));
+                SimplifiedServiceCall.ObjectsChanged -= onChanged;
+                Assert.Equal(new[] { "Slots only: game.category == 'slots'", "Comment: " }, shown);
+                Assert.Contains(active.GetType(), Assert.Single(changed).Types);
                 Stopwatch watch = Stopwatch.StartNew();
                 do
                     await report.LoadAsync();
