@@ -122,5 +122,47 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 await ServerManager.Instance.Logout(admin);
             }
         }
+
+        /// <summary>
+        /// Assign prepaid cards from the server tree: the dialog offers the payment types, sends
+        /// the range for the server's check and tells what the check found wrong, a line for each
+        /// faulty range, assigning nothing.
+        /// </summary>
+        [Fact]
+        public async Task Assign_dialog_tells_the_faults_that_the_server_s_check_finds_in_the_range()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                IAction assign = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Assign prepaid cards");
+                List<string> errors = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    errors = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    assign.Call(new ActionArgs(explorer));
+                    Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Assign prepaid cards");
+                    List<Control> controls = All(form).ToList();
+                    Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
+                    Assert.Equal(new[] { "Prepaid", "On credit" }, ((ComboBox)Editor("Payment type")).Items.Cast<object>().Select(item => item.ToString()));
+                    Button save = controls.OfType<Button>().Single(button => button.Text == "Assign");
+                    Assert.False(save.Enabled);
+                    Editor("Agent").Text = "east-agent";
+                    Editor("First card number").Text = "101000001";
+                    Editor("Last card number").Text = "101000009";
+                    save.PerformClick();
+                    UiSteps.PumpUntil(() => errors.Count == 1);
+                    Assert.False(form.IsDisposed);
+                    form.Close();
+                });
+                Assert.Equal("The cards belong to 2 owners." + System.Environment.NewLine
+                             + "Range 101000001 - 101000009: cards of several owners.", errors[0]);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
     }
 }

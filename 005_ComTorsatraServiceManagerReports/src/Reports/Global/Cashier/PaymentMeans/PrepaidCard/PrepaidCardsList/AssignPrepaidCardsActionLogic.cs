@@ -14,8 +14,8 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.Pr
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList
 {
 	/// <summary>
-	/// Assigns a range of prepaid cards to an agent: finds the agent by login, has the server check
-	/// the cards, asks the user to confirm the count and cost and then assigns them.
+	/// Assigns a range of prepaid cards to an agent: has the server check the cards, finds the
+	/// agent by login, asks the user to confirm the count and cost and then assigns them.
 	/// </summary>
 	internal class AssignPrepaidCardsActionLogic
 	{
@@ -38,16 +38,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 
 		private async void Assign()
 		{
-			string login = form.AgentLogin;
-			var found = await FindUserService.FindUsers(server, new[] { SessionDataCache.Instance[server].Constants.UserTypes.Agent }, new[] { login });
-			FoundUserRow agent = found.IsLoaded
-				? found.Objects.FirstOrDefault(row => string.Equals(row.Login, login, StringComparison.OrdinalIgnoreCase))
-				: null;
-			if (agent == null)
-			{
-				MessageHelper.ShowErrorMessage("Agent " + login + " is not found");
-				return;
-			}
 			var identifiers = new BLPrepaidCardIdentifiers(new List<BLPrepaidCardsRange> { new BLPrepaidCardsRange(form.LowCardNumber, form.HighCardNumber) });
 			AsyncCallEventArgs checkCall = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.CHECK_PREPAID_CARDS_BEFORE_ASSIGNMENT, server, identifiers.CreateTransport());
 			BLPrepaidCardsAssignmentCheckResult check = checkCall.IsLoaded ? checkCall.Objects.OfType<BLPrepaidCardsAssignmentCheckResult>().FirstOrDefault() : null;
@@ -56,6 +46,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 			if (!check.Valid)
 			{
 				MessageHelper.ShowErrorMessage(GetErrors(check));
+				return;
+			}
+			string login = form.AgentLogin;
+			var found = await FindUserService.FindUsers(server, new[] { SessionDataCache.Instance[server].Constants.UserTypes.Agent }, new[] { login });
+			FoundUserRow agent = found.IsLoaded
+				? found.Objects.FirstOrDefault(row => string.Equals(row.Login, login, StringComparison.OrdinalIgnoreCase))
+				: null;
+			if (agent == null)
+			{
+				MessageHelper.ShowErrorMessage("Agent " + login + " is not found");
 				return;
 			}
 			string question = string.Format("Assign {0} cards ({1} active, {2} inactive{3}) to agent {4}?",
@@ -73,7 +73,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 		/// <summary>
 		/// What the server's check found wrong, a line for each fault and for each faulty range.
 		/// </summary>
-		internal static string GetErrors(BLPrepaidCardsAssignmentCheckResult check)
+		private static string GetErrors(BLPrepaidCardsAssignmentCheckResult check)
 		{
 			var errors = new List<string>();
 			if (check.NoCardsError)
