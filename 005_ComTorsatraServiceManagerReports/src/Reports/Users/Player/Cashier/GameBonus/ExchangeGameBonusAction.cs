@@ -34,14 +34,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.GameB
 
         protected override void Execute(IList<BLBase> selectedObjects, IServer server)
         {
-            var form = new MemoEditForm { Text = GetCaption(), GroupText = "Comment" };
-            if (form.ShowDialog() == DialogResult.Cancel)
+            string comment;
+            using (var form = new MemoEditForm { Text = GetCaption(), GroupText = "Comment" })
             {
-                return;
+                if (form.ShowDialog() == DialogResult.Cancel)
+                {
+                    return;
+                }
+                comment = form.MemoText;
             }
             var args = new TExchangeGameBonusesArgs
             {
-                comment = TLConverter.PrepareString(form.MemoText),
+                comment = TLConverter.PrepareString(comment),
                 gameBonusIds = TLConverter.PrepareGUIDArray(selectedObjects)
             };
             SimplifiedServiceCall.AsyncCall(MethodIdCM.EXCHANGE_GAME_BONUSES, server, new object[] { args }, typeof(BLGameBonus));

@@ -39,8 +39,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.GameB
             {
                 return;
             }
-            var form = new MemoEditForm { Text = GetCaption(), GroupText = rule.name, MemoText = rule.ruleCode };
-            form.ShowDialog();
+            using (var form = new MemoEditForm { Text = GetCaption(), GroupText = rule.name, MemoText = rule.ruleCode })
+            {
+                form.ShowDialog();
+            }
         }
     }
 }
