@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BaseUI;
@@ -56,6 +58,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PokerTournamentStatisticsHandHistoryReport", true);
             public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PlayerPokerTournamentStatisticsHandReportFilter", true);
             public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
+            public override IList<ITreeConfigActionItem> ActionTree => new[] { (ITreeConfigActionItem)Activator.CreateInstance(
+                typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.ViewPokerTournamentStatisticsHandChatHistoryAction", true), true) };
         }
 
         [Fact]
@@ -120,6 +124,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var sent = (TPokerTournamentStatisticsHandFilter)report.GetTransportFilter();
             Assert.Equal(sundayMillion, new BLBaseGUID(Assert.Single(sent.tournamentIds).value));
             Assert.Single(sent.players);
+        }
+
+        [Fact]
+        public async Task Hand_opens_the_chat_history_of_its_tournament_in_the_order_the_messages_were_sent()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new HandsDescriptor(), server);
+            report.CurrentFilter.GetType().GetProperty("TournamentIds").SetValue(report.CurrentFilter, new[] { new BLBaseGUID("00000000000000000000000000000101") });
+            ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID("00000000000000000000000000000912") };
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            report.Select(report.Rows);
+            IAction chat = report.Descriptor.ActionTree.OfType<IAction>().Single();
+            Assert.Equal(ActionState.Enabled, report.GetActionState(chat));
+
+            UiSteps.OnUiThread(() =>
+            {
+                report.RunAction(chat);
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Text.StartsWith("Chat history"));
+                Assert.Equal("Chat history: Regular Sunday Million, hand #4711", window.Text);
+                ListView messages = window.Controls.OfType<ListView>().Single();
+                UiSteps.PumpUntil(() => messages.Items.Count == 2);
+                Assert.Equal(new[] { "Bob: good luck", "Ann: nice hand" }, messages.Items.Cast<ListViewItem>().Select(item => item.SubItems[1].Text + ": " + item.SubItems[2].Text));
+                window.Close();
+            });
         }
     }
 }
