@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.Pr
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -59,6 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreatePrepaidCardsAction(),
 				new ImportPrepaidCardsAction(),
 				new AssignPrepaidCardsRangeAction(),
+				new NewPlayerAction(),
 			};
 	}
 }
