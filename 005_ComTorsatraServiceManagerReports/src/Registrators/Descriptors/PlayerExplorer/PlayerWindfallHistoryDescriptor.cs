@@ -10,8 +10,8 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
 {
 	/// <summary>
-	/// The windfall runs the player entered, with the hands played there, the captcha checks and
-	/// the unregistration from a run not over.
+	/// The windfall runs the player entered, with the hands played there, the captcha checks, the
+	/// unregistration from a run not over and the ban in the run.
 	/// </summary>
 	public class PlayerWindfallHistoryDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -22,6 +22,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player windfall history (Player Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new ViewDetailedHandHistoryForWindfallPlayerHistoryAction(), new ActionSeparator(), new AskCaptchaWindfallPlayerHistoryAction(), new ViewCaptchaHistoryWindfallPlayerHistoryAction(), new ActionSeparator(), new UnregisterPokerWindfallPlayerForPlayerAction() };
+			new ITreeConfigActionItem[] { new ViewDetailedHandHistoryForWindfallPlayerHistoryAction(), new ActionSeparator(), new AskCaptchaWindfallPlayerHistoryAction(), new ViewCaptchaHistoryWindfallPlayerHistoryAction(), new ActionSeparator(), new UnregisterPokerWindfallPlayerForPlayerAction(), new ActionSeparator(), new BanInWindfallAction(), new UnbanInWindfallAction() };
 	}
 }
