@@ -5,6 +5,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TTournamentRegistrationTypes : TBaseTransportObject
   {
+    public int balance;
     public int ticket;
+    public int tournamentMoney;
   }
 }

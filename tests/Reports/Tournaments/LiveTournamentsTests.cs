@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournament", true);
             public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournamentFilter", true);
             public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Live tournaments (Server Explorer)");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { "CompleteLiveTournamentAction", "DeleteLiveTournamentAction" }
+            public override IList<ITreeConfigActionItem> ActionTree => new[] { "CompleteLiveTournamentAction", "DeleteLiveTournamentAction", "RegisterLiveTournamentPlayerAction" }
                 .Select(name => (ITreeConfigActionItem)Activator.CreateInstance(typeof(BLReportBase).Assembly.GetType(Live + name, true), true)).ToList();
         }
 
@@ -88,7 +88,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
 
             // Only a shown run can be completed; only a new setting, with no run, can be deleted.
             IAction complete = report.Descriptor.ActionTree.OfType<IAction>().First();
-            IAction delete = report.Descriptor.ActionTree.OfType<IAction>().Last();
+            IAction delete = report.Descriptor.ActionTree.OfType<IAction>().ElementAt(1);
             report.Select(new[] { riga });
             Assert.Equal(ActionState.Disabled, report.GetActionState(complete));
             Assert.Equal(ActionState.Enabled, report.GetActionState(delete));
@@ -111,6 +111,53 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.True((await report.LoadAsync()).IsLoaded);
             Assert.DoesNotContain(report.Rows, row => row.Guid.Equals(RigaOpen));
             Assert.Contains(report.Rows, row => row.Guid.Equals(OsloMainEvent));
+        }
+
+        [Fact]
+        public async Task RegisterPlayer_OnlyInAnAnnouncedRun_OffersTheWaysTheServerAllows_AndRegistersThePlayerTyped()
+        {
+            IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(new LiveTournamentsDescriptor(), logged);
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            IAction register = report.Descriptor.ActionTree.OfType<IAction>().Last();
+            report.Select(report.Rows.Where(row => row.Guid.Equals(RigaOpen)));
+            Assert.Equal(ActionState.Disabled, report.GetActionState(register));
+            report.Select(report.Rows.Where(row => row.Guid.Equals(OsloMainEvent)));
+            Assert.Equal(ActionState.Enabled, report.GetActionState(register));
+
+            var changed = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => changed.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            string caption = null;
+            List<string> ways = null;
+            UiSteps.OnUiThread(() =>
+            {
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    caption = dialog.Text;
+                    var combo = dialog.Controls.OfType<ComboBox>().Single();
+                    ways = combo.Items.Cast<object>().Select(item => item.GetType().GetProperty("Value").GetValue(item).ToString()).ToList();
+                    var stack = dialog.Controls.OfType<NumericUpDown>().Single();
+                    Assert.False(stack.Enabled);
+                    combo.SelectedIndex = 1;
+                    Assert.True(stack.Enabled);
+                    Assert.Equal(10000m, stack.Value);
+                    dialog.Controls.OfType<TextBox>().Single().Text = "newbie";
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                report.RunAction(register);
+                UiSteps.PumpUntil(() => changed.Any(type => type.Name == "BLTournamentPlayers"));
+                timer.Dispose();
+            });
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal("Register player: Live Oslo Main Event", caption);
+            Assert.Equal(new[] { "Balance, 250.00 EUR", "Ticket" }, ways.Select(way => way.Replace(",00", ".00")));
         }
     }
 }

@@ -10,9 +10,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
     {
         public BLTournamentRegistrationTypes(TTournamentRegistrationTypes types)
         {
+            Balance = new BLBaseGUID(0, types.balance);
             Ticket = new BLBaseGUID(0, types.ticket);
+            TournamentMoney = new BLBaseGUID(0, types.tournamentMoney);
         }
 
+        /// <summary>Paid from the player's balance.</summary>
+        public BLBaseGUID Balance { get; }
+
         public BLBaseGUID Ticket { get; }
+
+        public BLBaseGUID TournamentMoney { get; }
     }
 }
