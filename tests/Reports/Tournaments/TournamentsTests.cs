@@ -124,7 +124,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var filter = (TTournamentPlayersFilter)players.GetTransportFilter();
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(filter.tournamentGuids).value);
             Assert.Equal(7, filter.status.Length);
-            Assert.Equal(new[] { "Finished", "Unregistered" }, players.Rows.Select(row => Cell(players, row, "Status")).OrderBy(status => status));
+            Assert.Equal(new[] { "Finished", "Registered", "Unregistered" }, players.Rows.Select(row => Cell(players, row, "Status")).OrderBy(status => status));
             BLBase winner = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Finished");
             Assert.Equal("1", Cell(players, winner, "Place")?.ToString());
         }
@@ -347,7 +347,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, run);
             ((IGUIDListFilter)players.CurrentFilter).Ids = new BLGUIDList { SundayMillion };
             Assert.True((await players.LoadAsync()).IsLoaded);
-            players.Select(players.Rows);
+            players.Select(players.Rows.Where(row => (string)Cell(players, row, "Status") != "Registered"));
             Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
         }
    
@@ -390,6 +390,35 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             SimplifiedServiceCall.CallFailed -= onFailure;
             Assert.Equal("Send message to tables chat: 2", caption);
             Assert.Null(failed);
+        }
+
+        [Fact]
+        public async Task SitNGoPlayers_ShowTheRunsPlayers_AndUnregisterOnlyTheStillRegisteredOnesOnceConfirmed()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer"), logged, NightlyTurbo);
+            var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, summary.Rows.Single());
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            Assert.Equal(NightlyTurbo.CreateTransport().value, Assert.Single(((TTournamentPlayersFilter)players.GetTransportFilter()).tournamentGuids).value);
+            IAction unregister = players.Descriptor.ActionTree.OfType<IAction>().Single();
+            BLBase erin = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Registered");
+            players.Select(players.Rows.Where(row => row != erin));
+            Assert.Equal(ActionState.Disabled, players.GetActionState(unregister));
+            players.Select(new[] { erin });
+            Assert.Equal(ActionState.Enabled, players.GetActionState(unregister));
+
+            var calls = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            List<string> questions = null;
+            UiSteps.OnUiThread(() =>
+            {
+                questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                players.RunAction(unregister);
+                UiSteps.PumpUntil(() => calls.Count > 0);
+            });
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal("Unregister player erin from Nightly Turbo?", Assert.Single(questions));
         }
     }
 }

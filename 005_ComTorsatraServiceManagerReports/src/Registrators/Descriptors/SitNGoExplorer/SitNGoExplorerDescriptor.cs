@@ -6,7 +6,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 {
 	/// <summary>
 	/// Explorer of one sit'n'go run, opened by the links of its name (SitNGoExplorerLink): its
-	/// summary, its tables, and the lobby visibility actions.
+	/// summary, its tables, its players (a registered one can be unregistered), and the lobby visibility
+	/// actions.
 	/// </summary>
 	public class SitNGoExplorerDescriptor : ExplorerDescriptor
 	{
@@ -16,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 		public override ReportDescriptor RootReport => new SitNGoSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new SitNGoTablesDescriptor(), new SitNGoActionsHistoryDescriptor() };
+			new ITreeConfigReportItem[] { new SitNGoTablesDescriptor(), new SitNGoPlayersDescriptor(), new SitNGoActionsHistoryDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction() };

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Tournamen
 {
 	/// <summary>
 	/// Explorer of one poker tournament run, opened by the links of its name (TournamentExplorerLink):
-	/// its summary, its tables, its actions history, and the lobby visibility actions.
+	/// its summary, its tables, its players, its actions history, and the lobby visibility actions.
 	/// </summary>
 	public class TournamentExplorerDescriptor : ExplorerDescriptor
 	{
@@ -16,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Tournamen
 		public override ReportDescriptor RootReport => new TournamentSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new TournamentTablesDescriptor(), new TournamentActionsHistoryDescriptor() };
+			new ITreeConfigReportItem[] { new TournamentTablesDescriptor(), new TournamentPlayersDescriptor(), new TournamentActionsHistoryDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new HideTournamentAction(), new ShowTournamentAction() };
