@@ -34,8 +34,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         /// <summary>
         /// The list sends the chosen statuses; an active bonus shows what is left of it, another
         /// what was used, each with the part in play. Exchange is offered for active bonuses only
-        /// and sent with a comment, the games filter for a bonus that has one, which shows it; a
-        /// deleted bonus leaves the list.
+        /// and sent with a comment, the games filter for a bonus that has one, which opens it
+        /// read-only; a deleted bonus leaves the list.
         /// </summary>
         [Fact]
         public async Task Game_bonuses_show_their_amounts_and_games_filter_and_are_exchanged_and_deleted()
@@ -72,20 +72,26 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 SimplifiedServiceCall.ObjectsChanged += onChanged;
                 UiSteps.OnUiThread(() =>
                 {
-                    // The games filter is only shown; the exchange is sent with the comment given.
+                    report.RunAction(Action("Open games filter"));
+                    UiSteps.PumpUntil(() => Application.OpenForms.Cast<Form>().Any(form => form.Text == "Slots only"));
+                    Form rule = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Slots only");
+                    object shownRule = rule.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    shown.Add((string)shownRule.GetType().GetProperty("RuleCode").GetValue(shownRule));
+                    Assert.DoesNotContain(rule.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>(), button => button.Text == "Save");
+                    rule.Close();
+
+                    // The exchange is sent with the comment given.
                     var timer = new Timer { Interval = 50 };
                     timer.Tick += (sender, args) =>
                     {
                         foreach (MemoEditForm form in Application.OpenForms.OfType<MemoEditForm>().Where(form => form.DialogResult == DialogResult.None).ToList())
                         {
-                            shown.Add(form.GroupText + ": " + form.MemoText);
+                            shown.Add(form.Text);
                             form.MemoText = "Asked by the player";
-                            form.DialogResult = form.Text == "Exchange game bonus" ? DialogResult.OK : DialogResult.Cancel;
+                            form.DialogResult = DialogResult.OK;
                         }
                     };
                     timer.Start();
-                    report.RunAction(Action("Open games filter"));
-                    UiSteps.PumpUntil(() => shown.Count == 1);
                     report.RunAction(Action("Exchange game bonus"));
                     UiSteps.PumpUntil(() => changed.Count == 1);
                     timer.Stop();
@@ -96,7 +102,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     UiSteps.PumpUntil(() => questions.Count == 1);
                 });
                 SimplifiedServiceCall.ObjectsChanged -= onChanged;
-                Assert.Equal(new[] { "Slots only: game.category == 'slots'", "Comment: " }, shown);
+                Assert.Equal(new[] { "game.category == 'slots'", "Exchange game bonus" }, shown);
                 Assert.Contains(active.GetType(), Assert.Single(changed).Types);
                 Stopwatch watch = Stopwatch.StartNew();
                 do
