@@ -21,6 +21,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>Wallets that games are played from: the platform's own and external ones.</summary>
         public static readonly WalletAttributes Games = new WalletAttributes(WalletAttribute.Internal, WalletAttribute.External);
 
+        /// <summary>Wallets that jackpots are kept in: those of games.</summary>
+        public static readonly WalletAttributes Jackpot = Games;
+
         /// <summary>Wallets of play money, which is free.</summary>
         public static readonly WalletAttributes Free = new WalletAttributes(WalletAttribute.PlayMoney);
 
