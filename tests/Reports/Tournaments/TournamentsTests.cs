@@ -348,7 +348,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             ((IGUIDListFilter)players.CurrentFilter).Ids = new BLGUIDList { SundayMillion };
             Assert.True((await players.LoadAsync()).IsLoaded);
             players.Select(players.Rows.Where(row => (string)Cell(players, row, "Status") != "Registered"));
-            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
+            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().First()));
         }
    
         [Fact]
@@ -400,7 +400,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, summary.Rows.Single());
             Assert.True((await players.LoadAsync()).IsLoaded);
             Assert.Equal(NightlyTurbo.CreateTransport().value, Assert.Single(((TTournamentPlayersFilter)players.GetTransportFilter()).tournamentGuids).value);
-            IAction unregister = players.Descriptor.ActionTree.OfType<IAction>().Single();
+            IAction unregister = players.Descriptor.ActionTree.OfType<IAction>().First();
             BLBase erin = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Registered");
             players.Select(players.Rows.Where(row => row != erin));
             Assert.Equal(ActionState.Disabled, players.GetActionState(unregister));
@@ -419,6 +419,45 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             });
             SimplifiedServiceCall.ObjectsChanged -= onChanged;
             Assert.Equal("Unregister player erin from Nightly Turbo?", Assert.Single(questions));
+        }
+
+        [Fact]
+        public async Task TournamentPlayers_AreGivenTheBonusOfTheCodeChosen_WithTheComment()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("TournamentExplorer");
+            ReportGridContext summary = await OpenRoot(explorer, logged, SundayMillion);
+            var players = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, summary.Rows.Single());
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            IAction giveBonus = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Give a bonus");
+            players.Select(players.Rows);
+            Assert.Equal(ActionState.Enabled, players.GetActionState(giveBonus));
+
+            List<string> messages = null;
+            List<string> offered = null;
+            UiSteps.OnUiThread(() =>
+            {
+                messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.Controls.Find("Items", true).Any());
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var codes = (ListBox)dialog.Controls.Find("Items", true).Single();
+                    offered = codes.Items.Cast<string>().ToList();
+                    codes.SetSelected(0, true);
+                    dialog.Controls.Find("Text", true).Single().Text = "Well played";
+                    codes.Parent.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                };
+                timer.Start();
+                players.RunAction(giveBonus);
+                UiSteps.PumpUntil(() => messages.Count > 0);
+                timer.Dispose();
+            });
+            Assert.Equal(new[] { "SPRING10" }, offered);
+            Assert.Equal(new[] { "The bonus has been given." }, messages);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 {
 	/// <summary>
 	/// The players registered in the explorer's windfall run; a player still registered can be
-	/// unregistered.
+	/// unregistered, and the players can be given a bonus.
 	/// </summary>
 	public class PokerWindfallPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -21,6 +21,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 		public override Type FilterReportType => typeof(BLTournamentPlayersFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall players (Windfall Explorer)");
 
-		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new UnregisterPokerWindfallPlayerAction() };
+		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new UnregisterPokerWindfallPlayerAction(), new GiveBonusForTournamentPlayerAction() };
 	}
 }

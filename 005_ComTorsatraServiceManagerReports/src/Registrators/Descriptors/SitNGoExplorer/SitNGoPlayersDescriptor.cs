@@ -10,7 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 {
 	/// <summary>
 	/// The players registered in the explorer's sit'n'go run; a player still registered can be
-	/// unregistered.
+	/// unregistered, and the players can be given a bonus.
 	/// </summary>
 	public class SitNGoPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -20,6 +20,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.SitNGoExp
 		public override Type FilterReportType => typeof(BLTournamentPlayersFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Sit'n'go players (Sit'n'go Explorer)");
 
-		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new UnregisterSitNGoPlayerAction() };
+		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new UnregisterSitNGoPlayerAction(), new GiveBonusForTournamentPlayerAction() };
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Players;
@@ -8,7 +9,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.TournamentExplorer
 {
 	/// <summary>
-	/// The players registered in the explorer's tournament run.
+	/// The players registered in the explorer's tournament run, who can be given a bonus.
 	/// </summary>
 	public class TournamentPlayersDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -17,5 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Tournamen
 		public override Type TargetObjectType => typeof(BLTournamentPlayers);
 		public override Type FilterReportType => typeof(BLTournamentPlayersFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament players (Tournament Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new GiveBonusForTournamentPlayerAction() };
 	}
 }
