@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CashAdjus
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.PlayMoney;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.Tokens;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.DisconnectionProtection;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Documents;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Registration;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.Status;
@@ -33,7 +34,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction(),
 				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction(),
 				new ResetPlayerDisconnectionProtectionSettingAction(),
-				new ConfirmPlayerEmailAction("Mark email as verified (Player Explorer)"), new ConfirmPhoneNumberAction("Mark phone as verified (Player Explorer)")
+				new ConfirmPlayerEmailAction("Mark email as verified (Player Explorer)"), new ConfirmPhoneNumberAction("Mark phone as verified (Player Explorer)"),
+				new AddPlayerStoredDocumentAction()
 			};
 	}
 }
