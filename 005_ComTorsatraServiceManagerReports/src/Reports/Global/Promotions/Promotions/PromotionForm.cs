@@ -22,7 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 		private readonly ComboBox priority = new ComboBox { Name = "Priority", DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Value", ValueMember = "Key", Width = 300 };
 		private readonly NumericUpDown maxUsageNumber = new NumericUpDown { Name = "MaxUsageNumber", Maximum = int.MaxValue, Width = 300 };
 		private readonly NumericUpDown maxUsageNumberPerUser = new NumericUpDown { Name = "MaxUsageNumberPerUser", Maximum = int.MaxValue, Width = 300 };
-		private readonly BonusSettingsControl bonuses = new BonusSettingsControl { Name = "Bonuses" };
+		private readonly BonusSettingsControl bonuses = new BonusSettingsControl { Name = "BonusSettings" };
 		private readonly Button save = new Button { Name = "Save", Text = "Save", Enabled = false };
 		private bool showing;
 
