@@ -34,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
             ?? target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(target);
 
         [Fact]
-        public async Task Editing_the_players_first_deposit_part_keeps_the_amount_and_level_bonus_as_his_own_and_saves()
+        public async Task Editing_the_players_first_deposit_part_keeps_the_amount_and_level_bonus_as_his_own_across_rows_and_saves_that_row()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
@@ -44,7 +44,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
                 var report = new ReportGridContext(explorer.ReportTree.OfType<PlayerDepositBonusSettingsDescriptor>().Single(), server, new BLUser(server) { Guid = new BLGUID(Dora, server) });
                 Assert.Equal(Dora, new BLBaseGUID(((TGuid[])report.GetTransportFilter()).Single()));
                 var loadedArgs = await report.LoadAsync(); Assert.True(loadedArgs.IsLoaded, loadedArgs.Error?.ToString());
-                BLBase row = Assert.Single(report.Rows);
+                Assert.Equal(2, report.Rows.Count);
+                BLBase row = report.Rows[0];
                 Assert.Equal("dora", Get(row, "PlayerName"));
                 report.Select(new[] { row });
                 IAction edit = report.GetActions().OfType<IAction>().Single();
@@ -66,13 +67,26 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
                     ((Button)Field("FirstBonuses", "Add")).PerformClick();
                     Assert.Equal(new object[] { "Flat amount", "Upgrade cp level: Gold" }, bonuses.Items.Cast<object>());
 
+                    // Another row shows its own settings, and the edits of the row left are kept.
+                    var rows = (ListBox)form.Controls.Find("Settings", true).Single();
+                    Assert.Equal(new object[] { "Bank wire / EUR", "Bank wire / USD" }, rows.Items.Cast<object>());
+                    rows.SelectedIndex = 1;
+                    Assert.Equal(50m, ((NumericUpDown)form.Controls.Find("FirstMinDeposit", true).Single()).Value);
+                    Assert.Equal(new object[] { "Flat amount" }, bonuses.Items.Cast<object>());
+                    rows.SelectedIndex = 0;
+                    Assert.Equal("Bank wire / EUR (personal)", rows.Items[0]);
+                    Assert.Equal(25m, ((NumericUpDown)form.Controls.Find("FirstMinDeposit", true).Single()).Value);
+                    Assert.Equal(2, bonuses.Items.Count);
+
                     ((Button)form.Controls.Find("Save", true).Single()).PerformClick();
                     UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
 
                     // The row sent: the first part the player's own with what was typed, the next part as it was.
                     object bean = Get(form, "bean");
-                    object edited = Get(((System.Collections.IList)Get(bean, "Settings"))[0], "DepositBonusSettings");
+                    var settings = (System.Collections.IList)Get(bean, "Settings");
+                    Assert.Equal(new[] { true, false }, settings.Cast<object>().Select(setting => (bool)Get(setting, "IsChanged")));
+                    object edited = Get(settings[0], "DepositBonusSettings");
                     var sent = (TDepositBonusSettingsRow)edited.GetType().GetMethod("CreateTransport").Invoke(edited, null);
                     Assert.Equal(("25", false, true), (sent.first.minDepositAmount.value, sent.first.@default, sent.next.@default));
                     Assert.Equal(new BLBaseGUID(0L, 0x5a12L), new BLBaseGUID(Assert.IsType<TUpgradeCpLevelBonusSetting>(sent.first.bonusesSettings[1]).upgradeCpLevel));
