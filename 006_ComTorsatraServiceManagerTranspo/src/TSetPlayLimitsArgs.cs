@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSetPlayLimitsArgs : TBaseTransportObject
   {
+    public TPlayLimit[] playLimits;
   }
 }
