@@ -8,6 +8,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TAgentStatuses agentStatuses;
     public TBanStatuses banStatuses;
     public TBanTypes banTypes;
+    public TBonusSettingTypes bonusSettingTypes;
     public TCampaignTypes campaignTypes;
     public TBotSettingsStatus botSettingsStatus;
     public TBotStrategyStatus botStrategyStatus;
@@ -28,6 +29,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public THandHistoryActionType handHistoryActionType;
     public TInitiatorTypes initiatorTypes;
     public TSuspicions suspicions;
+    public TOnlinePlayersSessionType onlinePlayersSessionType;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
@@ -44,6 +46,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromotionDeferredPayment promotionDeferredPayment;
+    public TPromotionPriorities promotionPriorities;
+    public TPromotionRecurrence promotionRecurrence;
     public TPromoBonusHistoryTypes promoBonusHistoryTypes;
     public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
@@ -58,12 +63,14 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTournamentPlayerStatuses tournamentPlayerStatus;
     public TTournamentAttributes tournamentAttributes;
     public TTournamentRegistrationTypes tournamentRegistrationTypes;
+    public TTournamentOpponentSuspicions tournamentOpponentSuspicions;
     public TTournamentStatuses tournamentStatuses;
     public TTourneySettingsStatuses tourneySettingsStatuses;
     public TTourneyTypes tourneyTypes;
     public TTransactionOperations transactionOperations;
     public TTransactionPromoCodeStatus transactionPromoCodeStatus;
     public TTransferDirectionTypes transferDirectionTypes;
+    public TRegistrationFieldStatus registrationFieldStatus;
     public TUserAccessAreas userAccessAreas;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;

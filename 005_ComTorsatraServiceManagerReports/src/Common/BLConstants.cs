@@ -43,8 +43,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 InitiatorTypes = new BLInitiatorTypes(constants.initiatorTypes);
             if (constants.suspicions != null)
                 Suspicions = new BLSuspicions(constants.suspicions);
+            if (constants.onlinePlayersSessionType != null)
+                OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
+            if (constants.registrationFieldStatus != null)
+                RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
             if (constants.playerStatsSettingsStatus != null)
@@ -53,6 +57,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
             if (constants.promoTypes != null)
                 PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.bonusSettingTypes != null)
+                BonusSettingTypes = new BLBonusSettingTypes(constants.bonusSettingTypes);
+            if (constants.promotionDeferredPayment != null)
+                PromotionDeferredPayment = new BLPromotionDeferredPayment(constants.promotionDeferredPayment);
+            if (constants.promotionPriorities != null)
+                PromotionPriorities = new BLPromotionPriorities(constants.promotionPriorities);
+            if (constants.promotionRecurrence != null)
+                PromotionRecurrence = new BLPromotionRecurrence(constants.promotionRecurrence);
             if (constants.promoBonusHistoryTypes != null)
                 PromoBonusHistoryType = new BLPromoBonusHistoryType(constants.promoBonusHistoryTypes);
             if (constants.promoUsageStatuses != null)
@@ -74,6 +86,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 ReferredStatusType = new BLReferredStatusType(referred.disabled, referred.enabled, referred.moved);
             if (constants.tournamentStatuses != null)
                 TournamentStatuses = new BLTournamentStatuses(constants.tournamentStatuses);
+            if (constants.tournamentOpponentSuspicions != null)
+                TournamentOpponentSuspicions = new BLTournamentOpponentSuspicions(constants.tournamentOpponentSuspicions);
             if (constants.tourneySettingsStatuses != null)
                 TourneySettingsStatuses = new BLTourneySettingsStatuses(constants.tourneySettingsStatuses);
             if (constants.tournamentPlayerStatus != null)
@@ -197,7 +211,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLSuspicions Suspicions { get; }
 
+        public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
+
         public BLUserTypes UserTypes { get; }
+
+        public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
 
@@ -212,6 +230,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTamperTokenStatuses TamperTokenStatuses { get; }
 
         public BLPromoTypes PromoTypes { get; }
+
+        public BLBonusSettingTypes BonusSettingTypes { get; }
+
+        public BLPromotionDeferredPayment PromotionDeferredPayment { get; }
+
+        public BLPromotionPriorities PromotionPriorities { get; }
+
+        public BLPromotionRecurrence PromotionRecurrence { get; }
 
         public BLPromoUsageStatuses PromoUsageStatuses { get; }
 
@@ -230,6 +256,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentPlayerStatus TournamentPlayerStatus { get; }
 
         public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
+
+        public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }
 

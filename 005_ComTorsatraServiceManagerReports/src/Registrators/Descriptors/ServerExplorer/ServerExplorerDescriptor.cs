@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.Pr
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.CreateReport;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer
@@ -28,8 +29,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override ICollection<ITreeConfigReportItem?> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
+				new Affiliates.AffiliatesFolder(),
+				new Agents.AgentsFolder(),
 				new Cashier.CashierFolder(),
 				new CasinoGames.CasinoGamesFolder(),
+				new Players.PlayersFolder(),
 				new RemoteSystems.RemoteSystemsFolder(),
 				new RequestedReports.RequestedReportsFolder(),
 				new RummyGames.RummyGamesFolder(),
@@ -56,6 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreatePrepaidCardsAction(),
 				new ImportPrepaidCardsAction(),
 				new AssignPrepaidCardsRangeAction(),
+				new NewPlayerAction(),
 			};
 	}
 }

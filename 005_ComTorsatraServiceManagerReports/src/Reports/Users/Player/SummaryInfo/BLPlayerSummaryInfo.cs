@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.EmailConfirmation;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
@@ -26,6 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 			Guid = Guid ?? Player.Guid;
 			StatusInfo = new PlayerStatusInfo(Player.Status, Player.ReactivateDate, Player.Trusted, Constants, ServerDictionaries);
 			ChatAllowed = transport.chatAllowed;
+			PlayerLevelInfo = new BLPlayerLevelInfo(transport.playerLevelInfo ?? new TPlayerLevelInfo());
+			Phone = new PhoneWithConfirmation(transport.phone, transport.phoneVerified);
 		}
 
 		public BLPlayer Player { get; }
@@ -33,6 +36,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 		public PlayerStatus Status => StatusInfo.Status;
 
 		public bool ChatAllowed { get; }
+
+		/// <summary>
+		/// The name of the player's comp points level as the server describes it.
+		/// </summary>
+		public BLPlayerLevelInfo PlayerLevelInfo { get; }
+
+		public PhoneWithConfirmation Phone { get; }
 
 		[CommonCategory]
 		[DisplayText("Login")]
