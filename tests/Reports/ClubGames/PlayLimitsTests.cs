@@ -82,6 +82,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 Assert.Null(Get(copy, "Id"));
                 Assert.Equal("VIP club", ((IEnumerable)Get(copy, "PlayerGroups")).Cast<object>().Single().ToString());
                 Assert.Equal("Poker", ((IDictionary)Get(Get(editor, "Data"), "GameMetaTypeNames")).Values.Cast<string>().First());
+                Assert.Equal(new[] { "Newcomers", "VIP club" }, ((IEnumerable)Get(Get(editor, "Data"), "PlayerGroupNames")).Cast<object>().Select(group => group.ToString()));
                 var remove = (DevExpress.Mvvm.DelegateCommand)Get(editor, "RemoveCommand");
                 Assert.True(remove.CanExecute(null));
                 editor.GetType().GetProperty("SelectedLimit").SetValue(editor, limits[0]);
