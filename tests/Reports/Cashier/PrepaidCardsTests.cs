@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -40,10 +41,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 
         /// <summary>
         /// The list sends the chosen statuses and series, shows the cards with their owner, and
-        /// offers deactivation only for active cards and cancelling for active or inactive ones.
+        /// offers deactivation only for active cards and cancelling for active or inactive ones;
+        /// the list is exported to the file that the user chooses.
         /// </summary>
         [Fact]
-        public async Task List_shows_the_cards_and_offers_deactivate_and_cancel_by_status()
+        public async Task List_shows_the_cards_offers_deactivate_and_cancel_by_status_and_is_exported()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
@@ -76,6 +78,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 report.Select(new[] { active, utilized });
                 Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Deactivate card")));
                 Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Cancel card")));
+
+                // Export to file writes the server's CSV of the cards to the file chosen in the
+                // save dialog.
+                string path = Path.Combine(Path.GetTempPath(), "prepaid-cards-" + System.Guid.NewGuid().ToString("N") + ".csv");
+                UiSteps.OnUiThread(() =>
+                {
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (sender, args) =>
+                    {
+                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Text == "Save As").ToList())
+                        {
+                            dialog.Controls.OfType<ComboBox>().Single(combo => combo.Items.Count == 0 && combo.GetType() == typeof(ComboBox)).Text = path;
+                            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    report.RunAction(Action("Export to file"));
+                    timer.Stop();
+                    UiSteps.PumpUntil(() => File.Exists(path));
+                });
+                Assert.Equal("101000001;4711;50\n101000002;0815;50\n", File.ReadAllText(path));
+                File.Delete(path);
             }
             finally
             {
