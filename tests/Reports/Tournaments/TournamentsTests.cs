@@ -124,7 +124,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var filter = (TTournamentPlayersFilter)players.GetTransportFilter();
             Assert.Equal(SundayMillion.CreateTransport().value, Assert.Single(filter.tournamentGuids).value);
             Assert.Equal(7, filter.status.Length);
-            Assert.Equal(new[] { "Finished", "Unregistered" }, players.Rows.Select(row => Cell(players, row, "Status")).OrderBy(status => status));
+            Assert.Equal(new[] { "Finished", "Registered", "Unregistered" }, players.Rows.Select(row => Cell(players, row, "Status")).OrderBy(status => status));
             BLBase winner = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Finished");
             Assert.Equal("1", Cell(players, winner, "Place")?.ToString());
         }
@@ -347,8 +347,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("PokerWindfallExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, run);
             ((IGUIDListFilter)players.CurrentFilter).Ids = new BLGUIDList { SundayMillion };
             Assert.True((await players.LoadAsync()).IsLoaded);
-            players.Select(players.Rows);
-            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().Single()));
+            players.Select(players.Rows.Where(row => (string)Cell(players, row, "Status") != "Registered"));
+            Assert.Equal(ActionState.Disabled, players.GetActionState(players.Descriptor.ActionTree.OfType<IAction>().First()));
         }
    
         [Fact]
@@ -390,6 +390,74 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             SimplifiedServiceCall.CallFailed -= onFailure;
             Assert.Equal("Send message to tables chat: 2", caption);
             Assert.Null(failed);
+        }
+
+        [Fact]
+        public async Task SitNGoPlayers_ShowTheRunsPlayers_AndUnregisterOnlyTheStillRegisteredOnesOnceConfirmed()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportGridContext summary = await OpenRoot(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer"), logged, NightlyTurbo);
+            var players = new ReportGridContext(ExplorerRegistry.Instance.GetExplorer("SitNGoExplorer").ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, summary.Rows.Single());
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            Assert.Equal(NightlyTurbo.CreateTransport().value, Assert.Single(((TTournamentPlayersFilter)players.GetTransportFilter()).tournamentGuids).value);
+            IAction unregister = players.Descriptor.ActionTree.OfType<IAction>().First();
+            BLBase erin = players.Rows.Single(row => (string)Cell(players, row, "Status") == "Registered");
+            players.Select(players.Rows.Where(row => row != erin));
+            Assert.Equal(ActionState.Disabled, players.GetActionState(unregister));
+            players.Select(new[] { erin });
+            Assert.Equal(ActionState.Enabled, players.GetActionState(unregister));
+
+            var calls = new List<Type>();
+            EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
+            SimplifiedServiceCall.ObjectsChanged += onChanged;
+            List<string> questions = null;
+            UiSteps.OnUiThread(() =>
+            {
+                questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                players.RunAction(unregister);
+                UiSteps.PumpUntil(() => calls.Count > 0);
+            });
+            SimplifiedServiceCall.ObjectsChanged -= onChanged;
+            Assert.Equal("Unregister player erin from Nightly Turbo?", Assert.Single(questions));
+        }
+
+        [Fact]
+        public async Task TournamentPlayers_AreGivenTheBonusOfTheCodeChosen_WithTheComment()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("TournamentExplorer");
+            ReportGridContext summary = await OpenRoot(explorer, logged, SundayMillion);
+            var players = new ReportGridContext(explorer.ReportTree.OfType<ReportDescriptor>().Single(d => d.Title == "Players"), logged, summary.Rows.Single());
+            Assert.True((await players.LoadAsync()).IsLoaded);
+            IAction giveBonus = players.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Give a bonus");
+            players.Select(players.Rows);
+            Assert.Equal(ActionState.Enabled, players.GetActionState(giveBonus));
+
+            List<string> messages = null;
+            List<string> offered = null;
+            UiSteps.OnUiThread(() =>
+            {
+                messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible && form.Controls.Find("Items", true).Any());
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var codes = (ListBox)dialog.Controls.Find("Items", true).Single();
+                    offered = codes.Items.Cast<string>().ToList();
+                    codes.SetSelected(0, true);
+                    dialog.Controls.Find("Text", true).Single().Text = "Well played";
+                    codes.Parent.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                };
+                timer.Start();
+                players.RunAction(giveBonus);
+                UiSteps.PumpUntil(() => messages.Count > 0);
+                timer.Dispose();
+            });
+            Assert.Equal(new[] { "SPRING10" }, offered);
+            Assert.Equal(new[] { "The bonus has been given." }, messages);
         }
     }
 }
