@@ -46,6 +46,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromotionPayoutDetailsType promotionPayoutDetailsType;
     public TPromotionDeferredPayment promotionDeferredPayment;
     public TPromotionPriorities promotionPriorities;
     public TPromotionRecurrence promotionRecurrence;

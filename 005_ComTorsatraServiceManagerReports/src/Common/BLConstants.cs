@@ -57,6 +57,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 PlayerMetricsTypes = new BLPlayerMetricsTypes(constants.playerMetricsTypes);
             if (constants.promoTypes != null)
                 PromoTypes = new BLPromoTypes(constants.promoTypes);
+            if (constants.promotionPayoutDetailsType != null)
+                PromotionPayoutDetailsTypeIds = new PromotionPayoutDetailsTypeIds(constants.promotionPayoutDetailsType);
             if (constants.bonusSettingTypes != null)
                 BonusSettingTypes = new BLBonusSettingTypes(constants.bonusSettingTypes);
             if (constants.promotionDeferredPayment != null)
@@ -230,6 +232,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTamperTokenStatuses TamperTokenStatuses { get; }
 
         public BLPromoTypes PromoTypes { get; }
+
+        public PromotionPayoutDetailsTypeIds PromotionPayoutDetailsTypeIds { get; }
+
+        /// <summary>
+        /// No file names the server's table of level expiration types, so it stays null.
+        /// </summary>
+        public BLLevelExpirationType LevelExpirationTypes { get; }
 
         public BLBonusSettingTypes BonusSettingTypes { get; }
 

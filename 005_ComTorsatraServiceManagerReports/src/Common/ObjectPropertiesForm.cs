@@ -9,7 +9,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     /// </summary>
     internal class ObjectPropertiesForm : Form
     {
-        public ObjectPropertiesForm(BLBase obj, bool editable)
+        public ObjectPropertiesForm(object obj, bool editable)
         {
             Text = obj.ToString();
             Size = new Size(480, 560);

@@ -133,13 +133,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
             {
-                Assembly reports = typeof(ReportContext).Assembly;
-                Type logicType = reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PReferringSettings.PlayerReferringSettingsActionLogic");
-                object Logic(object owner) => Activator.CreateInstance(logicType, BindingFlags.Instance | BindingFlags.Public, null, new[] { owner }, null);
-                void Call(object logic) => logicType.GetMethod("Call").Invoke(logic, new object[] { null, null });
-
-                // As the promotions open them: the server's settings, for the whole server.
-                List<string> questions = Edit(() => Call(Logic(admin)), editable =>
+                // As the promotions open them: the server's settings, for the whole server, from
+                // the row of a P2P promotion in a player's bonus history.
+                ReportContext history = await Promotions.OpenPromotionTests.OpenBonusHistory(new ControllersManager(), admin);
+                List<string> questions = Edit(() => Promotions.OpenPromotionTests.Open(history, "referring", form => form.Controls.OfType<PropertyGrid>().Any()), editable =>
                 {
                     Assert.Null(editable.GetType().GetProperty("Player").GetValue(editable));
                     Assert.Equal("Referrer: 5 EUR\r\nReferred player: 10 EUR", editable.GetType().GetProperty("AsMemo").GetValue(editable));
@@ -151,6 +148,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.Null(server.player);
 
                 // A player with no settings of its own gets the server's, saved as its own.
+                Assembly reports = typeof(ReportContext).Assembly;
+                Type logicType = reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.P2PReferringSettings.PlayerReferringSettingsActionLogic");
+                object Logic(object owner) => Activator.CreateInstance(logicType, BindingFlags.Instance | BindingFlags.Public, null, new[] { owner }, null);
+                void Call(object logic) => logicType.GetMethod("Call").Invoke(logic, new object[] { null, null });
                 Type playerType = reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.BLPlayer");
                 object player = Activator.CreateInstance(playerType, new object[]
                 {
