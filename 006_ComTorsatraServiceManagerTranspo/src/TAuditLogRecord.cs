@@ -5,5 +5,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public System.DateTime? date;
     public TInitiator initiator;
     public string description;
+    public TAuditLogObject auditLogObject;
+    public string initiatorDetails;
+    public TGuid operationType;
   }
 }

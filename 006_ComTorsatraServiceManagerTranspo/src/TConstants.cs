@@ -30,6 +30,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TInitiatorTypes initiatorTypes;
     public TSuspicions suspicions;
     public TOnlinePlayersSessionType onlinePlayersSessionType;
+    public TAuditLogOperationCategory auditLogOperationCategory;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;

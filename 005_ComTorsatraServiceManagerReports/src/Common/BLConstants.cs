@@ -45,6 +45,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 Suspicions = new BLSuspicions(constants.suspicions);
             if (constants.onlinePlayersSessionType != null)
                 OnlinePlayersSessionType = new BLOnlinePlayersSessionType(constants.onlinePlayersSessionType);
+            if (constants.auditLogOperationCategory != null)
+                AuditLogOperationCategories = new BLAuditLogOperationCategories(constants.auditLogOperationCategory);
             if (constants.userTypes != null)
                 UserTypes = new BLUserTypes(constants.userTypes);
             if (constants.registrationFieldStatus != null)
@@ -212,6 +214,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLSuspicions Suspicions { get; }
 
         public BLOnlinePlayersSessionType OnlinePlayersSessionType { get; }
+
+        public BLAuditLogOperationCategories AuditLogOperationCategories { get; }
 
         public BLUserTypes UserTypes { get; }
 

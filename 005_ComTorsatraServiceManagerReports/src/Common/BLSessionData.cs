@@ -45,6 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
                 .Select(client => new BLSessionClientType(client)).ToList();
+            AuditLogOperationTypes = sessionData?.auditLogOperationTypes ?? new TAuditLogOperationType[0];
             Countries = new GUIDDictionary((sessionData?.countries ?? new TCountryDictionaryEntry[0])
                 .ToDictionary(country => TLConverterBase.GetBaseGUID(country.guid), country => country.name));
             RateRetrivers = (sessionData?.rateRetrivers ?? new TCurrencyRateRetriver[0]).Select(retriver => new BLCurrencyRateRetriver(retriver))
@@ -92,6 +93,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The clients through which players connect (web, mobile...).
         /// </summary>
         public IReadOnlyList<BLSessionClientType> SessionClientTypes { get; }
+
+        /// <summary>
+        /// The operations that the audit log records, each with its name and category.
+        /// </summary>
+        public IReadOnlyList<TAuditLogOperationType> AuditLogOperationTypes { get; }
 
         /// <summary>
         /// The server's faces, grouped by domain.

@@ -118,5 +118,37 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
             await ServerManager.Instance.Logout(server);
         }
+
+        [Fact]
+        public async Task Audit_log_of_the_explorer_offers_the_players_operations_and_sends_the_chosen_one_for_the_player()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var player = new BLGUID(new BLBaseGUID(0L, 77L), server);
+            ExplorerDescriptor explorer = ExplorerRegistry.Instance.GetExplorer("PlayerExplorer");
+            var log = new ReportGridContext(explorer.ReportTree.OfType<PlayerAuditLogDescriptor>().Single(), server, new BLUser(server) { Guid = player });
+            object filter = log.CurrentFilter;
+            var operations = (GroupedMultiSelector<BLBaseGUID, string>)filter.GetType().GetProperty("Operations").GetValue(filter);
+            var offered = (System.Collections.Generic.IReadOnlyDictionary<BLBaseGUID, string>)operations.GetType().GetProperty("Names").GetValue(operations);
+            // Operations of the player, game machine and clan categories only.
+            Assert.Equal(new[] { "Lock player", "Ban player", "Game machine status changed" }, offered.Values);
+            var lockPlayer = offered.Single(pair => pair.Value == "Lock player").Key;
+            operations.SelectItems(new[] { lockPlayer });
+            filter.GetType().GetProperty("InitiatorMask").SetValue(filter, "system");
+
+            var sent = (TPlayerAuditLogFilter)log.GetTransportFilter();
+            AsyncCallEventArgs loaded = await log.LoadAsync();
+
+            Assert.Equal(player, new BLBaseGUID(sent.playerGuids.Single()));
+            Assert.Equal(lockPlayer, new BLBaseGUID(sent.operations.Single()));
+            Assert.True(sent.initiatorIsSystem);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            BLBase byAdmin = log.Rows.Single(row => (string)ReportCells.Cell(log, row, "OperationType") == "Lock player");
+            BLBase byAgent = log.Rows.Single(row => (string)ReportCells.Cell(log, row, "OperationType") == "Ban player");
+            Assert.Equal("jdoe", ReportCells.Cell(log, byAdmin, "Player"));
+            // An admin's name is shown without a link; an agent's opens the agent.
+            Assert.False(((Com.Torsatra.ServiceManager.BaseUI.LinkValue)ReportCells.Cell(log, byAdmin, "PlayerInitiatorLink")).ShowButton);
+            Assert.True(((Com.Torsatra.ServiceManager.BaseUI.LinkValue)ReportCells.Cell(log, byAgent, "PlayerInitiatorLink")).ShowButton);
+            await ServerManager.Instance.Logout(server);
+        }
     }
 }

@@ -9,12 +9,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 {
     /// <summary>
     /// Filter of a report over a reporting period; the period starts as the derived filter's
-    /// CreateRange and is sent as the transport filter's reportPeriod.
+    /// CreateRange and is sent as the transport filter's reportPeriod, and the ids it is limited
+    /// to (the explorer's object) as its idList.
     /// </summary>
     [Serializable]
-    internal abstract class BLBaseRepPeriodFilter<TRange> : BLReportBaseFilter where TRange : BLDateTimeRange
+    internal abstract class BLBaseRepPeriodFilter<TRange> : BLReportBaseFilter, IGUIDListFilter where TRange : BLDateTimeRange
     {
         private TRange reportPeriodRange;
+
+        [NonSerialized]
+        private BLGUIDList ids;
 
         protected BLBaseRepPeriodFilter()
         {
@@ -38,6 +42,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 
         protected abstract TRange CreateRange();
 
+        public BLGUIDList Ids
+        {
+            get { return ids; }
+            set { ids = value; }
+        }
+
         public override object GetTransport()
         {
             return InitFilter(new TRepPeriodFilter());
@@ -46,7 +56,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
         protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
         {
             if (baseFilter is TRepPeriodFilter periodFilter)
+            {
                 periodFilter.reportPeriod = TLConverter.PrepareDateRange(ReportPeriodRange);
+                if (ids != null)
+                    periodFilter.idList = TLConverter.PrepareGUIDArray(ids);
+            }
             return base.InitFilter(baseFilter);
         }
     }
