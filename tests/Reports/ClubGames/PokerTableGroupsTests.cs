@@ -133,6 +133,52 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         /// The quick seat block kinds of a category give the ways the client shows them (lists,
         /// wizards and smart tiles, direct links), each once, in the order first met.
         /// </summary>
+        /// <summary>
+        /// What the table group editor loads beside a group: the used tags, the rake structures and
+        /// the access rules; for viewing a group only the rules that it names, each asked for once.
+        /// </summary>
+        [Fact]
+        public async Task Editor_presets_load_tags_rake_structures_and_the_access_rules_a_viewed_group_names()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            Func<string, Type> type = name => typeof(BLReportBase).Assembly.GetType(name, true);
+            Func<string, object[], object> create = (name, args) => Activator.CreateInstance(type(name),
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic, null, args, null);
+            object service = create(TableGroups + "PokerTableGroupService", new[]
+            {
+                create(TableGroups + "TableGroupFeatureManagerService", new object[] { server }),
+                create("Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules.AccessRulesService", new object[] { server, new BLBaseGUID(0, 1), new BLBaseGUID[0] }),
+                create("Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags.UsedTagsRepository", new object[] { server }),
+                create("Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.RakeStructure.RakeStructureRepository", new object[] { server }),
+                create(TableGroups + "PokerTableGroupRepository", new object[] { server }),
+                create("Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.Timeouts.TimeoutsSettingsRepository", new object[] { server }),
+                server
+            });
+            Func<Task, object> result = task => task.GetType().GetProperty("Result").GetValue(task);
+            Func<object, string, IEnumerable<object>> items = (presets, name) =>
+                ((System.Collections.IEnumerable)PresetValues(presets, name)).Cast<object>();
+
+            var load = (Task)service.GetType().GetMethod("LoadPreset").Invoke(service, null);
+            await load;
+            object preset = result(load);
+            Assert.Equal(new BLBaseGUID(0, 0xd301), ((BLBase)items(preset, "RakeStructures").Single()).Guid);
+            Assert.True(items(preset, "AccessRules").Count() > 1);
+            Assert.Equal(new[] { "vip", "turbo" }, items(preset, "Tags"));
+
+            object setting = Activator.CreateInstance(type(TableGroups + "PokerTableGroupSetting"), new Dictionary<BLBaseGUID, string> { [new BLBaseGUID(0, 1)] = "Oak" });
+            setting.GetType().GetProperty("AccessRuleId").SetValue(setting, new BLBaseGUID(0, 0xc02));
+            setting.GetType().GetProperty("ReconnectionAccessRuleId").SetValue(setting, new BLBaseGUID(0, 0xc02));
+            load = (Task)service.GetType().GetMethod("LoadViewPreset").Invoke(service, new[] { setting });
+            await load;
+            Assert.Equal(new BLBaseGUID(0, 0xc02), ((BLBase)items(result(load), "AccessRules").Single()).Guid);
+        }
+
+        private static object PresetValues(object presets, string name)
+        {
+            object list = presets.GetType().GetProperty(name).GetValue(presets);
+            return list.GetType().GetProperty("Value").GetValue(list);
+        }
+
         [Fact]
         public void Quick_seat_block_kinds_give_each_way_of_showing_once_in_order()
         {
