@@ -94,7 +94,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     timer.Start();
                     report.RunAction(Action("Exchange game bonus"));
                     UiSteps.PumpUntil(() => changed.Count == 1);
-                    timer.Stop();
+                    timer.Dispose();
 
                     List<string> questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
                     report.Select(new[] { expired });

@@ -95,7 +95,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     };
                     timer.Start();
                     report.RunAction(Action("Export to file"));
-                    timer.Stop();
+                    timer.Dispose();
                     UiSteps.PumpUntil(() => File.Exists(path));
                 });
                 Assert.Equal("101000001;4711;50\n101000002;0815;50\n", File.ReadAllText(path));
