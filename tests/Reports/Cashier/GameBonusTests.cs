@@ -79,6 +79,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     shown.Add((string)shownRule.GetType().GetProperty("RuleCode").GetValue(shownRule));
                     Assert.DoesNotContain(rule.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Control>(), button => button.Text == "Save");
                     rule.Close();
+                    // Mono's property grid leaves painted parts to the finalizer: they are finalized
+                    // here, while the display is still open, not when the test domain unloads.
+                    System.GC.Collect();
+                    System.GC.WaitForPendingFinalizers();
 
                     // The exchange is sent with the comment given.
                     var timer = new Timer { Interval = 50 };
