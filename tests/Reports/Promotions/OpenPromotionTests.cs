@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -114,6 +115,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
                 Assert.Equal("Weekly race", saved.names.Single().value);
                 // A contest other than a lottery is sent with one period.
                 Assert.Equal(1, Assert.IsType<TWeeklySchedule>(saved.schedule).periodsCount);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Server_explorer_levels_report_lists_the_levels_and_manages_the_one_chosen()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == "Players").Children.Single(n => n.Title == "Settings").Children.Single(n => n.Title == "Levels");
+                ReportContext levels = await manager.OpenReport(node.Report, explorer);
+                Assert.True((await levels.LoadAsync()).IsLoaded);
+                Assert.Equal(new[] { "Gold", "Silver" }, levels.Rows.Select(row => (string)row.GetType().GetProperty("Name").GetValue(row)));
+                IAction manage = levels.Descriptor.ActionTree.OfType<IAction>().Single();
+                levels.Select(new[] { levels.Rows[1] });
+                Assert.Equal(ActionState.Enabled, levels.GetActionState(manage));
+                UiSteps.OnUiThread(() =>
+                {
+                    levels.RunAction(manage);
+                    Form form = null;
+                    UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(window => window.Text == "Manage levels")) != null);
+                    UiSteps.PumpUntil(() => ((ListBox)Field(form, "Levels")).SelectedItem != null);
+                    Assert.Equal("Silver", ((ListBox)Field(form, "Levels")).SelectedItem.ToString());
+                    Assert.Empty(Items(form, "Bonuses"));
+                    ((Button)Field(form, "Cancel")).PerformClick();
+                    form.Close();
+                });
             }
             finally
             {

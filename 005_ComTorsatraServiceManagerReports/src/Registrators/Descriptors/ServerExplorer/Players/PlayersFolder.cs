@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 {
 	/// <summary>
 	/// Top-level "Players" folder: the players online and the suspicious ones, and the settings of
-	/// players, their access rules, registration settings and disconnection protection.
+	/// players, their access rules, registration settings, disconnection protection and levels.
 	/// </summary>
 	public class PlayersFolder : ReportFolder
 	{
@@ -15,7 +15,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new ReportFolder("Settings",
 					new PlayerAccessRulesDescriptor(),
 					new PlayerRegistrationSettingsDescriptor(),
-					new PlayerDisconnectionProtectionDescriptor()))
+					new PlayerDisconnectionProtectionDescriptor(),
+					new CompPointsLevelsDescriptor()))
 		{
 		}
 	}
