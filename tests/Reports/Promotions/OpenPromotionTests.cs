@@ -123,6 +123,35 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
         }
 
         [Fact]
+        public async Task Open_promotion_is_disabled_for_a_type_with_no_screen_and_tells_of_a_removed_promotion()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ReportContext history = await OpenBonusHistory(manager, admin);
+                IAction open = history.Descriptor.ActionTree.OfType<IAction>().Single();
+                history.Select(new[] { history.Rows.Single(row => (string)row.GetType().GetProperty("Comment").GetValue(row) == "for referrer") });
+                Assert.Equal(ActionState.Disabled, history.GetActionState(open));
+
+                // A single deposit promotion's row with no promotion id opens nothing.
+                List<string> messages = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    history.Select(new[] { history.Rows.Single(row => (string)row.GetType().GetProperty("Comment").GetValue(row) == "removed") });
+                    history.RunAction(open);
+                    UiSteps.PumpUntil(() => messages.Count > 0);
+                });
+                Assert.Equal(new[] { "Promotion is not available" }, messages);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
         public async Task Server_explorer_levels_report_lists_the_levels_and_manages_the_one_chosen()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
