@@ -20,15 +20,24 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             var close = new Button { Text = editable ? "Cancel" : "Close", DialogResult = DialogResult.Cancel };
             buttons.Controls.Add(close);
             CancelButton = close;
+            // A button's DialogResult closes only a modal form; this one is also shown modeless.
+            close.Click += (sender, args) => CloseModeless();
             if (editable)
             {
                 var save = new Button { Text = "Save", DialogResult = DialogResult.OK };
+                save.Click += (sender, args) => CloseModeless();
                 buttons.Controls.Add(save);
                 AcceptButton = save;
             }
             else
                 grid.PropertySort = PropertySort.Categorized;
             Controls.Add(buttons);
+        }
+
+        private void CloseModeless()
+        {
+            if (!Modal)
+                Close();
         }
     }
 }

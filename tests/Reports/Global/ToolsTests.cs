@@ -71,8 +71,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                     Form editor = null;
                     UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
                     change(editor.Controls.OfType<PropertyGrid>().Single().SelectedObject);
-                    editor.DialogResult = DialogResult.OK;
-                    editor.Close();
+                    editor.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
                 }
                 else
                     UiSteps.PumpUntil(() => questions.Count == 1);
