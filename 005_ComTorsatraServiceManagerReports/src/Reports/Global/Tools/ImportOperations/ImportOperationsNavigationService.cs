@@ -1,12 +1,10 @@
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Helpers;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ImportOperations
 {
     /// <summary>
-    /// Stand-in for the way to the import operations tool (operations imported from a CSV file,
-    /// importOperationsFromCsv): no file holds the tool, and its transports (TCsvImportData,
-    /// TCsvValidationResult) carry no fields to build it from, so Show tells the user so.
+    /// The way to the import operations tool: operations of a CSV file checked by the server and
+    /// imported with a comment.
     /// </summary>
     internal class ImportOperationsNavigationService
     {
@@ -17,9 +15,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.ImportOperati
             this.server = server;
         }
 
+        /// <summary>
+        /// Opens the tool's window, modeless.
+        /// </summary>
         public void Show()
         {
-            MessageHelper.ShowInformationMessage($"The import operations tool of {server.ServerName} is not part of this build.");
+            new ImportOperationsForm(server).Show();
         }
     }
 }
