@@ -71,6 +71,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                     UiSteps.PumpUntil(() => controls.Any(control => control.Text == "The operations were imported"));
                     Assert.Empty(comments.Items);
                     form.Close();
+                    form.Dispose();
+                    Application.DoEvents();
                 });
                 Assert.Contains("/validateImportOperationsFromCsv: ok", calls.ToString());
                 Assert.Contains("/importOperationsFromCsv: ok", calls.ToString());
