@@ -42,6 +42,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
         public void Dispose()
         {
             host.Dispose();
+            // The windows that the class's tests closed are finalized now: Mono's window buffers
+            // left for the test domain's unloading fail to finalize and stop the run.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
