@@ -257,6 +257,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLTourneySettingsStatuses TourneySettingsStatuses { get; }
 
+        public BLPasswordTypes PasswordTypes { get; } = new BLPasswordTypes();
+
+        public BLTournamentBreakType TournamentBreakType { get; } = new BLTournamentBreakType();
+
+        public BLClubGameTypes ClubGameTypes { get; } = new BLClubGameTypes();
+
+        public BLGameFilterCategories GameFilterCategories { get; } = new BLGameFilterCategories();
+
         public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
 
         public TournamentAttributeIds TournamentAttributeIds { get; }

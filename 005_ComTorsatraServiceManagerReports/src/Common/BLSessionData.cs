@@ -41,6 +41,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             DefaultLanguageId = TLConverterBase.GetBaseGUID(sessionData?.options?.defaultLanguageId);
             walletTypes = (sessionData?.walletTypes ?? new TWalletType[0])
                 .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => new BLWalletType(type));
+            TimeZoneIds = (sessionData?.timezones ?? new TTimezone[0]).Select(timeZone => timeZone.id).ToList();
             Languages = (sessionData?.languages ?? new TLanguage[0]).Select(language => new BLLanguage(language))
                 .ToDictionary(language => language.Guid);
             SessionClientTypes = (sessionData?.sessionClientTypes ?? new TSessionClientType[0])
@@ -87,6 +88,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// The languages of the server's texts, by id.
         /// </summary>
         public IDictionary<BLBaseGUID, BLLanguage> Languages { get; }
+
+        /// <summary>
+        /// The ids of the time zones the server offers for schedules.
+        /// </summary>
+        public IReadOnlyCollection<string> TimeZoneIds { get; }
 
         /// <summary>
         /// The clients through which players connect (web, mobile...).
@@ -193,6 +199,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// <summary>
         /// The code of the server's default wallet; null when the options name none.
         /// </summary>
+        public BLWalletType DefaultWalletType => GetWalletType(Options.DefaultWalletId);
+
         public string DefaultWalletCurrencyCode => Options?.DefaultWalletId == null ? null : GetWalletCurrencyCode(Options.DefaultWalletId);
 
         /// <summary>

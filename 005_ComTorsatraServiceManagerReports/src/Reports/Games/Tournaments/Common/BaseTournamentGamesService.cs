@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common
@@ -11,6 +14,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common
         protected BaseTournamentGamesService(IServer server)
             : base(server)
         {
+        }
+
+        public IDictionary<string, BLBaseGame> GetAllGamesDictionary()
+        {
+            return GetGames().ToDictionary(game => game.Name);
         }
     }
 }

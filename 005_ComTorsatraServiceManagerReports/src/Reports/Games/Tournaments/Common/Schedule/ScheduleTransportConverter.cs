@@ -15,16 +15,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.S
             {
                 case null:
                     return null;
-                case TOnceSchedule _:
-                    return new BLOnceSchedule();
-                case THourlySchedule _:
-                    return new BLHourlySchedule();
-                case TDailySchedule _:
-                    return new BLDailySchedule();
-                case TWeeklySchedule _:
-                    return new BLWeeklySchedule();
-                case TMonthlySchedule _:
-                    return new BLMonthlySchedule();
+                case TOnceSchedule once:
+                    return new BLOnceSchedule(once);
+                case THourlySchedule hourly:
+                    return new BLHourlySchedule(hourly);
+                case TDailySchedule daily:
+                    return new BLDailySchedule(daily);
+                case TWeeklySchedule weekly:
+                    return new BLWeeklySchedule(weekly);
+                case TMonthlySchedule monthly:
+                    return new BLMonthlySchedule(monthly);
                 default:
                     throw new TorsatraException("Unsupported schedule type: " + schedule.GetType());
             }

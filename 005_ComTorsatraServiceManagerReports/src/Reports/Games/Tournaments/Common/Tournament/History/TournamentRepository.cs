@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Cancel;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.TournamentSummaryInfo;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Tournaments;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History
 {
@@ -32,6 +33,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.T
         public Task<AsyncCallEventArgs> CancelTournament(BLCancelTournamentArgs args, IReadOnlyList<Type> shownAs)
         {
             return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.CANCEL_TOURNAMENT, server, new object[] { args.CreateTransport() }, shownAs);
+        }
+
+        /// <summary>
+        /// Enables the setting at the starts given; the reports that show it as the given types reload.
+        /// </summary>
+        public Task<AsyncCallEventArgs> EnableTournament(BLEnableTournamentArgs args, IReadOnlyList<Type> shownAs)
+        {
+            return SimplifiedServiceCall.AsyncCallTask(MethodIdCM.ENABLE_TOURNAMENT, server, new object[] { args.CreateTransport() }, shownAs);
         }
     }
 }
