@@ -30,6 +30,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TInitiatorTypes initiatorTypes;
     public TSuspicions suspicions;
     public TOnlinePlayersSessionType onlinePlayersSessionType;
+    public TAuditLogOperationCategory auditLogOperationCategory;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
@@ -46,6 +47,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPokerTableAttributes pokerTableAttributes;
     public TPriceTypes priceTypes;
     public TPromoTypes promoTypes;
+    public TPromotionPayoutDetailsType promotionPayoutDetailsType;
     public TPromotionDeferredPayment promotionDeferredPayment;
     public TPromotionPriorities promotionPriorities;
     public TPromotionRecurrence promotionRecurrence;
