@@ -2,11 +2,9 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using Com.Torsatra.ServiceManager.Reports.Common.Languages;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.LocalizedText;
-using Com.Torsatra.ServiceManager.Reports.Reports.Frames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.Settings.View.General.General;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
-using Com.Torsatra.ServiceManager.UIComponents.WPF.Controls.MultiSelectEditor;
 using Com.Torsatra.ServiceManager.UIComponents.WPF.Tokens;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.Windfall.Core.ViewModels
