@@ -3,7 +3,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players
 {
 	/// <summary>
-	/// Top-level "Players" folder: the players online and the suspicious ones, and the settings of
+	/// Top-level "Players" folder: the players online, the suspicious ones and the players' limits, and the settings of
 	/// players, their access rules, registration settings, disconnection protection and levels.
 	/// </summary>
 	public class PlayersFolder : ReportFolder
@@ -12,6 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			: base("Players",
 				new OnlinePlayersDescriptor(),
 				new SuspiciousPlayersDescriptor(),
+				new PlayersLimitsDescriptor(),
 				new ReportFolder("Settings",
 					new PlayerAccessRulesDescriptor(),
 					new PlayerRegistrationSettingsDescriptor(),
