@@ -8,6 +8,7 @@ using System.Windows.Input;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -34,15 +35,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             this.gameServer = gameServer;
         }
 
-        private class RanksDescriptor : ReportDescriptor
-        {
-            public override string Title => "Ranks";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_CONTEST_RANKS;
-            public override Type TargetObjectType => Type(Ranks + "ContestParticipant");
-            public override Type FilterReportType => Type(Ranks + "ContestParticipantReportFilter");
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View contests");
-        }
-
         private static Type Type(string name) => typeof(BLReportBase).Assembly.GetType(name, true);
 
         private static object Create(string name, params object[] args) =>
@@ -52,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
         private async Task<ReportGridContext> LoadRanks(IServer server, int contest)
         {
-            var report = new ReportGridContext(new RanksDescriptor(), server);
+            var report = new ReportGridContext(new ContestRanksDescriptor(), server);
             report.CurrentFilter.GetType().GetProperty("ContestId").SetValue(report.CurrentFilter, new BLBaseGUID(0L, contest));
             Assert.True((await report.LoadAsync()).IsLoaded);
             // The stand-in answers the ranks of every contest: those of this one are chosen.
@@ -73,8 +65,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         public async Task Add_picks_a_found_player_and_edit_sets_the_points_of_a_participant_of_an_open_mission_contest()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var add = (IAction)Create("AddContestParticipant.AddContestParticipantAction");
-            var edit = (IAction)Create("AddContestParticipant.SetContestParticipantPointsAction");
+            IAction add = new ContestRanksDescriptor().ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Add participant");
+            IAction edit = new ContestRanksDescriptor().ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Edit LBP");
             ReportGridContext handForHand = await LoadRanks(server, 0xc871);
             Assert.Equal(ActionState.Disabled, handForHand.GetActionState(add));
             ReportGridContext mission = await LoadRanks(server, 0xc872);

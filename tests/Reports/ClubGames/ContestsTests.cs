@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -20,12 +21,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The contests list and a contest's ranks through the report framework, against the server
-    /// stand-in (its data file holds the hidden contest "Weekly race" with two participants). No
-    /// folder of the program lists these reports, so the test names them in its own descriptors.
+    /// stand-in (its data file holds the hidden contest "Weekly race" with two participants).
     /// </summary>
     public class ContestsTests : IClassFixture<GameServerFixture>
     {
-        private const string Leaderboards = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.";
         private readonly GameServerFixture gameServer;
 
         public ContestsTests(GameServerFixture gameServer)
@@ -33,31 +32,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             this.gameServer = gameServer;
         }
 
-        private class Descriptor : ReportDescriptor
-        {
-            private readonly MethodId method;
-            private readonly string row, filter;
-
-            public Descriptor(MethodId method, string row, string filter)
-            {
-                this.method = method;
-                this.row = row;
-                this.filter = filter;
-            }
-
-            public override string Title => row;
-            public override MethodId LoadingMethodId => method;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Leaderboards + row, true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Leaderboards + filter, true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View contests");
-        }
-
         [Fact]
         public async Task Contests_list_sends_types_and_attributes_and_shows_status_schedule_and_instant_prizes_paid_of_the_limit()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new Descriptor(MethodIdCM.GET_CONTESTS_LIST,
-                "LeaderboardsList.ContestReport", "LeaderboardsList.ContestReportFilter"), server);
+            var report = new ReportGridContext(new ContestsDescriptor(), server);
             Func<string, object> field = name => report.CurrentFilter.GetType().GetProperty(name).GetValue(report.CurrentFilter);
             ((ListSelector)field("ContestTypes")).SelectItems(new BLBaseGUID(0L, 3));
             ((IThreeStateMultiSelector)field("ContestAttribute")).States = new Dictionary<object, bool?> { [new BLBaseGUID(0L, 1)] = false };
@@ -86,8 +65,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         public async Task Ranks_of_a_contest_show_its_participants_with_place_prize_and_exclusion_rules()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new Descriptor(MethodIdCM.GET_CONTEST_RANKS,
-                "LeaderboardRanks.ContestParticipant", "LeaderboardRanks.ContestParticipantReportFilter"), server);
+            var report = new ReportGridContext(new ContestRanksDescriptor(), server);
             Assert.False(report.CurrentFilter.IsAppliable());
             report.CurrentFilter.GetType().GetProperty("ContestId").SetValue(report.CurrentFilter, new BLBaseGUID(0L, 0xc871));
             Assert.True((await report.LoadAsync()).IsLoaded);

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -23,8 +24,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
     /// <summary>
     /// The simultaneous play limits: their list, the editor opened to manage or clone a limit, and
     /// deleting a limit, against the server stand-in (its data file holds the default limit and
-    /// "Mobile poker" for the VIP group). No folder of the program lists the report, so the test
-    /// names it in its own descriptor; the editor is a WPF window, which does not run here: its view
+    /// "Mobile poker" for the VIP group); the editor is a WPF window, which does not run here: its view
     /// model is built as ManagePlayLimitsActionLogic builds it.
     /// </summary>
     public class PlayLimitsTests : IClassFixture<GameServerFixture>
@@ -36,15 +36,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         public PlayLimitsTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
-        }
-
-        private class PlayLimitsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Simultaneous play limits";
-            public override MethodId LoadingMethodId => MethodIdCM.LIST_PLAY_LIMITS;
-            public override Type TargetObjectType => Type(PlayLimits + "PlayLimitReport");
-            public override Type FilterReportType => typeof(BLEmptyFilter);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Manage simultaneous play limits");
         }
 
         private static Type Type(string name) => typeof(BLReportBase).Assembly.GetType(name, true);
@@ -100,7 +91,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 host.Log = null;
             }
 
-            IAction delete = (IAction)Create("DeletePlayLimitAction");
+            IAction delete = report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Delete limit");
             report.Select(new[] { defaultLimit });
             Assert.Equal(ActionState.Disabled, report.GetActionState(delete));
             report.Select(new[] { mobile });

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -17,11 +18,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
     /// <summary>
     /// The poker game statistics report (one row per player and stake) through the report
     /// framework, against the server stand-in (its data file holds Ann's 120 hands of hold'em).
-    /// No folder of the program lists the report, so the test names it in its own descriptor.
     /// </summary>
     public class PokerGameStatisticsTests : IClassFixture<GameServerFixture>
     {
-        private const string Statistics = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.GameStatistics.";
         private readonly GameServerFixture gameServer;
 
         public PokerGameStatisticsTests(GameServerFixture gameServer)
@@ -29,20 +28,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             this.gameServer = gameServer;
         }
 
-        private class StatisticsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Game statistics";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_GAME_STATISTICS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerGameStatisticsReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerGameStatisticsReportFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker game statistics");
-        }
-
         [Fact]
         public async Task Report_sends_the_statistic_ranges_the_user_set_and_shows_the_players_rows()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new StatisticsDescriptor(), server);
+            var report = new ReportGridContext(new PokerGameStatisticsDescriptor(), server);
             object filter = report.CurrentFilter;
             filter.GetType().GetProperty("Vpip").SetValue(filter, new BLDecimalRange(20m, null));
             filter.GetType().GetProperty("Net").SetValue(filter, new BLDecimalRange(null, 0m));

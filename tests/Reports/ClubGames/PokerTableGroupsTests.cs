@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -18,9 +19,10 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
-    /// The poker table groups list through the report framework, against the server stand-in (its
-    /// data file holds the group "Holdem 1/2", disabled, with two tables and one bad beat jackpot
-    /// win). No folder of the program lists the report, so the test names it in its own descriptor.
+    /// The poker table groups and boost pools lists of the Server Explorer's "Poker games" folder
+    /// through the report framework, against the server stand-in (its data file holds the group
+    /// "Holdem 1/2", disabled, with two tables and one bad beat jackpot win, and the boost pool
+    /// "Boost 0.5/1", enabled).
     /// </summary>
     public class PokerTableGroupsTests : IClassFixture<GameServerFixture>
     {
@@ -32,20 +34,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             this.gameServer = gameServer;
         }
 
-        private class TableGroupsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Table groups";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TABLE_GROUP_LIST;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(TableGroups + "PokerTableReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(TableGroups + "PokerTableReportFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker table group");
-        }
-
         [Fact]
         public async Task Report_shows_the_groups_with_their_buy_in_speed_tables_and_jackpot_wins()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new TableGroupsDescriptor(), server);
+            var report = new ReportGridContext(new PokerTableGroupsDescriptor(), server);
             Assert.True((await report.LoadAsync()).IsLoaded);
 
             BLBase row = Assert.Single(report.Rows);
@@ -60,30 +53,31 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
-        public async Task Enable_asks_then_enables_the_selected_disabled_group_and_is_off_for_an_enabled_one()
+        public async Task Boost_pool_disable_asks_then_disables_the_selected_enabled_pool_and_is_off_for_a_disabled_one()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new TableGroupsDescriptor(), server);
+            var descriptor = new PokerBoostPoolsDescriptor();
+            var report = new ReportGridContext(descriptor, server);
             await report.LoadAsync();
+            Assert.Equal("Boost 0.5/1", Assert.Single(report.Rows).GetType().GetProperty("Name").GetValue(report.Rows[0]));
             report.Select(report.Rows);
-            Func<string, IAction> action = name => (IAction)Activator.CreateInstance(
-                typeof(BLReportBase).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.BoostPools." + name, true), true);
-            IAction enable = action("EnablePokerPoolAction"), disable = action("DisablePokerPoolAction");
-            Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
+            IAction enable = descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Enable boost pool");
+            IAction disable = descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Disable boost pool");
+            Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
             UiSteps.OnUiThread(() =>
             {
                 List<string> questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
-                report.RunAction(enable);
+                report.RunAction(disable);
                 UiSteps.PumpUntil(() => questions.Count == 1);
-                Assert.Equal("Do you want to enable the selected table groups?", questions[0]);
+                Assert.Equal("Do you want to disable the selected table groups?", questions[0]);
             });
             Stopwatch watch = Stopwatch.StartNew();
             do
                 await report.LoadAsync();
-            while (!(bool)report.Rows[0].GetType().GetProperty("Active").GetValue(report.Rows[0]) && watch.ElapsedMilliseconds < 5000);
+            while ((bool)report.Rows[0].GetType().GetProperty("Active").GetValue(report.Rows[0]) && watch.ElapsedMilliseconds < 5000);
             report.Select(report.Rows);
-            Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
-            Assert.Equal(ActionState.Enabled, report.GetActionState(disable));
+            Assert.Equal(ActionState.Enabled, report.GetActionState(enable));
+            Assert.Equal(ActionState.Disabled, report.GetActionState(disable));
         }
 
         /// <summary>

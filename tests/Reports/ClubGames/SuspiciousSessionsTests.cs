@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -17,13 +18,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The suspicious poker sessions report through the report framework, against the server
-    /// stand-in (its data file holds one session of Ann's, lost to Bo and two others). No folder
-    /// of the program lists the report and no filter of the first commit builds its (empty)
-    /// transport filter, so the test names both.
+    /// stand-in (its data file holds one session of Ann's, lost to Bo and two others).
     /// </summary>
     public class SuspiciousSessionsTests : IClassFixture<GameServerFixture>
     {
-        private const string Sessions = "Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Fraud.SuspiciousSessions.";
         private readonly GameServerFixture gameServer;
 
         public SuspiciousSessionsTests(GameServerFixture gameServer)
@@ -31,26 +29,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             this.gameServer = gameServer;
         }
 
-        [Serializable]
-        private class SessionsFilter : BLReportBaseFilter
-        {
-            public override object GetTransport() => InitFilter(new TSuspiciousPokerGameSessionFilter());
-        }
-
-        private class SessionsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Suspicious sessions";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_SUSPICIOUS_POKER_GAME_SESSIONS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Sessions + "SuspiciousPokerGameSessionReport", true);
-            public override Type FilterReportType => typeof(SessionsFilter);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View suspicious poker sessions");
-        }
-
         [Fact]
         public async Task Report_shows_hero_and_winners_with_flagged_percents_and_opens_the_hands()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new SessionsDescriptor(), server);
+            var report = new ReportGridContext(new SuspiciousPokerGameSessionsDescriptor(), server);
             Assert.True((await report.LoadAsync()).IsLoaded);
 
             BLBase row = Assert.Single(report.Rows);
@@ -65,7 +48,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Null(column("WonPercent").GetColor(row));
 
             report.Select(new[] { row });
-            var hands = (IAction)Activator.CreateInstance(typeof(BLReportBase).Assembly.GetType(Sessions + "ViewSuspiciousPokerGameSessionHandHistoryAction", true), true);
+            IAction hands = report.Descriptor.ActionTree.OfType<IAction>().Single();
+            Assert.Equal("View detailed hand history", hands.GetCaption());
             Assert.Equal(ActionState.Enabled, report.GetActionState(hands));
         }
     }

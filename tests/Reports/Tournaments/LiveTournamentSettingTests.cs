@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -35,17 +36,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public LiveTournamentSettingTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
-        }
-
-        private class LiveTournamentsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Live tournaments";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_LIVE_POKER_TOURNAMENTS;
-            public override Type TargetObjectType => Type("BLLivePokerTournament");
-            public override Type FilterReportType => Type("BLLivePokerTournamentFilter");
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Live tournaments (Server Explorer)");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { "EnableLiveTournamentSettingAction", "CloneLiveTournamentAction" }
-                .Select(name => (ITreeConfigActionItem)Activator.CreateInstance(Type(name), true)).ToList();
         }
 
         private static Type Type(string name) => typeof(BLReportBase).Assembly.GetType(name.StartsWith("Com.") ? name : Live + name, true);
@@ -118,8 +108,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.True((await report.LoadAsync()).IsLoaded);
             BLBase riga = report.Rows.Single(row => row.Guid.Equals(RigaOpen));
             BLBase oslo = report.Rows.Single(row => row.Guid.Equals(OsloMainEvent));
-            IAction enable = report.Descriptor.ActionTree.OfType<IAction>().First();
-            IAction clone = report.Descriptor.ActionTree.OfType<IAction>().Last();
+            IAction enable = report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Enable live tournament");
+            IAction clone = report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Clone live tournament");
             report.Select(new[] { riga });
             Assert.Equal(ActionState.Enabled, report.GetActionState(enable));
             Assert.Equal(ActionState.Enabled, report.GetActionState(clone));

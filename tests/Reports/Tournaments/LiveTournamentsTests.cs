@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -19,12 +20,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
     /// <summary>
     /// The live poker tournaments and their complete and delete actions through the report
     /// framework, against the server stand-in (its data file holds a new setting, Riga Open, and
-    /// an announced, visible one, Oslo Main Event). No folder of the program lists the report, so
-    /// the test names it in its own descriptor.
+    /// an announced, visible one, Oslo Main Event).
     /// </summary>
     public class LiveTournamentsTests : IClassFixture<GameServerFixture>
     {
-        private const string Live = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments.";
         private static readonly BLBaseGUID RigaOpen = new BLBaseGUID("00000000000000000000000000000361");
         private static readonly BLBaseGUID OsloMainEvent = new BLBaseGUID("00000000000000000000000000000362");
         private readonly GameServerFixture gameServer;
@@ -34,16 +33,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             this.gameServer = gameServer;
         }
 
-        private class LiveTournamentsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Live tournaments";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_LIVE_POKER_TOURNAMENTS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournament", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Live + "BLLivePokerTournamentFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Live tournaments (Server Explorer)");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { "CompleteLiveTournamentAction", "DeleteLiveTournamentAction", "RegisterLiveTournamentPlayerAction" }
-                .Select(name => (ITreeConfigActionItem)Activator.CreateInstance(typeof(BLReportBase).Assembly.GetType(Live + name, true), true)).ToList();
-        }
+        private static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
 
         /// <summary>
         /// Runs the action on the row, answering its question as the user would, until the
@@ -87,8 +78,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(new DateTime(2026, 12, 18, 18, 0, 0), Cell(report, oslo, "StartDate"));
 
             // Only a shown run can be completed; only a new setting, with no run, can be deleted.
-            IAction complete = report.Descriptor.ActionTree.OfType<IAction>().First();
-            IAction delete = report.Descriptor.ActionTree.OfType<IAction>().ElementAt(1);
+            IAction complete = Action(report, "Complete and hide live tournament");
+            IAction delete = Action(report, "Delete live tournament");
             report.Select(new[] { riga });
             Assert.Equal(ActionState.Disabled, report.GetActionState(complete));
             Assert.Equal(ActionState.Enabled, report.GetActionState(delete));
@@ -119,7 +110,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var report = new ReportGridContext(new LiveTournamentsDescriptor(), logged);
             Assert.True((await report.LoadAsync()).IsLoaded);
-            IAction register = report.Descriptor.ActionTree.OfType<IAction>().Last();
+            IAction register = Action(report, "Register player");
             report.Select(report.Rows.Where(row => row.Guid.Equals(RigaOpen)));
             Assert.Equal(ActionState.Disabled, report.GetActionState(register));
             report.Select(report.Rows.Where(row => row.Guid.Equals(OsloMainEvent)));

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -31,15 +32,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             this.gameServer = gameServer;
         }
 
-        private class ServerOpponentsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tournament opponents";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_TOURNAMENT_OPPONENT_STATISTICS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Opponents + "ServerTournamentOpponentStatisticsReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Opponents + "ServerTournamentOpponentStatisticsFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Server Explorer)");
-        }
-
         private class PlayerOpponentsDescriptor : ReportDescriptor
         {
             public override string Title => "Tournament opponents";
@@ -61,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public async Task Opponents_ServerWideAndForAPlayer_ShowEachPairsSidesResultsAndSuspicions_AskedWithTheChosenSuspicions()
         {
             IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new ServerOpponentsDescriptor(), logged);
+            var report = new ReportGridContext(new TournamentOpponentStatisticsDescriptor(), logged);
             report.CurrentFilter.GetType().GetProperty("SameIp").SetValue(report.CurrentFilter, true);
             report.CurrentFilter.GetType().GetProperty("RoiImproved").SetValue(report.CurrentFilter, true);
             var filter = (TTournamentOpponentStatisticsFilter)report.GetTransportFilter();

@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -33,15 +34,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             this.gameServer = gameServer;
         }
 
-        private class StatisticsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tournament statistics";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerTournamentStatisticsReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "PokerTournamentStatisticsReportFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
-        }
-
         private class HistoryDescriptor : ReportDescriptor
         {
             public override string Title => "Tournaments history";
@@ -66,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public async Task Report_sends_the_ranges_the_user_set_and_shows_the_players_rows()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new StatisticsDescriptor(), server);
+            var report = new ReportGridContext(new PokerTournamentStatisticsDescriptor(), server);
             object filter = report.CurrentFilter;
             filter.GetType().GetProperty("Roi").SetValue(filter, new BLDecimalRange(null, 0m));
             filter.GetType().GetProperty("Tournaments").SetValue(filter, new BLIntRangeFilter(2, null));
