@@ -74,6 +74,8 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TTransferDirectionTypes transferDirectionTypes;
     public TRegistrationFieldStatus registrationFieldStatus;
     public TUserAccessAreas userAccessAreas;
+    public TJackpotStatus jackpotStatus;
+    public TJackpotType jackpotType;
     public TUserTypes userTypes;
     public TWalletPocket walletPocket;
     public TWebmasterStatuses webmasterStatuses;

@@ -6,5 +6,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   public class TUserAccessAreas : TBaseTransportObject
   {
     public int statisticsDataFilter;
+    public int singleGame;
+    public int privateClubGames;
   }
 }

@@ -53,6 +53,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
+            if (constants.jackpotStatus != null)
+                JackpotStatus = new BLJackpotStatus(constants.jackpotStatus);
+            if (constants.jackpotType != null)
+                JackpotType = new BLJackpotType(constants.jackpotType);
             if (constants.playerStatsSettingsStatus != null)
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
@@ -224,6 +228,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLRegistrationFieldStatus RegistrationFieldStatus { get; }
 
         public BLUserAccessAreas UserAccessAreas { get; }
+
+        public BLJackpotStatus JackpotStatus { get; }
+
+        public BLJackpotType JackpotType { get; }
 
         public BLPlayerStatsSettingsStatus PlayerStatsSettingsStatus { get; }
 

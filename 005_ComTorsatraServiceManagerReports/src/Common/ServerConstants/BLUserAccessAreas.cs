@@ -11,8 +11,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         public BLUserAccessAreas(TUserAccessAreas transport)
         {
             StatisticsDataFilter = new BLBaseGUID(0, transport.statisticsDataFilter);
+            SingleGame = new BLBaseGUID(0, transport.singleGame);
+            PrivateClubGames = new BLBaseGUID(0, transport.privateClubGames);
         }
 
         public BLBaseGUID StatisticsDataFilter { get; }
+
+        public BLBaseGUID SingleGame { get; }
+
+        public BLBaseGUID PrivateClubGames { get; }
     }
 }
