@@ -170,6 +170,27 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
+        public async Task Default_game_machine_setting_is_edited_in_the_properties_window_and_switched_off()
+        {
+            await Run("Default game machine settings", (report, setting) =>
+            {
+                Assert.Equal(new object[] { "Roulette", 82.0, 0.1m, true }, new[] { "GameName", "PayoutPercent", "CoinValue", "Enabled" }.Select(column => Get(setting, column)));
+                report.RunDefaultAction();
+                Form editor = null;
+                UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
+                object copy = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                copy.GetType().GetProperty("PayoutPercent").SetValue(copy, 90.0);
+                editor.DialogResult = DialogResult.OK;
+                editor.Close();
+                UiSteps.PumpUntil(() => (double)Get(report.Rows.Single(), "PayoutPercent") == 90.0);
+
+                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Enable/Disable"));
+                UiSteps.PumpUntil(() => !(bool)Get(report.Rows.Single(), "Enabled"));
+                Assert.Equal(new object[] { 90.0, 0.1m }, new[] { "PayoutPercent", "CoinValue" }.Select(column => Get(report.Rows.Single(), column)));
+            });
+        }
+
+        [Fact]
         public async Task Game_machine_s_test_mode_is_switched_and_its_history_listed()
         {
             await Run("Game machines list", (report, machine) =>

@@ -17,6 +17,7 @@ public class CasinoGamesFolder : ReportFolder
             new SlotGameDescriptor(),
             new GameRoomDescriptor(),
             new GameMachineDescriptor(),
+            new GameMachineSettingsDescriptor(),
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor()
         )

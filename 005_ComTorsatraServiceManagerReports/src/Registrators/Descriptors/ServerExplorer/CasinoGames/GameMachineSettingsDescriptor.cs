@@ -17,7 +17,6 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessi
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.RoundsList;
 using BLGameSessionForServer = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.BLGameSessionForServer;
 using CasinoGameSessionReportFilter = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.CasinoGameSessionReportFilter;
-using BLGameSessionForServerGameRound = Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.GameSessions.BLGameSessionForServerGameRound;
 
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.CasinoGames;
