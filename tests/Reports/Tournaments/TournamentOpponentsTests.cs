@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -19,34 +20,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
     /// <summary>
     /// The tournament opponents statistics, server-wide and for one player, through the report
     /// framework against the server stand-in (its data file holds alice and carol's pair, which
-    /// raises the positive ROI and same IPs suspicions). No folder or explorer of the program
-    /// lists the reports, so the test names them in its own descriptors.
+    /// raises the positive ROI and same IPs suspicions): the Server Explorer's report and the
+    /// Player Explorer's.
     /// </summary>
     public class TournamentOpponentsTests : IClassFixture<GameServerFixture>
     {
-        private const string Opponents = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList.";
         private readonly GameServerFixture gameServer;
 
         public TournamentOpponentsTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
-        }
-
-        private class PlayerOpponentsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tournament opponents";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_TOURNAMENT_OPPONENT_STATISTICS;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Opponents + "PlayerTournamentOpponentStatisticsReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Opponents + "PlayerTournamentOpponentStatisticsFilter", true);
-            public override Type ListType => typeof(PlayerOpponentsList);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Player Explorer)");
-        }
-
-        /// <summary>The filter, then the explorer's player, as the loading method takes them.</summary>
-        private class PlayerOpponentsList : BLViewListBase
-        {
-            protected override object[] GetLoadParameters() =>
-                new object[] { FilterLoad, ContextIdObjects.Cast<BLBaseGUID>().Select(id => id.CreateTransport()).ToArray() };
         }
 
         [Fact]
@@ -73,7 +56,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("HeroLogin", ((BLReportBase)pair).DefaultExplorer);
 
             var alice = new BLUser(logged) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), logged) };
-            var opponents = new ReportGridContext(new PlayerOpponentsDescriptor(), logged, alice);
+            var opponents = new ReportGridContext(new PlayerTournamentOpponentsDescriptor(), logged, alice);
             opponents.CurrentFilter.GetType().GetProperty("GamesTogether").SetValue(opponents.CurrentFilter, new BLLongRange(5, null));
             Assert.True((await opponents.LoadAsync()).IsLoaded);
             BLBase opponent = Assert.Single(opponents.Rows);

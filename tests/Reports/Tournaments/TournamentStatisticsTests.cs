@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -21,37 +22,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
     /// <summary>
     /// The poker tournament statistics by buy-in (one row per player, game, type and buy-in)
     /// through the report framework, against the server stand-in (its data file holds Ann's two
-    /// regular hold'em tournaments). No folder of the program lists the report, so the test names
-    /// it in its own descriptor.
+    /// regular hold'em tournaments), server-wide and, with the tournaments and hands behind them,
+    /// in the Player Explorer.
     /// </summary>
     public class TournamentStatisticsTests : IClassFixture<GameServerFixture>
     {
-        private const string Statistics = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics.";
         private readonly GameServerFixture gameServer;
 
         public TournamentStatisticsTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
-        }
-
-        private class HistoryDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tournaments history";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS_HISTORY;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.PokerTournamentStatisticsHistoryReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.PlayerPokerTournamentStatisticsHistoryReportFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
-        }
-
-        private class HandsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tournament hands";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_TOURNAMENT_STATISTICS_HANDS_HISTORY;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PokerTournamentStatisticsHandHistoryReport", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.PlayerPokerTournamentStatisticsHandReportFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("View poker tournament statistics");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { (ITreeConfigActionItem)Activator.CreateInstance(
-                typeof(BLReportBase).Assembly.GetType(Statistics + "TournamentsHistory.HandsHistory.ViewPokerTournamentStatisticsHandChatHistoryAction", true), true) };
         }
 
         [Fact]
@@ -86,7 +66,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public async Task History_sends_the_row_s_player_and_shows_the_player_s_tournaments()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new HistoryDescriptor(), server);
+            var report = new ReportGridContext(new PlayerTournamentStatisticsHistoryDescriptor(), server);
             var ann = new BLBaseGUID("00000000000000000000000000000912");
             ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { ann };
 
@@ -105,7 +85,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public async Task Hands_filter_applies_only_with_the_tournaments_of_the_rows_and_sends_them()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new HandsDescriptor(), server);
+            var report = new ReportGridContext(new PlayerTournamentStatisticsHandsDescriptor(), server);
             var filter = (BLReportBaseFilter)report.CurrentFilter;
             var sundayMillion = new BLBaseGUID("00000000000000000000000000000101");
             Assert.False(filter.IsAppliable());
@@ -122,12 +102,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         public async Task Hand_opens_the_chat_history_of_its_tournament_in_the_order_the_messages_were_sent()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new HandsDescriptor(), server);
+            var report = new ReportGridContext(new PlayerTournamentStatisticsHandsDescriptor(), server);
             report.CurrentFilter.GetType().GetProperty("TournamentIds").SetValue(report.CurrentFilter, new[] { new BLBaseGUID("00000000000000000000000000000101") });
             ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID("00000000000000000000000000000912") };
             Assert.True((await report.LoadAsync()).IsLoaded);
             report.Select(report.Rows);
-            IAction chat = report.Descriptor.ActionTree.OfType<IAction>().Single();
+            IAction chat = report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View chat history");
             Assert.Equal(ActionState.Enabled, report.GetActionState(chat));
 
             UiSteps.OnUiThread(() =>
