@@ -33,12 +33,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             ExplorerDescriptor serverExplorer = ExplorerRegistry.Instance.GetExplorer(MainViewModel.SERVER_EXPLORER_ID);
             ExplorerTreeNode poker = ExplorerTreeNode.Build(serverExplorer, admin).Single(node => node.Title == "Poker games");
 
-            Assert.Equal(new[] { "Settings", "Game statistics", "Suspicious sessions", "Contests", "Tournament statistics", "Tournament opponents" },
-                poker.Children.Select(node => node.Title));
-            Assert.Equal(new[] { "Table groups", "Boost pools", "Timeouts", "Simultaneous play limits", "Live tournaments" },
+            Assert.Equal(new[] { "Settings", "Tables history", "Game sessions", "Boost pools history", "Tournaments history", "Sit'n'go history", "Windfall history",
+                "Game statistics", "Tournament statistics", "Tournament opponents", "Suspicious sessions", "Contests" }, poker.Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Table groups", "Boost pools", "Tournaments", "Sit'n'go", "Blind structures", "Live tournaments", "Timeouts", "Simultaneous play limits" },
                 poker.Children[0].Children.Select(node => node.Title));
-            Assert.Equal(new[] { "Contest ranks" }, poker.Children[3].Children.Select(node => node.Title));
-            Assert.Equal(new[] { "Tournament statistics history" }, poker.Children[4].Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Hands history" }, poker.Children[1].Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Boost pool sessions", "Boost pool hands" }, poker.Children[3].Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Tournament statistics history" }, poker.Children[8].Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Contest ranks" }, poker.Children[11].Children.Select(node => node.Title));
             IEnumerable<string> serverActions = serverExplorer.ActionTree.OfType<IAction>().Select(action => action.GetCaption());
             Assert.Contains("Manage simultaneous play", serverActions);
             Assert.Contains("Create live tournament", serverActions);

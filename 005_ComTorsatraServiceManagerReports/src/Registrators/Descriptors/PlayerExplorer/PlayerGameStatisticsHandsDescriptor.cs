@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.GameStatisticsHandHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -22,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player game statistics (Player Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new ViewPokerGamesStatisticsHandHistoryAction() };
+			new ITreeConfigActionItem[] { new ViewPokerGamesStatisticsHandHistoryAction(), new ViewCaptchaHistoryPokerHandAction() };
 
 		public override Type DefaultActionType => typeof(ViewPokerGamesStatisticsHandHistoryAction);
 	}

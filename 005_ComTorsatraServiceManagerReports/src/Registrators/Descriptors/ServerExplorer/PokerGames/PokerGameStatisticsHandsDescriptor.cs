@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.GameStatisticsHandHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -19,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Poker game statistics (Server Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new ViewPokerGamesStatisticsHandHistoryAction() };
+			new ITreeConfigActionItem[] { new ViewPokerGamesStatisticsHandHistoryAction(), new ViewCaptchaHistoryPokerHandAction() };
 
 		public override Type DefaultActionType => typeof(ViewPokerGamesStatisticsHandHistoryAction);
 	}

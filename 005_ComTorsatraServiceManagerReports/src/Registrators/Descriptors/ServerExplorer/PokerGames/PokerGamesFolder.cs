@@ -15,14 +15,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new ReportFolder("Settings",
 					new PokerTableGroupsDescriptor(),
 					new PokerBoostPoolsDescriptor(),
+					new PokerTournamentsDescriptor(),
+					new PokerSitNGoDescriptor(),
+					new PokerBlindStructuresDescriptor(),
+					new LiveTournamentsDescriptor(),
 					new PokerTimeoutsSettingsDescriptor(),
-					new PlayLimitsDescriptor(),
-					new LiveTournamentsDescriptor()),
+					new PlayLimitsDescriptor()),
+				new PokerTablesHistoryDescriptor(),
+				new PokerGameSessionsDescriptor(),
+				new PokerBoostPoolsHistoryDescriptor(),
+				new PokerTournamentsHistoryDescriptor(),
+				new PokerSitNGoHistoryDescriptor(),
+				new PokerWindfallHistoryDescriptor(),
 				new PokerGameStatisticsDescriptor(),
-				new SuspiciousPokerGameSessionsDescriptor(),
-				new ContestsDescriptor(),
 				new PokerTournamentStatisticsDescriptor(),
-				new TournamentOpponentStatisticsDescriptor())
+				new TournamentOpponentStatisticsDescriptor(),
+				new SuspiciousPokerGameSessionsDescriptor(),
+				new ContestsDescriptor())
 		{
 		}
 	}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.BoostPoolSession;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
+{
+	/// <summary>
+	/// The players' sessions in boost pools, each opened in the detailed hand history.
+	/// </summary>
+	public class PokerBoostPoolSessionsDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Boost pool sessions";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_POKER_BOOST_POOLS_SESSIONS;
+		public override Type TargetObjectType => typeof(PokerBoostPoolSessionReport);
+		public override Type FilterReportType => typeof(PokerBoostPoolSessionsReportFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools history (Server Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new ViewDetailedHandHistoryForPokerSessionAction(),
+			};
+
+		public override Type DefaultActionType => typeof(ViewDetailedHandHistoryForPokerSessionAction);
+	}
+}
