@@ -10,7 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.CheckOption
     /// another choice rules it out (a disabled option is unchecked), and it opens its
     /// documentation page.
     /// </summary>
-    internal abstract class CheckOptionViewModel : BaseViewModel
+    internal abstract class CheckOptionViewModel : BaseValidateViewModel
     {
         private bool optionChecked;
         private bool optionEnabled = true;
