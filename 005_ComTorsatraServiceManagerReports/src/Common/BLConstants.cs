@@ -276,6 +276,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLClubGameTypes ClubGameTypes { get; } = new BLClubGameTypes();
 
+        public BLPokerGameTypes PokerGameTypes { get; } = new BLPokerGameTypes();
+
+        public BLOfcFantasyTypes OfcFantasyTypes { get; } = new BLOfcFantasyTypes();
+
+        public BLOfcScoringTypes OfcScoringTypes { get; } = new BLOfcScoringTypes();
+
+        public BLOfcRoyaltyTypes OfcRoyaltyTypes { get; } = new BLOfcRoyaltyTypes();
+
         public BLGameFilterCategories GameFilterCategories { get; } = new BLGameFilterCategories();
 
         public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }

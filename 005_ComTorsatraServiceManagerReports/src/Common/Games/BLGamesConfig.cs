@@ -11,6 +11,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
     /// </summary>
     public class BLGamesConfig
     {
+        private readonly IDictionary<BLBaseGUID, string> gameTypesDictionary;
+
         /// <summary>
         /// The kinds of games are named only when the constants give their ids.
         /// </summary>
@@ -19,6 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
             if (gameMetaTypes != null)
                 GameMetaTypesDictionary = new GameMetaTypeEnumConverter(gameMetaTypes).ConvertDictionary((config?.gameMetaTypes ?? new TGameMetaType[0])
                     .Select(type => new KeyValuePair<BLBaseGUID, string>(TLConverterBase.GetBaseGUID(type.guid), type.name)));
+            gameTypesDictionary = (config?.gameTypes ?? new TGameType[0])
+                .ToDictionary(type => TLConverterBase.GetBaseGUID(type.guid), type => type.caption);
             foreach (TAbstractGame game in config?.games ?? new TAbstractGame[0])
             {
                 BLBaseGame blGame = game is TPokerGame pokerGame ? new BLPokerGame(pokerGame)
@@ -53,6 +57,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
         public IDictionary<BLBaseGUID, BLRemoteSystemGames> RemoteSystemGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteSystemGames>();
 
         public IDictionary<BLBaseGUID, BLRemoteGame> RemoteGamesDictionary { get; } = new Dictionary<BLBaseGUID, BLRemoteGame>();
+
+        /// <summary>
+        /// The kinds of poker game (Hold'em, Omaha...) by id, with their captions.
+        /// </summary>
+        public IDictionary<BLBaseGUID, string> GetGameTypesDictionary()
+        {
+            return new Dictionary<BLBaseGUID, string>(gameTypesDictionary);
+        }
 
         /// <summary>
         /// The remote games played from one of the wallets.

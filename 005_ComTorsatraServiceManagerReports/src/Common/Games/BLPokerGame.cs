@@ -1,3 +1,4 @@
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.Games
@@ -9,6 +10,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Games
     {
         public BLPokerGame(TPokerGame game) : base(game)
         {
+            Boost = game.boost;
+            GameType = new BLBaseGUID(0L, game.pokerGameType);
         }
+
+        /// <summary>
+        /// Whether the game is played at boost tables.
+        /// </summary>
+        public bool Boost { get; }
+
+        /// <summary>
+        /// The kind of poker game, an id of the games config's game types.
+        /// </summary>
+        public BLBaseGUID GameType { get; }
     }
 }
