@@ -49,6 +49,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 
         protected override WebDocPageUrl WebDocPageUrl => DocPageUrl;
 
+        /// <summary>
+        /// The settings page of the poker games, unless the option has a page of its own.
+        /// </summary>
+        protected override WebDocPage DocPage => WebDocPages.DOCS_URL_OTHER_SETTINGS_POKER_GAMES;
+
         public void SetEditMode(bool isEditMode)
         {
             IsEditMode = isEditMode;
