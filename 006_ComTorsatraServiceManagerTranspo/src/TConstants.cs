@@ -33,6 +33,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TAuditLogOperationCategory auditLogOperationCategory;
     public TMedalTypes medalTypes;
     public TMetricsDimensionTypes metricsDimensionTypes;
+    public TMessageInternalLinkTypes messageInternalLinkTypes;
     public TPaymentMeanStatuses paymentMeanStatuses;
     public TPaymentMeansPropertyCategories paymentMeansPropertyCategories;
     public TPaymentMeansPropertyTypes paymentMeansPropertyTypes;
@@ -55,6 +56,9 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TPromoUsageStatuses promoUsageStatuses;
     public TProductStatuses productStatuses;
     public TProductTypes productTypes;
+    public TQuickSeatBlockField quickSeatBlockFields;
+    public TQuickSeatBlockStatus quickSeatBlockStatuses;
+    public TQuickSeatBlockType quickSeatBlockTypes;
     public TReferredStatusTypes referredStatusType;
     public TRemoteGameSessionStatus remoteGameSessionStatus;
     public TRequestedReportStatuses requestedReportStatuses;

@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TQuickSeatCategory : TIdentifiableTransportObject
   {
+    public TQuickSeatBlock[] blocks;
   }
 }

@@ -5,6 +5,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   /// </summary>
   public class TUserAccessAreas : TBaseTransportObject
   {
+    public int quickSeatPlayersFilter;
     public int statisticsDataFilter;
   }
 }

@@ -180,6 +180,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DatePeriodIds = new DatePeriodIds(constants.datePeriods);
             if (constants.playerHandAttributeTypes != null)
                 PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
+            if (constants.messageInternalLinkTypes != null)
+                MessageInternalLinkTypes = new BLMessageInternalLinkTypes(constants.messageInternalLinkTypes);
+            if (constants.quickSeatBlockFields != null)
+                QuickSeatBlockFields = new QuickSeatBlockFieldIds(constants.quickSeatBlockFields);
+            if (constants.quickSeatBlockStatuses != null)
+                QuickSeatBlockStatuses = new QuickSeatBlockStatusIds(constants.quickSeatBlockStatuses);
+            if (constants.quickSeatBlockTypes != null)
+                QuickSeatBlockTypes = new QuickSeatBlockTypeIds(constants.quickSeatBlockTypes);
         }
 
         /// <summary>
@@ -361,5 +369,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public DatePeriodIds DatePeriodIds { get; }
 
         public PlayerHandAttributeTypeIds PlayerHandAttributeTypes { get; }
+
+        /// <summary>
+        /// The kinds of link of a message or a quick seat banner.
+        /// </summary>
+        public BLMessageInternalLinkTypes MessageInternalLinkTypes { get; }
+
+        public QuickSeatBlockFieldIds QuickSeatBlockFields { get; }
+
+        public QuickSeatBlockStatusIds QuickSeatBlockStatuses { get; }
+
+        public QuickSeatBlockTypeIds QuickSeatBlockTypes { get; }
     }
 }

@@ -16,6 +16,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransacti
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.CurrencyExchangeRates;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.PrepaidCard.PrepaidCardsList;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Config;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -68,6 +69,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 .ToDictionary(type => (BLBaseGUID) type.Guid);
             PlayerTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.playerTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
             AgentTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.agentTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
+            QuickSeatCategories = (sessionData?.quickSeatCategories ?? new TQuickSeatCategoryConfig[0])
+                .Select(category => new QuickSeatCategoryConfig(category, Constants)).ToDictionary(category => category.Guid);
         }
 
         /// <summary>
@@ -155,6 +158,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         /// How the server numbers its prepaid cards; null when it sends no such settings.
         /// </summary>
         public BLPrepaidCardsConfig PrepaidCardsConfig { get; }
+
+        /// <summary>
+        /// The quick seat categories of the clients' lobby and the blocks each allows, by id.
+        /// </summary>
+        internal IReadOnlyDictionary<BLBaseGUID, QuickSeatCategoryConfig> QuickSeatCategories { get; }
 
         /// <summary>
         /// The remote systems that the server is joined to.

@@ -11,8 +11,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         public BLUserAccessAreas(TUserAccessAreas transport)
         {
             StatisticsDataFilter = new BLBaseGUID(0, transport.statisticsDataFilter);
+            QuickSeatPlayersFilter = new BLBaseGUID(0, transport.quickSeatPlayersFilter);
         }
 
         public BLBaseGUID StatisticsDataFilter { get; }
+
+        /// <summary>
+        /// The players that a quick seat block is shown to.
+        /// </summary>
+        public BLBaseGUID QuickSeatPlayersFilter { get; }
     }
 }

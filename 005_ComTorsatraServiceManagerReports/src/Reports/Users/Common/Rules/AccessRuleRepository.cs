@@ -29,5 +29,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Rules
             };
             return DictionarySimplifiedServiceCall.AsyncCallTask<BLAccessRuleItem>(MethodIdCM.LIST_USER_ACCESS_RULES, this.server, filter);
         }
+
+        public Task<DictionaryServiceResult<BLAccessRuleItem>> LoadRules(BLBaseGUID userType, BLBaseGUID accessArea)
+        {
+            return LoadRules(userType, new[] { accessArea });
+        }
     }
 }
