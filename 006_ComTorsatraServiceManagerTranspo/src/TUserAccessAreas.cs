@@ -7,5 +7,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
   {
     public int quickSeatPlayersFilter;
     public int statisticsDataFilter;
+    public int singleGame;
+    public int privateClubGames;
   }
 }

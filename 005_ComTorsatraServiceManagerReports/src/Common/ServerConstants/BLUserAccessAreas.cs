@@ -12,6 +12,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         {
             StatisticsDataFilter = new BLBaseGUID(0, transport.statisticsDataFilter);
             QuickSeatPlayersFilter = new BLBaseGUID(0, transport.quickSeatPlayersFilter);
+            SingleGame = new BLBaseGUID(0, transport.singleGame);
+            PrivateClubGames = new BLBaseGUID(0, transport.privateClubGames);
         }
 
         public BLBaseGUID StatisticsDataFilter { get; }
@@ -20,5 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         /// The players that a quick seat block is shown to.
         /// </summary>
         public BLBaseGUID QuickSeatPlayersFilter { get; }
+        public BLBaseGUID SingleGame { get; }
+
+        public BLBaseGUID PrivateClubGames { get; }
     }
 }
