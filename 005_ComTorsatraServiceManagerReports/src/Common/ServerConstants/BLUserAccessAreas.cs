@@ -22,6 +22,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         /// The players that a quick seat block is shown to.
         /// </summary>
         public BLBaseGUID QuickSeatPlayersFilter { get; }
+
         public BLBaseGUID SingleGame { get; }
 
         public BLBaseGUID PrivateClubGames { get; }
