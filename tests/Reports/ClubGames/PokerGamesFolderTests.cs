@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             Assert.Equal(new[] { "Settings", "Game statistics", "Suspicious sessions", "Contests", "Tournament statistics", "Tournament opponents" },
                 poker.Children.Select(node => node.Title));
-            Assert.Equal(new[] { "Table groups", "Boost pools", "Timeouts", "Simultaneous play limits", "Live tournaments" },
+            Assert.Equal(new[] { "Table groups", "Boost pools", "Timeouts", "Simultaneous play limits", "Quick seats", "Live tournaments" },
                 poker.Children[0].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Contest ranks" }, poker.Children[3].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Tournament statistics history" }, poker.Children[4].Children.Select(node => node.Title));

@@ -17,6 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 					new PokerBoostPoolsDescriptor(),
 					new PokerTimeoutsSettingsDescriptor(),
 					new PlayLimitsDescriptor(),
+					new QuickSeatBlocksDescriptor(),
 					new LiveTournamentsDescriptor()),
 				new PokerGameStatisticsDescriptor(),
 				new SuspiciousPokerGameSessionsDescriptor(),
