@@ -184,6 +184,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 DatePeriodIds = new DatePeriodIds(constants.datePeriods);
             if (constants.playerHandAttributeTypes != null)
                 PlayerHandAttributeTypes = new PlayerHandAttributeTypeIds(constants.playerHandAttributeTypes);
+            if (constants.messageInternalLinkTypes != null)
+                MessageInternalLinkTypes = new BLMessageInternalLinkTypes(constants.messageInternalLinkTypes);
+            if (constants.quickSeatBlockFields != null)
+                QuickSeatBlockFields = new QuickSeatBlockFieldIds(constants.quickSeatBlockFields);
+            if (constants.quickSeatBlockStatuses != null)
+                QuickSeatBlockStatuses = new QuickSeatBlockStatusIds(constants.quickSeatBlockStatuses);
+            if (constants.quickSeatBlockTypes != null)
+                QuickSeatBlockTypes = new QuickSeatBlockTypeIds(constants.quickSeatBlockTypes);
         }
 
         /// <summary>
@@ -284,6 +292,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLClubGameTypes ClubGameTypes { get; } = new BLClubGameTypes();
 
+        public BLPokerGameTypes PokerGameTypes { get; } = new BLPokerGameTypes();
+
+        public BLOfcFantasyTypes OfcFantasyTypes { get; } = new BLOfcFantasyTypes();
+
+        public BLOfcScoringTypes OfcScoringTypes { get; } = new BLOfcScoringTypes();
+
+        public BLOfcRoyaltyTypes OfcRoyaltyTypes { get; } = new BLOfcRoyaltyTypes();
+
         public BLGameFilterCategories GameFilterCategories { get; } = new BLGameFilterCategories();
 
         public BLTournamentOpponentSuspicions TournamentOpponentSuspicions { get; }
@@ -369,5 +385,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public DatePeriodIds DatePeriodIds { get; }
 
         public PlayerHandAttributeTypeIds PlayerHandAttributeTypes { get; }
+
+        /// <summary>
+        /// The kinds of link of a message or a quick seat banner.
+        /// </summary>
+        public BLMessageInternalLinkTypes MessageInternalLinkTypes { get; }
+
+        public QuickSeatBlockFieldIds QuickSeatBlockFields { get; }
+
+        public QuickSeatBlockStatusIds QuickSeatBlockStatuses { get; }
+
+        public QuickSeatBlockTypeIds QuickSeatBlockTypes { get; }
     }
 }

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             Assert.Equal(new[] { "Settings", "Tables history", "Game sessions", "Boost pools history", "Tournaments history", "Sit'n'go history", "Windfall history",
                 "Game statistics", "Tournament statistics", "Tournament opponents", "Suspicious sessions", "Contests" }, poker.Children.Select(node => node.Title));
-            Assert.Equal(new[] { "Table groups", "Boost pools", "Tournaments", "Sit'n'go", "Blind structures", "Live tournaments", "Timeouts", "Simultaneous play limits" },
+            Assert.Equal(new[] { "Table groups", "Boost pools", "Tournaments", "Sit'n'go", "Blind structures", "Live tournaments", "Timeouts", "Simultaneous play limits", "Quick seats" },
                 poker.Children[0].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Hands history" }, poker.Children[1].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Boost pool sessions", "Boost pool hands" }, poker.Children[3].Children.Select(node => node.Title));
