@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -6,16 +7,22 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Xunit;
+using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The Server Explorer's "Poker games" folder as the main window shows it to the admin of the
-    /// server stand-in, and the poker actions on the server itself.
+    /// server stand-in, the poker actions on the server itself, and the folder's and the Player
+    /// Explorer's poker reports that no other test opens, each loaded from what the stand-in holds.
     /// </summary>
     public class PokerGamesFolderTests : IClassFixture<GameServerFixture>
     {
@@ -44,6 +51,82 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             IEnumerable<string> serverActions = serverExplorer.ActionTree.OfType<IAction>().Select(action => action.GetCaption());
             Assert.Contains("Manage simultaneous play", serverActions);
             Assert.Contains("Create live tournament", serverActions);
+        }
+        /// <summary>The report of the "Poker games" folder (or of its Settings) with this title.</summary>
+        private static ReportDescriptor Report(string title)
+        {
+            var folder = new PokerGamesFolder();
+            return folder.ReportTree.OfType<ReportDescriptor>().Concat(folder.ReportTree.OfType<ReportFolder>().SelectMany(settings => settings.ReportTree.OfType<ReportDescriptor>()))
+                .Single(report => report.Title == title);
+        }
+
+        private async Task<ReportGridContext> Load(ReportDescriptor descriptor, BLBase root = null)
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var report = new ReportGridContext(descriptor, server, root == null ? null : new BLUser(server) { Guid = root.Guid });
+            Assert.True((await report.LoadAsync()).IsLoaded);
+            return report;
+        }
+
+        private static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+
+        [Fact]
+        public async Task Tables_history_shows_the_tables_and_opens_the_hands_of_one_that_has_any()
+        {
+            ReportGridContext tables = await Load(Report("Tables history"));
+            BLBase oak = Assert.Single(tables.Rows);
+            Assert.Equal("Oak", Cell(tables, oak, "Name"));
+            tables.Select(new[] { oak });
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(Action(tables, "View detailed hand history")));
+        }
+
+        [Fact]
+        public async Task Game_sessions_show_the_players_sessions_and_open_the_hands_of_one_that_has_any()
+        {
+            ReportGridContext sessions = await Load(Report("Game sessions"));
+            BLBase session = Assert.Single(sessions.Rows);
+            Assert.Equal(-4.5m, ((Money)Cell(sessions, session, "WinLoss")).Value);
+            sessions.Select(new[] { session });
+            Assert.Equal(ActionState.Enabled, sessions.GetActionState(Action(sessions, "View detailed hand history")));
+        }
+
+        [Fact]
+        public async Task Windfall_history_shows_the_windfalls_run()
+        {
+            ReportGridContext windfalls = await Load(Report("Windfall history"));
+            Assert.Equal("Windfall 6", Cell(windfalls, Assert.Single(windfalls.Rows), "WindfallNameLink").ToString());
+        }
+
+        [Fact]
+        public async Task Tournament_settings_and_blind_structures_list_what_the_server_holds()
+        {
+            ReportGridContext tournaments = await Load(Report("Tournaments"));
+            Assert.Contains(tournaments.Rows, row => "Riga Open".Equals(Cell(tournaments, row, "Name")));
+            ReportGridContext structures = await Load(Report("Blind structures"));
+            Assert.Equal(2, structures.Rows.Count);
+        }
+
+        [Fact]
+        public async Task Timeouts_show_the_one_record_as_a_card_edited_by_its_default_action()
+        {
+            ReportGridContext timeouts = await Load(Report("Timeouts"));
+            Assert.True(timeouts.Descriptor.IsShowAsCard);
+            Assert.Equal(TimeSpan.FromSeconds(30), Cell(timeouts, Assert.Single(timeouts.Rows), "TimeToBuyChips"));
+            Assert.Equal("Edit settings", ((IAction)Activator.CreateInstance(timeouts.Descriptor.DefaultActionType, true)).GetCaption());
+        }
+
+        [Fact]
+        public async Task Player_explorer_lists_the_players_poker_sessions_and_contests()
+        {
+            BLBase alice = new BLUser(null) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), null) };
+            ReportGridContext sessions = await Load(new PlayerPokerGameSessionsDescriptor(), alice);
+            BLBase session = Assert.Single(sessions.Rows);
+            Assert.Equal(7m, ((Money)Cell(sessions, session, "WinLoss")).Value);
+            sessions.Select(new[] { session });
+            Assert.Equal(ActionState.Disabled, sessions.GetActionState(Action(sessions, "View detailed hand history")));
+            ReportGridContext contests = await Load(new PlayerContestsDescriptor(), alice);
+            Assert.Equal("Weekly race", Cell(contests, Assert.Single(contests.Rows), "ContestNameLink").ToString());
         }
     }
 }
