@@ -240,8 +240,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             object selector = Get(badBeatJackpot, "BadBeatJackpotSingleSelectionViewModel");
             Set(badBeatJackpot, "OptionChecked", true);
             Assert.Equal(new[] { "Choose a bad beat jackpot" }, Errors(selector, "SelectedKey"));
+            Assert.False(((BaseValidateViewModel)badBeatJackpot).Validate());
             Set(badBeatJackpot, "OptionChecked", false);
             Assert.Empty(Errors(selector, "SelectedKey"));
+            Assert.True(((BaseValidateViewModel)badBeatJackpot).Validate());
         }
     }
 }

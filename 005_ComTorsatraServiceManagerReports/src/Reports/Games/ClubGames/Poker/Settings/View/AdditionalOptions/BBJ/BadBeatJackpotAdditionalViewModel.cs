@@ -48,6 +48,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             BadBeatJackpotSingleSelectionViewModel.SetItems(jackpots);
         }
 
+        /// <summary>
+        /// A checked option needs a jackpot chosen.
+        /// </summary>
+        public override bool Validate()
+        {
+            return base.Validate() & BadBeatJackpotSingleSelectionViewModel.Validate();
+        }
+
         protected override void OnCheckOption(bool optionChecked)
         {
             BadBeatJackpotSingleSelectionViewModel.AllowNullItem = !optionChecked;
