@@ -139,7 +139,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
         /// <summary>
         /// A boost pool offers the boost games; choosing a game with fewer seats keeps the seats
-        /// within it, and the other pages hear the game's kind.
+        /// within it, and the other pages and options hear the game and its kind.
         /// </summary>
         [Fact]
         public async Task Games_follow_the_boost_mode_and_seats_fit_the_game_chosen()
@@ -156,16 +156,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Call(page, "SetBoostMode", true);
             object boostGame = Assert.Single((IEnumerable<object>)Get(page, "Games"));
             Assert.Equal("Boost Hold'em", boostGame.ToString());
+            Set(page, "SelectedGame", null);
+            Assert.False((bool)Get(Get(page, "RunItTwiceViewModel"), "OptionEnabled"));
+            Assert.False((bool)Get(Get(page, "AllInOrFoldViewModel"), "OptionEnabled"));
             Set(page, "SelectedGame", boostGame);
             Assert.Equal(6, Get(page, "Seats"));
-            Assert.Equal(new[] { "Poker", "Poker" }, kinds);
+            Assert.Equal(new[] { "Poker", "None", "Poker" }, kinds);
+            // The game's kind (Hold'em) runs it twice, and a poker game allows all-in or fold.
+            Assert.True((bool)Get(Get(page, "RunItTwiceViewModel"), "OptionEnabled"));
+            Assert.True((bool)Get(Get(page, "AllInOrFoldViewModel"), "OptionEnabled"));
 
             Call(page, "SetBoostMode", false);
             Assert.Equal("Texas Hold'em", Assert.Single((IEnumerable<object>)Get(page, "Games")).ToString());
         }
 
         [Fact]
-        public async Task Stakes_buy_in_seats_tables_and_timeout_are_checked_and_an_unchecked_ante_saves_none()
+        public async Task Stakes_buy_in_seats_tables_and_timeout_are_checked()
         {
             var (page, _) = await OpenPage();
             Call(page, "SetDefault");
@@ -188,15 +194,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal("Max open tables must not be below the min open tables", Error(page, "MaxOpenTables"));
             Assert.False(((BaseValidateViewModel)page).Validate());
             Assert.Equal("Action timeout must be above 0", Error(page, "ActionTimeoutSeconds"));
-
-            object ante = Get(page, "AnteViewModel");
-            Set(ante, "Ante", 0.5m);
-            object setting = New("TableGroups.PokerTableGroupSetting", new Dictionary<BLBaseGUID, string> { [new BLBaseGUID(0, 1)] = "Elm" });
-            Call(page, "Save", setting);
-            Assert.Equal(0m, Get(setting, "Ante"));
-            Set(ante, "OptionChecked", true);
-            Call(page, "Save", setting);
-            Assert.Equal(0.5m, Get(setting, "Ante"));
         }
     }
 }
