@@ -11,11 +11,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.ServerConstants
         public BLUserAccessAreas(TUserAccessAreas transport)
         {
             StatisticsDataFilter = new BLBaseGUID(0, transport.statisticsDataFilter);
+            QuickSeatPlayersFilter = new BLBaseGUID(0, transport.quickSeatPlayersFilter);
             SingleGame = new BLBaseGUID(0, transport.singleGame);
             PrivateClubGames = new BLBaseGUID(0, transport.privateClubGames);
         }
 
         public BLBaseGUID StatisticsDataFilter { get; }
+
+        /// <summary>
+        /// The players that a quick seat block is shown to.
+        /// </summary>
+        public BLBaseGUID QuickSeatPlayersFilter { get; }
 
         public BLBaseGUID SingleGame { get; }
 
