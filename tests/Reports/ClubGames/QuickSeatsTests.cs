@@ -96,7 +96,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
-        public async Task Editor_saves_the_direct_link_block_as_edited_and_keeps_the_other_blocks()
+        public async Task Editor_saves_the_direct_link_blocks_as_edited_and_added_and_keeps_the_other_blocks()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             object editor = await OpenEditor(server);
@@ -114,6 +114,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Set(banner, "Header", "Clan Cup tonight");
             Set(link, "SelectedTournament", Items(link, "Tournaments").Single(tournament => tournament.ToString() == "Clan Cup"));
             Set(players, "SelectedRule", Items(players, "Rules").Single(rule => (string)Get(rule, "Name") == "VIP lobby"));
+            // A new direct-link block: a web page's banner.
+            ((DevExpress.Mvvm.DelegateCommand)Get(editor, "AddDirectLinkBlockCommand")).Execute(null);
+            object added = Get(editor, "SelectedBlock");
+            Set(added, "Name", "Offers");
+            object addedBanner = Items(Get(added, "BannersContentViewModel"), "LocalizedContentViewModels").Single();
+            Set(addedBanner, "Header", "This week's offers");
+            object selection = Get(addedBanner, "InternalLinksSelectionViewModel");
+            object web = Items(selection, "InternalLinkViewModels").First();
+            Set(web, "Url", "https://example.org/offers");
+            Set(selection, "SelectedInternalLinkViewModel", web);
             var save = (AsyncSaveViewModel)editor;
             var closed = new TaskCompletionSource<bool?>();
             save.CloseRequested += result => closed.TrySetResult(result);
@@ -126,7 +136,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Same(closed.Task, await Task.WhenAny(closed.Task, Task.Delay(10000)));
             Assert.True(closed.Task.Result);
 
-            object saved = Assert.Single(Items(await OpenEditor(server), "Blocks"));
+            List<object> blocks = Items(await OpenEditor(server), "Blocks");
+            Assert.Equal(new[] { "Clan Cup banner", "Offers" }, blocks.Select(model => Get(model, "Name")));
+            Assert.Equal("Inactive", Get(blocks[1], "Status").ToString());
+            Assert.Equal("https://example.org/offers", Get(Get(Get(Items(Get(blocks[1], "BannersContentViewModel"), "LocalizedContentViewModels").Single(),
+                "InternalLinksSelectionViewModel"), "SelectedInternalLinkViewModel"), "Url"));
+            object saved = blocks[0];
             Assert.Equal("Clan Cup banner", Get(saved, "Name"));
             banner = Items(Get(saved, "BannersContentViewModel"), "LocalizedContentViewModels").Single();
             Assert.Equal("Clan Cup tonight", Get(banner, "Header"));

@@ -17,7 +17,7 @@ using Com.Torsatra.ServiceManager.UIComponents.WPF;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.QuickSeats.Category.View;
 /// <summary>
 /// The blocks of one quick seat category, saved together: the direct-link blocks are edited
-/// here; the other blocks, which have no editor, are sent back as they came, in their places.
+/// and added here; the other blocks, which have no editor, are sent back as they came, in their places.
 /// </summary>
 internal class QuickSeatCategoryViewModel : AsyncSaveViewModel, IAsyncLoadViewModel
 {
@@ -27,6 +27,8 @@ internal class QuickSeatCategoryViewModel : AsyncSaveViewModel, IAsyncLoadViewMo
     private readonly IMessenger messenger = new Messenger();
     private readonly List<object> blocksInPlace = new List<object>();
     private QuickSeatCategory quickSeatCategory;
+    private QuickSeatInitData quickSeatInitData;
+    private QuickSeatBlocksData quickSeatBlocksData;
     private QuickSeatBlockViewModel selectedBlock;
 
     public QuickSeatCategoryViewModel(BLBaseGUID categoryId, QuickSeatCategoryInitService quickSeatCategoryInitService,
@@ -36,6 +38,8 @@ internal class QuickSeatCategoryViewModel : AsyncSaveViewModel, IAsyncLoadViewMo
         this.quickSeatCategoryInitService = quickSeatCategoryInitService;
         this.quickSeatCategoryService = quickSeatCategoryService;
         this.SaveEnabled = false;
+        this.AddDirectLinkBlockCommand = new DelegateCommand(this.AddDirectLinkBlock,
+            () => this.quickSeatCategory != null && this.quickSeatInitData.QuickSeatCategoryConfig.AllowedBlockTypes.Contains(QuickSeatBlockType.DirectLink));
     }
 
     public string CategoryName { get; private set; }
@@ -48,24 +52,27 @@ internal class QuickSeatCategoryViewModel : AsyncSaveViewModel, IAsyncLoadViewMo
         set => this.SetPropertyValue(ref this.selectedBlock, value);
     }
 
+    /// <summary>
+    /// Adds an inactive direct-link block, offered where the category allows the kind.
+    /// </summary>
+    public DelegateCommand AddDirectLinkBlockCommand { get; }
+
     public async Task Load()
     {
         this.IsLoading = true;
-        QuickSeatInitData quickSeatInitData = this.quickSeatCategoryInitService.GetQuickSeatInitData(this.categoryId);
-        this.CategoryName = quickSeatInitData.QuickSeatCategoryConfig.Name;
+        this.quickSeatInitData = this.quickSeatCategoryInitService.GetQuickSeatInitData(this.categoryId);
+        this.CategoryName = this.quickSeatInitData.QuickSeatCategoryConfig.Name;
         var result = await this.quickSeatCategoryService.GetQuickSeatCategoryData(this.categoryId);
         if (result.IsLoaded)
         {
             this.quickSeatCategory = result.Value.quickSeatCategory;
+            this.quickSeatBlocksData = result.Value.quickSeatBlocksData;
             foreach (QuickSeatBlock quickSeatBlock in this.quickSeatCategory.QuickSeatBlocks)
             {
                 if (quickSeatBlock is DirectLinkQuickSeatBlock)
                 {
                     QuickSeatBlockViewModel blockViewModel = this.CreateDirectLinkBlockViewModel();
-                    blockViewModel.Init(quickSeatBlock.QuickSeatBlockType, quickSeatInitData);
-                    blockViewModel.SetData(result.Value.quickSeatBlocksData);
                     blockViewModel.SetQuickSeatBlock(quickSeatBlock);
-                    this.Blocks.Add(blockViewModel);
                     this.blocksInPlace.Add(blockViewModel);
                 }
                 else
@@ -76,16 +83,31 @@ internal class QuickSeatCategoryViewModel : AsyncSaveViewModel, IAsyncLoadViewMo
 
             this.SelectedBlock = this.Blocks.FirstOrDefault();
             this.SaveEnabled = true;
+            this.AddDirectLinkBlockCommand.RaiseCanExecuteChanged();
         }
 
         this.IsLoading = false;
     }
 
     private QuickSeatBlockViewModel CreateDirectLinkBlockViewModel()
-        => new DirectLinkQuickSeatBlockViewModel(
+    {
+        QuickSeatBlockViewModel blockViewModel = new DirectLinkQuickSeatBlockViewModel(
             new DirectLinkQuickSeatBlocksContentViewModel(new InternalLinkViewModelFactory(), this.messenger),
             new AccessRuleSingleSelectionViewModel(),
             this.messenger);
+        blockViewModel.Init(QuickSeatBlockType.DirectLink, this.quickSeatInitData);
+        blockViewModel.SetData(this.quickSeatBlocksData);
+        this.Blocks.Add(blockViewModel);
+        return blockViewModel;
+    }
+
+    private void AddDirectLinkBlock()
+    {
+        QuickSeatBlockViewModel blockViewModel = this.CreateDirectLinkBlockViewModel();
+        blockViewModel.Status = QuickSeatBlockStatus.Inactive;
+        this.blocksInPlace.Add(blockViewModel);
+        this.SelectedBlock = blockViewModel;
+    }
 
     public override bool Validate()
     {
