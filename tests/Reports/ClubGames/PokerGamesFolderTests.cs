@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -14,6 +15,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
@@ -127,6 +129,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal(ActionState.Disabled, sessions.GetActionState(Action(sessions, "View detailed hand history")));
             ReportGridContext contests = await Load(new PlayerContestsDescriptor(), alice);
             Assert.Equal("Weekly race", Cell(contests, Assert.Single(contests.Rows), "ContestNameLink").ToString());
+        }
+        [Fact]
+        public async Task Hands_history_loads_the_hands_of_the_table_that_code_names_and_opens_them()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var hands = new ReportGridContext(Report("Tables history").ReportTree.OfType<ReportDescriptor>().Single(), server);
+            Assert.False(hands.CurrentFilter.IsAppliable());
+            hands.CurrentFilter.GetType().GetProperty("TableId").SetValue(hands.CurrentFilter, new BLBaseGUID(0L, 0x800));
+            Assert.True((await hands.LoadAsync()).IsLoaded);
+            BLBase hand = Assert.Single(hands.Rows);
+            Assert.Equal("Holdem table 1", Cell(hands, hand, "TableName"));
+            hands.Select(new[] { hand });
+            Assert.Equal(ActionState.Enabled, hands.GetActionState(Action(hands, "View detailed hand history")));
+        }
+
+        [Fact]
+        public async Task Player_tournament_statistics_ask_for_the_explorers_player()
+        {
+            BLBase alice = new BLUser(null) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), null) };
+            ReportGridContext statistics = await Load(new PlayerTournamentStatisticsDescriptor(), alice);
+            var sent = (TPlayerPokerTournamentStatisticsFilter)statistics.GetTransportFilter();
+            Assert.Equal(alice.Guid, new BLBaseGUID(Assert.Single(sent.players).value));
+            Assert.Equal(5, ((NumericLinkValue)Cell(statistics, Assert.Single(statistics.Rows), "Tournaments")).Value);
         }
     }
 }
