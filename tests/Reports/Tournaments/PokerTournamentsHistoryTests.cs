@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
         }
 
         [Fact]
-        public async Task History_finds_hands_in_one_run_and_pauses_only_the_running_runs_selected_with_the_message_typed()
+        public async Task History_finds_hands_in_one_run_cancels_and_pauses_only_the_running_runs_selected_with_the_message_typed()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ReportDescriptor history = new PokerGamesFolder().ReportTree.OfType<ReportDescriptor>().Single(report => report.Title == "Tournaments history");
@@ -44,7 +44,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             report.Select(new[] { finished });
             Assert.Equal(ActionState.Enabled, report.GetActionState(action("Find hand")));
             Assert.Equal(ActionState.HIDDEN, report.GetActionState(action("Pause selected tournaments")));
+            Assert.Equal(ActionState.Disabled, report.GetActionState(action("Cancel tournament")));
             report.Select(new[] { finished, running });
+            Assert.Equal(ActionState.Enabled, report.GetActionState(action("Cancel tournament")));
             string caption = null, message = null;
             AsyncCallEventArgs failed = null;
             EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
