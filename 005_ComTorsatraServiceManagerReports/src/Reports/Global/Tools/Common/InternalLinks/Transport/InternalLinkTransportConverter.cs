@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Common.Intern
             {
                 type = TLConverter.PrepareGuid(new InternalLinkTypeEnumConverter(internalLinkTypes).CreateId(internalLink.Type)),
                 url = internalLink.Url,
-                objectId = internalLink.ObjectId == null ? null : TLConverter.PrepareGuid(internalLink.ObjectId)
+                objectId = TLConverter.PrepareGuid(internalLink.ObjectId)
             };
         }
     }

@@ -54,11 +54,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                 guid = TLConverter.PrepareGuid(category.Id),
                 blocks = category.QuickSeatBlocks.Select(block => new TQuickSeatBlock
                 {
-                    guid = block.Id == null ? null : TLConverter.PrepareGuid(block.Id),
+                    guid = TLConverter.PrepareGuid(block.Id),
                     name = block.Name,
                     type = TLConverter.PrepareGuid(typeConverter.CreateId(block.QuickSeatBlockType)),
                     status = TLConverter.PrepareGuid(statusConverter.CreateId(block.Status)),
-                    accessRule = block.AccessRule == null ? null : TLConverter.PrepareGuid(block.AccessRule),
+                    accessRule = TLConverter.PrepareGuid(block.AccessRule),
                     banners = block.Banners.ConvertToTransport(constants.MessageInternalLinkTypes),
                     filter = (block as GamesQuickSeatBlock)?.Filter
                 }).ToArray()
