@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TEntityItem : TIdentifiableTransportObject
   {
+    public string name;
   }
 }

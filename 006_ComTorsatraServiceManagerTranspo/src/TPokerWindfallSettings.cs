@@ -6,6 +6,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 	public class TPokerWindfallSettings : TAbstractTournamentSettings
 	{
 		public TGuid blindId;
+		public TLocalizedString[] descriptions;
 		public long fantasyTimeout;
 		public TGuid fantasyType;
 		public long firstStreetTimeout;
@@ -13,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 		/// Jackpot amount is held next to running total in and total out money.
 		/// </summary>
 		public TMoney jackpotAmount;
+		public TGuid jackpotId;
 		public long nextStreetTimeout;
 		public TGuid pointsId;
 		public TGuid royaltyType;

@@ -11,6 +11,9 @@ namespace Com.Torsatra.ServiceManager.BizLogic.DictionaryService
         public BLEntityItem(TEntityItem transport, IServer server)
             : base(transport, server)
         {
+            Name = transport.name;
         }
+
+        public string Name { get; }
     }
 }

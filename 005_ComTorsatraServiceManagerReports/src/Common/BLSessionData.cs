@@ -195,6 +195,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
+        /// The names of the wallet types that the list of wallet kinds offers, by wallet id.
+        /// </summary>
+        public IReadOnlyDictionary<BLBaseGUID, string> GetWalletNames(WalletAttributes walletAttributes)
+        {
+            return GetWalletTypes(walletAttributes).ToDictionary(pair => pair.Key, pair => pair.Value.Name);
+        }
+
+        /// <summary>
         /// The wallet's code as its format provider gives it (the wallet type's short name).
         /// </summary>
         public string GetWalletCurrencyCode(BLBaseGUID walletId)

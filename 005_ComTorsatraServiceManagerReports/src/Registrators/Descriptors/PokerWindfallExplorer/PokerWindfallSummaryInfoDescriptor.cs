@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Windfall;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Common.Tournament.History.Report;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Windfall.SummaryInfo;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -19,5 +22,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PokerWind
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Windfall summary info (Windfall Explorer)");
 		public override bool IsShowAsCard => true;
 		public override bool VisibleFilter => false;
+		public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[] { new AdjustWindfallJackpotAction() };
 	}
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.General;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Windfall;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common
@@ -29,6 +30,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
                     return new BLGoldJackpotSettings(gold, server);
                 case TContestJackpotSettings contest:
                     return new BLContestJackpotSettings(contest, server);
+                case TWindfallJackpotSettings windfall:
+                    return new BLWindfallJackpotSettings(windfall, server);
             }
 
             throw new TorsatraException($"Unknown jackpot settings type: {transport?.GetType()}");

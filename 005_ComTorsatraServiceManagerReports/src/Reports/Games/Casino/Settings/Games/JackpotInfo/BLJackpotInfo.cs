@@ -1,7 +1,9 @@
+using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo
@@ -16,6 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
             Name = transport.name;
             CurrentAmount = TLConverter.GetMoney(transport.currentAmount);
+            JackpotSettings = JackpotSettingsTransportConverter.GetJackpotSettings(transport.settings, server).FirstOrDefault();
         }
 
         [DisplayText("Name")]
@@ -23,5 +26,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
         [DisplayText("Current amount")]
         public Money CurrentAmount { get; }
+
+        /// <summary>
+        /// The settings of the jackpot's kind; null when it has none.
+        /// </summary>
+        public BLAbstractJackpotSettings JackpotSettings { get; }
     }
 }

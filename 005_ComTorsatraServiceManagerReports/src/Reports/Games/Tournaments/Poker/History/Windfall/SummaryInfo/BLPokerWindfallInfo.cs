@@ -66,6 +66,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 		{
 		}
 
+		/// <summary>
+		/// The windfall setting that the run was started from.
+		/// </summary>
+		public BLBaseGUID SettingsId => this.TournamentHistory.SettingsId;
+
 		[CommonCategory]
 		[DisplayText("Windfall name")]
 		public string WindfallName
