@@ -53,6 +53,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
                 RegistrationFieldStatus = new BLRegistrationFieldStatus(constants.registrationFieldStatus);
             if (constants.userAccessAreas != null)
                 UserAccessAreas = new BLUserAccessAreas(constants.userAccessAreas);
+            if (constants.jackpotStatus != null)
+                JackpotStatus = new BLJackpotStatus(constants.jackpotStatus);
+            if (constants.jackpotType != null)
+                JackpotType = new BLJackpotType(constants.jackpotType);
             if (constants.playerStatsSettingsStatus != null)
                 PlayerStatsSettingsStatus = new BLPlayerStatsSettingsStatus(constants.playerStatsSettingsStatus);
             if (constants.playerMetricsTypes != null)
@@ -225,6 +229,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public BLUserAccessAreas UserAccessAreas { get; }
 
+        public BLJackpotStatus JackpotStatus { get; }
+
+        public BLJackpotType JackpotType { get; }
+
         public BLPlayerStatsSettingsStatus PlayerStatsSettingsStatus { get; }
 
         public BLPlayerMetricsTypes PlayerMetricsTypes { get; }
@@ -275,6 +283,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         public BLTournamentBreakType TournamentBreakType { get; } = new BLTournamentBreakType();
 
         public BLClubGameTypes ClubGameTypes { get; } = new BLClubGameTypes();
+
+        public BLPokerGameTypes PokerGameTypes { get; } = new BLPokerGameTypes();
+
+        public BLOfcFantasyTypes OfcFantasyTypes { get; } = new BLOfcFantasyTypes();
+
+        public BLOfcScoringTypes OfcScoringTypes { get; } = new BLOfcScoringTypes();
+
+        public BLOfcRoyaltyTypes OfcRoyaltyTypes { get; } = new BLOfcRoyaltyTypes();
 
         public BLGameFilterCategories GameFilterCategories { get; } = new BLGameFilterCategories();
 
