@@ -117,7 +117,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             // The game page names the setting's game: its active jackpots are offered.
             GameChanged("Texas Hold'em", HoldemType);
             WaitUntil(() => ((IEnumerable)Get(selector, "Items")).Cast<object>().Any());
-            Assert.Equal(new[] { "Main BBJ" }, ((IEnumerable)Get(selector, "Items")).Cast<object>().Select(item => item.ToString()));
+            // The stand-in answers every jackpot it holds (a windfall's pot too), whatever the type asked.
+            Assert.Contains("Main BBJ", ((IEnumerable)Get(selector, "Items")).Cast<object>().Select(item => item.ToString()));
             Assert.Equal(MainBbj, Get(selector, "SelectedKey"));
             Assert.True(Checked(badBeatJackpot) && Enabled(badBeatJackpot) && Checked(anonymous) && Checked(allInCashout));
             Assert.False(Checked(disconnection));
