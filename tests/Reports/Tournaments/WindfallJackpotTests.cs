@@ -119,6 +119,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             });
         }
 
+        [Theory]
+        [InlineData(3, true)]
+        [InlineData(4, true)]
+        [InlineData(12, false)]
+        public async Task PotAdjustment_LinksToTheSettingForEditing_OnlyWhileItIsNewOrClosed(int windfallStatus, bool edited)
+        {
+            IServer logged = await Login();
+            Assembly reports = typeof(BLReportBase).Assembly;
+            object logic = Activator.CreateInstance(reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Windfall.WindfallJackpotActionLogic", true), logged);
+            object cache = reports.GetType("Com.Torsatra.ServiceManager.Reports.Common.SessionDataCache", true).GetProperty("Instance").GetValue(null);
+            object sessionData = cache.GetType().GetProperty("Item").GetValue(cache, new object[] { logged });
+            logic.GetType().GetField("constants", Members).SetValue(logic, Get(sessionData, "Constants"));
+            var transport = new TJackpot
+            {
+                name = "Windfall 5 pot",
+                settings = new TAbstractJackpotSettings[] { new TWindfallJackpotSettings { windfallSettingsId = Windfall5Setting.CreateTransport(), windfallStatus = new BLBaseGUID(0, windfallStatus).CreateTransport() } }
+            };
+            object jackpot = Activator.CreateInstance(reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Windfall.BLWindfallJackpot", true), transport, logged);
+            logic.GetType().GetMethod("LoadWindfallJackpotCompleted", Members).Invoke(logic, new object[] { null, new AsyncCallEventArgs(new[] { jackpot }, new object[0], 1, null) });
+            Assert.Equal(edited, Get(Get(logic, "bean"), "WindfallSettingsEdited"));
+        }
+
         [Fact]
         public async Task Editor_EditsTheNamesAndTheJackpotLink_AndAnUncheckedJackpotSavesNone()
         {
