@@ -9,7 +9,8 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
 	/// <summary>
-	/// The players' sessions in boost pools, each opened in the detailed hand history.
+	/// The players' sessions in boost pools, each opened in the detailed hand history, with
+	/// their hands below.
 	/// </summary>
 	public class PokerBoostPoolSessionsDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -26,5 +27,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			};
 
 		public override Type DefaultActionType => typeof(ViewDetailedHandHistoryForPokerSessionAction);
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new PokerBoostPoolSessionHandsDescriptor() };
 	}
 }

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
+{
+	/// <summary>
+	/// The hands of a player's session in a boost pool, opened in the detailed hand history from the
+	/// chosen one on.
+	/// </summary>
+	public class PokerBoostPoolSessionHandsDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Boost pool session hands";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_POKER_HANDS_HISTORY;
+		public override Type TargetObjectType => typeof(PlayerBoostPokerHandReport);
+		public override Type FilterReportType => typeof(BLPlayerPokerHandFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools history (Server Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new ViewDetailedHandHistory(),
+				new ViewCaptchaHistoryPokerHandAction(),
+			};
+
+		public override Type DefaultActionType => typeof(ViewDetailedHandHistory);
+	}
+}
