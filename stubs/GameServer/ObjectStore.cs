@@ -15,6 +15,19 @@ namespace GameServer
     public class ObjectStore
     {
         private readonly Dictionary<string, List<object>> kinds = new Dictionary<string, List<object>>();
+        private readonly IDictionary<string, string> aliases;
+
+        public ObjectStore(IDictionary<string, string> aliases)
+        {
+            this.aliases = aliases;
+        }
+
+        // A noun that starts with an alias names the kind it stands for (with the rest of the noun).
+        private string Resolve(string noun)
+        {
+            var alias = aliases.Keys.FirstOrDefault(key => noun.StartsWith(key, StringComparison.Ordinal));
+            return alias == null ? noun : aliases[alias] + noun.Substring(alias.Length);
+        }
 
         /// <summary>
         /// Stores each object under the kind, giving it a new id when it has none, and replacing
@@ -22,6 +35,7 @@ namespace GameServer
         /// </summary>
         public void Put(string kind, object obj)
         {
+            kind = Resolve(kind);
             if (!kinds.TryGetValue(kind, out var list))
                 kinds[kind] = list = new List<object>();
             var idField = IdField(obj.GetType());
@@ -43,6 +57,7 @@ namespace GameServer
         /// </summary>
         public List<object> Find(string noun, Type type, ICollection<string> ids)
         {
+            noun = Resolve(noun);
             var objects = kinds
                 .Where(k => Names(noun, k.Key))
                 .SelectMany(k => k.Value.Where(type.IsInstanceOfType))
@@ -67,6 +82,7 @@ namespace GameServer
         /// </summary>
         public void ClearUnidentified(string kind, Type type)
         {
+            kind = Resolve(kind);
             if (IdField(type) == null && kinds.TryGetValue(kind, out var list))
                 list.RemoveAll(kept => kept.GetType() == type);
         }

@@ -19,6 +19,11 @@ namespace GameServer
         public TSessionData SessionData;
         /// <summary>Objects the server holds from its start, such as the tournaments it has run.</summary>
         public List<Held> Objects = new List<Held>();
+        /// <summary>
+        /// Nouns that name the objects of another kind (the settings of a table group are the
+        /// group), by the start of the noun.
+        /// </summary>
+        public Dictionary<string, string> KindAliases = new Dictionary<string, string>();
 
         public static ServerData Load(string path)
         {
@@ -43,7 +48,7 @@ namespace GameServer
         /// <summary>A store holding the data file's objects, under the nouns of their readers.</summary>
         public ObjectStore Seed()
         {
-            var store = new ObjectStore();
+            var store = new ObjectStore(KindAliases);
             store.Put("Features", Features);
             store.Put("SessionData", SessionData);
             foreach (var held in Objects)

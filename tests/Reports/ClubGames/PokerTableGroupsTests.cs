@@ -41,9 +41,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             var report = new ReportGridContext(new PokerTableGroupsDescriptor(), server);
             Assert.True((await report.LoadAsync()).IsLoaded);
 
-            BLBase row = Assert.Single(report.Rows);
             Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
-            Assert.Equal("Holdem 1/2", column("Name").GetValue(row));
+            // The class's other tests save groups beside it.
+            BLBase row = report.Rows.Single(group => (string)column("Name").GetValue(group) == "Holdem 1/2");
             Assert.Equal("40.00 - 200.00, cap 100.00", column("BuyInAndCap").GetValue(row).ToString());
             Assert.Equal("Action 15s, time bank 30s + 5s", column("GameSpeed").GetValue(row).ToString());
             Assert.True(((NumericLinkValue)column("Tables").GetValue(row)).Showlink);

@@ -22,6 +22,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools (Server Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new EnablePokerPoolAction(), new DisablePokerPoolAction() };
+			new ITreeConfigActionItem[] { new OpenBoostPoolAction(), new ClonePokerBoostPoolAction(), new ActionSeparator(), new EnablePokerPoolAction(), new DisablePokerPoolAction() };
+
+		public override Type DefaultActionType => typeof(OpenBoostPoolAction);
 	}
 }

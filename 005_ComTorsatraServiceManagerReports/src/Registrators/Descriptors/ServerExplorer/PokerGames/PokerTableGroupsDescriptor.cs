@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -16,5 +17,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override Type TargetObjectType => typeof(PokerTableReport);
 		public override Type FilterReportType => typeof(PokerTableReportFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Poker table groups (Server Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new OpenPokerTableGroupAction(), new ClonePokerTableGroupAction() };
+
+		public override Type DefaultActionType => typeof(OpenPokerTableGroupAction);
 	}
 }

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Base.Controllers;
-using Com.Torsatra.ServiceManager.Reports.Base.Utils.Validators;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
-using Com.Torsatra.ServiceManager.Reports.Reports.Common.RightsManagers.Controllers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common;
-using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.History;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.RakeStructure;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.Timeouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions;
@@ -92,6 +89,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         /// the window is already visible.
         /// </summary>
         private PokerTableGroupViewModel Show()
+        {
+            var viewModel = CreateViewModel();
+            var window = new PokerTableGroupWindow(viewModel);
+
+            window.Show();
+
+            return viewModel;
+        }
+
+        /// <summary>
+        /// The editor's view model with its pages, services and options, as one window uses them.
+        /// </summary>
+        private PokerTableGroupViewModel CreateViewModel()
         {
             var service = new TableGroupFeatureManagerService(server);
 
@@ -179,12 +189,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             var creationViewModel = new CreationViewModel();
             // Several sub view models are passed both to their parent page and straight to this
             // view model, so the same instances are reachable from both places.
-            var viewModel = new PokerTableGroupViewModel(messenger, service2, gameService, badBeatJackpotAdditionalViewModel, gameViewModel, restrictionsViewModel, generalViewModel, anonymousViewModel, disconnectionAdditionalViewModel, optionsViewModel, creationViewModel, allInCashoutAdditionalViewModel);    
-            var window = new PokerTableGroupWindow(viewModel);
-
-            window.Show();
-
-            return viewModel;
+            return new PokerTableGroupViewModel(messenger, service2, gameService, badBeatJackpotAdditionalViewModel, gameViewModel, restrictionsViewModel, generalViewModel, anonymousViewModel, disconnectionAdditionalViewModel, optionsViewModel, creationViewModel, allInCashoutAdditionalViewModel);    
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Restrictions
 {
@@ -13,5 +15,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         }
 
         public IServer Server { get; }
+
+        /// <summary>
+        /// Who may chat at a table, by id (DYID_CHAT_ACCESSIBILITY).
+        /// </summary>
+        public IReadOnlyDictionary<BLBaseGUID, string> GetChatAccessibilities()
+        {
+            return AllDictionaries.Instance.GetDictionary("DYID_CHAT_ACCESSIBILITY", Server) ?? new GUIDDictionary();
+        }
     }
 }
