@@ -64,5 +64,23 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("carol", Cell(opponents, opponent, "OpponentLogin").ToString());
             Assert.Equal("OpponentLogin", ((BLReportBase)opponent).DefaultExplorer);
         }
+        /// <summary>
+        /// The tournaments a pair played together, below the player's opponents: loaded for the
+        /// opponents query that code names as it opens the report.
+        /// </summary>
+        [Fact]
+        public async Task Opponent_tournaments_are_asked_for_the_opponents_query_and_open_the_pairs_hands()
+        {
+            IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportDescriptor descriptor = new PlayerTournamentOpponentsDescriptor().ReportTree.OfType<ReportDescriptor>().Single();
+            var tournaments = new ReportGridContext(descriptor, logged);
+            Assert.False(tournaments.CurrentFilter.IsAppliable());
+            tournaments.CurrentFilter.GetType().GetProperty("ParentQueryId").SetValue(tournaments.CurrentFilter, "opponents-1");
+            Assert.True((await tournaments.LoadAsync()).IsLoaded);
+            BLBase tournament = Assert.Single(tournaments.Rows);
+            Assert.Equal("Sunday Million", Cell(tournaments, tournament, "TournamentNameLink").ToString());
+            tournaments.Select(new[] { tournament });
+            Assert.Equal(ActionState.Enabled, tournaments.GetActionState(descriptor.ActionTree.OfType<IAction>().Single()));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList;
@@ -20,5 +21,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override Type FilterReportType => typeof(PlayerTournamentOpponentStatisticsFilter);
 		public override Type ListType => typeof(PlayerTournamentOpponentStatisticsList);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Player Explorer)");
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new PlayerOpponentTournamentsDescriptor() };
 	}
 }

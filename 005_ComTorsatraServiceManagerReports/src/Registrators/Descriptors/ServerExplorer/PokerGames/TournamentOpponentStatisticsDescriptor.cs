@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsList;
@@ -19,5 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override Type TargetObjectType => typeof(ServerTournamentOpponentStatisticsReport);
 		public override Type FilterReportType => typeof(ServerTournamentOpponentStatisticsFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Server Explorer)");
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new OpponentTournamentsDescriptor() };
 	}
 }

@@ -1,0 +1,31 @@
+using System;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsTournaments;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+
+namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
+{
+	/// <summary>
+	/// The tournaments that the player played with an opponent, with the hands of the pair opened in the
+	/// detailed hand history.
+	/// </summary>
+	public class PlayerOpponentTournamentsDescriptor : ReportDescriptor, ITreeConfigReportItem
+	{
+		public override string Title => "Opponent tournaments";
+		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_TOURNAMENT_OPPONENT_STATISTICS_TOURNAMENTS;
+		public override Type TargetObjectType => typeof(PlayerOpponentTournamentReport);
+		public override Type FilterReportType => typeof(OpponentTournamentFilter);
+		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Tournament opponents (Player Explorer)");
+		public override Type ListType => typeof(OpponentTournamentList);
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[]
+			{
+				new ViewOpponentTournamentHandHistoryAction(),
+			};
+
+		public override Type DefaultActionType => typeof(ViewOpponentTournamentHandHistoryAction);
+	}
+}
