@@ -19,6 +19,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// <summary>A percentage from 0 to 100 with at most two decimals.</summary>
         public static readonly ValidityData Percent = new ValidityData(@"(100([.,]0{0,2})?|\d{0,2}([.,]\d{0,2})?)", 6);
 
+        /// <summary>A percentage below 100 with at most five decimals.</summary>
+        public static readonly ValidityData Percent2_5 = new ValidityData(@"\d{0,2}([.,]\d{0,5})?", 8);
+
         /// <summary>A whole number of at most two digits.</summary>
         public static readonly ValidityData Integer2 = new ValidityData(@"\d{0,2}", 2);
 

@@ -24,6 +24,7 @@ namespace Com.Torsatra.ServiceManager.Helpers
         public static readonly WebDocPage DOCS_URL_REQREPORTS_REVENUE_PER_PLAYER_BY_DAYS = new WebDocPage("REQREPORTS_REVENUE_PER_PLAYER_BY_DAYS");
         public static readonly WebDocPage DOCS_URL_REQREPORTS_TRANSACTIONS = new WebDocPage("REQREPORTS_TRANSACTIONS");
         public static readonly WebDocPage DOCS_URL_REQREPORTS_WINNERS_LOSERS_START = new WebDocPage("REQREPORTS_WINNERS_LOSERS_START");
+        public static readonly WebDocPage DOCS_URL_TOURNAMENT_JACKPOT = new WebDocPage("TOURNAMENT_JACKPOT");
         public static readonly WebDocPage DOCS_URL_TOURNEY_BOOST_START = new WebDocPage("TOURNEY_BOOST_START");
         public static readonly WebDocPage DOCS_URL_TOURNEY_KICK_OUT_INACTIVE_PLAYERS = new WebDocPage("TOURNEY_KICK_OUT_INACTIVE_PLAYERS");
     }

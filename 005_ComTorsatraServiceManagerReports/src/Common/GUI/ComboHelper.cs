@@ -71,7 +71,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         /// <summary>
         /// The key of the selected item; the default of T when none is selected.
         /// </summary>
-        public static T GetSelectedKey<T>(ComboBoxEdit combo)
+        public static T GetSelectedKey<T>(this ComboBoxEdit combo)
         {
             return combo.SelectedItem is ComboDictionaryItem<T> item ? item.Key : default(T);
         }

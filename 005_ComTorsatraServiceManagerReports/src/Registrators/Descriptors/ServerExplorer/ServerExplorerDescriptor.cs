@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersChat.Advertisements;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
@@ -52,6 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new CreateRummyTournamentAction(),
 				new PauseAllTournamentsServerAction(),
 				new CreateGameMachineAction(),
+				new CreateTournamentJackpotAction(),
 				new CreateJokerslotSubgameAction(),
 				new AddAdvertisementsAction(),
 				new CreateProductAction(),
