@@ -191,6 +191,17 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
+        public async Task Chat_messages_history_shows_the_messages_and_sends_the_senders_typed()
+        {
+            await Run("Chat messages history", (report, message) =>
+            {
+                Assert.Equal(new object[] { "default", "Roulette lobby", "ann" }, new[] { "Face", "ChannelName", "Sender" }.Select(column => Get(message, column)?.ToString()));
+                report.CurrentFilter.GetType().GetProperty("Sender").SetValue(report.CurrentFilter, "ann | bob|");
+                Assert.Equal(new[] { "ann", "bob" }, ((TSlotChatMessageFilter)report.GetTransportFilter()).senderNicknames);
+            });
+        }
+
+        [Fact]
         public async Task Game_machine_s_test_mode_is_switched_and_its_history_listed()
         {
             await Run("Game machines list", (report, machine) =>

@@ -19,7 +19,8 @@ public class CasinoGamesFolder : ReportFolder
             new GameMachineDescriptor(),
             new GameMachineSettingsDescriptor(),
             new FreeGameSettingsDescriptor(),
-            new JokerslotSubgameDescriptor()
+            new JokerslotSubgameDescriptor(),
+            new SlotChatMessagesDescriptor()
         )
     {
     }
