@@ -202,6 +202,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
+        public async Task Casino_games_balance_shows_the_period_s_balance_in_the_chosen_wallet()
+        {
+            await Run("Casino games balance", (report, balance) =>
+            {
+                var filter = (TAccountingFilter)report.GetTransportFilter();
+                Assert.NotNull(filter.wallet);
+                Assert.NotNull(filter.reportPeriod);
+                Assert.Equal(new object[] { "Revenue", "Bets and wins", 1000m, 1180m },
+                    new[] { "RevenueGroup", "ExpenseOrRevenue", "OpeningBalance", "ClosingBalance" }.Select(column => Get(balance, column) is Money money ? money.Value : Get(balance, column)));
+            });
+        }
+
+        [Fact]
         public async Task Game_machine_s_test_mode_is_switched_and_its_history_listed()
         {
             await Run("Game machines list", (report, machine) =>

@@ -20,7 +20,8 @@ public class CasinoGamesFolder : ReportFolder
             new GameMachineSettingsDescriptor(),
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor(),
-            new SlotChatMessagesDescriptor()
+            new SlotChatMessagesDescriptor(),
+            new CasinoGamesBalanceDescriptor()
         )
     {
     }
