@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.BoostPools;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -22,6 +23,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools (Server Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new EnablePokerPoolAction(), new DisablePokerPoolAction() };
+			new ITreeConfigActionItem[] { new EnablePokerPoolAction(), new DisablePokerPoolAction(), new EditTagsAction() };
 	}
 }
