@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var ids = (TGuid[])root.GetTransportFilter();
             Assert.IsType<PlayerSummaryInfoDescriptor>(root.Descriptor);
             Assert.Equal(player, new BLBaseGUID(ids.Single()));
-            Assert.Equal(new[] { "Personal info", "Email settings", "P2P referring settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Affiliate links", "Player links", "Black list", "Audit log", "Cash adjustments", "Credit backs", "Detailed transaction history", "Level changes", "Deposit bonus settings", "Bonus history", "Tournaments history", "Sit'n'go history", "Windfall history" }, explorer.Tree.Select(node => node.Title));
+            Assert.Equal(new[] { "Personal info", "Email settings", "P2P referring settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Affiliate links", "Player links", "Black list", "Audit log", "Cash adjustments", "Credit backs", "Detailed transaction history", "Level changes", "Deposit bonus settings", "Bonus history", "Tournaments history", "Sit'n'go history", "Windfall history", "Remote games sessions", "Transfers & activities history", "Jokerslot subgames" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
             AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
