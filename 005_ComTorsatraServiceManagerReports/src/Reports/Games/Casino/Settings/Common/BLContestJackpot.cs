@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
         private Money currentAmount;
         private readonly BLContestJackpotSettings settings;
 
-        public BLContestJackpot(JackpotInfo.BLJackpotInfo jackpotInfo)
+        public BLContestJackpot(BLJackpotInfo jackpotInfo)
             : base((BLBaseGUID)jackpotInfo.Guid)
         {
             // Wraps the selected type in a new BLBaseGUID rather than keeping the selector's own

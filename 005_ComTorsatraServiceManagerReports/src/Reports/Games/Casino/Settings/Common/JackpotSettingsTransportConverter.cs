@@ -32,6 +32,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
                     return new BLContestJackpotSettings(contest, server);
                 case TWindfallJackpotSettings windfall:
                     return new BLWindfallJackpotSettings(windfall, server);
+                case TBountyJackpotSettings bounty:
+                    return new BLBountyJackpotSettings(bounty, server);
             }
 
             throw new TorsatraException($"Unknown jackpot settings type: {transport?.GetType()}");

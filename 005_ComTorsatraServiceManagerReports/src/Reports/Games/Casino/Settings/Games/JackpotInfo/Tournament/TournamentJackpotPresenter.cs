@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Tournament
@@ -41,32 +42,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 		public void Save()
 		{
 			BLBaseGUID wallet = this.view.Wallet;
-			var settings = new TBountyJackpotSettings
-			{
-				chanceToWinJackpotPercent = TLConverter.PrepareDecimal( this.view.ChanceToWin ),
-				prizes = this.view.PrizePoolDistributionView.Prizes
-				             .Select( prize => new TBountyJackpotPrize { percent = TLConverter.PrepareDecimal( prize.Percent ), probability = TLConverter.PrepareDecimal( prize.Probability ) } )
-				             .ToArray()
-			};
+			var payouts = new Dictionary<BLBaseGUID, IReadOnlyList<(decimal Cost, decimal PayoutPercent)>>();
 			if ( this.view.PayoutSettingsView.PayoutSettingsEnabled )
-			{
-				IReadOnlyList<(decimal Cost, decimal PayoutPercent)> payouts = this.view.PayoutSettingsView.Payouts;
-				settings.buyinsSettings = new[]
-				{
-					new TBountyJackpotBuyinsSettings
-					{
-						wallet = wallet.PrepareGuid(),
-						costs = payouts.Select( payout => TLConverter.PrepareDecimal( payout.Cost ) ).ToArray(),
-						payoutPercents = payouts.Select( payout => TLConverter.PrepareDecimal( payout.PayoutPercent ) ).ToArray()
-					}
-				};
-			}
+				payouts.Add( wallet, this.view.PayoutSettingsView.Payouts );
+			var settings = new BLBountyJackpotSettings( this.view.ChanceToWin, this.view.PrizePoolDistributionView.Prizes, payouts );
 			var jackpot = new TJackpot
 			{
 				name = this.view.JackpotName,
 				moneyType = wallet.PrepareGuid(),
 				initialAmount = TLConverter.PrepareMoney( new Money( this.view.InitialAmount, wallet ) ),
-				settings = new TAbstractJackpotSettings[] { settings }
+				settings = JackpotSettingsTransportConverter.PrepareJackpotSettings( settings )
 			};
 			SimplifiedServiceCall.AsyncCall( MethodIdCM.CREATE_TOURNAMENT_JACKPOT, this.server, new object[] { jackpot }, typeof( BLJackpotInfo ),
 			                                 ( sender, e ) => this.view.OnSaveCompleted( e.IsLoaded ) );
