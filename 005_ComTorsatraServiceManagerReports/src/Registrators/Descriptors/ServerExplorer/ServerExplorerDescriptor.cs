@@ -3,7 +3,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMach
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Tournament;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.PlayersChat.Advertisements;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.BoostPools;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.PlayLimits;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common.PauseAll;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Settings.LiveTournaments;
@@ -57,6 +59,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new PauseAllTournamentsServerAction(),
 				new ManagePlayLimitsTreeAction(),
 				new CreateLiveTournamentAction(),
+				new CreatePokerTableGroupAction(),
+				new CreatePokerBoostPoolAction(),
 				new CreateGameMachineAction(),
 				new CreateTournamentJackpotAction(),
 				new CreateJokerslotSubgameAction(),

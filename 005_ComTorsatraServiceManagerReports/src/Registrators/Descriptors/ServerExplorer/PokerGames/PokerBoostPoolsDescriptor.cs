@@ -23,6 +23,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools (Server Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new EnablePokerPoolAction(), new DisablePokerPoolAction(), new EditTagsAction() };
+			new ITreeConfigActionItem[] { new OpenBoostPoolAction(), new ClonePokerBoostPoolAction(), new ActionSeparator(), new EnablePokerPoolAction(), new DisablePokerPoolAction(), new EditTagsAction() };
+
+		public override Type DefaultActionType => typeof(OpenBoostPoolAction);
 	}
 }
