@@ -41,7 +41,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
-        public async Task Tournament_jackpot_is_refused_until_its_prizes_make_100_percent_and_sent_with_the_typed_settings()
+        public void Prize_pool_distribution_needs_prizes_within_0_to_100_percent_whose_probabilities_make_100()
+        {
+            MethodInfo error = typeof(ServerExplorerDescriptor).Assembly
+                .GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Tournament.PrizePoolDistribution.PrizePoolDistributionControl", true)
+                .GetMethod("GetError", BindingFlags.Static | BindingFlags.NonPublic);
+            string Check(params (decimal, decimal)[] prizes) => (string)error.Invoke(null, new object[] { prizes.ToList() });
+
+            Assert.Equal("Add at least one prize to the prize pool distribution.", Check());
+            Assert.Equal("A prize must be more than 0% and at most 100% of the jackpot.", Check((100m, 50m), (0m, 50m)));
+            Assert.Equal("A prize must be more than 0% and at most 100% of the jackpot.", Check((100.5m, 100m)));
+            Assert.Equal("A probability must be more than 0% and at most 100%.", Check((50m, 0m), (100m, 100m)));
+            Assert.Null(Check((100m, 99.5m), (25m, 0.5m)));
+        }
+
+        [Fact]
+        public async Task Tournament_jackpot_is_refused_without_a_name_or_until_its_prizes_make_100_percent_and_sent_with_the_typed_settings()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
@@ -55,12 +70,17 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Create tournament jackpot");
                     List<Control> controls = All(form).ToList();
                     T Named<T>(string name) => (T)(object)controls.Single(control => control.Name == name);
+                    var save = Named<SimpleButton>("saveSimpleButton");
+                    // A blank name is refused by the form's own rule, before the prizes are read.
+                    Named<TextEdit>("nameTextEdit").TextBox.Text = "  ";
+                    save.PerformClick();
+                    Assert.True(save.Enabled && form.Visible);
+                    Assert.Empty(boxes);
                     Named<TextEdit>("nameTextEdit").TextBox.Text = "Sunday jackpot";
                     Named<TextEdit>("initialAmountTextEdit").TextBox.Text = "500";
                     DataGridView prizes = All(Named<Control>("prizePoolDistributionControl")).OfType<DataGridView>().Single();
                     prizes.Rows.Add(100m, 60m);
                     prizes.Rows.Add(50m, 30m);
-                    var save = Named<SimpleButton>("saveSimpleButton");
                     save.PerformClick();
                     UiSteps.PumpUntil(() => boxes.Count == 1);
                     Assert.Equal("The probabilities of the prizes must make 100%.", boxes[0]);
