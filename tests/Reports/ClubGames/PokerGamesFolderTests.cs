@@ -50,6 +50,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal(new[] { "Session hands" }, poker.Children[2].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Boost pool sessions", "Boost pool hands" }, poker.Children[3].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Boost pool session hands" }, poker.Children[3].Children[0].Children.Select(node => node.Title));
+            Assert.Equal(new[] { "Tournament hands" }, poker.Children[4].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Tournament statistics history" }, poker.Children[8].Children.Select(node => node.Title));
             Assert.Equal(new[] { "Contest ranks" }, poker.Children[11].Children.Select(node => node.Title));
             IEnumerable<string> serverActions = serverExplorer.ActionTree.OfType<IAction>().Select(action => action.GetCaption());

@@ -6,7 +6,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplor
 {
 	/// <summary>
 	/// The explorer of one bot, opened by the links of bot nicknames (BotExplorerLink): its
-	/// summary and the lock and unlock actions on it.
+	/// summary, its poker hands and the lock and unlock actions on it.
 	/// </summary>
 	public class BotExplorerDescriptor : ExplorerDescriptor
 	{
@@ -14,6 +14,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplor
 		public override string Name => "Bot Explorer";
 		public override string ShortName => "BE";
 		public override ReportDescriptor RootReport => new BotSummaryInfoDescriptor();
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new BotPokerHandsDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new LockBotForBotAction(), new UnlockBotForBotAction() };

@@ -13,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 {
 	/// <summary>
 	/// The poker tournaments run on the server: a hand of one found by its number, several paused or
-	/// unpaused at once, tournaments cancelled.
+	/// unpaused at once, tournaments cancelled; the hands of one below.
 	/// </summary>
 	[Feature(FeatureKeys.POKER_TOURNAMENTS)]
 	public class PokerTournamentsHistoryDescriptor : ReportDescriptor, ITreeConfigReportItem
@@ -33,5 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new UnpauseSelectedTournamentsAction("Unpause tournament (Server Explorer)"),
 				new CancelTournamentAction("Cancel tournament (Server Explorer)", "Cancel tournament"),
 			};
+
+		public override ICollection<ITreeConfigReportItem> ReportTree =>
+			new ITreeConfigReportItem[] { new PokerTournamentHandsDescriptor() };
 	}
 }
