@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions.AllInCashout;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions.Anonymous;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions.BBJ;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.AdditionalOptions.Disconnection;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Additional;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.View.Common;
@@ -55,7 +56,20 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             OptionsViewModel = optionsViewModel;
             CreationViewModel = creationViewModel;
             pages = new BasePokerTableGroupViewModel[] { generalViewModel, gameViewModel, creationViewModel, restrictionsViewModel, optionsViewModel };
-            options = new BaseValidateViewModel[] { badBeatJackpotViewModel, anonymousViewModel, disconnectionViewModel, allInCashoutViewModel };
+            var allOptions = new BasePokerTableGroupOptionViewModel[]
+            {
+                badBeatJackpotViewModel, anonymousViewModel, disconnectionViewModel, allInCashoutViewModel, restrictionsViewModel.PasswordViewModel,
+                gameViewModel.AnteViewModel, gameViewModel.StraddleViewModel, gameViewModel.RestraddleViewModel, gameViewModel.RunItTwiceViewModel,
+                gameViewModel.CapViewModel, gameViewModel.FlipoutViewModel, gameViewModel.AllInOrFoldViewModel
+            };
+            // Each option's help opens the documentation of the server the editor works on.
+            var docPageUrl = new WebDocPageUrl(service.Server.Url);
+            foreach (BasePokerTableGroupOptionViewModel option in allOptions)
+            {
+                option.DocPageUrl = docPageUrl;
+            }
+
+            options = allOptions;
             SaveEnabled = false;
         }
 
@@ -219,7 +233,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         }
 
         /// <summary>
-        /// Every page and option of the options page is checked, so that each shows its errors.
+        /// Every page and option is checked, so that each shows its errors.
         /// </summary>
         public override bool Validate()
         {
