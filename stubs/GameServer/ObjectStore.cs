@@ -31,9 +31,10 @@ namespace GameServer
 
         /// <summary>
         /// Stores each object under the kind, giving it a new id when it has none, and replacing
-        /// a kept object of the same kind with the same id.
+        /// a kept object of the same kind with the same id; for a client's call (wherever), the
+        /// kept objects of that id and type under other kinds are that object too and are replaced.
         /// </summary>
-        public void Put(string kind, object obj)
+        public void Put(string kind, object obj, bool wherever = false)
         {
             kind = Resolve(kind);
             if (!kinds.TryGetValue(kind, out var list))
@@ -42,7 +43,18 @@ namespace GameServer
             if (idField != null && string.IsNullOrEmpty(Key(idField.GetValue(obj) as TGuid)?.Trim('0')))
                 idField.SetValue(obj, new TGuid { value = Guid.NewGuid().ToString("N") });
             var id = IdOf(obj);
+            var elsewhere = 0;
+            if (wherever && id != null)
+                foreach (var other in kinds.Values.Where(other => other != list))
+                    for (var i = 0; i < other.Count; i++)
+                        if (IdOf(other[i]) == id && other[i].GetType() == obj.GetType())
+                        {
+                            other[i] = obj;
+                            elsewhere++;
+                        }
             var index = id == null ? -1 : list.FindIndex(kept => IdOf(kept) == id);
+            if (index < 0 && elsewhere > 0)
+                return;
             if (index >= 0)
                 list[index] = obj;
             else
@@ -64,7 +76,12 @@ namespace GameServer
                 .ToList();
             if (ids.Count == 0)
                 return objects;
-            return objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)).ToList();
+            objects = objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)).ToList();
+            // A read by id (getPokerTableGroupSettingsById) finds the object of that id whatever its kind.
+            if (objects.Count == 0 && noun.EndsWith("ById", StringComparison.Ordinal))
+                objects = kinds.Values.SelectMany(list => list)
+                    .Where(obj => type.IsInstanceOfType(obj) && ids.Contains(IdOf(obj))).ToList();
+            return objects;
         }
 
         // No id of its own, no identifiable object held and no TGuid field named as an id

@@ -78,7 +78,7 @@ namespace GameServer
             // kept as a RummyTableGroup.
             foreach (var obj in sent)
                 store.Put(noun.EndsWith("Status") && obj.GetType().Name == "T" + noun.Substring(0, noun.Length - 6)
-                    ? noun.Substring(0, noun.Length - 6) : noun, obj);
+                    ? noun.Substring(0, noun.Length - 6) : noun, obj, wherever: true);
             // setMedalStatus(medalsId, active) sets the field active of the medals named; a call
             // naming the queryId of a read (changeWholeMailingListRecordState(queryId, selected))
             // acts on the objects that read answered.

@@ -158,17 +158,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         /// <summary>
-        /// A boost pool is a table group of a boost game with the boost attribute: created so, it
-        /// opens again as a boost pool, and its clone stays one.
+        /// A boost pool is a table group of a boost game with the boost attribute: the listed pool
+        /// opens as one and is saved in place, a new pool offers the boost games, and a clone stays
+        /// a boost pool.
         /// </summary>
         [Fact]
-        public async Task Boost_pool_is_created_of_a_boost_game_and_edited_and_cloned_as_a_boost_pool()
+        public async Task Boost_pool_is_edited_in_place_created_of_a_boost_game_and_cloned_as_a_boost_pool()
         {
             IServer server = await Login();
             var descriptor = new PokerBoostPoolsDescriptor();
             Assert.Equal("OpenBoostPoolAction", descriptor.DefaultActionType.Name);
             Assert.Contains(descriptor.ActionTree.OfType<IAction>(), action => action.GetCaption() == "Clone boost pool");
             Assert.Contains(new ServerExplorerDescriptor().ActionTree.OfType<IAction>(), action => action.GetCaption() == "Create boost pool");
+            var pools = new ReportGridContext(descriptor, server);
+            await pools.LoadAsync();
+            BLBase listed = Row(pools, "Boost 0.5/1");
+
+            AsyncSaveViewModel edit = await Open(server, "Edit", listed.Guid);
+            Assert.Equal("Edit boost pool: Boost 0.5/1", Get(edit, "Caption"));
+            Set(Name(edit), "Value", "Boost 0.5/1 turbo");
+            await Save(edit);
+            await pools.LoadAsync();
+            Assert.Equal(listed.Guid, Row(pools, "Boost 0.5/1 turbo").Guid);
 
             AsyncSaveViewModel editor = await Open(server, "Create", true);
             Assert.Equal("Create boost pool", Get(editor, "Caption"));
@@ -180,19 +191,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Set(game, "HighStake", 2m);
             Set(game, "ActionTimeoutSeconds", 10);
             await Save(editor);
-
             ReportGridContext report = await TableGroupsReport(server);
-            BLBase pool = Row(report, "Boost 1/2");
-            Assert.True((bool)Get(pool, "BoostPoker"));
+            Assert.True((bool)Get(Row(report, "Boost 1/2"), "BoostPoker"));
 
-            AsyncSaveViewModel edit = await Open(server, "Edit", pool.Guid);
-            Assert.Equal("Edit boost pool: Boost 1/2", Get(edit, "Caption"));
-            AsyncSaveViewModel clone = await Open(server, "Clone", pool.Guid);
+            AsyncSaveViewModel clone = await Open(server, "Clone", listed.Guid);
             Assert.True((bool)Get(clone, "IsBoostMode"));
-            Set(Name(clone), "Value", "Boost 1/2 copy");
+            Set(Name(clone), "Value", "Boost 0.5/1 copy");
             await Save(clone);
             report = await TableGroupsReport(server);
-            Assert.True((bool)Get(Row(report, "Boost 1/2 copy"), "BoostPoker"));
+            Assert.True((bool)Get(Row(report, "Boost 0.5/1 copy"), "BoostPoker"));
         }
 
         /// <summary>
