@@ -31,11 +31,13 @@ namespace GameServer
 
         /// <summary>
         /// Stores each object under the kind, giving it a new id when it has none, and replacing
-        /// a kept object of the same kind with the same id; for a client's call (wherever), the
-        /// kept objects of that id and type under other kinds are that object too and are replaced.
+        /// a kept object of the same kind with the same id; for a client's call (wherever) through
+        /// an alias, the kept objects of that id and type under other kinds are that object too and
+        /// are replaced.
         /// </summary>
         public void Put(string kind, object obj, bool wherever = false)
         {
+            wherever &= Resolve(kind) != kind;
             kind = Resolve(kind);
             if (!kinds.TryGetValue(kind, out var list))
                 kinds[kind] = list = new List<object>();
