@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.BoostPools;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Settings.TableGroups;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Common.Tags;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -22,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools (Server Explorer)");
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[] { new OpenBoostPoolAction(), new ClonePokerBoostPoolAction(), new ActionSeparator(), new EnablePokerPoolAction(), new DisablePokerPoolAction() };
+			new ITreeConfigActionItem[] { new OpenBoostPoolAction(), new ClonePokerBoostPoolAction(), new ActionSeparator(), new EnablePokerPoolAction(), new DisablePokerPoolAction(), new EditTagsAction() };
 
 		public override Type DefaultActionType => typeof(OpenBoostPoolAction);
 	}
