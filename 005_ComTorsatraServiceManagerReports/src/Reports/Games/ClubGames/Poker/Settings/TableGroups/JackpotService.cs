@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 {
     /// <summary>
     /// The bad beat jackpots that a table group of a game can take part in: the active ones of
-    /// that game, in the game's currency.
+    /// that game's kind of poker, in the game's currency.
     /// </summary>
     internal class JackpotService
     {
@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             {
                 jackpotTypes = TLConverter.PrepareGUIDArray(jackpotType.BadBeat),
                 statuses = TLConverter.PrepareGUIDArray(jackpotStatus.Active),
-                bbjGameTypes = TLConverter.PrepareGUIDArray(game.Guid),
+                bbjGameTypes = TLConverter.PrepareGUIDArray((game as BLPokerGame)?.GameType),
                 wallets = TLConverter.PrepareGUIDArray(game.Wallet)
             };
             AsyncCallEventArgs result = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_JACKPOTS_LIST, server, new object[] { filter }, typeof(TJackpot));
