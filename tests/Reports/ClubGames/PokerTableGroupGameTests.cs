@@ -106,8 +106,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             // The user plays 1/2 at six seats, buy-in 40 - 200 capped at 100, with the button blind.
             var values = new Dictionary<string, object>
             {
-                ["Seats"] = 6, ["LowStake"] = 1m, ["HighStake"] = 2m, ["MinBuyIn"] = 40m, ["MaxBuyIn"] = 200m, ["MinOpenTables"] = 1,
-                ["MaxOpenTables"] = 5, ["MinAvailableTables"] = 1, ["ActionTimeoutSeconds"] = 15, ["InitialTimeBankSeconds"] = 30, ["AdditionalTimeBankSeconds"] = 5
+                ["Seats"] = 6, ["LowStake"] = 1m, ["HighStake"] = 2m, ["MinBuyIn"] = 40m, ["MaxBuyIn"] = 200m,
+                ["ActionTimeoutSeconds"] = 15, ["InitialTimeBankSeconds"] = 30, ["AdditionalTimeBankSeconds"] = 5
             };
             foreach (var value in values)
                 Set(page, value.Key, value.Value);
@@ -189,9 +189,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal("Max buy-in must not be below the min buy-in", Error(page, "MaxBuyIn"));
             Set(page, "Seats", 10);
             Assert.Equal("Seats must be between 2 and 9", Error(page, "Seats"));
-            Set(page, "MaxOpenTables", 2);
-            Set(page, "MinOpenTables", 3);
-            Assert.Equal("Max open tables must not be below the min open tables", Error(page, "MaxOpenTables"));
             Assert.False(((BaseValidateViewModel)page).Validate());
             Assert.Equal("Action timeout must be above 0", Error(page, "ActionTimeoutSeconds"));
         }

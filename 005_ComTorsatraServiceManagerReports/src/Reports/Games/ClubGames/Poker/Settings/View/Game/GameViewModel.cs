@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 {
     /// <summary>
     /// The game page of the table group editor: the game and its seats, the stakes (small and big
-    /// blind), the buy-in range, the tables kept open, the timeouts, the blind position and the rake
+    /// blind), the buy-in range, the timeouts, the blind position and the rake
     /// structure, with the options placed on this page (ante, straddle, restraddle, run it twice,
     /// cap, flip-out, all-in or fold).
     /// </summary>
@@ -42,9 +42,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         private decimal highStake;
         private decimal minBuyIn;
         private decimal maxBuyIn;
-        private int minOpenTables;
-        private int maxOpenTables;
-        private int minAvailableTables;
         private int actionTimeoutSeconds;
         private int initialTimeBankSeconds;
         private int additionalTimeBankSeconds;
@@ -183,28 +180,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             set => SetPropertyValue(ref maxBuyIn, value);
         }
 
-        public int MinOpenTables
-        {
-            get => minOpenTables;
-            set
-            {
-                SetPropertyValue(ref minOpenTables, value);
-                Validate(nameof(MaxOpenTables));
-            }
-        }
-
-        public int MaxOpenTables
-        {
-            get => maxOpenTables;
-            set => SetPropertyValue(ref maxOpenTables, value);
-        }
-
-        public int MinAvailableTables
-        {
-            get => minAvailableTables;
-            set => SetPropertyValue(ref minAvailableTables, value);
-        }
-
         public int ActionTimeoutSeconds
         {
             get => actionTimeoutSeconds;
@@ -263,9 +238,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             HighStake = pokerTableGroupSetting.Stake?.To ?? 0;
             MinBuyIn = pokerTableGroupSetting.BuyIn?.From ?? 0;
             MaxBuyIn = pokerTableGroupSetting.BuyIn?.To ?? 0;
-            MinOpenTables = pokerTableGroupSetting.MinOpenTables;
-            MaxOpenTables = pokerTableGroupSetting.MaxOpenTables;
-            MinAvailableTables = pokerTableGroupSetting.MinAvailableTables;
             ActionTimeoutSeconds = (int)pokerTableGroupSetting.ActionTimeout.TotalSeconds;
             InitialTimeBankSeconds = (int)pokerTableGroupSetting.InitialTimeBank.TotalSeconds;
             AdditionalTimeBankSeconds = (int)pokerTableGroupSetting.AdditionalTimeBank.TotalSeconds;
@@ -309,9 +281,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             pokerTableGroupSetting.Seats = Seats;
             pokerTableGroupSetting.Stake = new BLDecimalRange(LowStake, HighStake);
             pokerTableGroupSetting.BuyIn = new BLDecimalRange(MinBuyIn, MaxBuyIn);
-            pokerTableGroupSetting.MinOpenTables = MinOpenTables;
-            pokerTableGroupSetting.MaxOpenTables = MaxOpenTables;
-            pokerTableGroupSetting.MinAvailableTables = MinAvailableTables;
             pokerTableGroupSetting.ActionTimeout = TimeSpan.FromSeconds(ActionTimeoutSeconds);
             pokerTableGroupSetting.InitialTimeBank = TimeSpan.FromSeconds(InitialTimeBankSeconds);
             pokerTableGroupSetting.AdditionalTimeBank = TimeSpan.FromSeconds(AdditionalTimeBankSeconds);
@@ -340,9 +309,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
                     break;
                 case nameof(MaxBuyIn) when MaxBuyIn < MinBuyIn:
                     yield return new ValidationError("Max buy-in must not be below the min buy-in");
-                    break;
-                case nameof(MaxOpenTables) when MaxOpenTables < MinOpenTables:
-                    yield return new ValidationError("Max open tables must not be below the min open tables");
                     break;
                 case nameof(ActionTimeoutSeconds) when ActionTimeoutSeconds <= 0:
                     yield return new ValidationError("Action timeout must be above 0");
