@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
-using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -18,9 +16,9 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
 {
     /// <summary>
-    /// Comp points levels: assigning a level to players (a players report of the test's own, as no
-    /// descriptor of the code lists players in the Server Explorer), against the server stand-in,
-    /// whose data file holds two Silver players and the levels Silver and Gold; and the level
+    /// Comp points levels: assigning a level to players of the Server Explorer's players report,
+    /// against the server stand-in, whose data file holds two Silver players and the levels Silver
+    /// and Gold; and the level
     /// names' conversion to and from their per-language transport.
     /// </summary>
     public class PlayerLevelsTests : IClassFixture<GameServerFixture>
@@ -40,11 +38,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
             try
             {
                 var report = new ReportGridContext(new PlayersDescriptor(), server);
-                ((IGUIDListFilter)report.CurrentFilter).Ids = new BLGUIDList { new BLBaseGUID(0L, 0x5a21L), new BLBaseGUID(0L, 0x5a22L) };
                 Assert.True((await report.LoadAsync()).IsLoaded);
                 Assert.Equal(2, report.Rows.Count);
                 report.Select(report.Rows);
-                IAction assign = report.GetActions().OfType<IAction>().Single();
+                IAction assign = report.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Assign level");
                 Assert.Equal(ActionState.Enabled, report.GetActionState(assign));
 
                 UiSteps.OnUiThread(() =>
@@ -93,19 +90,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
             var descriptions = (TLocalizedString[])sent.GetType().GetField("Item2").GetValue(sent);
             Assert.Equal(new[] { "Gold" }, captions.Select(caption => caption.value));
             Assert.Equal(new[] { "Top", "Oro" }, descriptions.Select(description => description.value));
-        }
-
-        private class PlayersDescriptor : ReportDescriptor
-        {
-            public override string Title => "Players";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_SUMMARY;
-            public override Type TargetObjectType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.BLPlayerSummaryInfo");
-            public override Type FilterReportType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo.BLPlayerSummaryInfoFilter");
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player summary info (Player Explorer)");
-            public override IList<ITreeConfigActionItem> ActionTree => new[]
-            {
-                (ITreeConfigActionItem)Activator.CreateInstance(Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl.PlayerLevels.AssignCompPointsLevelAction"), true)
-            };
         }
     }
 }

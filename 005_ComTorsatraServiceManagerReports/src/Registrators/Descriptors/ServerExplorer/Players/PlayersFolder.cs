@@ -3,13 +3,14 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players
 {
 	/// <summary>
-	/// Top-level "Players" folder: the players online, the suspicious ones and the players' limits, and the settings of
+	/// Top-level "Players" folder: the players found by a search, the players online, the suspicious ones and the players' limits, and the settings of
 	/// players, their access rules, registration settings, disconnection protection and levels.
 	/// </summary>
 	public class PlayersFolder : ReportFolder
 	{
 		public PlayersFolder()
 			: base("Players",
+				new PlayersDescriptor(),
 				new OnlinePlayersDescriptor(),
 				new SuspiciousPlayersDescriptor(),
 				new PlayersLimitsDescriptor(),

@@ -10,6 +10,7 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Common.LevelsFilter;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
+using Com.Torsatra.ServiceManager.Reports.Common;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
 {
@@ -80,6 +81,51 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
             TPlayersListFilter transport = new TPlayersListFilter();
             this.InitFilter(transport);
             return transport;
+        }
+
+        /// <summary>
+        /// Fills the players list transport from this filter's fields and the player-identity
+        /// fields of the base, then the paging of the report filter.
+        /// </summary>
+        protected override TBaseFilter InitFilter(TBaseFilter baseFilter)
+        {
+            TPlayersListFilter transport = (TPlayersListFilter)baseFilter;
+            SetUploadFilterData(AccountMask, ref transport.playerLoginFilterGuid, ref transport.accountMask);
+            SetUploadFilterData(Email, ref transport.emailFilterGuid, ref transport.email);
+            SetUploadFilterData(NickName, ref transport.nicknameFilterGuid, ref transport.nickName);
+            transport.shortIdFilterGuid = ShortId?.FilterGuid?.CreateTransport();
+            transport.shortId = ShortId?.FilterGuid == null ? ShortId?.Value : null;
+            transport.firstName = TLConverter.PrepareString(FirstName);
+            transport.lastName = TLConverter.PrepareString(LastName);
+            transport.fullName = TLConverter.PrepareString(FullName);
+            transport.ipAddress = TLConverter.PrepareString(IpAddress);
+            transport.networkNames = TLConverter.PrepareNetworkNamesArray(NetworkNames);
+            transport.playerGroupGuids = TLConverter.PrepareGUIDArray(PlayerGroups);
+            transport.permanentlyIncludedInGroups = PlayerGroups?.PermanentlyIncludedInGroups ?? false;
+            transport.permanentlyExcludedFromGroups = PlayerGroups?.PermanentlyExcludedFromGroups ?? false;
+            transport.aliasFilterValue = alias?.Value.CreateTransport();
+            transport.affiliateLogin = TLConverter.PrepareString(affiliateLogin);
+            transport.regDate = TLConverter.PrepareDateRange(regDate);
+            transport.lastVisitDate = TLConverter.PrepareDateRange(lastVisitDate);
+            transport.balanceAmount = TLConverter.PrepareDecimalRange(balanceAmount);
+            transport.birthDayOfMonth = TLConverter.PrepareInRangeFilter(birthDayOfMonth);
+            transport.birthMonths = TLConverter.PrepareGUIDArray(birthMonths);
+            transport.wallet = TLConverter.PrepareGuid(wallet?.Selected);
+            transport.levelGuids = TLConverter.PrepareGUIDArray(playerLevel);
+            transport.phone = TLConverter.PrepareString(phone);
+            transport.referringPlayerLogin = TLConverter.PrepareString(referredBy);
+            transport.ssn = TLConverter.PrepareString(ssn);
+            transport.receiveNews = receiveNews?.Selected;
+            transport.trusted = trusted?.Selected;
+            transport.country = TLConverter.PrepareGuid(country?.Selected);
+            transport.sexGuids = TLConverter.PrepareGUIDArray(sex);
+            transport.statusesIdList = TLConverter.PrepareGUIDArray(statusesSelector);
+            transport.registrationPromoCode = TLConverter.PrepareString(registrationPromoCode);
+            transport.clanId = ClanShortId;
+            transport.clanNameMask = TLConverter.PrepareString(ClanName);
+            transport.attributes = new PlayerAttributesFilterConverter(Server)
+                .ConvertToTransport(playerAttributes?.States ?? new BLBaseGUID[0], favoriteGameAttributes?.States ?? new string[0]);
+            return base.InitFilter(transport);
         }
 
         [DescriptionText("Player alias")]
