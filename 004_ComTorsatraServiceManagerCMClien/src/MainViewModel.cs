@@ -88,13 +88,14 @@ namespace Com.Torsatra.ServiceManager.CMClient
         public event EventHandler CloseRequested;
 
         /// <summary>
-        /// Opens the node's report in the selected explorer, for that explorer's object.
+        /// Opens the node's report in the selected explorer, for that explorer's object and the
+        /// rows selected in the report above the node.
         /// </summary>
         public async void OpenReport(ExplorerTreeNode node)
         {
             try
             {
-                await controllersManager.OpenReport(node.Report, SelectedExplorer);
+                await controllersManager.OpenReport(node.Report, SelectedExplorer, node.ParentReport);
             }
             catch (Exception e)
             {

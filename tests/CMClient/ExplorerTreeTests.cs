@@ -11,6 +11,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -53,6 +54,36 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
             {
                 await ServerManager.Instance.Logout(admin);
                 await ServerManager.Instance.Logout(support);
+            }
+        }
+
+        [Fact]
+        public async Task Report_below_another_is_for_the_row_selected_in_it_and_needs_one()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode tables = explorer.Tree.Single(node => node.Title == "Poker games").Children.Single(node => node.Title == "Tables history");
+                ExplorerTreeNode hands = tables.Children.Single();
+                Assert.Same(tables.Report, hands.ParentReport);
+
+                ReportContext unbound = await manager.OpenReport(hands.Report, explorer, hands.ParentReport);
+                Assert.False(unbound.CurrentFilter.IsAppliable());
+
+                ReportContext tablesReport = await manager.OpenReport(tables.Report, explorer);
+                BLBase oak = Assert.Single(tablesReport.Rows);
+                tablesReport.Select(new[] { oak });
+                ReportContext handsReport = await manager.OpenReport(hands.Report, explorer, hands.ParentReport);
+                var sent = (TPokerHandFilter)handsReport.GetTransportFilter();
+                Assert.Equal(oak.Guid, new BLBaseGUID(sent.tableId.value));
+                Assert.NotEmpty(handsReport.Rows);
+                manager.CloseExplorer(explorer);
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
             }
         }
 

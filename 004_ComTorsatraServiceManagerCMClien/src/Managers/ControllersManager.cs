@@ -68,14 +68,20 @@ namespace Com.Torsatra.ServiceManager.Managers
         /// Opens one of the explorer's reports, in the context class that its descriptor names, and
         /// loads its rows; an admin without its permission is refused. A failed load leaves the
         /// report open and empty, and the shell shows the error (SimplifiedServiceCall.CallFailed).
+        /// A report below another (parentReport) is for the rows selected in that report where it
+        /// is open in the same explorer.
         /// </summary>
-        public async Task<ReportContext> OpenReport(ReportDescriptor descriptor, ExplorerContext explorer)
+        public async Task<ReportContext> OpenReport(ReportDescriptor descriptor, ExplorerContext explorer, ReportDescriptor parentReport = null)
         {
             var context = (ReportContext)Activator.CreateInstance(descriptor.ReportContexType ?? typeof(ReportGridContext),
                 descriptor, explorer.Server, explorer.RootObject);
             // The root report, loaded before the object is known, is limited to the object's id.
             if (explorer.RootObject == null && explorer.RootId != null && context.CurrentFilter is IGUIDListFilter filter)
                 filter.Ids = new BLGUIDList { explorer.RootId };
+            ReportContext parent = parentReport == null ? null : controllers.LastOrDefault(open =>
+                reportExplorers[open] == explorer && open.Descriptor.GetType() == parentReport.GetType());
+            if (parent != null)
+                descriptor.SetParentRows(context.CurrentFilter, parent.SelectedObjects);
             if (!context.IsAllowed)
             {
                 context.Dispose();

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
 namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
@@ -66,5 +68,14 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
         /// Null when the method takes the filter alone.
         /// </summary>
         public virtual Type ListType => null;
+
+        /// <summary>
+        /// Limits this report, opened from the node below another report, to the rows selected in
+        /// that report (the table whose hands are shown); a report that no row limits leaves the
+        /// filter as it is.
+        /// </summary>
+        public virtual void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+        {
+        }
     }
 }

@@ -4,6 +4,10 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics.TournamentsHistory.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using System.Linq;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics.TournamentsHistory;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
 {
@@ -23,5 +27,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 			new ITreeConfigActionItem[] { new ViewPokerTournamentStatisticsHandHistoryAction(), new ViewPokerTournamentStatisticsHandChatHistoryAction() };
 
 		public override Type DefaultActionType => typeof(ViewPokerTournamentStatisticsHandHistoryAction);
+
+		/// <summary>
+		/// The hands of the tournaments selected in the player's statistics history.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			((PlayerPokerTournamentStatisticsHandReportFilter)filter).TournamentIds =
+				parentRows.Cast<PokerTournamentStatisticsHistoryReport>().Select(row => row.TournamentId).ToList();
+		}
 	}
 }

@@ -5,6 +5,8 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardRanks.AddContestParticipant;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -21,5 +23,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 
 		public override IList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new AddContestParticipantAction(), new SetContestParticipantPointsAction() };
+
+		/// <summary>
+		/// The ranks of the contest selected in the contests list.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((ContestParticipantReportFilter)filter).ContestId = parentRows[0].Guid;
+		}
 	}
 }

@@ -5,6 +5,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.TablesHistory;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -30,5 +33,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[] { new PokerBoostPoolSessionHandsDescriptor() };
+
+		/// <summary>
+		/// The sessions of the boost pool (its settings) whose table is selected in the boost pools history.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((PokerBoostPoolSessionsReportFilter)filter).SetTableSettingsId(((PokerTableGroupHistoryReport)parentRows[0]).SettingsId);
+		}
 	}
 }

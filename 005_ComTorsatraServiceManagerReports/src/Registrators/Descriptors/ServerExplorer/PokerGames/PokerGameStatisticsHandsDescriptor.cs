@@ -5,6 +5,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.GameStatistics;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -23,5 +26,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			new ITreeConfigActionItem[] { new ViewPokerGamesStatisticsHandHistoryAction(), new ViewCaptchaHistoryPokerHandAction() };
 
 		public override Type DefaultActionType => typeof(ViewPokerGamesStatisticsHandHistoryAction);
+
+		/// <summary>
+		/// The hands of the player whose statistics row is selected above.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((PokerGameStatisticsHandReportFilter)filter).SetPlayerId(((PokerGameStatisticsReport)parentRows[0]).PlayerId);
+		}
 	}
 }

@@ -4,6 +4,8 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -27,5 +29,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			};
 
 		public override Type DefaultActionType => typeof(ViewDetailedHandHistory);
+
+		/// <summary>
+		/// The hands of the game session selected above.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((BLPlayerPokerHandFilter)filter).GameSessionId = parentRows[0].Guid;
+		}
 	}
 }

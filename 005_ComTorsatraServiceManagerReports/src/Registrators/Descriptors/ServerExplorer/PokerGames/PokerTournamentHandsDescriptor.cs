@@ -4,6 +4,9 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using System.Collections.Generic;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -17,5 +20,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		public override Type TargetObjectType => typeof(BLBasePokerTournamentHand);
 		public override Type FilterReportType => typeof(BLPokerTournamentHandFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Poker tournaments history (Server Explorer)");
+
+		/// <summary>
+		/// The hands of the tournament selected in the tournaments history.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((BLPokerTournamentHandFilter)filter).TournamentId = parentRows[0].Guid;
+		}
 	}
 }

@@ -4,6 +4,9 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics.TournamentsHistory;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.Statistics;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -20,5 +23,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[] { new PokerTournamentStatisticsHandsDescriptor() };
+
+		/// <summary>
+		/// The tournaments of the player whose statistics row is selected above.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		{
+			if (parentRows.Count > 0)
+				((PokerTournamentStatisticsHistoryReportFilter)filter).SetPlayerId(((PokerTournamentStatisticsReport)parentRows[0]).PlayerId);
+		}
 	}
 }

@@ -5,6 +5,8 @@ using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.History.
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames
 {
@@ -68,6 +70,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
                   new ViewDetailedHandHistoryForRummyAction()
                 };
             }
+        }
+
+        /// <summary>
+        /// The hands of the table selected in the tables history.
+        /// </summary>
+        public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+        {
+            if (parentRows.Count > 0)
+                ((BLRummyHandFilter)filter).TableId = parentRows[0].Guid;
         }
     }
 }
