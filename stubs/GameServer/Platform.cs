@@ -58,7 +58,12 @@ namespace GameServer
 
             if (ReadVerbs.Contains(verb))
             {
-                var found = store.Find(noun, ElementType(resultType), Ids(args));
+                // A read below another (getPlayerTournamentOpponentStatisticsTournaments(queryId,
+                // resultId, filter)) names a row of an earlier read by that read's queryId: the row
+                // is where the objects come from, not one of them.
+                var ids = Ids(args);
+                ids.ExceptWith(args.OfType<string>().Where(queries.ContainsKey).SelectMany(id => queries[id]));
+                var found = store.Find(noun, ElementType(resultType), ids);
                 var queryId = args.OfType<TBaseFilter>().FirstOrDefault()?.queryId;
                 if (queryId != null)
                     queries[queryId] = new HashSet<string>(found.Select(ObjectStore.IdOf).Where(id => id != null));

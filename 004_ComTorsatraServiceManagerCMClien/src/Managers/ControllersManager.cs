@@ -81,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Managers
             ReportContext parent = parentReport == null ? null : controllers.LastOrDefault(open =>
                 reportExplorers[open] == explorer && open.Descriptor.GetType() == parentReport.GetType());
             if (parent != null)
-                descriptor.SetParentRows(context.CurrentFilter, parent.SelectedObjects);
+                descriptor.SetParentRows(context.CurrentFilter, parent.SelectedObjects, parent.CurrentFilter.QueryId);
             if (!context.IsAllowed)
             {
                 context.Dispose();

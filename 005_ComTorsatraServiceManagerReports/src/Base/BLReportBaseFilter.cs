@@ -110,8 +110,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Base
         /// <summary>
         /// Fills the fields that the classes of the filter share into the transport filter.
         /// </summary>
+        /// <summary>
+        /// The id that the report's last load gave its query (sent as queryId); a report opened
+        /// below it names that query.
+        /// </summary>
+        public string QueryId { get; set; }
+
         protected virtual TBaseFilter InitFilter(TBaseFilter baseFilter)
         {
+            baseFilter.queryId = QueryId;
             if (maxCountRecord != null)
             {
                 baseFilter.firstRecord = firstRecord;

@@ -97,6 +97,7 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
             // A filter with nothing to send (no transport) calls a loading method without arguments.
             if (!CurrentFilter.IsAppliable())
                 return new AsyncCallEventArgs(new object[0], null, 0, null);
+            CurrentFilter.QueryId = Guid.NewGuid().ToString("N");
             object filter = GetTransportFilter();
             object[] parameters = filter == null ? new object[0] : new[] { filter };
             if (Descriptor.ListType != null && typeof(BLViewListBase).IsAssignableFrom(Descriptor.ListType))

@@ -2,9 +2,12 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -65,22 +68,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal("OpponentLogin", ((BLReportBase)opponent).DefaultExplorer);
         }
         /// <summary>
-        /// The tournaments a pair played together, below the player's opponents: loaded for the
-        /// opponents query that code names as it opens the report.
+        /// The tournaments a pair played together, below the opponents in the Server Explorer: opened
+        /// for the pair selected there, in the query of the opponents' load.
         /// </summary>
         [Fact]
-        public async Task Opponent_tournaments_are_asked_for_the_opponents_query_and_open_the_pairs_hands()
+        public async Task Opponent_tournaments_are_asked_for_the_selected_pair_in_the_opponents_query_and_open_the_pairs_hands()
         {
             IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            ReportDescriptor descriptor = new PlayerTournamentOpponentsDescriptor().ReportTree.OfType<ReportDescriptor>().Single();
-            var tournaments = new ReportGridContext(descriptor, logged);
-            Assert.False(tournaments.CurrentFilter.IsAppliable());
-            tournaments.CurrentFilter.GetType().GetProperty("ParentQueryId").SetValue(tournaments.CurrentFilter, "opponents-1");
-            Assert.True((await tournaments.LoadAsync()).IsLoaded);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), logged, null);
+            ExplorerTreeNode opponentsNode = explorer.Tree.Single(node => node.Title == "Poker games").Children.Single(node => node.Title == "Tournament opponents");
+            ReportContext opponents = await manager.OpenReport(opponentsNode.Report, explorer);
+            BLBase pair = opponents.Rows.First();
+            opponents.Select(new[] { pair });
+            ExplorerTreeNode tournamentsNode = opponentsNode.Children.Single();
+            ReportContext tournaments = await manager.OpenReport(tournamentsNode.Report, explorer, tournamentsNode.ParentReport);
+            object filter = tournaments.CurrentFilter;
+            Assert.Equal(opponents.CurrentFilter.QueryId, filter.GetType().GetProperty("ParentQueryId").GetValue(filter));
+            Assert.Equal((BLBaseGUID)pair.Guid, filter.GetType().GetProperty("ParentId").GetValue(filter));
             BLBase tournament = Assert.Single(tournaments.Rows);
             Assert.Equal("Sunday Million", Cell(tournaments, tournament, "TournamentNameLink").ToString());
             tournaments.Select(new[] { tournament });
-            Assert.Equal(ActionState.Enabled, tournaments.GetActionState(descriptor.ActionTree.OfType<IAction>().Single()));
+            Assert.Equal(ActionState.Enabled, tournaments.GetActionState(tournamentsNode.Report.ActionTree.OfType<IAction>().Single()));
+            manager.CloseExplorer(explorer);
         }
     }
 }

@@ -71,10 +71,10 @@ namespace Com.Torsatra.ServiceManager.ReportsBase.Descriptors
 
         /// <summary>
         /// Limits this report, opened from the node below another report, to the rows selected in
-        /// that report (the table whose hands are shown); a report that no row limits leaves the
-        /// filter as it is.
+        /// that report (the table whose hands are shown) or to the query of its last load; a report
+        /// that no row limits leaves the filter as it is.
         /// </summary>
-        public virtual void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+        public virtual void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
         {
         }
     }

@@ -4,6 +4,8 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.History.OpponentsTournaments;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
 {
@@ -27,5 +29,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 			};
 
 		public override Type DefaultActionType => typeof(ViewOpponentTournamentHandHistoryAction);
+
+		/// <summary>
+		/// The tournaments of the pair selected in the opponents list, found in that list's query.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
+		{
+			if (parentRows.Count == 0)
+				return;
+			var tournaments = (OpponentTournamentFilter)filter;
+			tournaments.ParentQueryId = parentQueryId;
+			tournaments.ParentId = parentRows[0].Guid;
+		}
 	}
 }

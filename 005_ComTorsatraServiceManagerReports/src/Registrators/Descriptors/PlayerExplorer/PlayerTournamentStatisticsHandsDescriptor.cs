@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		/// <summary>
 		/// The hands of the tournaments selected in the player's statistics history.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			((PlayerPokerTournamentStatisticsHandReportFilter)filter).TournamentIds =
 				parentRows.Cast<PokerTournamentStatisticsHistoryReport>().Select(row => row.TournamentId).ToList();

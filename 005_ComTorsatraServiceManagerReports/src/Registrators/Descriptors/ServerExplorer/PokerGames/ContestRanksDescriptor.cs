@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The ranks of the contest selected in the contests list.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((ContestParticipantReportFilter)filter).ContestId = parentRows[0].Guid;

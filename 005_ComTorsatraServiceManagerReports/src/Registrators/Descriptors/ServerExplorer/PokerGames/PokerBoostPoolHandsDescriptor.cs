@@ -32,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The hands of the boost pool table selected in the boost pools history.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((PokerBoostPoolHandReportFilter)filter).TableId = parentRows[0].Guid;

@@ -37,7 +37,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The sessions of the boost pool (its settings) whose table is selected in the boost pools history.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((PokerBoostPoolSessionsReportFilter)filter).SetTableSettingsId(((PokerTableGroupHistoryReport)parentRows[0]).SettingsId);

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The hands of the player whose statistics row is selected above.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((PokerGameStatisticsHandReportFilter)filter).SetPlayerId(((PokerGameStatisticsReport)parentRows[0]).PlayerId);

@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The hands of the table selected in the tables history.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((BLPokerHandFilter)filter).TableId = parentRows[0].Guid;

@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The hands of the tournaments selected in the statistics history, for their players.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			var rows = parentRows.Cast<PokerTournamentStatisticsHistoryReport>().ToList();
 			var hands = (PokerTournamentStatisticsHandReportFilter)filter;

@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 		/// <summary>
 		/// The tournaments of the player whose statistics row is selected above.
 		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows)
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
 		{
 			if (parentRows.Count > 0)
 				((PokerTournamentStatisticsHistoryReportFilter)filter).SetPlayerId(((PokerTournamentStatisticsReport)parentRows[0]).PlayerId);
