@@ -5,10 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -32,12 +30,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             this.gameServer = gameServer;
         }
 
-        private static async Task<ReportContext> Open(ControllersManager manager, IServer admin, string title)
-        {
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ExplorerTreeNode folder = explorer.Tree.Single(node => node.Title == "Tools").Children.Single(node => node.Title == "News & Notifications");
-            return await manager.OpenReport(folder.Children.Single(node => node.Title == title).Report, explorer);
-        }
+        private static Task<ReportContext> Open(ControllersManager manager, IServer admin, string title) =>
+            ReportSteps.OpenServerExplorerReport(manager, admin, "Tools", "News & Notifications", title);
 
         private static string Login(ReportContext report, BLBase row) => ReportCells.Cell(report, row, "Login").ToString();
 
@@ -83,15 +77,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             return messages;
         }
 
-        private static async Task ReloadUntil(ReportContext report, Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            do
-                await report.LoadAsync();
-            while (!done() && watch.ElapsedMilliseconds < 5000);
-            Assert.True(done());
-        }
-
         [Fact]
         public async Task Player_mailing_list_filters_by_group_ticks_rows_and_sends_the_chosen_template()
         {
@@ -113,11 +98,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 // Uncheck boris; invert anna (ticked) and clara (not): one change a state.
                 BLBase Row(string login) => list.Rows.Single(row => Login(list, row) == login);
                 Run(list, new[] { Row("boris") }, Action(list, "Uncheck selection"));
-                await ReloadUntil(list, () => !Ticks(list)["boris"]);
+                await ReportSteps.ReloadUntil(list, () => !Ticks(list)["boris"]);
                 Run(list, new[] { Row("anna"), Row("clara") }, Action(list, "Invert selection"));
-                await ReloadUntil(list, () => !Ticks(list)["anna"] && Ticks(list)["clara"]);
+                await ReportSteps.ReloadUntil(list, () => !Ticks(list)["anna"] && Ticks(list)["clara"]);
                 Run(list, new[] { Row("clara") }, Action(list, "Check all"));
-                await ReloadUntil(list, () => Ticks(list).Values.All(tick => tick));
+                await ReportSteps.ReloadUntil(list, () => Ticks(list).Values.All(tick => tick));
 
                 var offered = new List<string>();
                 List<string> messages = Run(list, new[] { Row("anna") }, Action(list, "Send mail to players"), null, offered, "Weekly news");

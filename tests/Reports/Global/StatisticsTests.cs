@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -47,15 +46,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             return questions;
         }
 
-        private static async Task ReloadUntil(ReportContext report, System.Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            do
-                await report.LoadAsync();
-            while (!done() && watch.ElapsedMilliseconds < 5000);
-            Assert.True(done());
-        }
-
         [Fact]
         public async Task List_shows_the_statistics_stops_one_and_deletes_both_after_a_warning()
         {
@@ -72,12 +62,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 
                 IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
                 Assert.Equal(new[] { "Stop statistics 'Daily rake'?" }, Run(report, Action("Stop statistics"), daily));
-                await ReloadUntil(report, () => Text(report, Row(report, "Daily rake"), "Status") == "Stopped");
+                await ReportSteps.ReloadUntil(report, () => Text(report, Row(report, "Daily rake"), "Status") == "Stopped");
 
                 // Two statistics are counted, not named, and the warning says it is for good.
                 Assert.Equal(new[] { "Delete <b>2</b> selected statistics?\nThis action can not be reverted." },
                     Run(report, Action("Delete statistics"), report.Rows.ToArray()));
-                await ReloadUntil(report, () => report.Rows.Count == 0);
+                await ReportSteps.ReloadUntil(report, () => report.Rows.Count == 0);
             }
             finally
             {

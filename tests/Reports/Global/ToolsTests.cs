@@ -3,10 +3,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -39,23 +37,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         private static IAction Action(ReportContext report, string caption) =>
             report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
 
-        private static async Task<ReportContext> Open(ControllersManager manager, IServer admin, params string[] path)
-        {
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ExplorerTreeNode node = explorer.Tree.Single(folder => folder.Title == "Tools");
-            foreach (string title in path)
-                node = node.Children.Single(child => child.Title == title);
-            return await manager.OpenReport(node.Report, explorer);
-        }
-
-        private static async Task ReloadUntil(ReportContext report, System.Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            do
-                await report.LoadAsync();
-            while (!done() && watch.ElapsedMilliseconds < 5000);
-            Assert.True(done());
-        }
+        private static Task<ReportContext> Open(ControllersManager manager, IServer admin, params string[] path) =>
+            ReportSteps.OpenServerExplorerReport(manager, admin, new[] { "Tools" }.Concat(path).ToArray());
 
         // Runs the action on the row, answers Yes to its question and saves the editor it opens
         // after the change.
@@ -94,14 +77,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 
                 Run(news, Row(news, "Title", "Winter tournament"), Action(news, "Edit news"),
                     editable => editable.GetType().GetProperty("Title").SetValue(editable, "Winter cup"));
-                await ReloadUntil(news, () => news.Rows.Any(row => Text(news, row, "Title") == "Winter cup"));
+                await ReportSteps.ReloadUntil(news, () => news.Rows.Any(row => Text(news, row, "Title") == "Winter cup"));
                 Assert.Equal("Draft", Text(news, Row(news, "Title", "Winter cup"), "Status"));
 
                 Run(news, Row(news, "Title", "Winter cup"), Action(news, "Publish news"));
-                await ReloadUntil(news, () => !string.IsNullOrEmpty(Text(news, Row(news, "Title", "Winter cup"), "PublicationDate")));
+                await ReportSteps.ReloadUntil(news, () => !string.IsNullOrEmpty(Text(news, Row(news, "Title", "Winter cup"), "PublicationDate")));
 
                 Run(news, Row(news, "Title", "New tables"), Action(news, "Delete news"));
-                await ReloadUntil(news, () => news.Rows.All(row => Text(news, row, "Title") != "New tables"));
+                await ReportSteps.ReloadUntil(news, () => news.Rows.All(row => Text(news, row, "Title") != "New tables"));
             }
             finally
             {
@@ -135,7 +118,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 object copy = null;
                 Run(notifications, reminder, Action(notifications, "Resend notification"), editable => copy = editable);
                 Assert.Null(copy.GetType().GetProperty("SendDate").GetValue(copy));
-                await ReloadUntil(notifications, () => notifications.Rows.Count(row => Text(notifications, row, "Name") == "Bonus reminder") == 2);
+                await ReportSteps.ReloadUntil(notifications, () => notifications.Rows.Count(row => Text(notifications, row, "Name") == "Bonus reminder") == 2);
 
                 ReportContext providers = await Open(manager, admin, "News & Notifications", "Player notifications", "SMS providers");
                 Assert.Equal(new[] { "HTTP gateway", "Enabled" }, new[] { "ProviderType", "State" }.Select(column => Text(providers, Row(providers, "Name", "Gateway one"), column)));

@@ -44,7 +44,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             ExplorerContext explorer = await ControllersManager.Instance.OpenExplorer(
                 ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(Carol, server));
             ReportContext summary = ControllersManager.Instance.Controllers.Last();
-            BLBase carol = SummaryRow(summary, server, Carol, "carol");
+            BLBase carol = ReportSteps.PlayerSummaryRow(summary, server, Carol, "carol");
             summary.Select(new[] { carol });
             IAction cashAdjustment = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Cash adjustment");
             Assert.Equal(ActionState.Enabled, summary.GetActionState(cashAdjustment));
@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal("Goodwill", adjustments.Columns.Single(c => c.Name == "Comment").GetValue(adjustments.Rows.Single()));
 
             // Two players: the wallets of the kind are offered, and the first player's balance shown.
-            AsyncSaveViewModel viewModel = ViewModel("CashAdjustments.CashAdjustmentActionLogic", server, carol, SummaryRow(summary, server, Dave, "dave"));
+            AsyncSaveViewModel viewModel = ViewModel("CashAdjustments.CashAdjustmentActionLogic", server, carol, ReportSteps.PlayerSummaryRow(summary, server, Dave, "dave"));
             await ((IAsyncLoadViewModel)viewModel).Load();
             Assert.Equal("carol, dave", Get(viewModel, "UserNames"));
             Assert.Equal("Cash", ((IEnumerable)Get(viewModel, "Wallets")).Cast<BLWalletType>().Single().Name);
@@ -82,9 +82,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var summary = new ReportGridContext(new PlayerSummaryInfoDescriptor(), server);
-            BLBase carol = SummaryRow(summary, server, Carol, "carol");
+            BLBase carol = ReportSteps.PlayerSummaryRow(summary, server, Carol, "carol");
 
-            AsyncSaveViewModel bonus = ViewModel("BonusAdjustment.BonusAdjustmentActionLogic", server, carol, SummaryRow(summary, server, Dave, "dave"));
+            AsyncSaveViewModel bonus = ViewModel("BonusAdjustment.BonusAdjustmentActionLogic", server, carol, ReportSteps.PlayerSummaryRow(summary, server, Dave, "dave"));
             await ((IAsyncLoadViewModel)bonus).Load();
             Assert.Equal(15m, ((Money?)Get(bonus, "Balance")).Value.Value);
             foreach (var (amount, valid) in new[] { (null, false), ("abc", false), ("1.234", false), ("-5,5", true), ("40", true) })
@@ -103,23 +103,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal("No wallets available to reset cash balance", reset.GetValidationErrors("Wallet").Single().Error);
             summary.Dispose();
             await ServerManager.Instance.Logout(server);
-        }
-
-        /// <summary>
-        /// The summary row as the server sends it for a registered player.
-        /// </summary>
-        private static BLBase SummaryRow(ReportContext summary, IServer server, BLBaseGUID id, string login)
-        {
-            return (BLBase)Activator.CreateInstance(summary.Descriptor.TargetObjectType, BindingFlags.Instance | BindingFlags.NonPublic, null,
-                new object[]
-                {
-                    new TPlayerSummaryInfo
-                    {
-                        guid = id.CreateTransport(),
-                        player = new TPlayer { guid = id.CreateTransport(), login = login, type = new TGuid { value = "1" }, status = new TGuid { value = "1" } }
-                    },
-                    server
-                }, null);
         }
 
         /// <summary>

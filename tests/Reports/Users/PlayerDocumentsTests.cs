@@ -11,7 +11,6 @@ using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
-using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
@@ -36,16 +35,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             ExplorerContext explorer = await ControllersManager.Instance.OpenExplorer(
                 ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(player, server));
             ReportContext summary = ControllersManager.Instance.Controllers.Last();
-            var row = (BLBase)Activator.CreateInstance(summary.Descriptor.TargetObjectType, BindingFlags.Instance | BindingFlags.NonPublic, null,
-                new object[]
-                {
-                    new TPlayerSummaryInfo
-                    {
-                        guid = player.CreateTransport(),
-                        player = new TPlayer { guid = player.CreateTransport(), login = "ann", type = new TGuid { value = "1" }, status = new TGuid { value = "1" } }
-                    },
-                    server
-                }, null);
+            var row = ReportSteps.PlayerSummaryRow(summary, server, player, "ann");
             summary.Select(new[] { row });
             IAction attach = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Attach document");
             Assert.Equal(ActionState.Enabled, summary.GetActionState(attach));

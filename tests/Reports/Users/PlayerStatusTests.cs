@@ -37,16 +37,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(player, server));
             ReportContext summary = ControllersManager.Instance.Controllers.Last();
             // The summary row as the server sends it for an active player.
-            var row = (BLBase)Activator.CreateInstance(summary.Descriptor.TargetObjectType, BindingFlags.Instance | BindingFlags.NonPublic, null,
-                new object[]
-                {
-                    new TPlayerSummaryInfo
-                    {
-                        guid = player.CreateTransport(),
-                        player = new TPlayer { guid = player.CreateTransport(), login = "jdoe", type = new TGuid { value = "1" }, status = new TGuid { value = "1" } }
-                    },
-                    server
-                }, null);
+            var row = ReportSteps.PlayerSummaryRow(summary, server, player, "jdoe");
             summary.Select(new[] { row });
             IAction Action(string caption) => summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == caption);
             Assert.Equal(ActionState.Enabled, summary.GetActionState(Action("Lock")));

@@ -4,10 +4,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -30,9 +28,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
         private static async Task<ReportContext> Open(ControllersManager manager, IServer admin)
         {
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == "Players").Children.Single(n => n.Title == "Players limits");
-            ReportContext report = await manager.OpenReport(node.Report, explorer);
+            ReportContext report = await ReportSteps.OpenServerExplorerReport(manager, admin, "Players", "Players limits");
             Assert.True((await report.LoadAsync()).IsLoaded);
             return report;
         }

@@ -10,7 +10,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
@@ -40,21 +39,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         private static IAction Action(ReportContext report, string caption) =>
             report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
 
-        private static async Task<ReportContext> Open(ControllersManager manager, IServer admin, string folder, string title)
-        {
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ExplorerTreeNode node = explorer.Tree.Single(n => n.Title == folder).Children.Single(n => n.Title == "Settings").Children.Single(n => n.Title == title);
-            return await manager.OpenReport(node.Report, explorer);
-        }
-
-        private static async Task ReloadUntil(ReportContext report, Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            do
-                await report.LoadAsync();
-            while (!done() && watch.ElapsedMilliseconds < 5000);
-            Assert.True(done());
-        }
+        private static Task<ReportContext> Open(ControllersManager manager, IServer admin, string folder, string title) =>
+            ReportSteps.OpenServerExplorerReport(manager, admin, folder, "Settings", title);
 
         // Runs the action on the row, answering Yes to its questions; with a change, waits for
         // the properties window it opens, changes the object and saves it. Returns the window's
@@ -113,7 +99,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                     rule.GetType().GetProperty("Name").SetValue(rule, "Night shift agents");
                 });
                 Assert.Contains("Save", buttons);
-                await ReloadUntil(rules, () => rules.Rows.Any(row => Text(rules, row, "Name") == "Night shift agents"));
+                await ReportSteps.ReloadUntil(rules, () => rules.Rows.Any(row => Text(rules, row, "Name") == "Night shift agents"));
                 // The rest of the rule goes back as it came.
                 Assert.Equal("Inactive", Text(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), "Status"));
 
@@ -171,7 +157,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                     Assert.Equal(8, editable.GetType().GetProperty("MinPasswordLength").GetValue(editable));
                     editable.GetType().GetProperty("EmailActivation").SetValue(editable, false);
                 });
-                await ReloadUntil(agents, () => Text(agents, agents.Rows.Single(), "EmailActivation") == "False");
+                await ReportSteps.ReloadUntil(agents, () => Text(agents, agents.Rows.Single(), "EmailActivation") == "False");
                 Assert.Equal("Strong", Text(agents, agents.Rows.Single(), "PasswordStrengthThreshold"));
 
                 ReportContext players = await Open(manager, admin, "Players", "Registration settings");
@@ -181,7 +167,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.Equal("Animals", Text(players, playerSettings, "RegistrationAvatar"));
                 Run(players, playerSettings, Action(players, "Edit registration settings"),
                     editable => editable.GetType().GetProperty("MinPasswordLength").SetValue(editable, 10));
-                await ReloadUntil(players, () => Text(players, players.Rows.Single(), "PlayerPasswordStrengthThreshold") == "Weak, at least 10 characters");
+                await ReportSteps.ReloadUntil(players, () => Text(players, players.Rows.Single(), "PlayerPasswordStrengthThreshold") == "Weak, at least 10 characters");
             }
             finally
             {

@@ -10,7 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
 {
     /// <summary>
     /// Dialogs that the reports share: saving a CSV file and telling the errors that the server
-    /// found in a request.
+    /// found in a request; and running a server call's answer on the thread of the form it fills.
     /// </summary>
     internal static class GUIUtils
     {
@@ -37,6 +37,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.GUI
         public static void ShowLogicErrorMessages(IEnumerable<BLLogicError> errors)
         {
             MessageHelper.ShowErrorMessage(string.Join(Environment.NewLine, errors.Select(error => error.ToString())));
+        }
+
+        public static void OnUiThread(this Control control, Action action)
+        {
+            if (control.InvokeRequired)
+                control.BeginInvoke(action);
+            else
+                action();
         }
     }
 }

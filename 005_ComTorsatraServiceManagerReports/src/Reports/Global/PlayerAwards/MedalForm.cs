@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
 {
@@ -51,8 +52,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
             CancelButton = cancel;
             language.SelectedIndexChanged += (sender, args) => ShowLanguage();
             ok.Click += (sender, args) => Save();
-            bean.OnLoadCompleted = loaded => OnUiThread(ShowBean);
-            bean.OnSaveCompleted = saved => OnUiThread(() =>
+            bean.OnLoadCompleted = loaded => this.OnUiThread(ShowBean);
+            bean.OnSaveCompleted = saved => this.OnUiThread(() =>
             {
                 ok.Enabled = true;
                 if (saved)
@@ -62,14 +63,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.PlayerAwards
                 }
             });
             ShowBean();
-        }
-
-        void OnUiThread(Action action)
-        {
-            if (InvokeRequired)
-                BeginInvoke(action);
-            else
-                action();
         }
 
         static ImageData OpenImage()

@@ -1,11 +1,6 @@
 using System;
-using System.Collections.Generic;
-using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
-using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
-using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.PokerGames
 {
@@ -13,30 +8,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 	/// The hands of a player's session in a boost pool, opened in the detailed hand history from the
 	/// chosen one on.
 	/// </summary>
-	public class PokerBoostPoolSessionHandsDescriptor : ReportDescriptor, ITreeConfigReportItem
+	public class PokerBoostPoolSessionHandsDescriptor : PokerSessionHandsDescriptor
 	{
 		public override string Title => "Boost pool session hands";
-		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYERS_POKER_HANDS_HISTORY;
 		public override Type TargetObjectType => typeof(PlayerBoostPokerHandReport);
-		public override Type FilterReportType => typeof(BLPlayerPokerHandFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Boost pools history (Server Explorer)");
-
-		public override IList<ITreeConfigActionItem> ActionTree =>
-			new ITreeConfigActionItem[]
-			{
-				new ViewDetailedHandHistory(),
-				new ViewCaptchaHistoryPokerHandAction(),
-			};
-
-		public override Type DefaultActionType => typeof(ViewDetailedHandHistory);
-
-		/// <summary>
-		/// The hands of the boost pool session selected above.
-		/// </summary>
-		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
-		{
-			if (parentRows.Count > 0)
-				((BLPlayerPokerHandFilter)filter).GameSessionId = parentRows[0].Guid;
-		}
 	}
 }

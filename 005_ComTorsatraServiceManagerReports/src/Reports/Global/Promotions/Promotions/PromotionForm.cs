@@ -60,8 +60,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 				if (DialogResult != DialogResult.OK)
 					bean.OnCancel?.Invoke();
 			};
-			bean.OnLoad = loaded => OnUiThread(() => ShowPromotion(loaded));
-			bean.OnSave = saved => OnUiThread(() =>
+			bean.OnLoad = loaded => this.OnUiThread(() => ShowPromotion(loaded));
+			bean.OnSave = saved => this.OnUiThread(() =>
 			{
 				save.Enabled = true;
 				if (saved)
@@ -70,14 +70,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 					Close();
 				}
 			});
-		}
-
-		private void OnUiThread(Action action)
-		{
-			if (InvokeRequired)
-				BeginInvoke(action);
-			else
-				action();
 		}
 
 		private void ShowPromotion(bool loaded)

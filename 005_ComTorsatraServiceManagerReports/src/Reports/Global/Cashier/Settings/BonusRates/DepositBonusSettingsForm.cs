@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.BonusRates
 {
@@ -62,9 +63,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 				if (DialogResult != DialogResult.OK)
 					bean.OnCancel?.Invoke();
 			};
-			bean.UpdateGUIAfterLoading = loaded => OnUiThread(ShowRows);
-			bean.UpdateGuiAfterDepositSettingLoading = loaded => OnUiThread(ShowParts);
-			bean.UpdateGUIAfterSaving = saved => OnUiThread(() =>
+			bean.UpdateGUIAfterLoading = loaded => this.OnUiThread(ShowRows);
+			bean.UpdateGuiAfterDepositSettingLoading = loaded => this.OnUiThread(ShowParts);
+			bean.UpdateGUIAfterSaving = saved => this.OnUiThread(() =>
 			{
 				save.Enabled = true;
 				if (saved)
@@ -73,14 +74,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 					Close();
 				}
 			});
-		}
-
-		private void OnUiThread(Action action)
-		{
-			if (InvokeRequired)
-				BeginInvoke(action);
-			else
-				action();
 		}
 
 		private void Edited(DepositBonusSettingsBean part, Action keep)

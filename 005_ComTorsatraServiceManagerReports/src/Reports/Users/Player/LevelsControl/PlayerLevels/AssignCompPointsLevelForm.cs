@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl.PlayerLevels
 {
@@ -38,14 +39,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
             CancelButton = cancel;
             template.Click += (sender, args) => bean.View?.Invoke();
             ok.Click += (sender, args) => Save();
-            bean.UpdateGUIAfterLoading = loaded => OnUiThread(() =>
+            bean.UpdateGUIAfterLoading = loaded => this.OnUiThread(() =>
             {
                 if (!loaded)
                     return;
                 level.DataSource = bean.CompPointsLevels.ToList();
                 ok.Enabled = true;
             });
-            bean.UpdateGUIAfterSaving = saved => OnUiThread(() =>
+            bean.UpdateGUIAfterSaving = saved => this.OnUiThread(() =>
             {
                 ok.Enabled = true;
                 if (saved)
@@ -54,14 +55,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.LevelsControl
                     Close();
                 }
             });
-        }
-
-        private void OnUiThread(Action action)
-        {
-            if (InvokeRequired)
-                BeginInvoke(action);
-            else
-                action();
         }
 
         private void Save()
