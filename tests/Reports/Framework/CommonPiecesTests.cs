@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -115,17 +116,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
             public PlayerRoot(TUser user, IServer server) : base(user, server)
             {
             }
-        }
-
-        private class PlayerDepositLimitsDescriptor : ReportDescriptor
-        {
-            private const string Namespace = "Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.DepositLimits.";
-            public override string Title => "Deposit limits";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_DEPOSIT_LIMITS;
-            public override Type TargetObjectType => Reports.GetType(Namespace + "BLDepositLimitsForPlayer", true);
-            public override Type FilterReportType => Reports.GetType(Namespace + "BLDepositLimitsFilter", true);
-            public override Type ListType => Reports.GetType(Namespace + "BLDepositLimitsForPlayerList", true);
-            public override ReportsBase.Permissions.PermissionsInfo PermissionsInfo => null;
         }
 
         private static void Set(object target, string property, object value)

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CreditBacks;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -7,7 +9,8 @@ using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer
 {
 	/// <summary>
-	/// The money paid back to the player, filtered by period, status, payment system and ids.
+	/// The money paid back to the player, filtered by period, status, payment system and ids; a
+	/// row's payment means open from it.
 	/// </summary>
 	public class PlayerCreditBacksDescriptor : ReportDescriptor, ITreeConfigReportItem
 	{
@@ -16,5 +19,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override Type TargetObjectType => typeof(BLPlayerCreditBacks);
 		public override Type FilterReportType => typeof(BLPlayerCreditBacksFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player credit backs (Player Explorer)");
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new ViewPaymentMeansPlayerAction() };
 	}
 }

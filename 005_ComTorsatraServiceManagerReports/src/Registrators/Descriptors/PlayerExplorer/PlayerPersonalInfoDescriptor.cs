@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo;
@@ -19,5 +20,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player personal info (Player Explorer)");
 		public override bool VisibleFilter => false;
 		public override bool IsShowAsCard => true;
+
+		public override IList<ITreeConfigActionItem> ActionTree =>
+			new ITreeConfigActionItem[] { new EditPlayerPersonalInfoAction() };
+
+		public override Type DefaultActionType => typeof(EditPlayerPersonalInfoAction);
 	}
 }

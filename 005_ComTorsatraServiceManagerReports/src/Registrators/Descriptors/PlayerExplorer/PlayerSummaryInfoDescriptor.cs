@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Satellite.Cashier.TM_Adjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.BonusAdjustment;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.CashAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.PlayMoney;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.ResetBalance.Tokens;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.DisconnectionProtection;
@@ -32,7 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 			new ITreeConfigActionItem[]
 			{
 				new LockPlayerForPlayerAction(), new RestrictPlayerForPlayerAction(), new UnlockPlayerForPlayerAction(), new AllowPlayerChatAction(),
-				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction(),
+				new AdjustmentCashAction(), new BonusMultiAdjustmentAction(), new AdjustTournamentMoneyAction(), new ResetTokensAction(), new ResetPlayMoneyWalletsAction(), new CompulsoryCashoutAction(),
 				new ResetPlayerDisconnectionProtectionSettingAction(),
 				new ConfirmPlayerEmailAction("Mark email as verified (Player Explorer)"), new ConfirmPhoneNumberAction("Mark phone as verified (Player Explorer)"),
 				new AddPlayerStoredDocumentAction()

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
+{
+    /// <summary>
+    /// The Player Explorer's cashier, promotion and rummy reports and their actions, opened from
+    /// the explorer's tree for erin, against the server stand-in.
+    /// </summary>
+    public class PlayerExplorerCashierTests : IClassFixture<GameServerFixture>
+    {
+        private static readonly BLBaseGUID Erin = new BLBaseGUID(0L, 0x5a21L);
+
+        private readonly GameServerFixture gameServer;
+
+        public PlayerExplorerCashierTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static async Task<ReportContext> OpenErinsReport(ControllersManager manager, IServer server, string title)
+        {
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(Erin, server));
+            return await manager.OpenReport(explorer.Tree.Single(node => node.Title == title).Report, explorer);
+        }
+
+        private static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+
+        private static IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+
+        [Fact]
+        public async Task Cashier_reports_show_the_players_rows_and_offer_their_actions_on_them()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            var reports = new Dictionary<string, string[]>
+            {
+                { "Wallets", new[] { "Make preferred", "Show/Hide" } },
+                { "Cashouts", new[] { "Cashout approve", "View payment means" } },
+                { "Deposits", new[] { "Manual approve", "Manual decline", "Restart transaction", "View payment means" } },
+                { "Payment means", new[] { "Mark as deleted" } },
+                { "Chargebacks", new[] { "View payment means" } },
+                { "Bonus money adjustments", new string[0] },
+                { "Transfers from agents", new string[0] },
+                { "Comp points exchange", new string[0] },
+                { "Deposit limits", new[] { "Edit deposit limits" } },
+            };
+            foreach (KeyValuePair<string, string[]> expected in reports)
+            {
+                ReportContext report = await OpenErinsReport(manager, server, expected.Key);
+                BLBase row = report.Rows.Last(shown => ReportCells.Cell(report, shown, report.Columns.First(column => column.Name.Contains("Player") || column.Name == "User").Name).ToString() == "erin");
+                report.Select(new[] { row });
+                Assert.Equal(expected.Value, report.GetActions().OfType<IAction>().Where(action => report.GetActionState(action) == ActionState.Enabled).Select(action => action.GetCaption()));
+            }
+
+            ReportContext deposits = await OpenErinsReport(manager, server, "Deposits");
+            Assert.Equal(Erin, new BLBaseGUID(((TPlayerDepositFilter)deposits.GetTransportFilter()).idList.Single()));
+            ReportContext means = await OpenErinsReport(manager, server, "Payment means");
+            Assert.Equal(Erin, new BLBaseGUID(((TPlayersPaymentMeansListFilter)means.GetTransportFilter()).playerGuids.Single()));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Making_a_wallet_preferred_tells_the_server_the_player_and_wallet_and_reloads_the_wallets()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext wallets = await OpenErinsReport(new ControllersManager(), server, "Wallets");
+            IAction preferred = Action(wallets, "Make preferred");
+            wallets.Select(new[] { wallets.Rows.Single(row => (string)ReportCells.Cell(wallets, row, "Status") == "Preferred") });
+            Assert.Equal(ActionState.Disabled, wallets.GetActionState(preferred));
+
+            wallets.Select(new[] { wallets.Rows.Single(row => (string)ReportCells.Cell(wallets, row, "CurrencyCode") == "CLC") });
+            var reloaded = new TaskCompletionSource<bool>();
+            wallets.RowsChanged += (sender, args) => reloaded.TrySetResult(true);
+            wallets.RunAction(preferred);
+
+            Assert.Same(reloaded.Task, await Task.WhenAny(reloaded.Task, Task.Delay(5000)));
+            Assert.Equal(2, wallets.Rows.Count);
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Open_cashout_of_the_player_is_approved_by_default_in_the_cashout_dialog()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext cashouts = await OpenErinsReport(new ControllersManager(), server, "Cashouts");
+            BLBase request = Assert.Single(cashouts.Rows);
+            Assert.Equal("Opened", ReportCells.Cell(cashouts, request, "Status").ToString());
+            cashouts.Select(new[] { request });
+
+            UiSteps.OnUiThread(() =>
+            {
+                cashouts.RunDefaultAction();
+                Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Cashout approve");
+                UiSteps.PumpUntil(() => All(dialog).Any(control => control.Text == "To my card"));
+                dialog.Close();
+            });
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Deposit_limits_of_the_player_open_in_the_editor_with_the_players_own_limit()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var visa = new TGuid { value = "1" };
+            await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_DEPOSIT_LIMITS, server, new object[]
+            {
+                new[] { new TDepositLimits { paymentSystemType = visa, currency = visa, @default = true, limitPeriod = 24, maxSingleDepositAmount = new TCurrencyMoney { value = new TDecimal { value = "500" } } } }, false
+            }, null);
+            ReportContext limits = await OpenErinsReport(new ControllersManager(), server, "Deposit limits");
+            limits.Select(new[] { Assert.Single(limits.Rows) });
+
+            UiSteps.OnUiThread(() =>
+            {
+                limits.RunDefaultAction();
+                Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits of erin");
+                DataGridView grid = All(editor).OfType<DataGridView>().Single();
+                UiSteps.PumpUntil(() => grid.Rows.Count == 1 && grid.Rows[0].Cells[3].Value != null);
+                Assert.Equal("200.00", grid.Rows[0].Cells[3].Value);
+                Assert.True(All(editor).Single(control => control.Text == "Reset to default").Visible);
+                editor.Close();
+            });
+            await ServerManager.Instance.Logout(server);
+        }
+    }
+}
