@@ -7,6 +7,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -19,13 +20,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
     /// The Player Explorer's cashier, promotion and rummy reports and their actions, opened from
     /// the explorer's tree for erin, against the server stand-in.
     /// </summary>
-    public class PlayerExplorerCashierTests : IClassFixture<GameServerFixture>
+    public class PlayerExplorerReportsTests : IClassFixture<GameServerFixture>
     {
         private static readonly BLBaseGUID Erin = new BLBaseGUID(0L, 0x5a21L);
 
         private readonly GameServerFixture gameServer;
 
-        public PlayerExplorerCashierTests(GameServerFixture gameServer)
+        public PlayerExplorerReportsTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
         }
@@ -134,6 +135,62 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.True(All(editor).Single(control => control.Text == "Reset to default").Visible);
                 editor.Close();
             });
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Promotion_reports_ask_for_the_players_usages_rewards_and_awards_and_offer_their_actions()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ReportContext usages = await OpenErinsReport(manager, server, "Promotion usages");
+            Assert.Equal(Erin, new BLBaseGUID(((TPromotionsUsagesFilter)usages.GetTransportFilter()).ownerGuids.Single()));
+            usages.Select(new[] { usages.Rows.Single(row => (string)ReportCells.Cell(usages, row, "PlayerLogin") == "erin") });
+            Assert.Equal(ActionState.Enabled, usages.GetActionState(Action(usages, "Approve usage")));
+
+            ReportContext rewards = await OpenErinsReport(manager, server, "Bonus rewards");
+            Assert.Equal(Erin, new BLBaseGUID(((TPromotionsBonusRewardsFilter)rewards.GetTransportFilter()).playerIds.Single()));
+            Assert.Contains(rewards.Rows, row => (string)ReportCells.Cell(rewards, row, "PlayerName") == "erin");
+
+            ReportContext awards = await OpenErinsReport(manager, server, "Awards");
+            Assert.Equal(Erin, new BLBaseGUID(((TPlayerAwardListFilter)awards.GetTransportFilter()).concretePlayerIds.Single()));
+            awards.Select(new[] { Assert.Single(awards.Rows) });
+            Assert.Equal("Gold star", ReportCells.Cell(awards, awards.Rows[0], "Medal"));
+            Assert.Equal(ActionState.Enabled, awards.GetActionState(Action(awards, "Remove")));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        /// <summary>
+        /// getPlayerRummyTableHistory takes the players, then the filter: the stand-in refuses the
+        /// call in another order. Its rows name no player, so the stand-in finds none for erin.
+        /// </summary>
+        [Fact]
+        public async Task Rummy_sessions_are_asked_for_with_the_player_before_the_filter()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext sessions = await OpenErinsReport(new ControllersManager(), server, "Rummy sessions");
+
+            AsyncCallEventArgs loaded = await sessions.LoadAsync();
+
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            Assert.Equal(sessions.Descriptor.DefaultActionType, Action(sessions, "View detailed hand history").GetType());
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Personal_info_is_edited_by_default_and_the_summary_offers_a_compulsory_cashout()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ReportContext personal = await OpenErinsReport(manager, server, "Personal info");
+            personal.Select(new[] { Assert.Single(personal.Rows) });
+            IAction edit = Action(personal, "Edit personal information");
+            Assert.Equal(personal.Descriptor.DefaultActionType, edit.GetType());
+            Assert.Equal(ActionState.Enabled, personal.GetActionState(edit));
+
+            ReportContext summary = manager.Controllers.First(report => report.Descriptor is PlayerSummaryInfoDescriptor);
+            summary.Select(summary.Rows);
+            Assert.Equal(ActionState.Enabled, summary.GetActionState(Action(summary, "Compulsory cashout")));
             await ServerManager.Instance.Logout(server);
         }
     }
