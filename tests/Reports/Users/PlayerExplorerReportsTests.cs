@@ -31,9 +31,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             this.gameServer = gameServer;
         }
 
-        private static async Task<ReportContext> OpenErinsReport(ControllersManager manager, IServer server, string title)
+        private static Task<ReportContext> OpenErinsReport(ControllersManager manager, IServer server, string title) =>
+            OpenPlayersReport(manager, server, Erin, title);
+
+        private static async Task<ReportContext> OpenPlayersReport(ControllersManager manager, IServer server, BLBaseGUID player, string title)
         {
-            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(Erin, server));
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(player, server));
             return await manager.OpenReport(explorer.Tree.Single(node => node.Title == title).Report, explorer);
         }
 
@@ -56,7 +59,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 { "Payment means", new[] { "Mark as deleted" } },
                 { "Chargebacks", new[] { "View payment means" } },
                 { "Bonus money adjustments", new string[0] },
-                { "Transfers from agents", new string[0] },
                 { "Comp points exchange", new string[0] },
                 { "Deposit limits", new[] { "Edit deposit limits" } },
             };
@@ -72,6 +74,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal(Erin, new BLBaseGUID(((TPlayerDepositFilter)deposits.GetTransportFilter()).idList.Single()));
             ReportContext means = await OpenErinsReport(manager, server, "Payment means");
             Assert.Equal(Erin, new BLBaseGUID(((TPlayersPaymentMeansListFilter)means.GetTransportFilter()).playerGuids.Single()));
+            // The data file's one transfer from an agent is alice's.
+            var alice = new BLBaseGUID(0L, 0x912L);
+            ReportContext transfers = await OpenPlayersReport(manager, server, alice, "Transfers from agents");
+            Assert.Equal(alice, new BLBaseGUID(((TAgentToPlayerTransferFilter)transfers.GetTransportFilter()).playerIds.Single()));
+            Assert.Equal("alice", ReportCells.Cell(transfers, Assert.Single(transfers.Rows), "PlayerLogin"));
             await ServerManager.Instance.Logout(server);
         }
 
