@@ -83,7 +83,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         }
 
         [Fact]
-        public async Task Making_a_wallet_preferred_tells_the_server_the_player_and_wallet_and_reloads_the_wallets()
+        public async Task Only_a_wallet_not_yet_preferred_can_be_made_preferred_and_doing_so_reloads_the_wallets()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ReportContext wallets = await OpenErinsReport(new ControllersManager(), server, "Wallets");
