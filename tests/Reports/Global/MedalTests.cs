@@ -15,7 +15,9 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 {
     /// <summary>
-    /// The create medal dialog of the Server Explorer's actions against the server stand-in.
+    /// The create medal dialog of the Server Explorer's actions and the Player awards folder
+    /// against the server stand-in (its data file holds an active and an inactive medal and an
+    /// award of the inactive one).
     /// </summary>
     public class MedalTests : IClassFixture<GameServerFixture>
     {
@@ -24,6 +26,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         public MedalTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
+        }
+
+        [Fact]
+        public async Task The_medals_list_offers_its_actions_and_the_awards_below_it_are_of_the_medals_selected()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ExplorerTreeNode medalsNode = explorer.Tree.Single(node => node.Title == "Player awards").Children.Single(node => node.Title == "Medals");
+                ReportContext medals = await manager.OpenReport(medalsNode.Report, explorer);
+                Assert.Equal("Edit medal", medals.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetType() == medals.Descriptor.DefaultActionType).GetCaption());
+                IAction deactivate = medals.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Deactivate medal");
+                BLBase champion = medals.Rows.Single(row => (string)row.GetType().GetProperty("Name").GetValue(row) == "Champion");
+                medals.Select(new[] { champion });
+                Assert.Equal(ActionState.Disabled, medals.GetActionState(deactivate));
+                medals.Select(medals.Rows);
+                Assert.Equal(ActionState.Enabled, medals.GetActionState(deactivate));
+
+                medals.Select(new[] { champion });
+                ExplorerTreeNode awardsNode = medalsNode.Children.Single(node => node.Title == "Player awards");
+                ReportContext awards = await manager.OpenReport(awardsNode.Report, explorer, awardsNode.ParentReport);
+                var sent = (TPlayerAwardListFilter)awards.CurrentFilter.GetTransport();
+                Assert.Equal(new[] { champion.Guid }, sent.concreteMedalIds.Select(id => new BLBaseGUID(id)));
+                BLBase award = awards.Rows.Single(row => (string)row.GetType().GetProperty("Comment").GetValue(row) == "spring final");
+                awards.Select(new[] { award });
+                Assert.Equal(ActionState.Enabled, awards.GetActionState(awards.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Remove")));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
         }
 
         [Fact]

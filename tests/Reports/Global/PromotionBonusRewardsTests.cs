@@ -1,16 +1,12 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -18,9 +14,10 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 {
     /// <summary>
-    /// The bonus rewards report, which no descriptor of the code lists, opened through a descriptor
-    /// of the test against the server stand-in (its data file holds one random prize bonus), and
-    /// the bonus settings that its rows and promotions carry, converted back to their transport.
+    /// The Server Explorer's Promotions folder against the server stand-in: the promotions list
+    /// (its data file lists a single deposit promotion and a referrer bonus) and the bonus rewards
+    /// (one random prize bonus), with the bonus settings that its rows and promotions carry,
+    /// converted back to their transport.
     /// </summary>
     public class PromotionBonusRewardsTests : IClassFixture<GameServerFixture>
     {
@@ -36,12 +33,32 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             target.GetType().GetProperty(property).GetValue(target);
 
         [Fact]
+        public async Task A_listed_promotion_is_opened_by_its_type_which_a_referrer_bonus_has_no_screen_for()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ReportContext report = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Promotions", "Promotions");
+                var open = (IAction)report.Descriptor.ActionTree.Single();
+                ActionState StateFor(string name)
+                {
+                    report.Select(report.Rows.Where(row => (string)Get(row, "Name") == name).ToList());
+                    return report.GetActionState(open);
+                }
+                Assert.Equal(ActionState.Enabled, StateFor("Spring deposit"));
+                Assert.Equal(ActionState.Disabled, StateFor("Refer a friend"));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
         public async Task A_rewarded_random_prize_shows_the_drawn_option_and_converts_back_to_its_transport()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var manager = new ControllersManager();
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            ReportContext report = await manager.OpenReport(new BonusRewardsDescriptor(), explorer);
+            ReportContext report = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Promotions", "Bonus rewards");
             try
             {
                 BLBase row = report.Rows.Single(candidate => (string)Get(candidate, "Comment") == "wheel");
@@ -99,16 +116,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             Assert.Equal(1500m, decimal.Parse(ticket.startingStack.value, System.Globalization.CultureInfo.InvariantCulture));
             Assert.Equal(new BLBaseGUID(0, 7), new BLBaseGUID(ticket.ticketSettingsId));
             Assert.IsType<TOfflinePrizeBonusSetting>(back.bonusesSettings[1]);
-        }
-
-        private class BonusRewardsDescriptor : ReportDescriptor
-        {
-            public override string Title => "Bonus rewards";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_PROMOTIONS_BONUS_REWARDS;
-            public override Type TargetObjectType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRewards.BLPromoBonus");
-            public override Type FilterReportType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.BonusRewards.BLPromotionsBonusRewardsFilter");
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Requested reports list");
-            public override IList<ITreeConfigActionItem> ActionTree => new ITreeConfigActionItem[0];
         }
     }
 }

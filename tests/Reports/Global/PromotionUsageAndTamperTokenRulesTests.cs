@@ -1,29 +1,23 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
-using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
-using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
-using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 {
     /// <summary>
-    /// Rules of the promotion usage approval and the tamper token renewal, whose reports no
-    /// descriptor of the code lists: each is opened here through a descriptor of the test, against
-    /// the server stand-in (its data file holds four usages and two tamper tokens).
+    /// Rules of the promotion usage approval and the tamper token actions, their reports opened
+    /// from the Server Explorer's tree against the server stand-in (its data file holds four
+    /// usages and two tamper tokens).
     /// </summary>
     public class PromotionUsageAndTamperTokenRulesTests : IClassFixture<GameServerFixture>
     {
-        private static readonly System.Reflection.Assembly Reports = typeof(ServerExplorerDescriptor).Assembly;
         private readonly GameServerFixture gameServer;
 
         public PromotionUsageAndTamperTokenRulesTests(GameServerFixture gameServer)
@@ -31,24 +25,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             this.gameServer = gameServer;
         }
 
-        private static object Create(string type) =>
-            Activator.CreateInstance(Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global." + type), true);
-
         private static string Text(ReportContext report, BLBase row, string column) =>
             report.Columns.Single(property => property.Name == column).GetDisplayValue(row)?.ToString();
 
-        private async Task<(ReportContext, IServer)> Open(ReportDescriptor descriptor)
+        private async Task<(ReportContext, IServer)> Open(params string[] path)
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var manager = new ControllersManager();
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
-            return (await manager.OpenReport(descriptor, explorer), admin);
+            return (await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, path), admin);
         }
 
         [Fact]
         public async Task Approving_a_usage_is_offered_for_peer_to_peer_usages_awaiting_approval_of_enabled_players()
         {
-            (ReportContext report, IServer admin) = await Open(new UsagesDescriptor());
+            (ReportContext report, IServer admin) = await Open("Promotions", "Promotion usages");
             try
             {
                 var approve = (IAction)report.Descriptor.ActionTree.Single();
@@ -72,71 +61,55 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         }
 
         [Fact]
-        public async Task Renewing_a_tamper_token_is_offered_while_it_is_active_and_sends_the_comment_typed()
+        public async Task A_tamper_token_is_renewed_while_active_and_its_comment_edited_in_any_status_with_the_comment_typed()
         {
-            (ReportContext report, IServer admin) = await Open(new TamperTokensDescriptor());
+            (ReportContext report, IServer admin) = await Open("Tools", "Tamper tokens");
             try
             {
-                var renew = (IAction)report.Descriptor.ActionTree.Single();
+                IAction Action(string caption) => report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
                 BLBase active = report.Rows.Single(row => Text(report, row, "Status") == "Active");
-                report.Select(new[] { report.Rows.Single(row => row != active) });
-                Assert.Equal(ActionState.Disabled, report.GetActionState(renew));
-                UiSteps.OnUiThread(() =>
+                BLBase closed = report.Rows.Single(row => row != active);
+                report.Select(new[] { closed });
+                Assert.Equal(ActionState.Disabled, report.GetActionState(Action("Renew token")));
+                Assert.Equal(ActionState.Enabled, report.GetActionState(Action("Edit comment")));
+
+                // Runs the action on the row, typing the comment into its prompt, which starts
+                // from the token's own comment; gives the message boxes shown after the answer.
+                List<string> Run(string caption, BLBase row, string prompt, string shown, string typed)
                 {
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (sender, args) =>
+                    List<string> boxes = null;
+                    UiSteps.OnUiThread(() =>
                     {
-                        Form prompt = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Renew token");
-                        if (prompt == null)
-                            return;
-                        timer.Stop();
-                        Assert.Equal("first", prompt.Controls.Find("Comment", true).Single().Text);
-                        prompt.Controls.Find("Comment", true).Single().Text = "renewed";
-                        ((Button)prompt.Controls.Find("OK", true).Single()).PerformClick();
-                    };
-                    timer.Start();
-                    report.Select(new[] { active });
-                    report.RunAction(renew);
-                    timer.Dispose();
-                });
-                var watch = System.Diagnostics.Stopwatch.StartNew();
-                do
-                    await report.LoadAsync();
-                while (report.Rows.All(row => Text(report, row, "Comment") != "renewed") && watch.ElapsedMilliseconds < 5000);
-                Assert.Contains(report.Rows, row => Text(report, row, "Comment") == "renewed");
+                        var timer = new Timer { Interval = 50 };
+                        timer.Tick += (sender, args) =>
+                        {
+                            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.Text == prompt);
+                            if (form == null)
+                                return;
+                            timer.Stop();
+                            Assert.Equal(shown, form.Controls.Find("Comment", true).Single().Text);
+                            form.Controls.Find("Comment", true).Single().Text = typed;
+                            ((Button)form.Controls.Find("OK", true).Single()).PerformClick();
+                        };
+                        timer.Start();
+                        boxes = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                        report.Select(new[] { row });
+                        report.RunAction(Action(caption));
+                        timer.Dispose();
+                        if (caption == "Edit comment")
+                            UiSteps.PumpUntil(() => boxes.Count > 0);
+                    });
+                    return boxes;
+                }
+
+                Run("Renew token", active, "Renew token", "first", "renewed");
+                Assert.Equal(new[] { "Edit Comment for Token: done." }, Run("Edit comment", closed, "Edit Comment for Token", "", "checked"));
+                await ReportSteps.ReloadUntil(report, () => report.Rows.Select(row => Text(report, row, "Comment")).OrderBy(text => text).SequenceEqual(new[] { "checked", "renewed" }));
             }
             finally
             {
                 await ServerManager.Instance.Logout(admin);
             }
-        }
-
-        private class UsagesDescriptor : ReportDescriptor
-        {
-            public override string Title => "Promotion usages";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_PROMOTIONS_USAGES;
-            public override Type TargetObjectType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.PromotionUsages.BLPromoUsage");
-            public override Type FilterReportType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.PromotionUsages.BLPromotionsUsagesFilter");
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Requested reports list");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { (ITreeConfigActionItem)Create("Promotions.PromotionUsages.ApprovePromoUsageAction") };
-        }
-
-        private class TamperTokensDescriptor : ReportDescriptor
-        {
-            public override string Title => "Tamper tokens";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_TAMPER_TOKENS_MAINTENANCE_REPORT;
-            public override Type TargetObjectType => Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.TamperToken.BLTamperToken");
-            public override Type FilterReportType => typeof(TamperTokensFilter);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Requested reports list");
-            public override IList<ITreeConfigActionItem> ActionTree => new[] { (ITreeConfigActionItem)Create("Tools.TamperToken.RenewTokenAction") };
-        }
-
-        [Serializable]
-        private class TamperTokensFilter : Com.Torsatra.ServiceManager.Reports.Base.BLReportBaseFilter
-        {
-            public TamperTokensFilter(IServer server) : base(server) { }
-
-            public override object GetTransport() => new ServiceManager.TransportLayer.TTamperTokensMaintenanceReportFilter();
         }
     }
 }

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -13,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
 /// One row of the promotions list; the class version should change when the shown columns change.
 /// </summary>
 [ClassVersion("1.4")]
-internal class BLPromotionsListItem : BLReportBase
+internal class BLPromotionsListItem : BLReportBase, IPromotion
 {
     protected BLPromotionsListItem() { }
 
@@ -90,6 +92,20 @@ internal class BLPromotionsListItem : BLReportBase
     public NumericLinkValue SuccessfulUsages { get; }
 
     [DisplayText("Last change")] [CommonCategory] public LastChangeDateReportValue LastChange { get; }
+
+    /// <summary>
+    /// The row is the promotion itself, so OpenPromotionAction opens it by its type and id; a
+    /// list row carries no deposit currency, payment system or manual bonus settings.
+    /// </summary>
+    BLBaseGUID IPromotion.PromoTypeId => PromotionType.Selected;
+
+    BLBaseGUID IPromotion.PromotionId => Guid;
+
+    BLBaseGUID IPromotion.DepositCurrency => null;
+
+    BLBaseGUID IPromotion.DepositPaymentSystem => null;
+
+    IReadOnlyList<BLBaseBonusSetting> IPromotion.ManualBonusSettings => null;
 
     public override string GetCaption() => "Promotions";
 
