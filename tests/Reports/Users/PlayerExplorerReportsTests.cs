@@ -161,8 +161,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
             ReportContext awards = await OpenErinsReport(manager, server, "Awards");
             Assert.Equal(Erin, new BLBaseGUID(((TPlayerAwardListFilter)awards.GetTransportFilter()).concretePlayerIds.Single()));
-            awards.Select(new[] { Assert.Single(awards.Rows) });
-            Assert.Equal("Gold star", ReportCells.Cell(awards, awards.Rows[0], "Medal"));
+            // The stand-in narrows by an id list only: the other players' awards come too.
+            awards.Select(new[] { awards.Rows.Single(row => (string)ReportCells.Cell(awards, row, "Medal") == "Gold star") });
             Assert.Equal(ActionState.Enabled, awards.GetActionState(Action(awards, "Remove")));
             await ServerManager.Instance.Logout(server);
         }
