@@ -2,5 +2,6 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
 {
   public class TSlotPoolTimeoutsSettings : TBaseTransportObject
   {
+    public TGuid availabilityType;
   }
 }

@@ -12,7 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 	/// </summary>
 	[Serializable]
 	[NoPaging()]
-	internal abstract class AccountingFilter : BLRepPeriodWithTimeFilter
+	internal class AccountingFilter : BLRepPeriodWithTimeFilter
 	{
 		// For serialization
 		protected AccountingFilter()

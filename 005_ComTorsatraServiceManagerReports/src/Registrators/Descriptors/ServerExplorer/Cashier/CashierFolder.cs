@@ -27,13 +27,21 @@ public class CashierFolder : ReportFolder
             new PlayerToPlayerTransferDescriptor(),
             new PlayerRevenuePaymentDescriptor(),
             new SimulatorStrategyAdjustmentsDescriptor(),
+            new ChargebacksDescriptor(),
+            new JackpotAdjustmentsDescriptor(),
+            new CashAdjustmentsDescriptor(),
+            new BonusMoneyAdjustmentsDescriptor(),
+            new FraudPlayersDescriptor(),
             new ReportFolder("Settings",
                 new CurrencyExchangeRateDescriptor(),
                 new DepositLimitsDescriptor(),
                 new PaymentSystemSettingsDescriptor(),
                 new TransactionFeeFromPlayersDescriptor(),
                 new TransferLimitsDescriptor(),
-                new WalletExchangeSettingsDescriptor()))
+                new WalletExchangeSettingsDescriptor(),
+                new PeriodicCountersDescriptor(),
+                new PromotionalCodesDescriptor(),
+                new CompPointsFolder()))
     {
     }
 }

@@ -21,7 +21,9 @@ public class CasinoGamesFolder : ReportFolder
             new FreeGameSettingsDescriptor(),
             new JokerslotSubgameDescriptor(),
             new SlotChatMessagesDescriptor(),
-            new CasinoGamesBalanceDescriptor()
+            new CasinoGamesBalanceDescriptor(),
+            new SlotTimeoutsSettingsDescriptor(),
+            new Cashier.GameBankAdjustmentsDescriptor()
         )
     {
     }
