@@ -1,0 +1,104 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
+using Xunit;
+
+namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
+{
+    /// <summary>
+    /// The Cashier folder's chargebacks, adjustments, fraud players, counters and promotional
+    /// codes opened from the Server Explorer's tree against the server stand-in.
+    /// </summary>
+    public class CashierFolderReportsTests : IClassFixture<GameServerFixture>
+    {
+        private readonly GameServerFixture gameServer;
+
+        public CashierFolderReportsTests(GameServerFixture gameServer)
+        {
+            this.gameServer = gameServer;
+        }
+
+        private static ActionState State(ReportContext report, BLBase row, string caption)
+        {
+            report.Select(new[] { row });
+            return report.GetActionState(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption));
+        }
+
+        private static BLBase Row(ReportContext report, string column, string value)
+        {
+            return report.Rows.Single(row => ReportCells.Cell(report, row, column)?.ToString() == value);
+        }
+
+        /// <summary>
+        /// A chargeback offers its payment means; the adjustments show who made them and the fraud
+        /// players' accounting filter is sent as the one its method takes.
+        /// </summary>
+        [Fact]
+        public async Task Chargebacks_adjustments_and_fraud_players_show_the_stored_rows()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                var manager = new ControllersManager();
+                ReportContext chargebacks = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Chargebacks");
+                BLBase chargeback = Row(chargebacks, "UserLogin", "jdoe");
+                Assert.Equal(ActionState.Enabled, State(chargebacks, chargeback, "View payment means"));
+
+                ReportContext jackpots = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Jackpot adjustments");
+                BLBase jackpot = Row(jackpots, "JackpotName", "Mega jackpot");
+                Assert.Equal("Manual adjustment", ReportCells.Cell(jackpots, jackpot, "Type").ToString());
+
+                ReportContext cash = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Cash adjustments");
+                Row(cash, "Comment", "Goodwill");
+                ReportContext bonus = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Bonus money adjustments");
+                Row(bonus, "Comment", "Birthday bonus");
+
+                ReportContext fraud = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Fraud players");
+                Row(fraud, "PlayerAccount", "jdoe");
+                Assert.IsType<TAccountingFilter>(fraud.GetTransportFilter());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        /// <summary>
+        /// The counters show their kind and period type by name; an active promotional code can
+        /// only be deactivated and an inactive one only activated.
+        /// </summary>
+        [Fact]
+        public async Task Counters_and_promotional_codes_show_the_stored_rows_and_activation_follows_the_status()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                var manager = new ControllersManager();
+                ReportContext counters = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Settings", "Counters");
+                BLBase counter = Row(counters, "CounterType", "Deposits");
+                Assert.Equal("Month", ReportCells.Cell(counters, counter, "PeriodType").ToString());
+
+                ReportContext codes = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Settings", "Promotional codes");
+                BLBase active = Row(codes, "Name", "WELCOME5");
+                BLBase inactive = Row(codes, "Name", "EASTCODE");
+                Assert.Equal(ActionState.Enabled, State(codes, active, "Open promotional code"));
+                Assert.Equal(ActionState.Enabled, State(codes, active, "Deactivate promotional code"));
+                Assert.NotEqual(ActionState.Enabled, State(codes, active, "Activate promotional code"));
+                Assert.Equal(ActionState.Enabled, State(codes, inactive, "Activate promotional code"));
+                Assert.NotEqual(ActionState.Enabled, State(codes, inactive, "Deactivate promotional code"));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+    }
+}
