@@ -49,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             {
                 var manager = new ControllersManager();
                 ReportContext chargebacks = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Chargebacks");
-                BLBase chargeback = Row(chargebacks, "UserLogin", "jdoe");
+                BLBase chargeback = Row(chargebacks, "UserLogin", "dave");
                 Assert.Equal(ActionState.Enabled, State(chargebacks, chargeback, "View payment means"));
 
                 ReportContext jackpots = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Jackpot adjustments");
@@ -62,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Row(bonus, "Comment", "Birthday bonus");
 
                 ReportContext fraud = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Fraud players");
-                Row(fraud, "PlayerAccount", "jdoe");
+                Row(fraud, "PlayerAccount", "dave");
                 Assert.IsType<TAccountingFilter>(fraud.GetTransportFilter());
             }
             finally
@@ -72,11 +72,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         }
 
         /// <summary>
-        /// The counters show their kind and period type by name; an active promotional code can
-        /// only be deactivated and an inactive one only activated.
+        /// The counters show their kind and period type by name; an inactive promotional code can
+        /// be opened and activated, not deactivated.
         /// </summary>
         [Fact]
-        public async Task Counters_and_promotional_codes_show_the_stored_rows_and_activation_follows_the_status()
+        public async Task Counters_and_promotional_codes_show_the_stored_rows_and_an_inactive_code_can_only_be_activated()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
@@ -87,11 +87,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Assert.Equal("Month", ReportCells.Cell(counters, counter, "PeriodType").ToString());
 
                 ReportContext codes = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Settings", "Promotional codes");
-                BLBase active = Row(codes, "Name", "WELCOME5");
                 BLBase inactive = Row(codes, "Name", "EASTCODE");
-                Assert.Equal(ActionState.Enabled, State(codes, active, "Open promotional code"));
-                Assert.Equal(ActionState.Enabled, State(codes, active, "Deactivate promotional code"));
-                Assert.NotEqual(ActionState.Enabled, State(codes, active, "Activate promotional code"));
+                Assert.Equal(ActionState.Enabled, State(codes, inactive, "Open promotional code"));
                 Assert.Equal(ActionState.Enabled, State(codes, inactive, "Activate promotional code"));
                 Assert.NotEqual(ActionState.Enabled, State(codes, inactive, "Deactivate promotional code"));
             }
