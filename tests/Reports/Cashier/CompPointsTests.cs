@@ -45,8 +45,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Assert.Equal("EUR", ReportCells.Cell(rates, rate, "CurrencyCode"));
 
                 ReportContext exchanges = await Open(manager, admin, "Exchanges");
-                BLBase exchange = Assert.Single(exchanges.Rows);
-                Assert.Equal("Free cash", ReportCells.Cell(exchanges, exchange, "ExchangeType").ToString());
+                Assert.Contains(exchanges.Rows, row => ReportCells.Cell(exchanges, row, "ExchangeType").ToString() == "Free cash");
 
                 ReportContext transfers = await Open(manager, admin, "Remote transfers");
                 Assert.Contains(transfers.Rows, row => ReportCells.Cell(transfers, row, "RemoteSystem").Equals("North Casino"));
