@@ -76,6 +76,10 @@ namespace GameServer
                 .Where(k => Names(noun, k.Key))
                 .SelectMany(k => k.Value.Where(type.IsInstanceOfType))
                 .ToList();
+            // A read for one use (getCurrencyExchangeRatesForCalculation) with objects kept for that
+            // use answers only objects of their types (the rates, not the rate settings it also names).
+            if (Regex.IsMatch(noun, "For[A-Z]") && kinds.TryGetValue(noun, out var forUse) && forUse.Count > 0)
+                objects = objects.Where(obj => forUse.Any(kept => kept.GetType() == obj.GetType())).ToList();
             if (ids.Count == 0)
                 return objects;
             objects = objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)).ToList();

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -11,88 +8,72 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Common.GUI;
 using Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
+using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
 {
     /// <summary>
-    /// The promotion editor, which only the open promotion action (still out of the build) opens,
-    /// run through its own logic against the server stand-in, whose data file holds the single
-    /// deposit promotion "Welcome" with a flat amount bonus; and when it offers deposit settings.
+    /// The promotion editor, opened by "Open promotion" on a row of the Server Explorer's promotions
+    /// list against the server stand-in, whose data file holds the single deposit promotion
+    /// "Spring deposit" with a flat amount bonus; and when it offers deposit settings.
     /// </summary>
-    public class PromotionEditorTests
+    public class PromotionEditorTests : IClassFixture<GameServerFixture>
     {
         private static readonly Assembly Reports = typeof(ServerExplorerDescriptor).Assembly;
-        private static readonly BLBaseGUID Welcome = new BLBaseGUID(0L, 0x5b01L);
-        private static readonly BLBaseGUID SingleDeposit = new BLBaseGUID(0L, 16L);
-        /// <summary>
-        /// The stand-in with no exchange rate settings entered: it answers the rates for calculation
-        /// from the same store as the edited settings, which the editor cannot read as rates.
-        /// </summary>
-        private static global::GameServer.RpcHost StartServer(out string url)
+        private static readonly BLBaseGUID SpringDeposit = new BLBaseGUID(0L, 0xf23001L);
+        private readonly GameServerFixture gameServer;
+
+        public PromotionEditorTests(GameServerFixture gameServer)
         {
-            JObject data = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")));
-            data["objects"].Where(record => (string)record["kind"] == "CurrencyExchangeRates").ToList().ForEach(record => record.Remove());
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, data.ToString());
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            var host = new global::GameServer.RpcHost(port, file);
-            host.Start();
-            url = "http://127.0.0.1:" + port + "/";
-            return host;
+            this.gameServer = gameServer;
         }
 
         [Fact]
-        public async Task Editing_a_deposit_promotion_sends_the_name_priority_and_bonuses_chosen_and_the_server_keeps_them()
+        public async Task Editing_a_listed_deposit_promotion_sends_the_name_priority_and_bonuses_chosen_and_the_server_keeps_them()
         {
-            using global::GameServer.RpcHost host = StartServer(out string url);
-            IServer server = await ServerManager.Instance.Login(url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
             {
-                ServerDictionaries dictionaries = AllDictionaries.Instance.GetDictionaries(server);
-                dictionaries.SetDictionary("SYNTH_PROMO_TYPE", new GUIDDictionary { { SingleDeposit, "Single deposit" } });
-                dictionaries.SetDictionary("SYNTH_LANGUAGES", new GUIDDictionary { { new BLBaseGUID(0L, 1L), "English" } });
-                dictionaries.SetDictionary("SYNTH_PAYMENT_SYSTEMS", new GUIDDictionary { { new BLBaseGUID(0L, 1L), "Bank wire" } });
-                dictionaries.SetDictionary("SYNTH_TRUSTED_NOT_TRUSTED", new GUIDDictionary { { new BLBaseGUID(0L, 1L), "Trusted" }, { new BLBaseGUID(0L, 2L), "Not trusted" } });
-                Type logicType = Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotions.PromotionActionLogic");
+                ReportContext report = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), server, "Promotions", "Promotions");
+                IAction open = report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Open promotion");
+                report.Select(report.Rows.Where(row => (string)row.GetType().GetProperty("Name").GetValue(row) == "Spring deposit").ToList());
 
                 UiSteps.OnUiThread(() =>
                 {
-                    object logic = Activator.CreateInstance(logicType, Welcome, SingleDeposit, server);
-                    logicType.GetMethod("Call").Invoke(logic, new object[] { null, null });
-                    Form form = Application.OpenForms.Cast<Form>().Single(window => window.Text == "Edit promotion");
+                    List<string> errors = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    report.RunAction(open);
+                    Form form = null;
+                    UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(window => window.Text == "Edit promotion")) != null);
                     Control Field(string name) => form.Controls.Find(name, true).Single();
+                    // The editor has loaded the rates for calculation and the player groups.
                     UiSteps.PumpUntil(() => Field("Save").Enabled);
                     var bonuses = (ListBox)Field("Bonuses");
-                    Assert.Equal("Welcome", Field("PromotionName").Text);
+                    Assert.Equal("Spring deposit", Field("PromotionName").Text);
                     Assert.Equal(new object[] { "Flat amount" }, bonuses.Items.Cast<object>());
                     var bonusType = (ComboBox)Field("BonusType");
                     // A single deposit promotion also offers a percent of the deposit.
                     Assert.Contains("Percent of deposit", bonusType.Items.Cast<KeyValuePair<BLBaseGUID, string>>().Select(item => item.Value));
 
-                    Field("PromotionName").Text = "Welcome back";
+                    Field("PromotionName").Text = "Spring bonus";
                     ((ComboBox)Field("Priority")).SelectedValue = new BLBaseGUID(0L, 1L);
                     bonusType.SelectedValue = new BLBaseGUID(0L, 6L);
                     ((Button)Field("Add")).PerformClick();
                     ((Button)Field("Save")).PerformClick();
                     UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
+                    Assert.Empty(errors);
                 });
 
-                AsyncCallEventArgs read = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_PROMOTION_FOR_EDIT, server, new object[] { Welcome.CreateTransport() }, new Type[0]);
+                AsyncCallEventArgs read = await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_PROMOTION_FOR_EDIT, server, new object[] { SpringDeposit.CreateTransport() }, new Type[0]);
                 TPromotion kept = Assert.IsType<TPromotion>(Assert.Single(read.Objects));
-                Assert.Equal("Welcome back", kept.names.Single().value);
+                Assert.Equal("Spring bonus", kept.names.Single().value);
                 Assert.Equal(new BLBaseGUID(0L, 1L), new BLBaseGUID(kept.priority));
                 Assert.Equal(new[] { typeof(TFlatAmountBonusSetting), typeof(TPercentOfDepositBonusSetting) }, kept.bonusesSettings.Select(setting => setting.GetType()));
             }
