@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 
@@ -54,6 +55,6 @@ namespace Com.Torsatra.ServiceManager.CMClient
             return RootObject;
         }
 
-        public string Title => RootId == null ? Descriptor.Name : Descriptor.ShortName + ": " + (RootObject ?? (object)RootId);
+        public string Title => RootId == null ? Descriptor.Name : Descriptor.ShortName + ": " + ((RootObject as BLBaseSMObject)?.GetCaption() ?? (object)RootId);
     }
 }

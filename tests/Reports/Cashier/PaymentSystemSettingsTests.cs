@@ -50,6 +50,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 ReportContext report = await manager.OpenReport(settings.Children.Single(child => child.Title == "Payment system settings").Report, explorer);
                 BLBase row = Assert.Single(report.Rows);
                 Assert.Equal("Visa", report.Columns.Single(column => column.Name == "PaymentSystemName").GetValue(row));
+                Assert.Equal("Duplicated PMs are forbidden" + Environment.NewLine + "Maximum 3 PMs per player", report.Columns.Single(column => column.Name == "Limits").GetDisplayValue(row));
                 report.Select(new[] { row });
 
                 UiSteps.OnUiThread(() =>

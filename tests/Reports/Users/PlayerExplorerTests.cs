@@ -7,7 +7,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.DetailedTransactionHistory;
@@ -26,7 +25,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
     /// </summary>
     public class PlayerExplorerTests : IClassFixture<GameServerFixture>
     {
-        private static readonly BLBaseGUID Newsletter = new BLBaseGUID(0L, 1L);
         private static readonly BLBaseGUID Bonuses = new BLBaseGUID(0L, 2L);
 
         private readonly GameServerFixture gameServer;
@@ -51,8 +49,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal(new[] { "Personal info", "Email settings", "P2P referring settings", "Bets and payouts", "IP addresses", "Login history", "Devices", "Iovation devices", "Deposits check", "Affiliate links", "Player links", "Black list", "Audit log", "Cash adjustments", "TM adjustments", "Credit backs", "Detailed transaction history", "Level changes", "Deposit bonus settings", "Bonus history", "Tournaments history", "Sit'n'go history", "Windfall history", "Tournament statistics", "Tournament opponents", "Poker sessions", "Boost pool sessions", "Game statistics hands", "Statistics by position", "Contests", "Remote games sessions", "Transfers & activities history", "Jokerslot subgames" }, explorer.Tree.Select(node => node.Title));
             ControllersManager.Instance.CloseExplorer(explorer);
 
-            AllDictionaries.Instance.GetDictionaries(server).SetDictionary("DYID_PLAYER_EMAIL_SETTING_TYPE",
-                new GUIDDictionary { { Newsletter, "Newsletter" }, { Bonuses, "Bonuses" } });
             var rootPlayer = new BLUser(server) { Guid = player };
             var settings = new ReportGridContext(descriptor.ReportTree.OfType<PlayerEmailSettingsDescriptor>().Single(), server, rootPlayer);
             var filter = (IGUIDListFilter)settings.CurrentFilter;
@@ -75,6 +71,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var links = new ReportGridContext(descriptor.ReportTree.OfType<PlayerAffiliateLinksDescriptor>().Single(), server, rootPlayer);
             Assert.True((await links.LoadAsync()).IsLoaded);
             await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Explorer_is_titled_with_its_players_login_and_its_email_settings_show_the_settings_named_by_type()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), admin, new BLGUID(new BLBaseGUID(0L, 0x5a21L), admin));
+            ReportContext settings = await manager.OpenReport(explorer.Tree.Single(node => node.Title == "Email settings").Report, explorer);
+            AsyncCallEventArgs loaded = await settings.LoadAsync();
+
+            Assert.Equal("PE: Player erin", explorer.Title);
+            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            Assert.Equal(new[] { "erin Newsletter True", "erin Bonuses False" }, settings.Rows.Select(row =>
+                string.Join(" ", new[] { "PlayerLogin", "Type", "Value" }.Select(column => settings.Columns.Single(c => c.Name == column).GetDisplayValue(row)))));
+            await ServerManager.Instance.Logout(admin);
         }
 
         [Fact]
