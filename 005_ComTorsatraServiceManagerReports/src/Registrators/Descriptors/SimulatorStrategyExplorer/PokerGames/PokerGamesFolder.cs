@@ -4,7 +4,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Simulator
 {
 	/// <summary>
 	/// The "Poker games" folder of the Simulator Strategy Explorer, for the reports of the strategy's
-	/// Poker games; none of them is in the build yet.
+	/// Poker games; no report of the first commit is for a strategy's games, so it stays empty.
 	/// </summary>
 	public class PokerGamesFolder : ReportFolder
 	{
