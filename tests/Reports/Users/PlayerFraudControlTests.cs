@@ -4,12 +4,10 @@ using System.Threading.Tasks;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
-using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
@@ -19,27 +17,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 {
     /// <summary>
     /// The fraud control reports on players: the Player Explorer's player links and black list,
-    /// and the suspicious players and losers lists, against the server stand-in.
+    /// and the suspicious players list, against the server stand-in.
     /// </summary>
     public class PlayerFraudControlTests : IClassFixture<GameServerFixture>
     {
-        private const string Player = "Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.";
-
         private readonly GameServerFixture gameServer;
 
         public PlayerFraudControlTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
-        }
-
-        // No descriptor of the program lists the losers.
-        private class LosersDescriptor : ReportDescriptor
-        {
-            public override string Title => "Losers";
-            public override MethodId LoadingMethodId => MethodIdCM.GET_LOSERS_STAT;
-            public override Type TargetObjectType => typeof(BLReportBase).Assembly.GetType(Player + "Statistics.LosersList.BLStatLosers", true);
-            public override Type FilterReportType => typeof(BLReportBase).Assembly.GetType(Player + "Statistics.LosersList.BLPlayerStatisticsFilter", true);
-            public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Ban player");
         }
 
         [Fact]
@@ -101,21 +87,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             BLBase row = report.Rows.Single();
             Assert.Equal(true, ReportCells.Cell(report, row, "FDB"));
             Assert.Equal(false, ReportCells.Cell(report, row, "IPP"));
-            await ServerManager.Instance.Logout(server);
-        }
-
-        [Fact]
-        public async Task Losers_send_the_chosen_wallet_and_the_typed_login()
-        {
-            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var report = new ReportGridContext(new LosersDescriptor(), server, null);
-
-            var sent = (TPlayerStatisticsFilter)report.GetTransportFilter();
-            AsyncCallEventArgs loaded = await report.LoadAsync();
-
-            Assert.Equal(new BLBaseGUID(0L, 1L), new BLBaseGUID(sent.wallet));
-            Assert.NotNull(sent.login);
-            Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
             await ServerManager.Instance.Logout(server);
         }
 

@@ -36,6 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 			{
 				new Affiliates.AffiliatesFolder(),
 				new Agents.AgentsFolder(),
+				new Bots.BotsFolder(),
 				new Cashier.CashierFolder(),
 				new CasinoGames.CasinoGamesFolder(),
 				new Players.PlayersFolder(),
