@@ -91,7 +91,7 @@ namespace Com.Torsatra.ServiceManager.Tests.CMClient
         public async Task Server_Explorer_lists_its_folders_in_order_and_shows_an_admin_without_permissions_none()
         {
             ExplorerDescriptor serverExplorer = ExplorerRegistry.Instance.GetExplorer(MainViewModel.SERVER_EXPLORER_ID);
-            string[] folders = { "Affiliates", "Agents", "Cashier", "Casino games", "Players", "Poker games", "Remote systems", "Requested reports", "Rummy games", "Shop", "Tools" };
+            string[] folders = { "Affiliates", "Agents", "Bots", "Cashier", "Casino games", "Players", "Poker games", "Remote systems", "Requested reports", "Rummy games", "Shop", "Tools" };
             List<string> titles = serverExplorer.ReportTree.Select(item => item.Title).ToList();
 
             Assert.NotEmpty(titles);

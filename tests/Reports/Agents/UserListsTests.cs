@@ -65,6 +65,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 // The row's link opens the affiliate in the Affiliate Explorer.
                 Assert.Equal("WebmasterExplorer", ((IExplorerLink)ReportCells.Cell(affiliates, north, "Account")).Explorer);
 
+                // The percents of the affiliate selected in the list (the action's Server Explorer branch).
+                affiliates.Select(new[] { north });
+                UiSteps.OnUiThread(() =>
+                {
+                    affiliates.RunAction(Action(affiliates, "Change percents"));
+                    Form percents = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "PercentsForm");
+                    UiSteps.PumpUntil(() => percents.Controls.Find("value0", false).Any());
+                    percents.Close();
+                });
+
                 affiliates.Select(new[] { north, south });
                 Assert.Equal(ActionState.Enabled, affiliates.GetActionState(Action(affiliates, "Set alias")));
                 UiSteps.OnUiThread(() =>
