@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentRevenueAdjustments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.AgentsPayments;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.BalanceAdjustments;
+using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashouts;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Deposits;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.PromotionalCodes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Settings.Registration;
@@ -31,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 			new ITreeConfigActionItem[]
 			{
 				new AgentActivationAction(), new ActionSeparator(),
-				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction(),
+				new SetAgentBalanceAjustmentForAgentAction(), new AgentRevenueAdjustmentForAgentAction(), new MakeAgentPaymentForAgentAction(), new MakeManualDepositForAgenAction(), new AgentCompulsoryCashoutAction(),
 				new ActionSeparator(), new CreatePromotionalCodeForAgentAction()
 			};
 	}

@@ -8,7 +8,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 {
 	/// <summary>
 	/// The explorer of one affiliate, opened by the links of affiliate columns
-	/// (AffiliateExplorerLink): its summary, the lock, unlock, alias and manual referring actions on it, and its email settings.
+	/// (AffiliateExplorerLink): its summary, the lock, unlock, alias and manual referring actions on it, its email settings and the statistics.
 	/// </summary>
 	public class WebmasterExplorerDescriptor : ExplorerDescriptor
 	{
@@ -20,7 +20,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.Webmaster
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
 			new ITreeConfigReportItem[]
 			{
-				new WebmasterEmailSettingsDescriptor(), new AffiliatePercentsDescriptor(), new ReportFolder("Referring", new AffiliateReferredPlayersDescriptor())
+				new WebmasterEmailSettingsDescriptor(), new AffiliatePercentsDescriptor(), new ReportFolder("Referring", new AffiliateReferredPlayersDescriptor()),
+				new WebmasterStatisticsDescriptor()
 			};
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>

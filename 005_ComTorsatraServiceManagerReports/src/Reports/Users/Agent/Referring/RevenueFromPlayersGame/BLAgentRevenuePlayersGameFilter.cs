@@ -84,6 +84,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Reve
             // TAgentGameRevenueFromPlayersFilter, as GetTransport does.
             var filter = (TAgentGameRevenueFromPlayersFilter)baseFilter;
 
+            filter.idList = TLConverter.PrepareGUIDArray(Ids);
             filter.walletType = TLConverter.PrepareSelected(Wallet);
             filter.reportingPeriod = TLConverter.PrepareDateRange(ReportingPeriod, false);
             filter.linkActivity = TLConverter.PrepareGUIDArray(LinkActivity);
