@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -27,6 +29,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         public AgentExplorerReportsTests(GameServerFixture gameServer)
         {
             this.gameServer = gameServer;
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
         }
 
         private static Task<ReportContext> Open(ControllersManager manager, ExplorerContext explorer, string folder, string title)
@@ -97,6 +104,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     means.Select(new[] { means.Rows.Single(row => (string)ReportCells.Cell(means, row, "StatusName") == status) });
                     Assert.Equal(states, meansActions.Select(means.GetActionState).ToArray());
                 }
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Opened_agent_cashout_is_approved_by_default_in_its_dialog_with_the_agent_s_balance_and_payment_means()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(East, admin));
+                ReportContext cashouts = await Open(manager, explorer, "Cashier", "Cashouts");
+                cashouts.Select(new[] { cashouts.Rows.Single(row => ReportCells.Cell(cashouts, row, "Status").ToString() == "Opened") });
+                UiSteps.OnUiThread(() =>
+                {
+                    cashouts.RunDefaultAction();
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Cashout approve");
+                    List<Control> controls = All(dialog).ToList();
+                    DataGridView means = controls.OfType<DataGridView>().Single();
+                    Control Shown(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
+                    UiSteps.PumpUntil(() => means.Rows.Count == 1 && Shown("Available balance").Text.StartsWith("\u20ac" + 80m.ToString("n2")));
+                    Assert.Equal("2222", means.Rows[0].Cells["Account"].Value);
+                    Assert.Equal("December payout", Shown("User comment").Text);
+                    means.Rows[0].Cells["Amount"].Value = 40m.ToString();
+                    Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
+                    Assert.True(save.Enabled);
+                    save.PerformClick();
+                    UiSteps.PumpUntil(() => dialog.IsDisposed);
+                });
             }
             finally
             {
