@@ -1,6 +1,6 @@
 using System;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting.Summary;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override string Title => "Summary";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_AGENTS_SUMMARY_BALANCE;
 		public override Type TargetObjectType => typeof(BLAgentBalanceSummary);
-		public override Type FilterReportType => typeof(BLAgentsAccountingFilter);
+		public override Type FilterReportType => typeof(AccountingFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent balance summary (Agent Explorer)");
 	}
 }

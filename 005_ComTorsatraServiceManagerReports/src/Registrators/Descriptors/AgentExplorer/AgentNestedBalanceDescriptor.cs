@@ -1,6 +1,6 @@
 using System;
 using Com.Torsatra.ServiceManager.CommManagers;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Accounting.AgentsNestedBalance;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.AgentExpl
 		public override string Title => "Nested balance";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_AGENTS_NESTED_BALANCE;
 		public override Type TargetObjectType => typeof(BLAgentsNestedBalanceForAgent);
-		public override Type FilterReportType => typeof(BLAgentsAccountingFilter);
+		public override Type FilterReportType => typeof(AccountingFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Agent nested balance (Agent Explorer)");
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Summary;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
@@ -15,7 +16,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override string Title => "Wallets";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_PLAYER_SUMMARY_BALANCES;
 		public override Type TargetObjectType => typeof(BLPlayerWallet);
-		public override Type FilterReportType => typeof(BLPlayerWalletsFilter);
+		public override Type FilterReportType => typeof(AccountingFilter);
 		public override bool VisibleFilter => false;
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player wallets (Player Explorer)");
 

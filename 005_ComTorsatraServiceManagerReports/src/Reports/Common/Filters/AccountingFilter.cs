@@ -7,8 +7,8 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Filters
 {
 	/// <summary>
-	/// Filter of an accounting report: the reporting period, sent as a TAccountingFilter that the
-	/// subclasses complete with their wallet and faces.
+	/// Filter of an accounting report: the reporting period, sent as a TAccountingFilter, as it is or
+	/// completed by the subclasses with their wallet and faces.
 	/// </summary>
 	[Serializable]
 	[NoPaging()]
