@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -16,6 +17,8 @@ namespace GameServer
     {
         private readonly Dictionary<string, List<object>> kinds = new Dictionary<string, List<object>>();
         private readonly IDictionary<string, string> aliases;
+        // The id whose record an object of the data file is, where it names no one itself (a player's rummy sessions).
+        private readonly ConditionalWeakTable<object, string> owners = new ConditionalWeakTable<object, string>();
 
         public ObjectStore(IDictionary<string, string> aliases)
         {
@@ -82,7 +85,8 @@ namespace GameServer
                 objects = objects.Where(obj => forUse.Any(kept => kept.GetType() == obj.GetType())).ToList();
             if (ids.Count == 0)
                 return objects;
-            objects = objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)).ToList();
+            objects = objects.Where(obj => NamesNoOne(obj) || GuidsOf(obj).Any(ids.Contains)
+                || owners.TryGetValue(obj, out var owner) && ids.Contains(owner)).ToList();
             // A read by id (getPokerTableGroupSettingsById) finds the object of that id whatever its kind.
             if (objects.Count == 0 && noun.EndsWith("ById", StringComparison.Ordinal))
                 objects = kinds.Values.SelectMany(list => list)
@@ -96,6 +100,12 @@ namespace GameServer
         {
             return !GuidsOf(obj).Any() || IdField(obj.GetType()) == null && !obj.GetType().GetFields().Any(f =>
                 f.GetValue(obj) is TIdentifiableTransportObject || f.FieldType == typeof(TGuid) && Regex.IsMatch(f.Name, "(Id|Guid)$"));
+        }
+
+        /// <summary>Keeps the object as a record of the given id (the data file's owner).</summary>
+        public void Own(object obj, TGuid owner)
+        {
+            owners.Add(obj, Key(owner));
         }
 
         /// <summary>

@@ -52,7 +52,12 @@ namespace GameServer
             store.Put("Features", Features);
             store.Put("SessionData", SessionData);
             foreach (var held in Objects)
-                store.Put(held.kind, held.value.ToObject(typeof(TGuid).Assembly.GetType(typeof(TGuid).Namespace + "." + held.type, true), Serializer()));
+            {
+                var obj = held.value.ToObject(typeof(TGuid).Assembly.GetType(typeof(TGuid).Namespace + "." + held.type, true), Serializer());
+                store.Put(held.kind, obj);
+                if (held.owner != null)
+                    store.Own(obj, held.owner);
+            }
             return store;
         }
 
@@ -62,6 +67,8 @@ namespace GameServer
             public string kind;
             public string type;
             public JObject value;
+            /// <summary>Whose record it is, where its fields name no one (a player's rummy sessions).</summary>
+            public TGuid owner;
         }
 
         public class Account

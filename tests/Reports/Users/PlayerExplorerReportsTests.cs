@@ -169,7 +169,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
         /// <summary>
         /// getPlayerRummyTableHistory takes the players, then the filter: the stand-in refuses the
-        /// call in another order. Its rows name no player, so the stand-in finds none for erin.
+        /// call in another order. Its rows name no player: the stand-in keeps erin's as hers.
         /// </summary>
         [Fact]
         public async Task Rummy_sessions_are_asked_for_with_the_player_before_the_filter()
@@ -180,6 +180,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             AsyncCallEventArgs loaded = await sessions.LoadAsync();
 
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
+            Assert.Equal("Gin 1", ReportCells.Cell(sessions, Assert.Single(sessions.Rows), "Name"));
             Assert.Equal(sessions.Descriptor.DefaultActionType, Action(sessions, "View detailed hand history").GetType());
             await ServerManager.Instance.Logout(server);
         }
