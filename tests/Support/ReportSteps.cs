@@ -31,6 +31,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
             return await manager.OpenReport(node.Report, explorer);
         }
 
+        /// <summary>
+        /// The action of the report's action tree that the user finds by its caption.
+        /// </summary>
+        public static IAction Action(ReportContext report, string caption) =>
+            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
+
         public static async Task ReloadUntil(ReportContext report, Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();

@@ -38,6 +38,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
                 ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
+        /// <summary>
+        /// Every control inside the parent, at any depth, as a user finds them on the window.
+        /// </summary>
+        public static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
+        }
+
         public static void PumpUntil(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();

@@ -31,11 +31,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         private static Task<ReportContext> Open(ControllersManager manager, ExplorerContext explorer, string folder, string title)
         {
             return manager.OpenReport(explorer.Tree.Single(n => n.Title == folder).Children.Single(n => n.Title == title).Report, explorer);
@@ -125,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                 {
                     cashouts.RunDefaultAction();
                     Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Cashout approve");
-                    List<Control> controls = All(dialog).ToList();
+                    List<Control> controls = UiSteps.All(dialog).ToList();
                     DataGridView means = controls.OfType<DataGridView>().Single();
                     Control Shown(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     UiSteps.PumpUntil(() => means.Rows.Count == 1 && Shown("Available balance").Text.StartsWith("\u20ac" + 80m.ToString("n2")));

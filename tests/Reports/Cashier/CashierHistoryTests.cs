@@ -64,11 +64,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             }
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         /// <summary>
         /// Transactions and deposits load the stored operations with the statuses the admin picks
         /// and show them by name; only a locked transaction can be committed or rolled back.
@@ -140,10 +135,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 report.RunDefaultAction();
                 Form form = null;
                 for (int i = 0; i < 1000 && (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Payment means"
-                    && All(f).Any(control => control.Text == "Holder name"))) == null; i++)
+                    && UiSteps.All(f).Any(control => control.Text == "Holder name"))) == null; i++)
                     ui.Pump();
                 Assert.NotNull(form);
-                List<Control> controls = All(form).ToList();
+                List<Control> controls = UiSteps.All(form).ToList();
                 Assert.DoesNotContain(controls, control => control.Text == "Card number");
                 Control holder = controls[controls.IndexOf(controls.Single(control => control.Text == "Holder name")) + 1];
                 Assert.Equal("Carol Card", holder.Text);
@@ -235,10 +230,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     ui.Pump();
                     form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Edit exchange rates");
-                    currencies = form == null ? null : All(form).OfType<ComboBox>().First();
+                    currencies = form == null ? null : UiSteps.All(form).OfType<ComboBox>().First();
                 }
                 Assert.Equal("USD", currencies.Text);
-                List<Control> controls = All(form).ToList();
+                List<Control> controls = UiSteps.All(form).ToList();
                 TextBox rate = controls.OfType<TextBox>().Single();
                 Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
                 Assert.Equal(1.1m, decimal.Parse(rate.Text));

@@ -85,14 +85,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             Assert.True(answered);
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         private static T Editor<T>(Form dialog, string caption) where T : Control
         {
-            List<Control> controls = All(dialog).ToList();
+            List<Control> controls = UiSteps.All(dialog).ToList();
             Control label = controls.Single(control => control.Text == caption);
             return label is T own ? own : (T)controls[controls.IndexOf(label) + 1];
         }
@@ -126,7 +121,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     Editor<CheckBox>(dialog, "Allow wallet exchanges").Checked = true;
                     Editor<NumericUpDown>(dialog, "Tokens reset every").Value = 3;
                     Editor<ComboBox>(dialog, "Tokens reset period").SelectedIndex = 1;
-                    All(dialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                    UiSteps.All(dialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
                 });
 
                 settings = Assert.Single(report.Rows);
@@ -167,7 +162,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     Editor<NumericUpDown>(dialog, "Max single transfer").Value = 75;
                     Editor<NumericUpDown>(dialog, "Transfers number for period").Value = 4;
-                    All(dialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+                    UiSteps.All(dialog).OfType<Button>().Single(button => button.Text == "OK").PerformClick();
                 });
 
                 Assert.Equal(2, report.Rows.Count);
@@ -206,13 +201,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 report.RunDefaultAction();
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits");
-                DataGridView grid = All(editor).OfType<DataGridView>().Single();
+                DataGridView grid = UiSteps.All(editor).OfType<DataGridView>().Single();
                 for (DateTime deadline = DateTime.Now.AddSeconds(5); (grid.Rows.Count == 0 || grid.Rows[0].Cells[6].Value == null) && DateTime.Now < deadline; System.Threading.Thread.Sleep(10))
                     Application.DoEvents();
                 Assert.Equal("Bank wire", grid.Rows[0].Cells[0].Value);
                 Assert.Equal("500.00", grid.Rows[0].Cells[3].Value);
                 Assert.True(grid.ReadOnly);
-                Assert.False(All(editor).OfType<Button>().Single(button => button.Text == "Save").Enabled);
+                Assert.False(UiSteps.All(editor).OfType<Button>().Single(button => button.Text == "Save").Enabled);
                 editor.Close();
             }
             finally

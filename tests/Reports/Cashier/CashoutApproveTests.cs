@@ -26,11 +26,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         /// <summary>
         /// The dialog offers the request's payment mean with the player's balance; an amount above
         /// the request cannot be saved, a part of it can, the rest shown as rolled back and the
@@ -56,8 +51,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     report.RunAction(approve);
                     Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Cashout approve");
-                    DataGridView means = All(dialog).OfType<DataGridView>().Single();
-                    List<Control> controls = All(dialog).ToList();
+                    DataGridView means = UiSteps.All(dialog).OfType<DataGridView>().Single();
+                    List<Control> controls = UiSteps.All(dialog).ToList();
                     Control Shown(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     // Tax falls on what is paid above the deposit benefit of 10: first 25% of the 40
                     // left of the whole request.

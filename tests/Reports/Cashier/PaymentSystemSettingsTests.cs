@@ -29,11 +29,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         /// <summary>
         /// A property of the default face typed in and an e-mail template picked in the form are
         /// sent with the settings.
@@ -57,15 +52,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     report.RunDefaultAction();
                     Form form = Application.OpenForms.Cast<Form>().Single(open => open.GetType().Name == "PaymentSystemSettingsForm");
-                    UiSteps.PumpUntil(() => All(form).Any(control => control.Text == "shop-1"));
-                    Control merchant = All(form).First(control => control.Text == "shop-1");
+                    UiSteps.PumpUntil(() => UiSteps.All(form).Any(control => control.Text == "shop-1"));
+                    Control merchant = UiSteps.All(form).First(control => control.Text == "shop-1");
                     merchant.Text = "shop-2";
                     // The admin leaves the field.
                     typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(merchant, new object[] { EventArgs.Empty });
-                    ComboBox template = All(form).OfType<ComboBox>().Single(combo => combo.Text == "Player deposit approved (default)");
+                    ComboBox template = UiSteps.All(form).OfType<ComboBox>().Single(combo => combo.Text == "Player deposit approved (default)");
                     template.SelectedItem = template.Items.Cast<object>().Single(item => item.ToString() == "Deposit thanks");
 
-                    All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                    UiSteps.All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
                     Exception completion = Record.Exception(() => UiSteps.PumpUntil(() => form.IsDisposed));
                     // Under Mono the save's completion, which names the WPF dispatcher, cannot run
                     // (no WPF there): the form that it would close is closed here.

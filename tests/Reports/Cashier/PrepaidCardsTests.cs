@@ -34,11 +34,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         /// <summary>
         /// The list sends the chosen statuses and series, shows the cards with their owner, and
         /// offers deactivation only for active cards and cancelling for active or inactive ones;
@@ -125,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     create.Call(new ActionArgs(explorer));
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Create prepaid cards");
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = UiSteps.All(form).ToList();
                     Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Create");
                     var currencies = (ComboBox)Editor("Currency");
@@ -167,7 +162,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     errors = UiSteps.AnswerMessageBoxes(DialogResult.OK);
                     assign.Call(new ActionArgs(explorer));
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Assign prepaid cards");
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = UiSteps.All(form).ToList();
                     Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     Assert.Equal(new[] { "Prepaid", "On credit" }, ((ComboBox)Editor("Payment type")).Items.Cast<object>().Select(item => item.ToString()));
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Assign");

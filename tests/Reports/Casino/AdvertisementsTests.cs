@@ -28,11 +28,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         private static void WaitFor(Func<bool> condition, string what)
         {
             for (int i = 0; i < 100 && !condition(); i++)
@@ -55,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 IAction add = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Add advertisement");
                 add.Call(new ActionArgs(explorer));
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Advertisements");
-                List<Control> controls = All(window).ToList();
+                List<Control> controls = UiSteps.All(window).ToList();
                 ListBox list = controls.OfType<ListBox>().Single();
                 WaitFor(() => list.Items.Count == 1, "the list loaded");
                 Assert.Equal("Weekend bonus", list.Items[0].ToString());

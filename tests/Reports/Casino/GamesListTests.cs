@@ -31,11 +31,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         private static object Get(object obj, string property)
         {
             return obj.GetType().GetProperty(property).GetValue(obj);
@@ -73,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             Assert.Equal(payout, Get(gameMath, "PayoutPercent"));
             gameMath.GetType().GetProperty("PayoutPercent").SetValue(gameMath, newPayout);
             var save = (Action)Get(form, "Save");
-            All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+            UiSteps.All(form).OfType<Button>().Single(button => button.Text == "Save").PerformClick();
             UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
             object wizard = save.Target.GetType().GetFields().Select(field => field.GetValue(save.Target)).Single(value => value?.GetType().Name.EndsWith("Wizard") == true);
             Assert.Equal(newPayout, Get(Get(wizard, "GameMath"), "PayoutPercent"));
@@ -94,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette Game Parameters")) != null);
                 Assert.Equal(1000m, Get(Get(form, "AutocontrolControl"), "BankAmount"));
                 Assert.Equal(2.0, Get(Get(form, "JackpotsSettingsControl"), "TotalJackpots"));
-                Assert.Contains(" + Total Jackpot % = 2.0", All(form).Select(control => control.Text));
+                Assert.Contains(" + Total Jackpot % = 2.0", UiSteps.All(form).Select(control => control.Text));
                 form.Close();
 
                 object wizard = SaveParameters(report, "Roulette Game Parameters", 95.0, 80.0);
@@ -125,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View game statistics"));
                 Form form = null;
                 UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette statistics")) != null);
-                object statistics = All(form).OfType<PropertyGrid>().Single().SelectedObject;
+                object statistics = UiSteps.All(form).OfType<PropertyGrid>().Single().SelectedObject;
                 Assert.Equal(1, Get(statistics, "Records"));
                 Assert.Equal(new DateTime(2026, 12, 14), Get(statistics, "PeriodTo"));
                 form.Close();
@@ -146,7 +141,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                     List<string> boxes = UiSteps.AnswerMessageBoxes(DialogResult.OK);
                     create.Call(new ActionArgs(explorer));
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Create casino game machine");
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = UiSteps.All(form).ToList();
                     Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
                     save.PerformClick();
@@ -246,7 +241,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
 
                 report.RunDefaultAction();
                 Form details = null;
-                UiSteps.PumpUntil(() => (details = Application.OpenForms.Cast<Form>().FirstOrDefault(form => All(form).OfType<PropertyGrid>().Any(grid => grid.SelectedObject == session))) != null);
+                UiSteps.PumpUntil(() => (details = Application.OpenForms.Cast<Form>().FirstOrDefault(form => UiSteps.All(form).OfType<PropertyGrid>().Any(grid => grid.SelectedObject == session))) != null);
                 details.Close();
             });
         }

@@ -115,7 +115,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 report.Select(new[] { north });
                 report.RunDefaultAction();
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.Text == "North Casino");
-                List<Control> controls = All(window).ToList();
+                List<Control> controls = UiSteps.All(window).ToList();
                 controls[controls.IndexOf(controls.Single(control => control.Text == "Login")) + 1].Text = "north-2";
                 controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
                 bool answered = reloaded.Task.Wait(5000);
@@ -155,8 +155,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 Assert.Equal(new[] { ActionState.Enabled, ActionState.Enabled }, actions.Select(sessions.GetActionState).ToArray());
                 WindowsFormsSynchronizationContext.AutoInstall = false;
                 sessions.RunAction(actions[0]);
-                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Controls.Cast<Control>().Any(c => All(c).Any(l => l.Text == "Reels")));
-                List<Control> controls = All(window).ToList();
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Controls.Cast<Control>().Any(c => UiSteps.All(c).Any(l => l.Text == "Reels")));
+                List<Control> controls = UiSteps.All(window).ToList();
                 Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                 Assert.Equal("90.00", Editor("Payout (EUR)").Text.Replace(",", "."));
                 ((NumericUpDown)Editor("Win")).Value = 55;
@@ -204,9 +204,5 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             }
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
     }
 }

@@ -28,11 +28,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         private object Held(string kind)
         {
             object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -68,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                     List<string> boxes = UiSteps.AnswerMessageBoxes(DialogResult.OK);
                     create.Call(new ActionArgs(explorer));
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Create tournament jackpot");
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = UiSteps.All(form).ToList();
                     T Named<T>(string name) => (T)(object)controls.Single(control => control.Name == name);
                     var save = Named<SimpleButton>("saveSimpleButton");
                     // A blank name is refused by the form's own rule, before the prizes are read.
@@ -78,7 +73,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                     Assert.Empty(boxes);
                     Named<TextEdit>("nameTextEdit").TextBox.Text = "Sunday jackpot";
                     Named<TextEdit>("initialAmountTextEdit").TextBox.Text = "500";
-                    DataGridView prizes = All(Named<Control>("prizePoolDistributionControl")).OfType<DataGridView>().Single();
+                    DataGridView prizes = UiSteps.All(Named<Control>("prizePoolDistributionControl")).OfType<DataGridView>().Single();
                     prizes.Rows.Add(100m, 60m);
                     prizes.Rows.Add(50m, 30m);
                     save.PerformClick();
@@ -88,8 +83,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
 
                     prizes.Rows[1].Cells[1].Value = 40m;
                     Control payouts = Named<Control>("payoutSettingsControl");
-                    All(payouts).OfType<CheckBox>().Single().Checked = true;
-                    All(payouts).OfType<DataGridView>().Single().Rows.Add(10m, 5m);
+                    UiSteps.All(payouts).OfType<CheckBox>().Single().Checked = true;
+                    UiSteps.All(payouts).OfType<DataGridView>().Single().Rows.Add(10m, 5m);
                     save.PerformClick();
                     UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
                 });

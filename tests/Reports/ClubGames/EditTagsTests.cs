@@ -44,10 +44,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                     report.RunAction(edit);
                     Form form = null;
                     UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Edit Tags")) != null);
-                    TokenEdit tags = All(form).OfType<TokenEdit>().Single();
+                    TokenEdit tags = UiSteps.All(form).OfType<TokenEdit>().Single();
                     UiSteps.PumpUntil(() => tags.Properties.Tokens.Count == 2);
                     tags.TextBox.Text = "vip , new year,";
-                    All(form).OfType<SimpleButton>().Single(button => button.Text == "Ok").PerformClick();
+                    UiSteps.All(form).OfType<SimpleButton>().Single(button => button.Text == "Ok").PerformClick();
                     UiSteps.PumpUntil(() => form.IsDisposed || !form.Visible);
                 });
                 object Field(object owner, string name) => owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -61,9 +61,5 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             }
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
     }
 }

@@ -73,9 +73,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             return report;
         }
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         [Fact]
         public async Task Tables_history_shows_the_tables_and_opens_the_hands_of_one_that_has_any()
         {
@@ -83,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             BLBase oak = Assert.Single(tables.Rows);
             Assert.Equal("Oak", Cell(tables, oak, "Name"));
             tables.Select(new[] { oak });
-            Assert.Equal(ActionState.Enabled, tables.GetActionState(Action(tables, "View detailed hand history")));
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(ReportSteps.Action(tables, "View detailed hand history")));
         }
 
         [Fact]
@@ -93,7 +90,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             BLBase session = Assert.Single(sessions.Rows);
             Assert.Equal(-4.5m, ((Money)Cell(sessions, session, "WinLoss")).Value);
             sessions.Select(new[] { session });
-            Assert.Equal(ActionState.Enabled, sessions.GetActionState(Action(sessions, "View detailed hand history")));
+            Assert.Equal(ActionState.Enabled, sessions.GetActionState(ReportSteps.Action(sessions, "View detailed hand history")));
         }
 
         [Fact]
@@ -129,7 +126,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             BLBase session = Assert.Single(sessions.Rows);
             Assert.Equal(7m, ((Money)Cell(sessions, session, "WinLoss")).Value);
             sessions.Select(new[] { session });
-            Assert.Equal(ActionState.Disabled, sessions.GetActionState(Action(sessions, "View detailed hand history")));
+            Assert.Equal(ActionState.Disabled, sessions.GetActionState(ReportSteps.Action(sessions, "View detailed hand history")));
             ReportGridContext contests = await Load(new PlayerContestsDescriptor(), alice);
             Assert.Equal("Weekly race", Cell(contests, Assert.Single(contests.Rows), "ContestNameLink").ToString());
         }
@@ -144,7 +141,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             BLBase hand = Assert.Single(hands.Rows);
             Assert.Equal("Holdem table 1", Cell(hands, hand, "TableName"));
             hands.Select(new[] { hand });
-            Assert.Equal(ActionState.Enabled, hands.GetActionState(Action(hands, "View detailed hand history")));
+            Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View detailed hand history")));
         }
 
         [Fact]

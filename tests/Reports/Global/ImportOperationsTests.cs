@@ -28,11 +28,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             this.gameServer = gameServer;
         }
 
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-        }
-
         [Fact]
         public async Task Tool_shows_the_server_s_comments_on_the_file_and_imports_it_with_the_comment_and_notifications()
         {
@@ -53,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 {
                     ((ICommand)viewModel.GetType().GetProperty("OpenImportOperationsCommand").GetValue(viewModel)).Execute(null);
                     Form form = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Import operations");
-                    List<Control> controls = All(form).ToList();
+                    List<Control> controls = UiSteps.All(form).ToList();
                     Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
                     Button Button(string caption) => controls.OfType<Button>().Single(button => button.Text == caption);
                     var comments = controls.OfType<ListBox>().Single();

@@ -38,9 +38,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         private static Dictionary<string, bool> Ticks(ReportContext report) =>
             report.Rows.ToDictionary(row => Login(report, row), row => (bool)ReportCells.Cell(report, row, "Selection"));
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         // Highlights the rows and runs the action as the user does; in each dialog it opens, picks
         // the next item named (typing the text where it asks for one); notes the items the first
         // dialog offered and the messages shown.
@@ -97,15 +94,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 
                 // Uncheck boris; invert anna (ticked) and clara (not): one change a state.
                 BLBase Row(string login) => list.Rows.Single(row => Login(list, row) == login);
-                Run(list, new[] { Row("boris") }, Action(list, "Uncheck selection"));
+                Run(list, new[] { Row("boris") }, ReportSteps.Action(list, "Uncheck selection"));
                 await ReportSteps.ReloadUntil(list, () => !Ticks(list)["boris"]);
-                Run(list, new[] { Row("anna"), Row("clara") }, Action(list, "Invert selection"));
+                Run(list, new[] { Row("anna"), Row("clara") }, ReportSteps.Action(list, "Invert selection"));
                 await ReportSteps.ReloadUntil(list, () => !Ticks(list)["anna"] && Ticks(list)["clara"]);
-                Run(list, new[] { Row("clara") }, Action(list, "Check all"));
+                Run(list, new[] { Row("clara") }, ReportSteps.Action(list, "Check all"));
                 await ReportSteps.ReloadUntil(list, () => Ticks(list).Values.All(tick => tick));
 
                 var offered = new List<string>();
-                List<string> messages = Run(list, new[] { Row("anna") }, Action(list, "Send mail to players"), null, offered, "Weekly news");
+                List<string> messages = Run(list, new[] { Row("anna") }, ReportSteps.Action(list, "Send mail to players"), null, offered, "Weekly news");
                 Assert.Contains("Weekly news", offered);
                 Assert.Equal(new[] { "The mailing has been sent." }, messages);
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe711L), ((TMailingListFilter)list.CurrentFilter.GetTransport()).letterTemplate.GetBaseGUID());
@@ -125,9 +122,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             {
                 ReportContext list = await Open(manager, admin, "Player mailing list");
                 BLBase[] rows = list.Rows.Where(row => Login(list, row) != "boris").ToArray();
-                Run(list, rows, Action(list, "Award player"), "Well played", null, "Loyal player");
+                Run(list, rows, ReportSteps.Action(list, "Award player"), "Well played", null, "Loyal player");
                 var offered = new List<string>();
-                Assert.Empty(Run(list, rows, Action(list, "Include to player groups"), null, offered, "Newcomers"));
+                Assert.Empty(Run(list, rows, ReportSteps.Action(list, "Include to player groups"), null, offered, "Newcomers"));
                 Assert.Equal(new[] { "Newcomers", "VIP club" }, offered);
 
                 AsyncCallEventArgs awards = await SimplifiedServiceCall.CallAsync(MethodIdCM.LIST_PLAYER_AWARDS, admin, new object[] { new TPlayerAwardListFilter() }, new Type[0]);
@@ -161,7 +158,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.Equal(new object[] { "nora@example.com", 40L, true }, new[] { "Email", "RefferedPlayers", "Selection" }.Select(column => ReportCells.Cell(list, north, column)));
 
                 Assert.Equal(new[] { "The mailing has been sent." },
-                    Run(list, new[] { north }, Action(list, "Send mail to affiliates"), null, null, "Partner news"));
+                    Run(list, new[] { north }, ReportSteps.Action(list, "Send mail to affiliates"), null, null, "Partner news"));
                 var sent = (TWmMailingListFilter)list.CurrentFilter.GetTransport();
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 0xe714L), sent.letterTemplate.GetBaseGUID());
             }
@@ -186,9 +183,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
 
                 var offered = new List<string>();
                 Assert.Equal(new[] { "The mailing has been sent." },
-                    Run(list, new[] { anna }, Action(list, "Give bonus and send mail to players"), "Spring", offered, "Weekly news", "SPRING10"));
+                    Run(list, new[] { anna }, ReportSteps.Action(list, "Give bonus and send mail to players"), "Spring", offered, "Weekly news", "SPRING10"));
                 Assert.Contains("Weekly news", offered);
-                Assert.Equal(new[] { "The bonus has been given." }, Run(list, new[] { anna }, Action(list, "Give a bonus"), "Spring", null, "SPRING10"));
+                Assert.Equal(new[] { "The bonus has been given." }, Run(list, new[] { anna }, ReportSteps.Action(list, "Give a bonus"), "Spring", null, "SPRING10"));
             }
             finally
             {

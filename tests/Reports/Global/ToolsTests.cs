@@ -34,9 +34,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
         private static BLBase Row(ReportContext report, string column, string text) =>
             report.Rows.First(row => Text(report, row, column) == text);
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         private static Task<ReportContext> Open(ControllersManager manager, IServer admin, params string[] path) =>
             ReportSteps.OpenServerExplorerReport(manager, admin, new[] { "Tools" }.Concat(path).ToArray());
 
@@ -75,15 +72,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 1L), Assert.Single(((TNewsListFilter)news.CurrentFilter.GetTransport()).statuses).GetBaseGUID());
                 Assert.Equal(new[] { "Banner", "Published" }, new[] { "NewsType", "Status" }.Select(column => Text(news, Row(news, "Title", "New tables"), column)));
 
-                Run(news, Row(news, "Title", "Winter tournament"), Action(news, "Edit news"),
+                Run(news, Row(news, "Title", "Winter tournament"), ReportSteps.Action(news, "Edit news"),
                     editable => editable.GetType().GetProperty("Title").SetValue(editable, "Winter cup"));
                 await ReportSteps.ReloadUntil(news, () => news.Rows.Any(row => Text(news, row, "Title") == "Winter cup"));
                 Assert.Equal("Draft", Text(news, Row(news, "Title", "Winter cup"), "Status"));
 
-                Run(news, Row(news, "Title", "Winter cup"), Action(news, "Publish news"));
+                Run(news, Row(news, "Title", "Winter cup"), ReportSteps.Action(news, "Publish news"));
                 await ReportSteps.ReloadUntil(news, () => !string.IsNullOrEmpty(Text(news, Row(news, "Title", "Winter cup"), "PublicationDate")));
 
-                Run(news, Row(news, "Title", "New tables"), Action(news, "Delete news"));
+                Run(news, Row(news, "Title", "New tables"), ReportSteps.Action(news, "Delete news"));
                 await ReportSteps.ReloadUntil(news, () => news.Rows.All(row => Text(news, row, "Title") != "New tables"));
             }
             finally
@@ -106,7 +103,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 UiSteps.OnUiThread(() =>
                 {
                     notifications.Select(new[] { reminder });
-                    notifications.RunAction(Action(notifications, "View sending history"));
+                    notifications.RunAction(ReportSteps.Action(notifications, "View sending history"));
                     Form history = null;
                     UiSteps.PumpUntil(() => (history = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Text == "Sending history: Bonus reminder")) != null);
                     ListView lines = (ListView)history.Controls.Find("History", true).Single();
@@ -116,7 +113,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.Equal(new[] { "40", "38" }, sending);
 
                 object copy = null;
-                Run(notifications, reminder, Action(notifications, "Resend notification"), editable => copy = editable);
+                Run(notifications, reminder, ReportSteps.Action(notifications, "Resend notification"), editable => copy = editable);
                 Assert.Null(copy.GetType().GetProperty("SendDate").GetValue(copy));
                 await ReportSteps.ReloadUntil(notifications, () => notifications.Rows.Count(row => Text(notifications, row, "Name") == "Bonus reminder") == 2);
 

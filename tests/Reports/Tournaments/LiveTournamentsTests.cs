@@ -33,9 +33,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             this.gameServer = gameServer;
         }
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         /// <summary>
         /// Runs the action on the row, answering its question as the user would, until the
         /// call has come back (done) or failed; returns the question.
@@ -78,8 +75,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Equal(new DateTime(2026, 12, 18, 18, 0, 0), Cell(report, oslo, "StartDate"));
 
             // Only a shown run can be completed; only a new setting, with no run, can be deleted.
-            IAction complete = Action(report, "Complete and hide live tournament");
-            IAction delete = Action(report, "Delete live tournament");
+            IAction complete = ReportSteps.Action(report, "Complete and hide live tournament");
+            IAction delete = ReportSteps.Action(report, "Delete live tournament");
             report.Select(new[] { riga });
             Assert.Equal(ActionState.Disabled, report.GetActionState(complete));
             Assert.Equal(ActionState.Enabled, report.GetActionState(delete));
@@ -110,7 +107,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             IServer logged = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var report = new ReportGridContext(new LiveTournamentsDescriptor(), logged);
             Assert.True((await report.LoadAsync()).IsLoaded);
-            IAction register = Action(report, "Register player");
+            IAction register = ReportSteps.Action(report, "Register player");
             report.Select(report.Rows.Where(row => row.Guid.Equals(RigaOpen)));
             Assert.Equal(ActionState.Disabled, report.GetActionState(register));
             report.Select(report.Rows.Where(row => row.Guid.Equals(OsloMainEvent)));

@@ -64,9 +64,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                     return;
                 timer.Stop();
                 caption = dialog.Text;
-                TextBox memo = All(dialog).OfType<TextBox>().Single();
+                TextBox memo = UiSteps.All(dialog).OfType<TextBox>().Single();
                 Assert.Equal(100, memo.MaxLength);
-                Assert.Contains(All(dialog), control => control.Text == "Message for players");
+                Assert.Contains(UiSteps.All(dialog), control => control.Text == "Message for players");
                 memo.Text = message;
                 dialog.DialogResult = DialogResult.OK;
             };
@@ -82,11 +82,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             Assert.Null(failed);
             Assert.StartsWith("Pause sit'n'go: ", caption);
             return caption.Substring("Pause sit'n'go: ".Length);
-        }
-
-        private static IEnumerable<Control> All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
         }
 
         [Fact]
@@ -269,7 +264,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                             return;
                         timer.Stop();
                         caption = dialog.Text;
-                        TextBox memo = All(dialog).OfType<TextBox>().Single();
+                        TextBox memo = UiSteps.All(dialog).OfType<TextBox>().Single();
                         Assert.Equal(100, memo.MaxLength);
                         memo.Text = "Server maintenance";
                         dialog.DialogResult = answer;
@@ -378,7 +373,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                         return;
                     timer.Stop();
                     caption = dialog.Text;
-                    All(dialog).OfType<TextBox>().Single().Text = "Final table in five minutes";
+                    UiSteps.All(dialog).OfType<TextBox>().Single().Text = "Final table in five minutes";
                     dialog.DialogResult = DialogResult.OK;
                 };
                 timer.Start();

@@ -36,9 +36,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         private static BLBase Row(ReportContext report, string login) =>
             report.Rows.Single(row => report.Columns.Single(c => c.Name == "Login").GetValue(row).ToString() == login);
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         // The ban of the row's nickname, as its cell shows it.
         private static object Ban(ReportContext report, BLBase row)
         {
@@ -78,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                     };
                     online.Select(new[] { jdoe });
                     timer.Start();
-                    online.RunAction(Action(online, "Ban player on table"));
+                    online.RunAction(ReportSteps.Action(online, "Ban player on table"));
                     timer.Dispose();
                     UiSteps.PumpUntil(() => reloaded.Task.IsCompleted);
                 });

@@ -40,12 +40,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             return await manager.OpenReport(explorer.Tree.Single(node => node.Title == title).Report, explorer);
         }
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
-        private static IEnumerable<Control> All(Control parent) =>
-            parent.Controls.Cast<Control>().SelectMany(control => new[] { control }.Concat(All(control)));
-
         [Fact]
         public async Task Cashier_reports_show_the_players_rows_and_offer_their_actions_on_them()
         {
@@ -87,7 +81,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ReportContext wallets = await OpenErinsReport(new ControllersManager(), server, "Wallets");
-            IAction preferred = Action(wallets, "Make preferred");
+            IAction preferred = ReportSteps.Action(wallets, "Make preferred");
             wallets.Select(new[] { wallets.Rows.Single(row => (string)ReportCells.Cell(wallets, row, "Status") == "Preferred") });
             Assert.Equal(ActionState.Disabled, wallets.GetActionState(preferred));
 
@@ -114,7 +108,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             {
                 cashouts.RunDefaultAction();
                 Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Cashout approve");
-                UiSteps.PumpUntil(() => All(dialog).Any(control => control.Text == "To my card"));
+                UiSteps.PumpUntil(() => UiSteps.All(dialog).Any(control => control.Text == "To my card"));
                 dialog.Close();
             });
             await ServerManager.Instance.Logout(server);
@@ -136,10 +130,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             {
                 limits.RunDefaultAction();
                 Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits of erin");
-                DataGridView grid = All(editor).OfType<DataGridView>().Single();
+                DataGridView grid = UiSteps.All(editor).OfType<DataGridView>().Single();
                 UiSteps.PumpUntil(() => grid.Rows.Count == 1 && grid.Rows[0].Cells[3].Value != null);
                 Assert.Equal("200.00", grid.Rows[0].Cells[3].Value);
-                Assert.True(All(editor).Single(control => control.Text == "Reset to default").Visible);
+                Assert.True(UiSteps.All(editor).Single(control => control.Text == "Reset to default").Visible);
                 editor.Close();
             });
             await ServerManager.Instance.Logout(server);
@@ -153,7 +147,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             ReportContext usages = await OpenErinsReport(manager, server, "Promotion usages");
             Assert.Equal(Erin, new BLBaseGUID(((TPromotionsUsagesFilter)usages.GetTransportFilter()).ownerGuids.Single()));
             usages.Select(new[] { usages.Rows.Single(row => (string)ReportCells.Cell(usages, row, "PlayerLogin") == "erin") });
-            Assert.Equal(ActionState.Enabled, usages.GetActionState(Action(usages, "Approve usage")));
+            Assert.Equal(ActionState.Enabled, usages.GetActionState(ReportSteps.Action(usages, "Approve usage")));
 
             ReportContext rewards = await OpenErinsReport(manager, server, "Bonus rewards");
             Assert.Equal(Erin, new BLBaseGUID(((TPromotionsBonusRewardsFilter)rewards.GetTransportFilter()).playerIds.Single()));
@@ -163,7 +157,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal(Erin, new BLBaseGUID(((TPlayerAwardListFilter)awards.GetTransportFilter()).concretePlayerIds.Single()));
             // The stand-in narrows by an id list only: the other players' awards come too.
             awards.Select(new[] { awards.Rows.Single(row => (string)ReportCells.Cell(awards, row, "Medal") == "Gold star") });
-            Assert.Equal(ActionState.Enabled, awards.GetActionState(Action(awards, "Remove")));
+            Assert.Equal(ActionState.Enabled, awards.GetActionState(ReportSteps.Action(awards, "Remove")));
             await ServerManager.Instance.Logout(server);
         }
 
@@ -181,7 +175,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
             Assert.Equal("Gin 1", ReportCells.Cell(sessions, Assert.Single(sessions.Rows), "Name"));
-            Assert.Equal(sessions.Descriptor.DefaultActionType, Action(sessions, "View detailed hand history").GetType());
+            Assert.Equal(sessions.Descriptor.DefaultActionType, ReportSteps.Action(sessions, "View detailed hand history").GetType());
             await ServerManager.Instance.Logout(server);
         }
 
@@ -192,13 +186,13 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             var manager = new ControllersManager();
             ReportContext personal = await OpenErinsReport(manager, server, "Personal info");
             personal.Select(new[] { Assert.Single(personal.Rows) });
-            IAction edit = Action(personal, "Edit personal information");
+            IAction edit = ReportSteps.Action(personal, "Edit personal information");
             Assert.Equal(personal.Descriptor.DefaultActionType, edit.GetType());
             Assert.Equal(ActionState.Enabled, personal.GetActionState(edit));
 
             ReportContext summary = manager.Controllers.First(report => report.Descriptor is PlayerSummaryInfoDescriptor);
             summary.Select(summary.Rows);
-            Assert.Equal(ActionState.Enabled, summary.GetActionState(Action(summary, "Compulsory cashout")));
+            Assert.Equal(ActionState.Enabled, summary.GetActionState(ReportSteps.Action(summary, "Compulsory cashout")));
             await ServerManager.Instance.Logout(server);
         }
     }

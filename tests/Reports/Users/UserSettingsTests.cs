@@ -36,9 +36,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         private static string Text(ReportContext report, BLBase row, string column) =>
             report.Columns.Single(property => property.Name == column).GetDisplayValue(row)?.ToString();
 
-        private static IAction Action(ReportContext report, string caption) =>
-            report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption);
-
         private static Task<ReportContext> Open(ControllersManager manager, IServer admin, string folder, string title) =>
             ReportSteps.OpenServerExplorerReport(manager, admin, folder, "Settings", title);
 
@@ -93,7 +90,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 BLBase dayShift = rules.Rows.Single(row => Text(rules, row, "Name") == "Day shift agents");
                 Assert.Equal(new[] { "Agent cashier", "Inactive", "admin" }, new[] { "Area", "Status", "LastChangerLogin" }.Select(column => Text(rules, dayShift, column)));
 
-                List<string> buttons = Run(rules, dayShift, Action(rules, "Open access rule"), rule =>
+                List<string> buttons = Run(rules, dayShift, ReportSteps.Action(rules, "Open access rule"), rule =>
                 {
                     Assert.Equal("hour >= 8", rule.GetType().GetProperty("RuleCode").GetValue(rule));
                     rule.GetType().GetProperty("Name").SetValue(rule, "Night shift agents");
@@ -104,7 +101,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.Equal("Inactive", Text(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), "Status"));
 
                 changed.Clear();
-                Run(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), Action(rules, "Activate access rule"));
+                Run(rules, rules.Rows.Single(row => Text(rules, row, "Name") == "Night shift agents"), ReportSteps.Action(rules, "Activate access rule"));
                 Assert.Contains(changed, type => type.Name == "BLAccessRuleItem");
             }
             finally
@@ -126,7 +123,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.True((await rules.LoadAsync()).IsLoaded);
                 BLBase trusted = rules.Rows.Single(row => Text(rules, row, "Name") == "Trusted players");
 
-                List<string> buttons = Run(rules, trusted, Action(rules, "Open access rule"),
+                List<string> buttons = Run(rules, trusted, ReportSteps.Action(rules, "Open access rule"),
                     rule => rule.GetType().GetProperty("Name").SetValue(rule, "Changed"), save: false);
                 Assert.Equal(new[] { "Close" }, buttons);
             }
@@ -152,7 +149,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.Equal("After 3 failed logins: Decline login for 15", Text(agents, settings, "FailedLoginThresholdString"));
                 Assert.Equal("email: required at registration, not editable in profile", Text(agents, settings, "RegistrationFieldMemo"));
 
-                Run(agents, settings, Action(agents, "Edit registration settings"), editable =>
+                Run(agents, settings, ReportSteps.Action(agents, "Edit registration settings"), editable =>
                 {
                     Assert.Equal(8, editable.GetType().GetProperty("MinPasswordLength").GetValue(editable));
                     editable.GetType().GetProperty("EmailActivation").SetValue(editable, false);
@@ -165,7 +162,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 BLBase playerSettings = Assert.Single(players.Rows);
                 Assert.Equal("Weak, at least 6 characters", Text(players, playerSettings, "PlayerPasswordStrengthThreshold"));
                 Assert.Equal("Animals", Text(players, playerSettings, "RegistrationAvatar"));
-                Run(players, playerSettings, Action(players, "Edit registration settings"),
+                Run(players, playerSettings, ReportSteps.Action(players, "Edit registration settings"),
                     editable => editable.GetType().GetProperty("MinPasswordLength").SetValue(editable, 10));
                 await ReportSteps.ReloadUntil(players, () => Text(players, players.Rows.Single(), "PlayerPasswordStrengthThreshold") == "Weak, at least 10 characters");
             }
@@ -189,9 +186,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.True((await codes.LoadAsync()).IsLoaded);
                 BLBase inactive = codes.Rows.Single(row => Text(codes, row, "Name") == "EASTCODE");
                 codes.Select(new[] { inactive });
-                Assert.Equal(ActionState.Disabled, codes.GetActionState(Action(codes, "Deactivate promotional code")));
-                Assert.Equal(ActionState.Enabled, codes.GetActionState(Action(codes, "Activate promotional code")));
-                Run(codes, inactive, Action(codes, "Open promotional code"), code =>
+                Assert.Equal(ActionState.Disabled, codes.GetActionState(ReportSteps.Action(codes, "Deactivate promotional code")));
+                Assert.Equal(ActionState.Enabled, codes.GetActionState(ReportSteps.Action(codes, "Activate promotional code")));
+                Run(codes, inactive, ReportSteps.Action(codes, "Open promotional code"), code =>
                 {
                     Assert.Equal("EASTCODE", code.GetType().GetProperty("Name").GetValue(code));
                     code.GetType().GetProperty("AliasPrefix").SetValue(code, "EAST-");
