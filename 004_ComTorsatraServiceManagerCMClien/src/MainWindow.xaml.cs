@@ -68,7 +68,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
                 return;
             if (grid.Columns.Count == 0)
                 foreach (ReportProperty column in report.Columns.Where(column => column.Visible))
-                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding(column.Name), SortMemberPath = column.Name, CanUserSort = column.AllowSort });
+                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding { Converter = new CellConverter(column) }, SortMemberPath = column.Name, CanUserSort = column.AllowSort });
             EventHandler showRows = (s, args) => grid.Dispatcher.Invoke(() =>
             {
                 grid.ItemsSource = null;
@@ -162,6 +162,23 @@ namespace Com.Torsatra.ServiceManager.CMClient
             {
                 MessageHelper.ProcessError(error);
             }
+        }
+
+        /// <summary>
+        /// A cell shows its row's value as the report's property descriptor formats it.
+        /// </summary>
+        private sealed class CellConverter : IValueConverter
+        {
+            private readonly ReportProperty column;
+
+            public CellConverter(ReportProperty column)
+            {
+                this.column = column;
+            }
+
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => value == null ? null : column.GetDisplayValue(value);
+
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
         }
     }
 }
