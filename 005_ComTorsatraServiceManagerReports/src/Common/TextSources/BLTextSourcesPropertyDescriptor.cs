@@ -1,7 +1,7 @@
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
+
 namespace Com.Torsatra.ServiceManager.Reports.Common.TextSources
 {
-    using Base.Property;
-
     /// <summary>
     /// Shows server-built texts in a report cell as HTML, one source a line.
     /// </summary>

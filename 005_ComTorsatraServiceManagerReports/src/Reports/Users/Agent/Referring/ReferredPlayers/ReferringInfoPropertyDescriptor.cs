@@ -12,8 +12,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Referring.Refe
     {
         public ReferringInfoPropertyDescriptor()
         {
-            this.HasValueFormatter(FormatReferringInfo);
-
+            HasValueFormatter(FormatReferringInfo);
             AsMemo();
         }
 
