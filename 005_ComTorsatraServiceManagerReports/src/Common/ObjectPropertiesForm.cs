@@ -1,6 +1,11 @@
+using System;
+using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.PropertyGridInternal;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -11,10 +16,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
     {
         public ObjectPropertiesForm(object obj, bool editable)
         {
-            Text = obj.ToString();
+            Text = (obj as BLBaseSMObject)?.GetCaption() ?? obj.ToString();
             Size = new Size(480, 560);
             StartPosition = FormStartPosition.CenterParent;
-            var grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = obj, ToolbarVisible = false, Enabled = true };
+            var grid = new OwnPropertiesGrid { Dock = DockStyle.Fill, SelectedObject = obj, ToolbarVisible = false, Enabled = true };
             Controls.Add(grid);
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 36 };
             var close = new Button { Text = editable ? "Cancel" : "Close", DialogResult = DialogResult.Cancel };
@@ -38,6 +43,24 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             if (!Modal)
                 Close();
+        }
+
+        /// <summary>
+        /// Lists the object's own properties, not those of the business-object base classes (its
+        /// server, constants, session data...).
+        /// </summary>
+        private class OwnPropertiesGrid : PropertyGrid
+        {
+            protected override Type DefaultTabType => typeof(OwnPropertiesTab);
+        }
+
+        private class OwnPropertiesTab : PropertiesTab
+        {
+            public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object component, Attribute[] attributes)
+            {
+                return new PropertyDescriptorCollection(base.GetProperties(context, component, attributes).Cast<PropertyDescriptor>()
+                    .Where(property => property.ComponentType != typeof(BLBase) && property.ComponentType.Namespace != typeof(BLBaseSMObject).Namespace).ToArray());
+            }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -59,8 +60,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
             }
         }
 
+        /// <summary>
+        /// The properties window is titled with the settings' caption and lists their own
+        /// properties, none of the business-object base classes' (server, constants...).
+        /// </summary>
         [Fact]
-        public async Task Comp_points_settings_edited_in_their_window_are_saved_and_shown_again()
+        public async Task Comp_points_settings_edited_in_their_titled_window_are_saved_and_shown_again()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             try
@@ -73,7 +78,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     settings.RunDefaultAction();
                     Form editor = null;
                     UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
-                    object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    PropertyGrid grid = editor.Controls.OfType<PropertyGrid>().Single();
+                    Assert.Equal("Comp Points Settings", editor.Text);
+                    GridItem root = grid.SelectedGridItem;
+                    while (root.Parent != null)
+                        root = root.Parent;
+                    IEnumerable<GridItem> Items(GridItem item) => item.GridItems.Cast<GridItem>().SelectMany(child => new[] { child }.Concat(Items(child)));
+                    Assert.Equal(new[] { "Common", "Enable comp points" }, Items(root).Select(item => item.Label));
+                    object editable = grid.SelectedObject;
                     editable.GetType().GetProperty("CompPointsEnabled").SetValue(editable, !enabled);
                     editor.DialogResult = DialogResult.OK;
                     editor.Close();

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Stat
         [DisplayText("Records")]
         public int Records { get; }
 
-        public override string ToString()
+        public override string GetCaption()
         {
             return GameName + " statistics";
         }
