@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -14,8 +17,8 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 {
     /// <summary>
-    /// The Cashier folder's chargebacks, adjustments, fraud players, counters and promotional
-    /// codes opened from the Server Explorer's tree against the server stand-in.
+    /// The Cashier folder's chargebacks, adjustments, fraud players, ecoPays withdrawals, counters
+    /// and promotional codes opened from the Server Explorer's tree against the server stand-in.
     /// </summary>
     public class CashierFolderReportsTests : IClassFixture<GameServerFixture>
     {
@@ -64,6 +67,47 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 ReportContext fraud = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Fraud players");
                 Row(fraud, "PlayerAccount", "dave");
                 Assert.IsType<TAccountingFilter>(fraud.GetTransportFilter());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        /// <summary>
+        /// An affiliate's ecoPays withdrawal (no player) is exported to the file chosen with the
+        /// affiliate's login as the client's account at the merchant and its amount in one column,
+        /// then marked processed.
+        /// </summary>
+        [Fact]
+        public async Task EcoPays_export_writes_an_affiliate_s_withdrawal_as_one_CSV_line_and_marks_it_processed()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ReportContext report = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Cashier", "ecoPays withdrawals export");
+                report.Select(new[] { Row(report, "Account", "north-partner") });
+                string path = Path.Combine(Path.GetTempPath(), "ecopays-" + Guid.NewGuid().ToString("N") + ".csv");
+                string batch = TimeZoneManager.Instance.GetUtcNow().ToString("yyyyMMdd");
+                UiSteps.OnUiThread(() =>
+                {
+                    var timer = new Timer { Interval = 50 };
+                    timer.Tick += (sender, args) =>
+                    {
+                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Text == "Save As").ToList())
+                        {
+                            dialog.Controls.OfType<ComboBox>().Single(combo => combo.Items.Count == 0 && combo.GetType() == typeof(ComboBox)).Text = path;
+                            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    report.RunAction(ReportSteps.Action(report, "Export to file"));
+                    timer.Dispose();
+                    UiSteps.PumpUntil(() => File.Exists(path));
+                });
+                Assert.Equal("110000123456,1100777654321,north-partner,F31E12," + batch + ",1250,EUR\n", File.ReadAllText(path));
+                File.Delete(path);
+                await ReportSteps.ReloadUntil(report, () => ReportCells.Cell(report, Row(report, "Account", "north-partner"), "Status").ToString() == "Processed");
             }
             finally
             {

@@ -3,7 +3,6 @@ using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMeans.eWalletXpress;
-using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using System;
 using System.Collections.Generic;
@@ -60,14 +59,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 					// not in the order the assignments appear.
 					string[] line = new string[7];
 
-					BLPlayerPersonal playerPersonal = oper.PlayerPersonal;
 					line[(int)Fields.MerchantAccountNumber] = oper.MerchantId;
 					line[(int)Fields.ClientAccountNumber] = oper.PaymentMeansNumber;
-					line[(int)Fields.ClientAccountNumberAtMerchant] = playerPersonal.Account;
-					// "n0" rounds to whole units and adds group separators for the current
-					// culture, so 1234.5 becomes "1,235" and the comma splits that value across
-					// two CSV columns.
-					line[(int)Fields.Amount] = oper.Amount.Value.ToString("n0");
+					line[(int)Fields.ClientAccountNumberAtMerchant] = oper.Account;
+					// "F0" rounds to whole units with no group separators, so 1234.5 becomes "1235".
+					line[(int)Fields.Amount] = oper.Amount.Value.ToString("F0");
 					line[(int)Fields.Currency] = oper.AmountCurrency;
 					line[(int)Fields.TxID] = oper.TrackId;
 					line[(int)Fields.TxBatchNumber] = processingDate;
