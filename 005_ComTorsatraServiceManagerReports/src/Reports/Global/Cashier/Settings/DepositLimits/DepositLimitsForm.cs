@@ -37,7 +37,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
             AddColumn("Max single deposit", false);
             AddColumn("Deposits number limit", false);
             AddColumn("Deposits amount limit", false);
-            AddColumn("Limit period, days", false);
+            AddColumn("Limit period, h", false);
 
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36 };
             buttons.Controls.AddRange(new Control[] { resetToDefault, deletePersonalSettings, save, close });
