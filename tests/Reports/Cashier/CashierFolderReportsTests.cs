@@ -14,8 +14,9 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 {
     /// <summary>
-    /// The Cashier folder's chargebacks, adjustments, fraud players, counters and promotional
-    /// codes opened from the Server Explorer's tree against the server stand-in.
+    /// The Cashier folder's chargebacks, adjustments, fraud players, withdrawals to export,
+    /// exchanges, counters and promotional codes opened from the Server Explorer's tree against
+    /// the server stand-in.
     /// </summary>
     public class CashierFolderReportsTests : IClassFixture<GameServerFixture>
     {
@@ -64,6 +65,32 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 ReportContext fraud = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Fraud players");
                 Row(fraud, "PlayerAccount", "dave");
                 Assert.IsType<TAccountingFilter>(fraud.GetTransportFilter());
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        /// <summary>
+        /// The withdrawals to export, the wallets and game bonus exchanges and the players' TM
+        /// adjustments show the stored rows.
+        /// </summary>
+        [Fact]
+        public async Task Withdrawals_to_export_exchanges_and_TM_adjustments_show_the_stored_rows()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                var manager = new ControllersManager();
+                ReportContext withdrawals = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Export withdrawals (BankWire for Renlelix)");
+                Assert.Equal("SBIN0001024", ReportCells.Cell(withdrawals, Row(withdrawals, "UserLogin", "erin"), "BankIFSCCode"));
+                ReportContext exchanges = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Wallets exchanges");
+                Assert.Equal("CLC", ReportCells.Cell(exchanges, Row(exchanges, "UserLogin", "erin"), "TargetCurrencyCode"));
+                ReportContext bonuses = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Game bonus exchanges");
+                Assert.Equal("Bonus to cash", ReportCells.Cell(bonuses, Row(bonuses, "PlayerLink", "alice"), "OperationType").ToString());
+                ReportContext adjustments = await ReportSteps.OpenServerExplorerReport(manager, admin, "Cashier", "Player TM adjustments");
+                Assert.Equal("Satellite seat refund", ReportCells.Cell(adjustments, Row(adjustments, "Player", "erin"), "Comment"));
             }
             finally
             {

@@ -8,7 +8,6 @@ using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Common;
-using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -23,8 +22,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
     /// </summary>
     public class CashierSettingsTests : IClassFixture<GameServerFixture>
     {
-        private static readonly BLBaseGUID Day = new BLBaseGUID(1L, 1L);
-        private static readonly BLBaseGUID Week = new BLBaseGUID(1L, 2L);
+        private static readonly BLBaseGUID Day = new BLBaseGUID(0L, 1L);
 
         private readonly GameServerFixture gameServer;
 
@@ -96,8 +94,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         public async Task Wallet_settings_card_shows_the_stored_settings_and_the_edit_dialog_sends_the_user_s_values()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            AllDictionaries.Instance.GetDictionaries(admin).SetDictionary("DYID_WALLET_SETTINGS_RESET_PERIOD",
-                new GUIDDictionary { { Day, "Day" }, { Week, "Week" } });
             var manager = new ControllersManager();
             try
             {
@@ -177,24 +173,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         }
 
         [Fact]
-        public async Task Deposit_limits_open_from_the_tree_and_their_editor_loads_every_limit_read_only_for_a_faces_admin()
+        public async Task Deposit_limits_open_from_the_tree_and_their_editor_loads_every_limit_for_an_admin_of_every_face_to_edit()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            AllDictionaries.Instance.GetDictionaries(admin).SetDictionary("SYNTH_PAYMENT_SYSTEMS", new GUIDDictionary { { Day, "Bank wire" } });
             var manager = new ControllersManager();
             try
             {
-                TDepositLimits Limit(string amount) => new TDepositLimits
-                {
-                    paymentSystemType = Day.CreateTransport(), currency = Week.CreateTransport(), @default = true, limitPeriod = 24,
-                    maxSingleDepositAmount = new TCurrencyMoney { value = new TDecimal { value = amount } },
-                    minSingleDepositAmount = new TCurrencyMoney(), depositsAmountLimit = new TCurrencyMoney()
-                };
-                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_DEPOSIT_LIMITS, admin, new object[] { new[] { Limit("500") }, false }, null);
                 ReportContext report = await OpenSettingsReport(manager, admin, "Deposit limits settings");
-                BLBase limits = Assert.Single(report.Rows);
-                Assert.Equal("Bank wire", Value(report, limits, "PaymentSystemType").ToString());
-                Assert.Equal(500m, ((CurrencyMoney)Value(report, limits, "MaxSingleDepositAmount")).Value);
+                BLBase limits = report.Rows.Single(row => Value(report, row, "Currency").ToString() == "USD");
+                Assert.Equal("Visa", Value(report, limits, "PaymentSystemType").ToString());
+                Assert.Equal(600m, ((CurrencyMoney)Value(report, limits, "MaxSingleDepositAmount")).Value);
 
                 report.Select(new[] { limits });
                 WindowsFormsSynchronizationContext.AutoInstall = false;
@@ -202,13 +190,31 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 WindowsFormsSynchronizationContext.AutoInstall = true;
                 Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits");
                 DataGridView grid = UiSteps.All(editor).OfType<DataGridView>().Single();
-                for (DateTime deadline = DateTime.Now.AddSeconds(5); (grid.Rows.Count == 0 || grid.Rows[0].Cells[6].Value == null) && DateTime.Now < deadline; System.Threading.Thread.Sleep(10))
+                for (DateTime deadline = DateTime.Now.AddSeconds(5); (grid.Rows.Count < 2 || grid.Rows[1].Cells[6].Value == null) && DateTime.Now < deadline; System.Threading.Thread.Sleep(10))
                     Application.DoEvents();
-                Assert.Equal("Bank wire", grid.Rows[0].Cells[0].Value);
-                Assert.Equal("500.00", grid.Rows[0].Cells[3].Value);
-                Assert.True(grid.ReadOnly);
-                Assert.False(UiSteps.All(editor).OfType<Button>().Single(button => button.Text == "Save").Enabled);
+                Assert.Equal(new object[] { "EUR", "USD" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
+                Assert.Equal("600.00", grid.Rows[1].Cells[3].Value);
+                Assert.False(grid.ReadOnly);
+                Assert.True(UiSteps.All(editor).OfType<Button>().Single(button => button.Text == "Save").Enabled);
                 editor.Close();
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Transaction_fees_show_the_default_band_and_a_player_s_own()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ReportContext report = await OpenSettingsReport(new ControllersManager(), admin, "Transaction fees from players");
+                BLBase own = report.Rows.Single(row => Value(report, row, "Player")?.ToString() == "erin");
+                Assert.Equal("Withdrawal", Value(report, own, "OperationType").ToString());
+                Assert.Equal(1m, Value(report, own, "PercentFee"));
+                Assert.Equal(true, Value(report, report.Rows.Single(row => row != own), "Default"));
             }
             finally
             {

@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 var filter = (TRepPeriodFilter)report.GetTransportFilter();
                 Assert.Equal(ReportContext.PAGE_SIZE, filter.maxCountRecord);
                 Assert.NotNull(filter.reportPeriod);
-                Assert.Empty(report.Rows);
+                Assert.Equal(12, ReportCells.Cell(report, Assert.Single(report.Rows), "TotalItemsNumber"));
 
                 TDataImportBatch Batch(int failed, int succeeded) => new TDataImportBatch
                 {

@@ -8,6 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -139,6 +140,18 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             report.Select(new[] { fir });
             Assert.Equal(ActionState.Disabled, report.GetActionState(enable));
             Assert.Equal(ActionState.Enabled, report.GetActionState(disable));
+        }
+
+        [Fact]
+        public async Task Groups_open_from_the_tree_and_only_the_disabled_one_can_be_enabled()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext report = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), server, "Rummy games", "Settings", "Rummy table groups");
+            Assert.Equal("Enabled", Cell(report, Row(report, "Birch"), "Status"));
+            report.Select(new[] { Row(report, "Cedar") });
+            Assert.Equal(ActionState.Enabled, report.GetActionState(ReportSteps.Action(report, "Enable table group")));
+            Assert.Equal(ActionState.Disabled, report.GetActionState(ReportSteps.Action(report, "Disable table group")));
+            await ServerManager.Instance.Logout(server);
         }
 
         private static T Control<T>(Form window, string name) => (T)window.GetType().GetProperty(name).GetValue(window);

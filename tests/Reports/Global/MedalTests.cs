@@ -84,7 +84,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 });
                 AsyncCallEventArgs listed = await SimplifiedServiceCall.CallAsync(MethodIdCM.LIST_MEDALS, admin, new object[] { new TMedalsListFilter() }, new System.Type[0]);
-                TMedal medal = Assert.Single(listed.Objects.OfType<TMedal>());
+                TMedal medal = listed.Objects.OfType<TMedal>().Single(sent => sent.names.Any(name => name.value == "Top player"));
                 Assert.Equal(("Top player", 10, true), (Assert.Single(medal.names).value, medal.weight, medal.active));
                 Assert.Equal<BLBaseGUID>(new BLBaseGUID(0L, 3L), medal.medalType.GetBaseGUID());
             }

@@ -118,11 +118,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         public async Task Deposit_limits_of_the_player_open_in_the_editor_with_the_players_own_limit()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
-            var visa = new TGuid { value = "1" };
-            await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_DEPOSIT_LIMITS, server, new object[]
-            {
-                new[] { new TDepositLimits { paymentSystemType = visa, currency = visa, @default = true, limitPeriod = 24, maxSingleDepositAmount = new TCurrencyMoney { value = new TDecimal { value = "500" } } } }, false
-            }, null);
             ReportContext limits = await OpenErinsReport(new ControllersManager(), server, "Deposit limits");
             limits.Select(new[] { Assert.Single(limits.Rows) });
 
@@ -131,7 +126,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 limits.RunDefaultAction();
                 Form editor = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Deposit limits of erin");
                 DataGridView grid = UiSteps.All(editor).OfType<DataGridView>().Single();
-                UiSteps.PumpUntil(() => grid.Rows.Count == 1 && grid.Rows[0].Cells[3].Value != null);
+                UiSteps.PumpUntil(() => grid.Rows.Count == 2 && grid.Rows[0].Cells[3].Value != null);
                 Assert.Equal("200.00", grid.Rows[0].Cells[3].Value);
                 Assert.True(UiSteps.All(editor).Single(control => control.Text == "Reset to default").Visible);
                 editor.Close();

@@ -165,6 +165,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Run(players, playerSettings, ReportSteps.Action(players, "Edit registration settings"),
                     editable => editable.GetType().GetProperty("MinPasswordLength").SetValue(editable, 10));
                 await ReportSteps.ReloadUntil(players, () => Text(players, players.Rows.Single(), "PlayerPasswordStrengthThreshold") == "Weak, at least 10 characters");
+
+                ReportContext affiliates = await Open(manager, admin, "Affiliates", "Registration settings");
+                Assert.Equal("After 5 failed logins: Decline login for 60", Text(affiliates, Assert.Single(affiliates.Rows), "FailedLoginThresholdString"));
             }
             finally
             {
