@@ -59,6 +59,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
         }
 
         /// <summary>
+        /// Runs the export on the window thread, choosing the file in the save dialog that it opens,
+        /// until the file is written.
+        /// </summary>
+        public static void SaveAs(string path, Action export)
+        {
+            OnUiThread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Text == "Save As").ToList())
+                    {
+                        dialog.Controls.OfType<ComboBox>().Single(combo => combo.Items.Count == 0 && combo.GetType() == typeof(ComboBox)).Text = path;
+                        dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                    }
+                };
+                timer.Start();
+                export();
+                timer.Dispose();
+                PumpUntil(() => System.IO.File.Exists(path));
+            });
+        }
+
+        /// <summary>
         /// Answers each message box that opens on this thread as the user would, noting its text.
         /// </summary>
         public static List<string> AnswerMessageBoxes(DialogResult answer)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -90,22 +89,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 report.Select(new[] { Row(report, "Account", "north-partner") });
                 string path = Path.Combine(Path.GetTempPath(), "ecopays-" + Guid.NewGuid().ToString("N") + ".csv");
                 string batch = TimeZoneManager.Instance.GetUtcNow().ToString("yyyyMMdd");
-                UiSteps.OnUiThread(() =>
-                {
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (sender, args) =>
-                    {
-                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Text == "Save As").ToList())
-                        {
-                            dialog.Controls.OfType<ComboBox>().Single(combo => combo.Items.Count == 0 && combo.GetType() == typeof(ComboBox)).Text = path;
-                            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
-                        }
-                    };
-                    timer.Start();
-                    report.RunAction(ReportSteps.Action(report, "Export to file"));
-                    timer.Dispose();
-                    UiSteps.PumpUntil(() => File.Exists(path));
-                });
+                UiSteps.SaveAs(path, () => report.RunAction(ReportSteps.Action(report, "Export to file")));
                 Assert.Equal("110000123456,1100777654321,north-partner,F31E12," + batch + ",1250,EUR\n", File.ReadAllText(path));
                 File.Delete(path);
                 await ReportSteps.ReloadUntil(report, () => ReportCells.Cell(report, Row(report, "Account", "north-partner"), "Status").ToString() == "Processed");

@@ -77,22 +77,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 // Export to file writes the server's CSV of the cards to the file chosen in the
                 // save dialog.
                 string path = Path.Combine(Path.GetTempPath(), "prepaid-cards-" + System.Guid.NewGuid().ToString("N") + ".csv");
-                UiSteps.OnUiThread(() =>
-                {
-                    var timer = new Timer { Interval = 50 };
-                    timer.Tick += (sender, args) =>
-                    {
-                        foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Text == "Save As").ToList())
-                        {
-                            dialog.Controls.OfType<ComboBox>().Single(combo => combo.Items.Count == 0 && combo.GetType() == typeof(ComboBox)).Text = path;
-                            dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
-                        }
-                    };
-                    timer.Start();
-                    report.RunAction(Action("Export to file"));
-                    timer.Dispose();
-                    UiSteps.PumpUntil(() => File.Exists(path));
-                });
+                UiSteps.SaveAs(path, () => report.RunAction(Action("Export to file")));
                 Assert.Equal("101000001;4711;50\n101000002;0815;50\n", File.ReadAllText(path));
                 File.Delete(path);
             }
