@@ -75,8 +75,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             var rows = report.Rows.Where(r => (string)r.GetType().GetProperty("ContestName").GetValue(r) == "Weekly race").ToList();
             Assert.Equal(2, rows.Count);
             Func<string, ReportProperty> column = name => report.Columns.Single(property => property.Name == name);
-            BLBase unpaid = rows.Single(r => column("Face").GetValue(r) as string == "default");
-            BLBase excluded = rows.Single(r => r != unpaid);
+            BLBase excluded = rows.Single(r => r.GetType().GetProperty("Status").GetValue(r).ToString() == "Excluded");
+            BLBase unpaid = rows.Single(r => r != excluded);
 
             Assert.Equal("1,234", column("Place").GetDisplayValue(unpaid));
             Assert.Null(column("Place").GetColor(unpaid));
@@ -87,6 +87,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Null(column("Place").GetDescription(excluded));
             Assert.NotNull(column("Place").GetColor(excluded));
             Assert.Null(column("FinalPrizes").GetDescription(excluded));
+            Assert.Equal("Contest is not available for default players", column("Details").GetDisplayValue(excluded));
         }
     }
 }
