@@ -86,7 +86,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     ("Cashier", "Transfers to agents", "agentIds", "RefAgentLogin", "west-agent"), ("Cashier", "Transfers to players", "agentIds", "PlayerLoginLink", "alice"),
                     ("Cashier", "Payments", "agentIds", "ReferredPlayers", "4"), ("Cashier", "Chargebacks of referred players", "idList", "PlayerInfo", "alice"),
                     ("Cashier", "Detailed transaction history", "userIds", "UserLogin", "east-agent"), ("Cashier", "Deposits", "idList", "AgentLogin", "east-agent"),
-                    ("Cashier", "Promotional codes", "referrerIds", "Name", "EASTCODE"),
+                    ("Cashier", "Promotional codes", "referrerIds", "Name", "EASTCODE"), ("Cashier", "Credit backs", "agentIds", "PaymentMeansNubmer", "****2222"),
                     ("Referring", "Referred agents", "idList", "ReferredAgentLogin", "west-agent")
                 })
                 {

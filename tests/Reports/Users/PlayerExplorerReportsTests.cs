@@ -17,7 +17,7 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 {
     /// <summary>
-    /// The Player Explorer's cashier, promotion and rummy reports and their actions, opened from
+    /// The Player Explorer's cashier, promotion, rummy and poker reports and their actions, opened from
     /// the explorer's tree for erin, against the server stand-in.
     /// </summary>
     public class PlayerExplorerReportsTests : IClassFixture<GameServerFixture>
@@ -171,6 +171,31 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
             Assert.Equal("Gin 1", ReportCells.Cell(sessions, Assert.Single(sessions.Rows), "Name"));
             Assert.Equal(sessions.Descriptor.DefaultActionType, ReportSteps.Action(sessions, "View detailed hand history").GetType());
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Poker_reports_show_the_players_sessions_hands_and_tournaments_with_an_opponent_and_offer_their_hand_history()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), server, new BLGUID(Erin, server));
+            ExplorerTreeNode opponentsNode = explorer.Tree.Single(node => node.Title == "Tournament opponents");
+            ReportContext opponents = await manager.OpenReport(opponentsNode.Report, explorer);
+            opponents.Select(new[] { opponents.Rows.Single(row => ReportCells.Cell(opponents, row, "OpponentLogin").ToString() == "dave") });
+            ExplorerTreeNode tournaments = opponentsNode.Children.Single();
+            ReportContext hands = await manager.OpenReport(explorer.Tree.Single(node => node.Title == "Game statistics hands").Report, explorer);
+            foreach (var (report, column, value) in new[]
+            {
+                (await manager.OpenReport(tournaments.Report, explorer, tournaments.ParentReport), "TournamentNameLink", "Heads-up SnG"),
+                (await manager.OpenReport(explorer.Tree.Single(node => node.Title == "Poker sessions").Report, explorer), "TableName", "Oak"), (hands, "HandNumber", "8752")
+            })
+            {
+                report.Select(new[] { report.Rows.Single(row => ReportCells.Cell(report, row, column).ToString() == value) });
+                Assert.Equal(ActionState.Enabled, report.GetActionState(ReportSteps.Action(report, "View detailed hand history")));
+            }
+            // Hand 8752 is the one in which erin was asked a captcha.
+            Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View captcha history")));
             await ServerManager.Instance.Logout(server);
         }
 
