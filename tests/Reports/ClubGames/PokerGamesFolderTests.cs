@@ -138,7 +138,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.False(hands.CurrentFilter.IsAppliable());
             hands.CurrentFilter.GetType().GetProperty("TableId").SetValue(hands.CurrentFilter, new BLBaseGUID(0L, 0x800));
             Assert.True((await hands.LoadAsync()).IsLoaded);
-            BLBase hand = Assert.Single(hands.Rows);
+            BLBase hand = hands.Rows[0];
             Assert.Equal("Holdem table 1", Cell(hands, hand, "TableName"));
             hands.Select(new[] { hand });
             Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View detailed hand history")));

@@ -14,7 +14,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The poker hand history window of a table, through its view model, against the server
-    /// stand-in (its data file holds hand 8001 of one hold'em table and no hand details).
+    /// stand-in (its data file holds hand 8001 of one hold'em table and hand 8102 of a boost pool
+    /// table, both answered for any table, and no hand details).
     /// </summary>
     public class PokerHandHistoryTests : IClassFixture<GameServerFixture>
     {
@@ -51,7 +52,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             await (Task)viewModel.GetType().GetMethod("LoadAsync").Invoke(viewModel, null);
             await (Task)Get(viewModel, "DetailsLoading");
 
-            Assert.Equal(new[] { 8001L }, ((IEnumerable)Get(viewModel, "Hands")).Cast<object>().Select(hand => (long)Get(hand, "HandNumber")));
+            Assert.Equal(new[] { 8001L, 8102L }, ((IEnumerable)Get(viewModel, "Hands")).Cast<object>().Select(hand => (long)Get(hand, "HandNumber")));
             Assert.Equal(8001L, Get(Get(viewModel, "SelectedHand"), "HandNumber"));
             string description = (string)Get(Get(viewModel, "Summary"), "Description");
             Assert.StartsWith("<b>Holdem table 1</b> Texas Hold'em [1/2]", description);
