@@ -20,15 +20,23 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
     internal static class ReportSteps
     {
         /// <summary>
-        /// Opens the Server Explorer and the report at the end of the path of node titles.
+        /// Opens the Server Explorer and the report at the end of the path of node titles; a report
+        /// on the way is opened too, with its first row selected, as the user opens one below it.
         /// </summary>
         public static async Task<ReportContext> OpenServerExplorerReport(ControllersManager manager, IServer admin, params string[] path)
         {
             ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
             ExplorerTreeNode node = explorer.Tree.Single(child => child.Title == path[0]);
             foreach (string title in path.Skip(1))
+            {
+                if (node.Report != null)
+                {
+                    ReportContext above = await manager.OpenReport(node.Report, explorer, node.ParentReport);
+                    above.Select(above.Rows.Take(1));
+                }
                 node = node.Children.Single(child => child.Title == title);
-            return await manager.OpenReport(node.Report, explorer);
+            }
+            return await manager.OpenReport(node.Report, explorer, node.ParentReport);
         }
 
         /// <summary>

@@ -145,6 +145,37 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
+        public async Task Session_and_game_statistics_hands_open_below_their_rows_with_the_players_hand_and_its_captcha()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            foreach (string[] path in new[] { new[] { "Game sessions", "Session hands" }, new[] { "Game statistics", "Game statistics hands" } })
+            {
+                ReportContext hands = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, new[] { "Poker games" }.Concat(path).ToArray());
+                BLBase hand = hands.Rows[0];
+                Assert.Equal("Oak", Cell(hands, hand, "TableName"));
+                hands.Select(new[] { hand });
+                Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View captcha history")));
+            }
+        }
+
+        [Fact]
+        public async Task Boost_pools_history_opens_its_table_sessions_session_hands_and_hands_below_it()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            Task<ReportContext> Open(params string[] below) =>
+                ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, new[] { "Poker games", "Boost pools history" }.Concat(below).ToArray());
+            ReportContext tables = await Open();
+            Assert.Equal("Boost 0.5/1 #1", Cell(tables, Assert.Single(tables.Rows), "Name"));
+            ReportContext sessions = await Open("Boost pool sessions");
+            Assert.Equal(new BLBaseGUID(0L, 0x855), new BLBaseGUID(Assert.Single(((TPokerGameSessionsFilter)sessions.GetTransportFilter()).gameTableSettingsIds).value));
+            Assert.Equal(4.55m, ((Money)Cell(sessions, Assert.Single(sessions.Rows), "WinLoss")).Value);
+            ReportContext sessionHands = await Open("Boost pool sessions", "Boost pool session hands");
+            Assert.Contains(sessionHands.Rows, row => "Boost 0.5/1 #1".Equals(Cell(sessionHands, row, "TableName")));
+            ReportContext hands = await Open("Boost pool hands");
+            Assert.Contains(hands.Rows, row => "Boost 0.5/1 #1".Equals(Cell(hands, row, "TableName")));
+        }
+
+        [Fact]
         public async Task Player_tournament_statistics_ask_for_the_explorers_player()
         {
             BLBase alice = new BLUser(null) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), null) };

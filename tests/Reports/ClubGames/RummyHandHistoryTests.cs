@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formatters.Attributes;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Ban;
@@ -19,8 +20,8 @@ using Xunit;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
-    /// The rummy hands history report and its detailed hand history window, against the server
-    /// stand-in (its data file holds hands 7001 and 7002 of one rummy table).
+    /// The rummy tables and hands history reports and the detailed hand history window, against the
+    /// server stand-in (its data file holds the open rummy table 0x700 and its hands 7001 and 7002).
     /// </summary>
     public class RummyHandHistoryTests : IClassFixture<GameServerFixture>
     {
@@ -56,6 +57,18 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
                 Assert.Equal(new[] { "7001 Ann", "7002 Bob" }, hands.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[1].Text));
                 window.Close();
             });
+        }
+
+        [Fact]
+        public async Task Tables_history_offers_the_open_tables_actions_and_opens_its_hands_below_it()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext tables = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Rummy games", "Rummy tables history");
+            tables.Select(new[] { Assert.Single(tables.Rows) });
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(ReportSteps.Action(tables, "View detailed hand history")));
+            Assert.Equal(ActionState.Enabled, tables.GetActionState(ReportSteps.Action(tables, "Close table")));
+            ReportContext hands = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Rummy games", "Rummy tables history", "Rummy hands history");
+            Assert.Equal(new[] { "Ann", "Bob" }, hands.Rows.Select(row => (string)row.GetType().GetProperty("Winners").GetValue(row)));
         }
 
         /// <summary>
