@@ -151,7 +151,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             foreach (string[] path in new[] { new[] { "Game sessions", "Session hands" }, new[] { "Game statistics", "Game statistics hands" } })
             {
                 ReportContext hands = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, new[] { "Poker games" }.Concat(path).ToArray());
-                BLBase hand = hands.Rows[0];
+                BLBase hand = hands.Rows.Single(row => new BLBaseGUID(0L, 0x874).Equals(row.Guid));
                 Assert.Equal("Oak", Cell(hands, hand, "TableName"));
                 hands.Select(new[] { hand });
                 Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View captcha history")));
