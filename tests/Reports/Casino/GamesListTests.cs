@@ -56,7 +56,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         /// <summary>
-        /// Opens the selected row's parameters with the default action, sets the payout and saves:
+        /// Opens the selected row's parameters with the default action (in EUR, the currency of the
+        /// stand-in's game and room bank wallet), sets the payout and saves:
         /// the wizard that Save sends, taken from it.
         /// </summary>
         private static object SaveParameters(ReportContext report, string formText, double payout, double newPayout)
@@ -64,6 +65,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             report.RunDefaultAction();
             Form form = null;
             UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == formText)) != null);
+            Assert.Contains("EUR", UiSteps.All(form).Select(control => control.Text));
             object gameMath = Get(form, "GameMathSettingsControl");
             Assert.Equal(payout, Get(gameMath, "PayoutPercent"));
             gameMath.GetType().GetProperty("PayoutPercent").SetValue(gameMath, newPayout);

@@ -80,8 +80,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 WithEditor(() => limits.RunAction(edit), editor =>
                 {
                     DataGridView grid = Grid(editor);
-                    Assert.Equal(new object[] { "PokerBuyInLimit", "Weekly", 100m }, new[] { "type", "period", "chipsLimit" }.Select(c => grid.Rows[0].Cells[c].Value));
-                    Assert.Equal(new object[] { "LimitsOnPokerSessions", 300m, 60L }, new[] { "type", "chipsLimit", "timeLimit" }.Select(c => grid.Rows[1].Cells[c].Value));
+                    Assert.Equal(new object[] { "Poker buy-in limit", "Weekly", 100m }, new[] { "type", "period", "chipsLimit" }.Select(c => grid.Rows[0].Cells[c].Value));
+                    Assert.Equal(new object[] { "Limits on poker sessions", 300m, 60L }, new[] { "type", "chipsLimit", "timeLimit" }.Select(c => grid.Rows[1].Cells[c].Value));
                     Assert.True(grid.Rows[1].ReadOnly);
                     grid.Rows[0].Cells["chipsLimit"].Value = "50";
                     ((Button)editor.AcceptButton).PerformClick();

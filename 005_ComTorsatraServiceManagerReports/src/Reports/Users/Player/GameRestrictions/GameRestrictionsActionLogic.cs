@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Helpers;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -45,7 +46,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
                 if (!args.IsLoaded)
                     return;
                 List<BaseGameRestriction> limits = args.Objects.OfType<TGameRestriction>().Select(ToModel).ToList();
-                using (var form = new GameRestrictionsForm(player.Login, limits, isReadonly))
+                using (var form = new GameRestrictionsForm(player.Login, limits,
+                    AllDictionaries.Instance.GetDictionary(DictionariesEnum.SYNTH_RESTRICTION_TYPE, server), isReadonly))
                 {
                     if (form.ShowDialog() != DialogResult.OK || isReadonly)
                         return;
@@ -92,13 +94,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
             };
         }
 
+        public static BLBaseGUID TypeId(GameRestrictionType type) => new BLBaseGUID(0L, (long)type + 1);
+
         // A limit is named by its type and period, as a player holds one limit of each.
         private static TGameRestrictionChange ToChange(GameRestriction limit)
         {
             var period = (GameRestrictionPeriodType)Enum.Parse(typeof(GameRestrictionPeriodType), limit.PeriodName);
             return new TGameRestrictionChange
             {
-                type = new BLBaseGUID(0L, (long)limit.Type + 1).CreateTransport(),
+                type = TypeId(limit.Type).CreateTransport(),
                 period = period == GameRestrictionPeriodType.None ? null : new BLBaseGUID(0L, (long)period + 1).CreateTransport(),
                 chipsLimit = limit.ChipsLimit.PrepareMoney(),
                 timeLimit = limit.TimeLimit

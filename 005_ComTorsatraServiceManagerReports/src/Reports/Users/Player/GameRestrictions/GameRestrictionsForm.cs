@@ -1,14 +1,15 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PlayersLimit;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestrictions
 {
     /// <summary>
-    /// The limits of one player, one a line. The chips and time limits of a period limit can be
-    /// changed unless the form is read-only; the loss and cooldown limits on poker sessions are
-    /// shown only.
+    /// The limits of one player, one a line, named as SYNTH_RESTRICTION_TYPE names their types. The
+    /// chips and time limits of a period limit can be changed unless the form is read-only; the loss
+    /// and cooldown limits on poker sessions are shown only.
     /// </summary>
     internal class GameRestrictionsForm : Form
     {
@@ -18,7 +19,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
             AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false
         };
 
-        public GameRestrictionsForm(string player, IEnumerable<BaseGameRestriction> limits, bool isReadonly)
+        public GameRestrictionsForm(string player, IEnumerable<BaseGameRestriction> limits, GUIDDictionary limitTypes, bool isReadonly)
         {
             Text = "Limits of " + player + (isReadonly ? " (read-only)" : "");
             Width = 600;
@@ -34,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.GameRestricti
                 int index = restrictions.Rows.Add();
                 DataGridViewRow row = restrictions.Rows[index];
                 row.Tag = limit;
-                row.Cells["type"].Value = limit.Type.ToString();
+                row.Cells["type"].Value = limitTypes[GameRestrictionsActionLogic.TypeId(limit.Type)];
                 row.Cells["setOnDate"].Value = limit.SetOnDate;
                 if (limit is GameRestriction periodLimit)
                 {

@@ -1,5 +1,6 @@
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Common;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games;
 using Com.Torsatra.ServiceManager.ReportsBase;
@@ -7,8 +8,8 @@ using Com.Torsatra.ServiceManager.ReportsBase;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Rooms
 {
     /// <summary>
-    /// Loads the selected room's parameters and opens them in the game settings form; Save sends
-    /// them back and closes the form.
+    /// Loads the selected room's parameters and opens them in the game settings form, in the
+    /// currency of the room's bank; Save sends them back and closes the form.
     /// </summary>
     internal class EditGameRoomAction : SingleSelectionAction
     {
@@ -31,6 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Room
         {
             var form = new GameParametersForm { Text = room.Name + " Room Parameters" };
             form.SetGameCaption(room.GameName);
+            form.SetCurrencyCode(SessionDataCache.Instance[room.Server].GetWalletCurrencyCode(room.RoomBank.Wallet));
             form.SetShortSize();
             GameSettingsHelper.InitGameSettingsForm(form, wizard, room.GameName);
             if (!(wizard.GameMath is BLCasinoGameMath))
