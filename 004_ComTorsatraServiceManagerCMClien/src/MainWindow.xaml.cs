@@ -1,14 +1,21 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Media.Imaging;
+using System.Windows.Shapes;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Helpers;
+using Com.Torsatra.ServiceManager.Reports.Base.Property;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Preferences;
@@ -68,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.CMClient
                 return;
             if (grid.Columns.Count == 0)
                 foreach (ReportProperty column in report.Columns.Where(column => column.Visible))
-                    grid.Columns.Add(new DataGridTextColumn { Header = column.Caption, Binding = new Binding { Converter = new CellConverter(column) }, SortMemberPath = column.Name, CanUserSort = column.AllowSort });
+                    grid.Columns.Add(CreateColumn(column));
             EventHandler showRows = (s, args) => grid.Dispatcher.Invoke(() =>
             {
                 grid.ItemsSource = null;
@@ -77,6 +84,33 @@ namespace Com.Torsatra.ServiceManager.CMClient
             grid.Tag = showRows;
             report.RowsChanged += showRows;
             showRows(report, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A text column; an image (ImageData) is drawn as its picture, a sparkline as a line of its values.
+        /// </summary>
+        private static DataGridColumn CreateColumn(ReportProperty column)
+        {
+            var binding = new Binding { Converter = new CellConverter(column) };
+            bool image = column.Property.PropertyType == typeof(ImageData);
+            DataGridColumn gridColumn = new DataGridTextColumn { Binding = binding };
+            if (image || column.Descriptor?.View.HasFlag(PropertyView.Sparkline) == true)
+            {
+                var cell = new FrameworkElementFactory(image ? typeof(Image) : typeof(Polyline));
+                cell.SetBinding(image ? Image.SourceProperty : Polyline.PointsProperty, binding);
+                cell.SetValue(HeightProperty, image ? 32.0 : 20.0);
+                if (!image)
+                {
+                    cell.SetValue(WidthProperty, 80.0);
+                    cell.SetValue(Shape.StretchProperty, Stretch.Fill);
+                    cell.SetValue(Shape.StrokeProperty, Brushes.SteelBlue);
+                }
+                gridColumn = new DataGridTemplateColumn { CellTemplate = new DataTemplate { VisualTree = cell } };
+            }
+            gridColumn.Header = column.Caption;
+            gridColumn.SortMemberPath = column.Name;
+            gridColumn.CanUserSort = column.AllowSort;
+            return gridColumn;
         }
 
         private void OnReportGridUnloaded(object sender, RoutedEventArgs e)
@@ -165,7 +199,8 @@ namespace Com.Torsatra.ServiceManager.CMClient
         }
 
         /// <summary>
-        /// A cell shows its row's value as the report's property descriptor formats it.
+        /// A cell shows its row's value as the report's property descriptor formats it; an image cell
+        /// the picture of its ImageData, a sparkline cell its values as points, left to right.
         /// </summary>
         private sealed class CellConverter : IValueConverter
         {
@@ -176,7 +211,16 @@ namespace Com.Torsatra.ServiceManager.CMClient
                 this.column = column;
             }
 
-            public object Convert(object value, Type targetType, object parameter, CultureInfo culture) => value == null ? null : column.GetDisplayValue(value);
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            {
+                object shown = value == null ? null : column.GetDisplayValue(value);
+                if (targetType == typeof(ImageSource))
+                    return shown is ImageData image && image.Content?.Length > 0
+                        ? BitmapFrame.Create(new MemoryStream(image.Content), BitmapCreateOptions.None, BitmapCacheOption.OnLoad) : null;
+                if (targetType == typeof(PointCollection))
+                    return shown is IEnumerable values ? new PointCollection(values.Cast<object>().Select((point, index) => new Point(index, -System.Convert.ToDouble(point)))) : null;
+                return shown;
+            }
 
             public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) => throw new NotSupportedException();
         }
