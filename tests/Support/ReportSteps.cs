@@ -25,7 +25,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
         /// </summary>
         public static async Task<ReportContext> OpenServerExplorerReport(ControllersManager manager, IServer admin, params string[] path)
         {
-            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+            return await OpenReport(manager, await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null), path);
+        }
+
+        /// <summary>
+        /// Opens the report at the end of the path of node titles in the explorer's tree, as
+        /// OpenServerExplorerReport does.
+        /// </summary>
+        public static async Task<ReportContext> OpenReport(ControllersManager manager, ExplorerContext explorer, params string[] path)
+        {
             ExplorerTreeNode node = explorer.Tree.Single(child => child.Title == path[0]);
             foreach (string title in path.Skip(1))
             {

@@ -77,6 +77,24 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
+        public async Task Bot_explorer_opens_the_bots_hands_at_the_table_of_the_poker_session_selected_with_their_strategy_and_detailed_history()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("BotExplorer"), server, new BLGUID(RiverBot, server));
+
+            ReportContext hands = await ReportSteps.OpenReport(manager, explorer, "Poker sessions", "Poker hands");
+            Assert.Equal("Pine", Cell(manager.Controllers.Single(report => report.Descriptor.Title == "Poker sessions"), "TableName"));
+            Assert.Equal(new BLBaseGUID(0L, 0x532), new BLBaseGUID(((TBotPokerHandFilter)hands.GetTransportFilter()).gameSessionGuid));
+            Assert.Equal(new object[] { 8901L, 8902L }, hands.Rows.Select(row => ReportCells.Cell(hands, row, "HandNumber")));
+            var strategy = (IExplorerLink)ReportCells.Cell(hands, hands.Rows[0], "Strategy");
+            Assert.Equal(("SimulatorStrategyExplorer", new BLBaseGUID(0L, 0x521)), (strategy.Explorer, new BLBaseGUID(strategy.Guid)));
+            hands.Select(hands.Rows.Take(1));
+            Assert.Equal(ActionState.Enabled, hands.GetActionState(ReportSteps.Action(hands, "View detailed hand history")));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
         public async Task Affiliate_explorer_shows_the_affiliate_with_chargebacks_as_a_loss_its_email_settings_lock_or_unlock_by_status_and_sets_its_alias()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);

@@ -6,7 +6,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplor
 {
 	/// <summary>
 	/// The explorer of one bot, opened by the links of bot nicknames (BotExplorerLink): its
-	/// summary, its poker hands and the lock and unlock actions on it.
+	/// summary, its poker sessions with its hands at their tables below, and the lock and unlock
+	/// actions on it.
 	/// </summary>
 	public class BotExplorerDescriptor : ExplorerDescriptor
 	{
@@ -16,7 +17,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplor
 		public override ReportDescriptor RootReport => new BotSummaryInfoDescriptor();
 
 		public override ICollection<ITreeConfigReportItem> ReportTree =>
-			new ITreeConfigReportItem[] { new BotPokerHandsDescriptor() };
+			new ITreeConfigReportItem[] { new BotPokerSessionsDescriptor() };
 
 		public override IReadOnlyList<ITreeConfigActionItem> ActionTree =>
 			new ITreeConfigActionItem[] { new LockBotForBotAction(), new UnlockBotForBotAction() };

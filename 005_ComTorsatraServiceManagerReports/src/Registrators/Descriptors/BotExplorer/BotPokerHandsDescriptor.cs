@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.HandsHistory;
+using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.PokerGameSessions;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Permissions;
 
@@ -25,5 +28,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.BotExplor
 			};
 
 		public override Type DefaultActionType => typeof(ViewDetailedHandHistoryForBotAction);
+
+		/// <summary>
+		/// The hands at the table of the session selected in the bot's poker sessions.
+		/// </summary>
+		public override void SetParentRows(BLReportBaseFilter filter, IReadOnlyList<BLBase> parentRows, string parentQueryId)
+		{
+			if (parentRows.Count > 0)
+				((BLBotPokerHandFilter)filter).TableId = ((PokerGameSessionReport)parentRows[0]).TableId;
+		}
 	}
 }
