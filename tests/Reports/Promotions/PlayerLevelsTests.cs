@@ -4,11 +4,13 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players;
 using Com.Torsatra.ServiceManager.ReportsBase;
+using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using Xunit;
@@ -64,6 +66,22 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Promotions
             {
                 await ServerManager.Instance.Logout(server);
             }
+        }
+
+        [Fact]
+        public async Task Level_changes_of_the_server_explorer_list_the_players_changes_by_player_and_face_and_the_player_explorers_by_neither()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ReportContext all = await ReportSteps.OpenServerExplorerReport(manager, admin, "Players", "Level changes");
+            Assert.Equal(new[] { "erin Upgrade Silver Gold admin", "finn Downgrade Gold Silver System" }, all.Rows.Select(row => string.Join(" ",
+                new[] { "PlayerLogin", "PlayerLevelChangeType", "PrevLevelType", "NewLevel", "InitiatorLogin" }.Select(column => all.Columns.Single(c => c.Name == column).GetDisplayValue(row)))));
+            Assert.Equal(new[] { "Date period", "Initiator", "Player", "Level", "Type", "Face" }, all.FilterFields.Select(field => field.Caption));
+
+            ExplorerContext erin = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), admin, new BLGUID(new BLBaseGUID(0L, 0x5a21L), admin));
+            ReportContext hers = await ReportSteps.OpenReport(manager, erin, "Level changes");
+            Assert.Equal(new[] { "Date period", "Initiator", "Level", "Type" }, hers.FilterFields.Select(field => field.Caption));
+            await ServerManager.Instance.Logout(admin);
         }
 
         [Fact]

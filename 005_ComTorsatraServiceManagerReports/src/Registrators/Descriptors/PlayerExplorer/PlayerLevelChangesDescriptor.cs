@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.PlayerExp
 		public override string Title => "Level changes";
 		public override MethodId LoadingMethodId => MethodIdCM.GET_COMP_POINTS_LEVEL_CHANGE_LIST;
 		public override Type TargetObjectType => typeof(BLPlayerLevelChange);
-		public override Type FilterReportType => typeof(BLPlayerLevelChangeFilter);
+		public override Type FilterReportType => typeof(BLPlayerLevelChangeForPlayerFilter);
 		public override PermissionsInfo PermissionsInfo => new PermissionsInfo("Player level changes (Player Explorer)");
 	}
 }

@@ -3,7 +3,7 @@ using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.Players
 {
 	/// <summary>
-	/// Top-level "Players" folder: the players found by a search, the players online, the suspicious ones, the players' limits, their statistics (winners, losers, visits), and the settings of
+	/// Top-level "Players" folder: the players found by a search, the players online, the suspicious ones, the players' limits, the changes of their levels, their statistics (winners, losers, visits), and the settings of
 	/// players, their access rules, registration settings, disconnection protection and levels.
 	/// </summary>
 	public class PlayersFolder : ReportFolder
@@ -14,6 +14,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExp
 				new OnlinePlayersDescriptor(),
 				new SuspiciousPlayersDescriptor(),
 				new PlayersLimitsDescriptor(),
+				new LevelChangesDescriptor(),
 				new ReportFolder("Statistics",
 					new WinnersDescriptor(),
 					new LosersDescriptor(),
