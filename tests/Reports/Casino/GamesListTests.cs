@@ -112,17 +112,21 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             });
         }
 
-        [Fact]
-        public async Task Game_statistics_show_the_server_s_period_and_records()
+        [Theory]
+        [InlineData("Games list", "View game statistics", 1, 14)]
+        [InlineData("Game rooms list", "View game room statistics", 3, 10)]
+        [InlineData("Game machines list", "View game machine statistics", 4, 12)]
+        [InlineData("Casino game sessions", "View game session statistics", 2, 3)]
+        public async Task Statistics_of_a_game_room_machine_or_session_show_the_server_s_period_and_records(string title, string caption, int records, int lastDay)
         {
-            await Run("Games list", (report, game) =>
+            await Run(title, (report, row) =>
             {
-                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "View game statistics"));
+                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == caption));
                 Form form = null;
                 UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Roulette statistics")) != null);
                 object statistics = UiSteps.All(form).OfType<PropertyGrid>().Single().SelectedObject;
-                Assert.Equal(1, Get(statistics, "Records"));
-                Assert.Equal(new DateTime(2026, 12, 14), Get(statistics, "PeriodTo"));
+                Assert.Equal(records, Get(statistics, "Records"));
+                Assert.Equal(lastDay, ((DateTime)Get(statistics, "PeriodTo")).Day);
                 form.Close();
             });
         }

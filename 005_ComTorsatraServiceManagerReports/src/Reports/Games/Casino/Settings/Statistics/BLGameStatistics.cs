@@ -7,18 +7,40 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Statistics
 {
     /// <summary>
-    /// The statistics of a casino game over the period the server counted them.
+    /// The statistics of a casino game, or of one of its rooms, machines or sessions, over the
+    /// period the server counted them.
     /// </summary>
     internal class BLGameStatistics : BLReportBase
     {
         public BLGameStatistics(TGameStatistics transport, IServer server)
+            : this(transport, transport.gameName, transport.periodFrom, transport.periodTo, transport.records, server)
+        {
+            OnlyUsingGameParameters = transport.onlyUsingGameParameters;
+        }
+
+        public BLGameStatistics(TGameRoomStatistics transport, IServer server)
+            : this(transport, transport.gameName, transport.periodFrom, transport.periodTo, transport.records, server)
+        {
+        }
+
+        public BLGameStatistics(TGameMachineStatistics transport, IServer server)
+            : this(transport, transport.gameName, transport.periodFrom, transport.periodTo, transport.records, server)
+        {
+        }
+
+        public BLGameStatistics(TGameSessionStatistics transport, IServer server)
+            : this(transport, transport.gameName, transport.periodFrom, transport.periodTo, transport.records, server)
+        {
+        }
+
+        private BLGameStatistics(TBaseTransportObject transport, string gameName, DateTime? periodFrom, DateTime? periodTo,
+            TIdentifiableTransportObject[] records, IServer server)
             : base(transport, server)
         {
-            GameName = transport.gameName;
-            OnlyUsingGameParameters = transport.onlyUsingGameParameters;
-            PeriodFrom = transport.periodFrom;
-            PeriodTo = transport.periodTo;
-            Records = transport.records?.Length ?? 0;
+            GameName = gameName;
+            PeriodFrom = periodFrom;
+            PeriodTo = periodTo;
+            Records = records?.Length ?? 0;
         }
 
         [DisplayText("Game")]
