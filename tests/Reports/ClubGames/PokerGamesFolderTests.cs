@@ -176,6 +176,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
+        public async Task Tournament_hands_open_below_the_tournaments_history_with_the_tournament_s_hand()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext hands = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Poker games", "Tournaments history", "Tournament hands");
+            Assert.Equal("Sunday Million #1", Cell(hands, Assert.Single(hands.Rows), "TableName"));
+        }
+
+        [Fact]
         public async Task Player_tournament_statistics_ask_for_the_explorers_player()
         {
             BLBase alice = new BLUser(null) { Guid = new BLGUID(new BLBaseGUID("00000000000000000000000000000912"), null) };

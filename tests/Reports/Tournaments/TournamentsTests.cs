@@ -254,6 +254,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 EventHandler<ObjectsChangedEventArgs> onChanged = (sender, e) => calls.AddRange(e.Types);
                 SimplifiedServiceCall.ObjectsChanged += onChanged;
                 string caption = null;
+                List<string> shown = null;
                 UiSteps.OnUiThread(() =>
                 {
                     var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -264,6 +265,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                             return;
                         timer.Stop();
                         caption = dialog.Text;
+                        shown = UiSteps.All(dialog).Select(control => control.Text).ToList();
                         TextBox memo = UiSteps.All(dialog).OfType<TextBox>().Single();
                         Assert.Equal(100, memo.MaxLength);
                         memo.Text = "Server maintenance";
@@ -276,6 +278,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 });
                 SimplifiedServiceCall.ObjectsChanged -= onChanged;
                 Assert.Equal("Pause ALL tournaments", caption);
+                Assert.Contains("Tournaments: 1, sit'n'gos: 0, windfalls: 1", shown);
             }
         }
    
