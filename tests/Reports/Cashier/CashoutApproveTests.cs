@@ -60,6 +60,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                         && Shown("Tax").Text.StartsWith("€" + 10m.ToString("n2")));
                     Assert.Equal("4111", means.Rows[0].Cells["Account"].Value);
                     Assert.Equal("To my Visa, please", Shown("User comment").Text);
+                    Assert.Equal(new[] { "Bob Baker", "Active" }, new[] { "Full name", "Status" }.Select(caption => Shown(caption).Text));
                     Button save = controls.OfType<Button>().Single(button => button.Text == "Save");
 
                     means.Rows[0].Cells["Amount"].Value = 60m.ToString();

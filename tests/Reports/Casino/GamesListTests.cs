@@ -242,6 +242,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 Task load = rounds.LoadAsync();
                 UiSteps.PumpUntil(() => load.IsCompleted);
                 Assert.Equal(new[] { 1, 2 }, rounds.Rows.Select(round => (int)Get(round, "Number")));
+                Assert.Equal(new object[] { new DateTime(2026, 12, 3, 18, 1, 0), new DateTime(2026, 12, 3, 18, 1, 30) }, new[] { "StartDate", "FinishDate" }.Select(column => Get(rounds.Rows[1], column)));
 
                 report.RunDefaultAction();
                 Form details = null;

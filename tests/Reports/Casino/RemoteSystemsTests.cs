@@ -158,6 +158,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.Controls.Cast<Control>().Any(c => UiSteps.All(c).Any(l => l.Text == "Reels")));
                 List<Control> controls = UiSteps.All(window).ToList();
                 Control Editor(string caption) => controls[controls.IndexOf(controls.Single(control => control.Text == caption)) + 1];
+                Assert.Equal("Alice (Alice Archer)", Editor("Player").Text);
                 Assert.Equal("90.00", Editor("Payout (EUR)").Text.Replace(",", "."));
                 ((NumericUpDown)Editor("Win")).Value = 55;
                 Assert.Equal("115.00", Editor("Payout (EUR)").Text.Replace(",", "."));

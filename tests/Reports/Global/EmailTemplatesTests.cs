@@ -120,6 +120,7 @@ report.RunAction(Action("Disable template"));
                     object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
                     var texts = (System.Collections.IDictionary)editable.GetType().GetProperty("EmailTemplateTexts").GetValue(editable);
                     Assert.Equal("Hello {login}", texts.Values.Cast<object>().Select(text => text.GetType().GetProperty("Text").GetValue(text)).Single());
+                    Assert.Equal(new[] { "Mass player mail", "News: Hello {login}" }, new[] { "TypeName", "Texts" }.Select(shown => editable.GetType().GetProperty(shown).GetValue(editable)));
                     editable.GetType().GetProperty("Name").SetValue(editable, "Edited");
                     editor.DialogResult = DialogResult.OK;
                     editor.Close();

@@ -110,6 +110,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
             set { type = value; }
         }
 
+        public string TypeName => type != null && sessionData.EmailTemplateTypes.TryGetValue(type, out BLEmailTemplateType known) ? known.Name : null;
+
+        public string Texts => string.Join("\n", emailTemplateTexts.Values.Where(text => text.Text != null).Select(text => text.Subject + ": " + text.Text));
+
         public bool NameChangeable
         {
             get { return nameChangeable; }
