@@ -13,7 +13,7 @@ namespace GameServer
     /// </summary>
     public class Platform
     {
-        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view", "export", "check", "validate" };
+        private static readonly string[] ReadVerbs = { "get", "list", "find", "load", "search", "read", "view", "export", "check", "validate", "count" };
         private static readonly string[] RemoveVerbs = { "delete", "del", "remove" };
 
         private readonly ServerData data;
