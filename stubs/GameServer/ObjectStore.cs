@@ -121,28 +121,32 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Sets, on the kept objects (or the objects they hold) whose id is one of the given, the
-        /// fields that the values' names name: "status" for status or statusGuid, "enabled" for
+        /// Sets, on the kept objects (or the objects they hold) whose id is one of the given, and on
+        /// a kept record of no id of its own that holds one (a bot's summary, named by its person),
+        /// the fields that the values' names name: "status" for status or statusGuid, "enabled" for
         /// enable, "alias" for newAlias.
         /// </summary>
         public void Set(ICollection<string> ids, IDictionary<string, object> values)
         {
-            foreach (var obj in kinds.Values.SelectMany(list => list).SelectMany(WithHeld).Where(obj => ids.Contains(IdOf(obj))))
+            foreach (var obj in kinds.Values.SelectMany(list => list).SelectMany(kept => Named(kept, ids)))
                 foreach (var value in values)
                 {
                     var name = Regex.Replace(Regex.Replace(value.Key, "(Guid|Id)s?$", ""), "^new(?=[A-Z])", "");
                     var fields = obj.GetType().GetFields().Where(f =>
                         value.Value == null ? !f.FieldType.IsValueType : f.FieldType.IsInstanceOfType(value.Value)).ToList();
-                    // "selected" sets the field selection: the same stem when no name starts so.
+                    // "selected" sets the field selection: the same stem when no name starts so;
+                    // else a field that ends with the name ("status" sets botStatus).
                     var field = fields.FirstOrDefault(f => f.Name.StartsWith(name, StringComparison.OrdinalIgnoreCase) && f.Name.Length <= name.Length + 1)
-                        ?? fields.FirstOrDefault(f => Stem(f.Name) == Stem(name));
+                        ?? fields.FirstOrDefault(f => Stem(f.Name) == Stem(name))
+                        ?? fields.FirstOrDefault(f => name.Length > 0 && f.Name.EndsWith(char.ToUpperInvariant(name[0]) + name.Substring(1), StringComparison.Ordinal));
                     field?.SetValue(obj, value.Value);
                 }
         }
 
+        // An enabled object is an active one: "enable" and "enabled" have the stem of "active".
         private static string Stem(string name)
         {
-            return Regex.Replace(name.ToLowerInvariant(), "(ed|ion)$", "");
+            return Regex.Replace(Regex.Replace(name.ToLowerInvariant(), "^enabled?$", "active"), "(ed|ion)$", "");
         }
 
         /// <summary>Removes, whatever their kind, the objects whose id is one of the given.</summary>
@@ -170,6 +174,14 @@ namespace GameServer
         {
             return new[] { "guid", "id" }.Select(type.GetField)
                 .FirstOrDefault(f => f != null && f.FieldType == typeof(TGuid));
+        }
+
+        // Of the kept object and the objects it holds, those whose id is one of the given, and the kept
+        // record itself when it has no id of its own and holds one of them (a bot's summary).
+        private static IEnumerable<object> Named(object kept, ICollection<string> ids)
+        {
+            var named = WithHeld(kept).Where(obj => ids.Contains(IdOf(obj))).ToList();
+            return IdOf(kept) == null && named.Count > 0 ? named.Prepend(kept) : named;
         }
 
         // The object and the identifiable objects it holds (a summary's affiliate).

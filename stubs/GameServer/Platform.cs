@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace GameServer
@@ -79,17 +80,22 @@ namespace GameServer
             if (verb == "set" || verb == "update")
                 foreach (var type in sent.Select(obj => obj.GetType()).Distinct())
                     store.ClearUnidentified(noun, type);
-            // setRummyTableGroupStatus(group) sends the group itself with its new status: it is
-            // kept as a RummyTableGroup.
+            // setRummyTableGroupStatus(group) and setRemoteGameEnabled(item, enabled) send the
+            // object itself with its new state: they are kept as a RummyTableGroup, a RemoteGame.
+            var stateless = Regex.Replace(noun, "(Status|Enabled|Active)$", "");
             foreach (var obj in sent)
-                store.Put(noun.EndsWith("Status") && obj.GetType().Name == "T" + noun.Substring(0, noun.Length - 6)
-                    ? noun.Substring(0, noun.Length - 6) : noun, obj, wherever: true);
+                store.Put(stateless != noun && obj.GetType().Name.StartsWith("T" + stateless) ? stateless : noun, obj, wherever: true);
             // setMedalStatus(medalsId, active) sets the field active of the medals named; a call
             // naming the queryId of a read (changeWholeMailingListRecordState(queryId, selected))
-            // acts on the objects that read answered.
+            // acts on the objects that read answered. A flag sent for a status table of the
+            // session data's constants (setBotSettingsStatus(personId, enable): botSettingsStatus)
+            // sets the status to the table's active id, or its inactive id.
+            var constants = data.SessionData?.constants;
+            var table = typeof(TConstants).GetFields().FirstOrDefault(f => constants != null && string.Equals(f.Name, noun, StringComparison.OrdinalIgnoreCase))?.GetValue(constants);
             if (sent.Count == 0)
                 store.Set(new HashSet<string>(Ids(args).Concat(args.OfType<string>().Where(queries.ContainsKey).SelectMany(q => queries[q]))), parameters.Skip(parameters.Length - args.Length)
                     .Select((p, i) => new { p.Name, Value = args[i] })
+                    .Select(v => v.Value is bool flag && StatusId(table, flag) is TGuid status ? new { Name = "status", Value = (object)status } : v)
                     .Where(v => !(v.Value is TGuid[]))
                     .ToDictionary(v => v.Name, v => v.Value));
             // updateProductStatus(args) sends, in one arguments object of no id, the ids of the
@@ -98,6 +104,13 @@ namespace GameServer
                 store.Set(new HashSet<string>(((TGuid[])obj.GetType().GetField("ids").GetValue(obj)).Select(ObjectStore.Key)),
                     obj.GetType().GetFields().Where(f => f.Name != "ids" && f.GetValue(obj) != null).ToDictionary(f => f.Name, f => f.GetValue(obj)));
             return Answer(resultType, sent, args);
+        }
+
+        // The id that a table of statuses (ints named active, inactive...) gives an active or an
+        // inactive object; null without the table or that state.
+        private static TGuid StatusId(object table, bool active)
+        {
+            return table?.GetType().GetField(active ? "active" : "inactive")?.GetValue(table) is int id ? new TGuid { value = id.ToString("x32") } : null;
         }
 
         private TAdminLogin Login(string loginName, string password)

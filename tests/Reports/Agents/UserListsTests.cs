@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -34,14 +32,6 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
 
         private static IAction Action(ReportContext report, string caption) =>
             report.GetActions().OfType<IAction>().Single(action => action.GetCaption() == caption);
-
-        private StringWriter LogCalls()
-        {
-            var calls = new StringWriter();
-            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
-            host.Log = TextWriter.Synchronized(calls);
-            return calls;
-        }
 
         [Fact]
         public async Task Affiliates_offer_each_status_action_for_the_rows_in_its_status_and_the_alias_set_shows_after_reload()
@@ -151,11 +141,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
-        public async Task Bots_offer_lock_for_an_online_bot_and_unlock_for_a_locked_one_and_the_lock_reaches_the_server()
+        public async Task Bots_offer_lock_for_an_online_bot_and_unlock_for_a_locked_one_and_a_locked_bot_is_locked_after_reload()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
-            StringWriter calls = LogCalls();
             try
             {
                 ReportContext bots = await ReportSteps.OpenServerExplorerReport(manager, admin, "Bots", "Bots");
@@ -172,11 +161,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
 
                 bots.Select(new[] { river });
                 bots.RunAction(Action(bots, "Lock bot"));
-                await ReportSteps.ReloadUntil(bots, () => calls.ToString().Contains("manager/setBotSettingsStatus: ok"));
+                // The reloaded bot is locked: unlock is offered for it, lock no more.
+                await ReportSteps.ReloadUntil(bots, () =>
+                {
+                    bots.Select(new[] { Row(bots, "Nickname", "RiverBot") });
+                    return bots.GetActionState(Action(bots, "Unlock bot")) == ActionState.Enabled;
+                });
+                Assert.Equal(ActionState.Disabled, bots.GetActionState(Action(bots, "Lock bot")));
             }
             finally
             {
-                ((global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer)).Log = null;
                 await ServerManager.Instance.Logout(admin);
             }
         }

@@ -98,7 +98,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
-        public async Task Game_room_is_listed_enabled_only_while_disabled_and_its_parameters_are_saved()
+        public async Task Game_room_is_listed_enabled_only_while_disabled_its_parameters_are_saved_and_it_reloads_enabled()
         {
             await Run("Game rooms list", (report, room) =>
             {
@@ -109,6 +109,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
 
                 object wizard = SaveParameters(report, "Red room Room Parameters", 90.0, 85.0);
                 Assert.Equal("Red room", Get(wizard, "Name"));
+
+                report.Select(new[] { report.Rows.Single() });
+                report.RunAction(Action("Enable game room"));
+                UiSteps.PumpUntil(() => (bool)Get(report.Rows.Single(), "Active"));
             });
         }
 
@@ -210,13 +214,16 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
-        public async Task Game_machine_s_test_mode_is_switched_and_its_history_listed()
+        public async Task Game_machine_s_test_mode_is_switched_it_reloads_disabled_and_its_history_listed()
         {
             await Run("Game machines list", (report, machine) =>
             {
                 Assert.Equal(new object[] { "Slot 1", "Roulette", false }, new[] { "MachineName", "GameName", "TestMode" }.Select(column => Get(machine, column)));
                 report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Test mode on/off"));
                 UiSteps.PumpUntil(() => (bool)Get(report.Rows.Single(row => row.Guid.Equals(machine.Guid)), "TestMode"));
+                report.Select(new[] { report.Rows.Single(row => row.Guid.Equals(machine.Guid)) });
+                report.RunAction(report.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Enable/Disable"));
+                UiSteps.PumpUntil(() => !(bool)Get(report.Rows.Single(row => row.Guid.Equals(machine.Guid)), "Enabled"));
 
                 var history = new ReportGridContext(new GameMachineHistoryDescriptor(), report.CurrentServer, machine);
                 Assert.Equal(machine.Guid.GetGuid().value, Assert.Single(((TGameMachineAuditLogFilter)history.GetTransportFilter()).machineGuids).value);

@@ -141,12 +141,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 ReportContext games = await OpenReport(manager, admin, "Remote games");
                 BLBase reels = Assert.Single(games.Rows);
                 Assert.Equal(true, Value(games, reels, "Enabled"));
-                var changed = new TaskCompletionSource<bool>();
-                games.RowsChanged += (sender, e) => changed.TrySetResult(true);
                 games.Select(new[] { reels });
                 games.RunAction(games.Descriptor.ActionTree.OfType<IAction>().Single());
-                Assert.True(changed.Task.Wait(5000));
-                Assert.Equal(false, Value(games, Assert.Single(games.Rows), "Enabled"));
+                await ReportSteps.ReloadUntil(games, () => Equals(false, Value(games, Assert.Single(games.Rows), "Enabled")));
 
                 ReportContext sessions = await OpenReport(manager, admin, "Remote games sessions");
                 BLBase session = Assert.Single(sessions.Rows);
