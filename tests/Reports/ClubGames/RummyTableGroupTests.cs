@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.CMClient;
+using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer.RummyGames;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
@@ -151,6 +153,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             report.Select(new[] { Row(report, "Cedar") });
             Assert.Equal(ActionState.Enabled, report.GetActionState(ReportSteps.Action(report, "Enable table group")));
             Assert.Equal(ActionState.Disabled, report.GetActionState(ReportSteps.Action(report, "Disable table group")));
+            await ServerManager.Instance.Logout(server);
+        }
+
+        [Fact]
+        public async Task Group_created_from_the_server_tree_is_listed_disabled()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), server, null);
+            IAction create = explorer.Descriptor.ActionTree.OfType<IAction>().Single(action => action.GetCaption() == "Create rummy table group");
+            UiSteps.OnUiThread(() =>
+            {
+                create.Call(new ActionArgs(explorer));
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Create rummy table group");
+                Control<ComboBox>(window, "Game").SelectedIndex = 0;
+                Control<TextBox>(window, "TableGroupName").Text = "Pine";
+                Control<TextBox>(window, "Stake").Text = "1";
+                Control<TextBox>(window, "MinBuyIn").Text = "5";
+                Control<TextBox>(window, "MaxBuyIn").Text = "50";
+                Control<Button>(window, "SaveButton").PerformClick();
+                UiSteps.PumpUntil(() => window.IsDisposed);
+            });
+            ReportContext report = await ReportSteps.OpenServerExplorerReport(manager, server, "Rummy games", "Settings", "Rummy table groups");
+            Assert.Equal("Disabled", Cell(report, Row(report, "Pine"), "Status"));
             await ServerManager.Instance.Logout(server);
         }
 
