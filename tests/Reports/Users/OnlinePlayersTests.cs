@@ -5,6 +5,7 @@ using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Formatters.Attributes;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
@@ -84,6 +85,21 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
                 Assert.NotNull(ban);
                 Assert.Equal(30, ban.GetType().GetProperty("Minutes").GetValue(ban));
                 Assert.Equal(new BLBaseGUID(0L, 2L), ban.GetType().GetProperty("Type").GetValue(ban));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Banned_players_nickname_cell_begins_with_the_ban_marker()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ReportContext online = await Open(new ControllersManager(), admin);
+                Assert.Equal(AttributesFormatter<object>.BanRed + "  Kim", online.Columns.Single(column => column.Name == "Nickname").GetDisplayValue(Row(online, "kim")));
             }
             finally
             {

@@ -50,7 +50,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.NickName.Attributes
 
             // The format keeps two spaces between the markers and the nickname.
             var nickname = TournamentPlayerNickNameValueFormatter.Format(value.Nickname);
-            return CreateValue(prefixTexts, "{0}  {1}", nickname);
+            return CreateValue(prefixTexts, "{1}  {0}", nickname);
         }
 
         private static TimedText FormatThirdPartySoft()
