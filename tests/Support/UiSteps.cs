@@ -83,6 +83,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
         }
 
         /// <summary>
+        /// The properties window (the one with a property grid) once it has opened.
+        /// </summary>
+        public static Form PropertiesWindow()
+        {
+            Form window = null;
+            PumpUntil(() => (window = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
+            return window;
+        }
+
+        /// <summary>
+        /// The groups and properties that the window's property grid lists, at any depth.
+        /// </summary>
+        public static List<GridItem> GridItems(Form window)
+        {
+            GridItem root = window.Controls.OfType<PropertyGrid>().Single().SelectedGridItem;
+            while (root.Parent != null)
+                root = root.Parent;
+            IEnumerable<GridItem> Items(GridItem item) => item.GridItems.Cast<GridItem>().SelectMany(child => new[] { child }.Concat(Items(child)));
+            return Items(root).ToList();
+        }
+
+        /// <summary>
         /// Answers each message box that opens on this thread as the user would, noting its text.
         /// </summary>
         public static List<string> AnswerMessageBoxes(DialogResult answer)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.PropertyGridInternal;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
+using Com.Torsatra.ServiceManager.ReportsBase;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common
 {
@@ -47,7 +49,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         /// <summary>
         /// Lists the object's own properties, not those of the business-object base classes (its
-        /// server, constants, session data...).
+        /// server, constants, session data...), and of those only the ones its GetOrderProperties
+        /// names when it names any and whose features the server has, as report columns do.
         /// </summary>
         private class OwnPropertiesGrid : PropertyGrid
         {
@@ -58,8 +61,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         {
             public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object component, Attribute[] attributes)
             {
-                return new PropertyDescriptorCollection(base.GetProperties(context, component, attributes).Cast<PropertyDescriptor>()
-                    .Where(property => property.ComponentType != typeof(BLBase) && property.ComponentType.Namespace != typeof(BLBaseSMObject).Namespace).ToArray());
+                string[] listed = ReportProperties.GetOrderProperties(component.GetType(), component);
+                List<PropertyDescriptor> shown = base.GetProperties(context, component, attributes).Cast<PropertyDescriptor>()
+                    .Where(property => property.ComponentType != typeof(BLBase) && property.ComponentType.Namespace != typeof(BLBaseSMObject).Namespace
+                                       && (listed.Length == 0 || listed.Contains(property.Name))
+                                       && FeatureVisibility.IsVisible(property.Attributes, (component as BLBase)?.Server)).ToList();
+                // Mono's grid files a group's properties under the property labelled with the group's
+                // name, if any, and loses them: such a label gets a trailing space, unseen.
+                var groups = new HashSet<string>(shown.Select(property => property.Category));
+                return new PropertyDescriptorCollection(shown.Select(property => groups.Contains(property.DisplayName)
+                    ? TypeDescriptor.CreateProperty(property.ComponentType, property, new DisplayNameAttribute(property.DisplayName + " "))
+                    : property).ToArray());
             }
         }
     }

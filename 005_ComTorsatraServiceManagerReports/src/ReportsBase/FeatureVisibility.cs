@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Linq;
 using System.Reflection;
 using Com.Torsatra.ServiceManager.BaseUI;
@@ -13,7 +14,15 @@ namespace Com.Torsatra.ServiceManager.ReportsBase
     {
         public static bool IsVisible(MemberInfo member, IServer server)
         {
-            return member.GetCustomAttributes(true).OfType<IFeatureCondition>()
+            return IsVisible(member.GetCustomAttributes(true), server);
+        }
+
+        /// <summary>
+        /// The same, from the property's attributes (a property descriptor's).
+        /// </summary>
+        public static bool IsVisible(IEnumerable attributes, IServer server)
+        {
+            return attributes.OfType<IFeatureCondition>()
                 .All(condition => FeatureManager.Instance.HasFeature(condition, server));
         }
     }

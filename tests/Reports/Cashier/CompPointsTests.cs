@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -76,16 +75,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 {
                     settings.Select(new[] { settings.Rows.Single() });
                     settings.RunDefaultAction();
-                    Form editor = null;
-                    UiSteps.PumpUntil(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Controls.OfType<PropertyGrid>().Any())) != null);
-                    PropertyGrid grid = editor.Controls.OfType<PropertyGrid>().Single();
+                    Form editor = UiSteps.PropertiesWindow();
                     Assert.Equal("Comp Points Settings", editor.Text);
-                    GridItem root = grid.SelectedGridItem;
-                    while (root.Parent != null)
-                        root = root.Parent;
-                    IEnumerable<GridItem> Items(GridItem item) => item.GridItems.Cast<GridItem>().SelectMany(child => new[] { child }.Concat(Items(child)));
-                    Assert.Equal(new[] { "Common", "Enable comp points" }, Items(root).Select(item => item.Label));
-                    object editable = grid.SelectedObject;
+                    Assert.Equal(new[] { "Common", "Enable comp points" }, UiSteps.GridItems(editor).Select(item => item.Label));
+                    object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
                     editable.GetType().GetProperty("CompPointsEnabled").SetValue(editable, !enabled);
                     editor.DialogResult = DialogResult.OK;
                     editor.Close();

@@ -215,5 +215,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal(ActionState.Enabled, summary.GetActionState(ReportSteps.Action(summary, "Compulsory cashout")));
             await ServerManager.Instance.Logout(server);
         }
+
+        /// <summary>
+        /// The edit window lists every group, also those named as one of their properties (Player,
+        /// Address), and one property of each pair: the Language listed, the SSN of the server's features.
+        /// </summary>
+        [Fact]
+        public async Task Personal_info_edit_window_lists_the_player_and_address_groups_and_one_of_each_pair()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            ReportContext personal = await OpenErinsReport(new ControllersManager(), server, "Personal info");
+            List<GridItem> items = null;
+            UiSteps.OnUiThread(() =>
+            {
+                personal.Select(new[] { Assert.Single(personal.Rows) });
+                personal.RunDefaultAction();
+                Form editor = UiSteps.PropertiesWindow();
+                items = UiSteps.GridItems(editor);
+                editor.Close();
+            });
+            Assert.Equal(new[] { "Address", "Common", "Player" }, items.Where(item => item.GridItemType == GridItemType.Category).Select(item => item.Label));
+            Assert.Single(items, item => item.Label == "Language");
+            Assert.Single(items, item => item.Label == "SSN");
+            await ServerManager.Instance.Logout(server);
+        }
     }
 }
