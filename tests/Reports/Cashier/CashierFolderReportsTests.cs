@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -128,7 +129,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 
         /// <summary>
         /// The counters show their kind and period type by name; an inactive promotional code can
-        /// be opened and activated, not deactivated.
+        /// be opened and activated, not deactivated; it opens titled with its name, its fields named
+        /// and shown as the promotional codes report shows them.
         /// </summary>
         [Fact]
         public async Task Counters_and_promotional_codes_show_the_stored_rows_and_an_inactive_code_can_only_be_activated()
@@ -146,6 +148,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Assert.Equal(ActionState.Enabled, State(codes, inactive, "Open promotional code"));
                 Assert.Equal(ActionState.Enabled, State(codes, inactive, "Activate promotional code"));
                 Assert.NotEqual(ActionState.Enabled, State(codes, inactive, "Deactivate promotional code"));
+                UiSteps.OnUiThread(() =>
+                {
+                    codes.RunAction(ReportSteps.Action(codes, "Open promotional code"));
+                    Form window = UiSteps.PropertiesWindow();
+                    Assert.Equal("EASTCODE", window.Text);
+                    List<GridItem> items = UiSteps.GridItems(window);
+                    Assert.Equal(new[] { "Inactive", "east-agent" }, new[] { "Status", "Referrer" }.Select(label => items.Single(item => item.Label == label).Value.ToString()));
+                    window.Close();
+                });
             }
             finally
             {

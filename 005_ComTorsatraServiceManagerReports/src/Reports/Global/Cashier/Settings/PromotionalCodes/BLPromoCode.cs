@@ -1,9 +1,12 @@
+using System.ComponentModel;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using ServerConstants = Com.Torsatra.ServiceManager.Reports.Common.ServerConstants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
+using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.TransportLayer;
 using System.Collections.Generic;
 using Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.PromotionalCodes.Transport;
@@ -23,6 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         /// </summary>
         public BLPromoCode( IReadOnlyList<BLBaseGUID> usageTypes, IServer server )
         {
+            Server = server;
             Limits = new BLPromoCodeLimits();
             UsageTypes = usageTypes;
 
@@ -36,6 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         public BLPromoCode( TPromoCode transport, IServer server ) :
             base( transport )
         {
+            Server = server;
             Name = transport.name;
             Referrer = TLConverter.GetUser( transport.referrer, server );
             Limits = new BLPromoCodeLimits( transport.limits, server );
@@ -54,27 +59,48 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
 
         #region Properties
 
+        [DisplayText("Promotional code")]
         public string Name { get; set; }
+        [DisplayText("Referrer campaign")]
         public BLBaseGUID ReferrerCampaignId { get; set; }
+        [DisplayText("Reward")]
         public IReadOnlyList<BLBaseBonusSetting> BonusesSettings { get; set; }
         /// <summary>
         /// Limits is read-only; callers edit the instance it holds, so it is never null.
         /// </summary>
+        [DisplayText("Limits")]
         public BLPromoCodeLimits Limits { get; }
+        [DisplayText("Usage type")]
         public IReadOnlyList<BLBaseGUID> UsageTypes { get; set; }
+        [Browsable(false)]
         public BLBaseGUID Status { get; set; }
+        [DisplayText("Status")]
+        public TypesSelector StatusName => TLConverter.GetTypesSelector("DYID_TRANSACTION_PROMOCODE_STATUS", Server, Status);
+        [Browsable(false)]
         public BLUser Referrer { get; set; }
+        [DisplayText("Referrer")]
+        public string ReferrerLogin => Referrer?.Name;
         /// <summary>
         /// UsageNumber and UsedAliases are counters owned by the server. They are read in but never
         /// written back by ConverToTransport.
         /// </summary>
+        [DisplayText("Usage number")]
         public long UsageNumber { get; }
+        [DisplayText("Active aliases")]
         public int ActiveAliases { get; set; }
+        [DisplayText("Alias prefix")]
         public string AliasPrefix { get; set; }
+        [DisplayText("Use via alias")]
         public bool UseViaAlias { get; set; }
+        [DisplayText("Used aliases")]
         public int UsedAliases { get;}
 
         #endregion
+
+        /// <summary>
+        /// The code's name, the title of the window that shows it.
+        /// </summary>
+        public override string ToString() => Name;
 
         #region Overrides of BLBaseLogicTransportable<TPromoCode>
 

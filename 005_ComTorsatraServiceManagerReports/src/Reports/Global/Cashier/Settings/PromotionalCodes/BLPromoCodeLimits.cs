@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -13,22 +15,33 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
     /// <summary>
     /// Limits of a promotional code. A limit that is null or unset means no limit of that kind.
     /// </summary>
+    [TypeConverter(typeof(ExpandableObjectConverter))]
     internal class BLPromoCodeLimits : ITransportable<TPromoCodeLimits>
     {
         #region Properties
 
+        [DisplayText("Allowed faces")]
         public IReadOnlyList<string> AllowedFaces { get; set; }
+        [DisplayText("Expiration date")]
         public DateTime? ExpirationDate { get; set; }
+        [DisplayText("Max usage number")]
         public long? MaxUsageNumber { get; set; }
+        [DisplayText("Max usage number per user")]
         public long? MaxUsageNumberPerUser { get; set; }
 
+        [DisplayText("Max usages per period")]
         public UsageLimitPerPeriod MaxUsagePerPeriod { get; private set; }
 
+        [DisplayText("Max usages per user per period")]
         public UsageLimitPerPeriod MaxUsagePerUserPerPeriod { get; private set; }
 
+        [DisplayText("Allowed payment systems")]
         public IReadOnlyList<BLBaseGUID> AllowedPaymentSystem { get; set; }
+        [DisplayText("Min deposit amount")]
         public IReadOnlyList<CurrencyMoney> MinDepositAmount { get; set; }
+        [DisplayText("Old players filter")]
         public PromoCodeLimitsOldPlayersFilter OldPlayersFilter { get; }
+        [DisplayText("Players filter")]
         public BLBaseGUID PlayersFilterId { get; set; }
 
         #endregion
@@ -125,6 +138,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
         }
 
         #endregion
+
+        /// <summary>
+        /// Blank beside Limits in the properties window, which lists the limits below it.
+        /// </summary>
+        public override string ToString() => string.Empty;
 
         /// <summary>
         /// Turns the three flat transport fields into one object. When the maximum is null, the
