@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
@@ -120,7 +121,8 @@ report.RunAction(Action("Disable template"));
                     object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
                     var texts = (System.Collections.IDictionary)editable.GetType().GetProperty("EmailTemplateTexts").GetValue(editable);
                     Assert.Equal("Hello {login}", texts.Values.Cast<object>().Select(text => text.GetType().GetProperty("Text").GetValue(text)).Single());
-                    Assert.Equal(new[] { "Mass player mail", "News: Hello {login}" }, new[] { "TypeName", "Texts" }.Select(shown => editable.GetType().GetProperty(shown).GetValue(editable)));
+                    List<GridItem> items = UiSteps.GridItems(editor);
+                    Assert.Equal(new[] { "Mass player mail", "News: Hello {login}" }, new[] { "Type", "Texts" }.Select(label => items.Single(item => item.Label == label).Value));
                     editable.GetType().GetProperty("Name").SetValue(editable, "Edited");
                     editor.DialogResult = DialogResult.OK;
                     editor.Close();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.BizLogic;
@@ -104,14 +105,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
             set { name = value; }
         }
 
+        [Browsable(false)]
         public BLBaseGUID Type
         {
             get { return type; }
             set { type = value; }
         }
 
+        [DisplayText("Type")]
         public string TypeName => type != null && sessionData.EmailTemplateTypes.TryGetValue(type, out BLEmailTemplateType known) ? known.Name : null;
 
+        [DisplayText("Texts")]
         public string Texts => string.Join("\n", emailTemplateTexts.Values.Where(text => text.Text != null).Select(text => text.Subject + ": " + text.Text));
 
         public bool NameChangeable
