@@ -21,7 +21,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 {
     /// <summary>
     /// The rummy tables and hands history reports and the detailed hand history window, against the
-    /// server stand-in (its data file holds the open rummy table 0x700 and its hands 7001 and 7002).
+    /// server stand-in (its data file holds the open rummy table 0x700, its hands 7001 and 7002 and a
+    /// hand's details).
     /// </summary>
     public class RummyHandHistoryTests : IClassFixture<GameServerFixture>
     {
@@ -33,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         }
 
         [Fact]
-        public async Task Report_loads_the_table_hands_and_the_window_lists_them_with_their_winners()
+        public async Task Report_loads_the_table_hands_and_the_window_lists_them_with_their_winners_and_the_selected_hands_details()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var report = new ReportGridContext(new RummyHandDescriptor(), server);
@@ -48,13 +49,17 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             UiSteps.OnUiThread(() =>
             {
-                // The stand-in holds no details of the selected hand: the window says so in a box.
-                UiSteps.AnswerMessageBoxes(DialogResult.OK);
                 report.RunAction(view);
                 Form window = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "DetailedHandHistoryForRummyForm");
                 var hands = (ListView)window.GetType().GetField("handsList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(window);
                 UiSteps.PumpUntil(() => hands.Items.Count == 2);
                 Assert.Equal(new[] { "7001 Ann", "7002 Bob" }, hands.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[1].Text));
+                // The selected hand's rounds, a line per player, and what each player paid and won.
+                string[] Lines(string firstColumn) => UiSteps.All(window).OfType<ListView>().Single(list => list.Columns[0].Text == firstColumn)
+                    .Items.Cast<ListViewItem>().Select(item => string.Join(" ", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(sub => sub.Text)).TrimEnd()).ToArray();
+                UiSteps.PumpUntil(() => Lines("Player").Length == 2);
+                Assert.Equal(new[] { "1 Ann Lost 25 25 Kh Qh 3c", "1 Bob Won 0 0" }, Lines("Round"));
+                Assert.Equal(new[] { "Ann €0.50 €0.05 €0.00", "Bob €0.50 €0.05 €1.00" }, Lines("Player"));
                 window.Close();
             });
         }

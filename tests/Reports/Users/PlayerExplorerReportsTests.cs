@@ -114,6 +114,34 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             await ServerManager.Instance.Logout(server);
         }
 
+        /// <summary>
+        /// Her cashout shows the card as saved with the request, her chargeback the card as it is
+        /// now, open for edit.
+        /// </summary>
+        [Fact]
+        public async Task Payment_means_of_the_players_cashout_and_chargeback_open_with_the_cards_values()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            foreach (var (title, saveEnabled) in new[] { ("Cashouts", false), ("Chargebacks", true) })
+            {
+                ReportContext report = await OpenErinsReport(manager, server, title);
+                report.Select(new[] { Assert.Single(report.Rows) });
+                UiSteps.OnUiThread(() =>
+                {
+                    report.RunAction(ReportSteps.Action(report, "View payment means"));
+                    Form form = null;
+                    UiSteps.PumpUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(shown => shown.Text == "Payment means"
+                        && UiSteps.All(shown).Any(control => control.Text == "Holder name"))) != null);
+                    List<Control> controls = UiSteps.All(form).ToList();
+                    Assert.Equal("Erin Card", controls[controls.IndexOf(controls.Single(control => control.Text == "Holder name")) + 1].Text);
+                    Assert.Equal(saveEnabled, controls.Single(control => control.Text == "Save").Enabled);
+                    form.Close();
+                });
+            }
+            await ServerManager.Instance.Logout(server);
+        }
+
         [Fact]
         public async Task Deposit_limits_of_the_player_open_in_the_editor_with_the_players_own_limit()
         {
@@ -158,10 +186,11 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
         /// <summary>
         /// getPlayerRummyTableHistory takes the players, then the filter: the stand-in refuses the
-        /// call in another order. Its rows name no player: the stand-in keeps erin's as hers.
+        /// call in another order. Its rows name no player: the stand-in keeps erin's as hers. The
+        /// hand history of her session lists the session's hands.
         /// </summary>
         [Fact]
-        public async Task Rummy_sessions_are_asked_for_with_the_player_before_the_filter()
+        public async Task Rummy_sessions_are_asked_for_with_the_player_before_the_filter_and_show_their_hands()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ReportContext sessions = await OpenErinsReport(new ControllersManager(), server, "Rummy sessions");
@@ -169,8 +198,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             AsyncCallEventArgs loaded = await sessions.LoadAsync();
 
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
-            Assert.Equal("Gin 1", ReportCells.Cell(sessions, Assert.Single(sessions.Rows), "Name"));
+            BLBase session = Assert.Single(sessions.Rows);
+            Assert.Equal("Gin 1", ReportCells.Cell(sessions, session, "Name"));
             Assert.Equal(sessions.Descriptor.DefaultActionType, ReportSteps.Action(sessions, "View detailed hand history").GetType());
+            sessions.Select(new[] { session });
+            UiSteps.OnUiThread(() =>
+            {
+                sessions.RunDefaultAction();
+                Form window = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Hand history: Gin 1");
+                ListView hands = UiSteps.All(window).OfType<ListView>().Single(list => list.Columns[0].Text == "Hand");
+                UiSteps.PumpUntil(() => hands.Items.Count == 2);
+                Assert.Equal(new[] { "7201 erin", "7202 Ann" }, hands.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + " " + item.SubItems[1].Text));
+                window.Close();
+            });
             await ServerManager.Instance.Logout(server);
         }
 
