@@ -89,6 +89,15 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
                     new[] { "north-partner", "south-partner" }.All(account => (string)ReportCells.Cell(affiliates, Row(affiliates, "Account", account), "Alias") == "Compass"));
                 Assert.Null(ReportCells.Cell(affiliates, Row(affiliates, "Account", "east-partner"), "Alias"));
 
+                // Activate, answered Yes, sends the pending affiliate's id: it reads Active on reload.
+                affiliates.Select(new[] { Row(affiliates, "Account", "east-partner") });
+                UiSteps.OnUiThread(() =>
+                {
+                    UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                    affiliates.RunAction(Action(affiliates, "Activate"));
+                });
+                await ReportSteps.ReloadUntil(affiliates, () => ReportCells.Cell(affiliates, Row(affiliates, "Account", "east-partner"), "Status")?.ToString() == "Active");
+
                 ReportContext defaults = await ReportSteps.OpenServerExplorerReport(manager, admin, "Affiliates", "Settings", "Default affiliate percents");
                 Assert.True((await defaults.LoadAsync()).IsLoaded);
                 Assert.Contains(defaults.Rows, row => (string)ReportCells.Cell(defaults, row, "Parameter") == "Rake, %");

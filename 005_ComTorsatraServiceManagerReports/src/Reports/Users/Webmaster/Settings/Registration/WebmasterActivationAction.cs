@@ -60,14 +60,14 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.R
                     ids.Ids.Add(summaryInfo.Webmaster.Guid);
             }
 
-            // The GUID list is both the target filter and, through its fragment keys, the routing
-            // key for the call; the new status is the server's Active constant.
+            // The GUIDs are sent as the ids to change and, through the list's fragment keys, are the
+            // routing key for the call; the new status is the server's Active constant.
             CasinoServiceMethodCall call =
                     new CasinoServiceMethodCall(
                         MethodIdCM.SET_W_MASTER_STATUS,
                         new object[]
                         {
-                            ids,
+                            TLConverter.PrepareGUIDArray(ids.Ids),
                             GetWebmasterStatuses(server).Active
                         },
                         null,
