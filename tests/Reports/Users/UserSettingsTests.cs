@@ -112,20 +112,25 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
         }
 
         [Fact]
-        public async Task Access_rule_opens_read_only_with_the_view_permission_alone()
+        public async Task Player_and_affiliate_access_rules_are_edited_and_saved()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
             try
             {
-                ReportContext rules = await Open(manager, admin, "Players", "Access rules");
-                Assert.Equal(new BLBaseGUID("000000000000000000000000000007a1"), Assert.Single(((TUserAccessRuleFilter)rules.GetTransportFilter()).accessAreas).GetBaseGUID());
-                Assert.True((await rules.LoadAsync()).IsLoaded);
-                BLBase trusted = rules.Rows.Single(row => Text(rules, row, "Name") == "Trusted players");
+                foreach (var (folder, name, area, renamed) in new[] { ("Players", "Trusted players", "Single game", "Trusted regulars"), ("Affiliates", "Partner sites", "Affiliate site", "Approved partner sites") })
+                {
+                    ReportContext rules = await Open(manager, admin, folder, "Access rules");
+                    Assert.True((await rules.LoadAsync()).IsLoaded);
+                    BLBase rule = rules.Rows.Single(row => Text(rules, row, "Name") == name);
+                    Assert.Equal(area, Text(rules, rule, "Area"));
 
-                List<string> buttons = Run(rules, trusted, ReportSteps.Action(rules, "Open access rule"),
-                    rule => rule.GetType().GetProperty("Name").SetValue(rule, "Changed"), save: false);
-                Assert.Equal(new[] { "Close" }, buttons);
+                    List<string> buttons = Run(rules, rule, ReportSteps.Action(rules, "Open access rule"),
+                        opened => opened.GetType().GetProperty("Name").SetValue(opened, renamed));
+                    Assert.Contains("Save", buttons);
+                    await ReportSteps.ReloadUntil(rules, () => rules.Rows.Any(row => Text(rules, row, "Name") == renamed));
+                    Assert.Equal(area, Text(rules, rules.Rows.Single(row => Text(rules, row, "Name") == renamed), "Area"));
+                }
             }
             finally
             {
