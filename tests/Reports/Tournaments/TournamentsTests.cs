@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.BaseUI.ThreeState;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
+using Com.Torsatra.ServiceManager.Managers;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.SummableValue;
 using Com.Torsatra.ServiceManager.Reports.Reports.Users.Common;
@@ -388,6 +389,49 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             SimplifiedServiceCall.CallFailed -= onFailure;
             Assert.Equal("Send message to tables chat: 2", caption);
             Assert.Null(failed);
+        }
+
+        [Fact]
+        public async Task SitNGoAndWindfallTables_SendTheTypedMessageToTheChatOfTheSelectedTable()
+        {
+            IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            foreach (var (id, run) in new[] { ("SitNGoExplorer", NightlyTurbo), ("PokerWindfallExplorer", new BLBaseGUID("00000000000000000000000000000105")) })
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer(id), logged, new BLGUID(run, logged));
+                ReportContext tables = await ReportSteps.OpenReport(manager, explorer, "Tables");
+                Assert.Equal(run.CreateTransport().value, Assert.Single(((TPokerTournamentTableFilter)tables.GetTransportFilter()).tournamentGuids).value);
+                tables.Select(tables.Rows.Take(1));
+                IAction send = ReportSteps.Action(tables, "Send message to tables chat");
+                Assert.Equal(ActionState.Enabled, tables.GetActionState(send));
+
+                AsyncCallEventArgs failed = null;
+                EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+                SimplifiedServiceCall.CallFailed += onFailure;
+                string caption = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                    timer.Tick += (sender, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                        if (dialog == null)
+                            return;
+                        timer.Stop();
+                        caption = dialog.Text;
+                        UiSteps.All(dialog).OfType<TextBox>().Single().Text = "Break in five minutes";
+                        dialog.DialogResult = DialogResult.OK;
+                    };
+                    timer.Start();
+                    tables.RunAction(send);
+                    timer.Dispose();
+                    var answered = System.Diagnostics.Stopwatch.StartNew();
+                    UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
+                });
+                SimplifiedServiceCall.CallFailed -= onFailure;
+                Assert.Equal("Send message to tables chat: 1", caption);
+                Assert.Null(failed);
+            }
         }
 
         [Fact]
