@@ -9,7 +9,7 @@ namespace DevExpress.XtraEditors
 {
     /// <summary>
     /// Shows EditValue as a link. A click raises OpenLink; unless a handler sets Handled, the value
-    /// is opened as an address.
+    /// is opened as an address. A click on the link is the editor's own MouseClick too.
     /// </summary>
     public class HyperLinkEdit : BaseEdit
     {
@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
         {
             var link = new LinkLabel { AutoEllipsis = true, TextAlign = System.Drawing.ContentAlignment.MiddleLeft };
             link.LinkClicked += (s, e) => PerformOpenLink();
+            link.MouseClick += (s, e) => OnMouseClick(e);
             SetInnerControl(link);
         }
 
