@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -177,6 +178,54 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             finally
             {
                 SimplifiedServiceCall.ObjectsChanged -= changed;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Manual_deposit_lists_the_agent_s_card_and_its_Add_link_opens_the_agent_s_new_payment_means_and_saves_it()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            var calls = new StringWriter();
+            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
+            host.Log = TextWriter.Synchronized(calls);
+            try
+            {
+                await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(new BLBaseGUID("00000000000000000000000000000701"), admin));
+                ReportContext summary = manager.Controllers.First();
+                summary.Select(summary.Rows);
+                IAction deposit = summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Manual deposit");
+                UiSteps.OnUiThread(() =>
+                {
+                    UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    summary.RunAction(deposit);
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "DepositForm");
+                    var means = (ComboBoxEdit)UiSteps.All(dialog).Single(control => control.Name == "bankAccountInfoComboBox");
+                    UiSteps.PumpUntil(() => means.Properties.Items.Count == 2);
+                    Assert.Equal("****2222", means.Properties.Items[1].ToString());
+
+                    // Add, shown under "Create payment means (Agent Explorer)": a click on its link.
+                    Control add = UiSteps.All(dialog).Single(control => control.Name == "addHyperLink");
+                    Assert.True(add.Visible);
+                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(add.Controls.OfType<LinkLabel>().Single(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    Form window = null;
+                    UiSteps.PumpUntil(() => (window = Application.OpenForms.Cast<Form>().SingleOrDefault(form => form.Text == "Payment means"
+                        && UiSteps.All(form).Any(control => control.Text == "Holder name"))) != null);
+                    List<Control> controls = UiSteps.All(window).ToList();
+                    Assert.Contains(controls, control => control.Text == "east-agent");
+                    controls[controls.IndexOf(controls.Single(control => control.Text == "Holder name")) + 1].Text = "Eva East";
+                    controls[controls.IndexOf(controls.Single(control => control.Text == "Card number")) + 1].Text = "4000000000005555";
+                    controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                    UiSteps.PumpUntil(() => calls.ToString().Contains("manager/createPaymentMeansForAgent: ok"));
+                    window.Close();
+                    dialog.Close();
+                });
+            }
+            finally
+            {
+                host.Log = null;
                 await ServerManager.Instance.Logout(admin);
             }
         }

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
@@ -21,8 +23,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 {
     /// <summary>
     /// The players found by the search filter of the Server Explorer's Players folder, and one
-    /// tournament money adjustment for the players selected there; the adjustment window is WPF, so
-    /// its view model is driven as the window would drive it.
+    /// tournament money adjustment for the players selected there (the adjustment window is WPF, so
+    /// its view model is driven as the window would drive it) and chat allowed for one of them.
     /// </summary>
     public class PlayersTests : IClassFixture<GameServerFixture>
     {
@@ -88,6 +90,37 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             finally
             {
                 host.Log = null;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Allow_chat_for_the_selected_player_is_confirmed_and_kept_on_her_reloaded_row()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                ReportContext players = await ReportSteps.OpenServerExplorerReport(new ControllersManager(), admin, "Players", "Players");
+                BLBase Erin() => players.Rows.Single(row => ReportCells.Cell(players, row, "Login").ToString() == "erin");
+                bool ChatAllowed() => (bool)Erin().GetType().GetProperty("ChatAllowed").GetValue(Erin());
+                Assert.False(ChatAllowed());
+                players.Select(new[] { Erin() });
+                IAction chat = ReportSteps.Action(players, "Allow chat");
+                Assert.Equal(ActionState.Enabled, players.GetActionState(chat));
+                List<string> questions = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    questions = UiSteps.AnswerMessageBoxes(DialogResult.Yes);
+                    players.RunAction(chat);
+                    UiSteps.PumpUntil(() => questions.Count == 1);
+                });
+                Assert.Equal("Do you want to allow chat for the selected players?", questions.Single());
+                await ReportSteps.ReloadUntil(players, ChatAllowed);
+                players.Select(new[] { Erin() });
+                Assert.Equal(ActionState.Disabled, players.GetActionState(chat));
+            }
+            finally
+            {
                 await ServerManager.Instance.Logout(admin);
             }
         }
