@@ -130,7 +130,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
         /// <summary>
         /// The counters show their kind and period type by name; an inactive promotional code can
         /// be opened and activated, not deactivated; it opens titled with its name, its fields named
-        /// and shown as the promotional codes report shows them.
+        /// and shown as the promotional codes report shows them, its lists as their items (ids by
+        /// name, amounts with their currency), no value as a class name.
         /// </summary>
         [Fact]
         public async Task Counters_and_promotional_codes_show_the_stored_rows_and_an_inactive_code_can_only_be_activated()
@@ -154,7 +155,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                     Form window = UiSteps.PropertiesWindow();
                     Assert.Equal("EASTCODE", window.Text);
                     List<GridItem> items = UiSteps.GridItems(window);
-                    Assert.Equal(new[] { "Inactive", "east-agent" }, new[] { "Status", "Referrer" }.Select(label => items.Single(item => item.Label == label).Value.ToString()));
+                    Assert.Equal(new[] { "Inactive", "east-agent", "Flat amount", "Once", "default", "Visa", "€10.00, $15.00" },
+                        new[] { "Status", "Referrer", "Reward", "Usage type", "Allowed faces", "Allowed payment systems", "Min deposit amount" }.Select(label => items.Single(item => item.Label == label).Value.ToString()));
+                    Assert.DoesNotContain(items, item => $"{item.Value}".Contains("System.") || $"{item.Value}".Contains("Com.Torsatra."));
                     window.Close();
                 });
             }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Com.Torsatra.ServiceManager.General;
 
 namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
@@ -15,6 +16,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common.Dictionaries
         {
             lock (dictionaries)
                 dictionaries[dictionaryId] = dictionary;
+        }
+
+        /// <summary>
+        /// The names of the dictionaries.
+        /// </summary>
+        public IReadOnlyList<string> DictionaryIds
+        {
+            get
+            {
+                lock (dictionaries)
+                    return dictionaries.Keys.ToList();
+            }
         }
 
         public bool ContainsDictionary(string dictionaryId)

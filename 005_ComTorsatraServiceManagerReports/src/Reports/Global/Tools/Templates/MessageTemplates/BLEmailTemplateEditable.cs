@@ -135,6 +135,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
             set { enabledOnFaces = value; }
         }
 
+        [Browsable(false)]
         public IDictionary<BLBaseGUID, BLEmailTemplateText> EmailTemplateTexts
         {
             get { return emailTemplateTexts; }
