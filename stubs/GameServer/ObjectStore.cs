@@ -33,12 +33,12 @@ namespace GameServer
         }
 
         /// <summary>
-        /// Stores each object under the kind, giving it a new id when it has none, and replacing
-        /// a kept object of the same kind with the same id; for a client's call (wherever) through
-        /// an alias, the kept objects of that id and type under other kinds are that object too and
-        /// are replaced.
+        /// Stores each object under the kind, giving it a new id when it has none, and updating
+        /// a kept object of the same kind with the same id (Merge); for a client's call (wherever)
+        /// through an alias, the kept objects of that id and type under other kinds are that object
+        /// too and are updated. Returns the object as kept.
         /// </summary>
-        public void Put(string kind, object obj, bool wherever = false)
+        public object Put(string kind, object obj, bool wherever = false)
         {
             wherever &= Resolve(kind) != kind;
             kind = Resolve(kind);
@@ -48,22 +48,47 @@ namespace GameServer
             if (idField != null && string.IsNullOrEmpty(Key(idField.GetValue(obj) as TGuid)?.Trim('0')))
                 idField.SetValue(obj, new TGuid { value = Guid.NewGuid().ToString("N") });
             var id = IdOf(obj);
-            var elsewhere = 0;
+            object elsewhere = null;
             if (wherever && id != null)
                 foreach (var other in kinds.Values.Where(other => other != list))
                     for (var i = 0; i < other.Count; i++)
                         if (IdOf(other[i]) == id && other[i].GetType() == obj.GetType())
-                        {
-                            other[i] = obj;
-                            elsewhere++;
-                        }
+                            elsewhere = other[i] = Merge(other[i], obj);
             var index = id == null ? -1 : list.FindIndex(kept => IdOf(kept) == id);
-            if (index < 0 && elsewhere > 0)
-                return;
             if (index >= 0)
-                list[index] = obj;
-            else
-                list.Add(obj);
+                return list[index] = Merge(list[index], obj);
+            if (elsewhere != null)
+                return elsewhere;
+            list.Add(obj);
+            return obj;
+        }
+
+        /// <summary>
+        /// The kept object updated by the one sent of its type: each field sent replaces the kept
+        /// value, and one left null keeps it, but for a link that the user picks (a TGuid named
+        /// ...Id: a windfall's jackpotId), which the client sends null when cleared; an identifiable
+        /// object it holds (alone or in an array) with the id of one the kept object holds there
+        /// updates that one the same way, and one of no id (a promotional code's limits) replaces it.
+        /// An object of another type replaces the kept one.
+        /// </summary>
+        private static object Merge(object kept, object sent)
+        {
+            if (kept.GetType() != sent.GetType())
+                return sent;
+            foreach (var field in sent.GetType().GetFields())
+            {
+                var value = field.GetValue(sent);
+                if (value == null && (field.FieldType != typeof(TGuid) || !field.Name.EndsWith("Id", StringComparison.Ordinal)))
+                    continue;
+                var held = field.GetValue(kept) is Array array ? array.Cast<object>().ToList() : new List<object> { field.GetValue(kept) };
+                object Update(object item) => held.FirstOrDefault(old => old != null && old.GetType() == item?.GetType()
+                    && IdOf(old) != null && IdOf(old) == IdOf(item)) is object match ? Merge(match, item) : item;
+                if (value is Array items)
+                    for (var i = 0; i < items.Length; i++)
+                        items.SetValue(Update(items.GetValue(i)), i);
+                field.SetValue(kept, value is Array ? value : Update(value));
+            }
+            return kept;
         }
 
         /// <summary>

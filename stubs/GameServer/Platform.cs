@@ -82,9 +82,9 @@ namespace GameServer
                     store.ClearUnidentified(noun, type);
             // setRummyTableGroupStatus(group) and setRemoteGameEnabled(item, enabled) send the
             // object itself with its new state: they are kept as a RummyTableGroup, a RemoteGame.
+            // The answer is the kept objects as the call updated them.
             var stateless = Regex.Replace(noun, "(Status|Enabled|Active)$", "");
-            foreach (var obj in sent)
-                store.Put(stateless != noun && obj.GetType().Name.StartsWith("T" + stateless) ? stateless : noun, obj, wherever: true);
+            var kept = sent.Select(obj => store.Put(stateless != noun && obj.GetType().Name.StartsWith("T" + stateless) ? stateless : noun, obj, wherever: true)).ToList();
             // setMedalStatus(medalsId, active) sets the field active of the medals named; a call
             // naming the queryId of a read (changeWholeMailingListRecordState(queryId, selected))
             // acts on the objects that read answered. A flag sent for a status table of the
@@ -103,7 +103,7 @@ namespace GameServer
             foreach (var obj in args.Where(obj => obj is TBaseTransportObject && ObjectStore.IdOf(obj) == null && obj.GetType().GetField("ids")?.GetValue(obj) is TGuid[]))
                 store.Set(new HashSet<string>(((TGuid[])obj.GetType().GetField("ids").GetValue(obj)).Select(ObjectStore.Key)),
                     obj.GetType().GetFields().Where(f => f.Name != "ids" && f.GetValue(obj) != null).ToDictionary(f => f.Name, f => f.GetValue(obj)));
-            return Answer(resultType, sent, args);
+            return Answer(resultType, kept, args);
         }
 
         // The id that a table of statuses (ints named active, inactive...) gives an active or an
