@@ -195,6 +195,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
                 Assert.Equal(session.Guid, new BLBaseGUID(closed.guid));
                 Assert.Equal(55m, decimal.Parse(closed.win.value.value, CultureInfo.InvariantCulture));
                 Assert.Equal(40m, decimal.Parse(closed.bet.value.value, CultureInfo.InvariantCulture));
+                // It keeps what the close does not send (the game, the player): the report reads the session again.
+                AsyncCallEventArgs reloaded = await sessions.LoadAsync();
+                Assert.True(reloaded.IsLoaded, reloaded.Error?.GetBaseException().Message);
+                Assert.Equal("paid by hand", Value(sessions, Assert.Single(sessions.Rows), "Comment"));
             }
             finally
             {

@@ -112,6 +112,9 @@ report.RunAction(Action("Disable template"));
                 ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
                 ReportContext report = await manager.OpenReport(new EmailTemplatesDescriptor(), explorer);
                 BLBase template = Row(report, "Reminder");
+                var failures = new List<string>();
+                System.EventHandler<AsyncCallEventArgs> failed = (sender, e) => failures.Add(e.Error?.GetBaseException().Message);
+                SimplifiedServiceCall.CallFailed += failed;
                 UiSteps.OnUiThread(() =>
                 {
                     report.Select(new[] { template });
@@ -131,6 +134,10 @@ report.RunAction(Action("Disable template"));
                     UiSteps.PumpUntil(() => watch.ElapsedMilliseconds > 300);
                 });
                 await ReloadUntil(report, () => report.Rows.Any(row => Text(report, row, "Name") == "Edited"));
+                SimplifiedServiceCall.CallFailed -= failed;
+                // The answer, the kept template as updated, carries the parameters the client reads; the languages, not sent, are kept.
+                Assert.Empty(failures);
+                Assert.Equal("All", Text(report, Row(report, "Edited"), "LanguagesString"));
             }
             finally
             {

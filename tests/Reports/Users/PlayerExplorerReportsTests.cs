@@ -258,22 +258,32 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
 
         /// <summary>
         /// The edit window lists every group, also those named as one of their properties (Player,
-        /// Address), and one property of each pair: the Language listed, the SSN of the server's features.
+        /// Address), and one property of each pair: the Language listed, the SSN of the server's features;
+        /// a new City saved is answered with the player's record and read again.
         /// </summary>
         [Fact]
-        public async Task Personal_info_edit_window_lists_the_player_and_address_groups_and_one_of_each_pair()
+        public async Task Personal_info_edit_window_lists_the_player_and_address_groups_and_one_of_each_pair_and_saves_a_new_city()
         {
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             ReportContext personal = await OpenErinsReport(new ControllersManager(), server, "Personal info");
             List<GridItem> items = null;
+            var failures = new List<string>();
+            EventHandler<AsyncCallEventArgs> failed = (sender, e) => failures.Add(e.Error?.GetBaseException().Message);
+            SimplifiedServiceCall.CallFailed += failed;
             UiSteps.OnUiThread(() =>
             {
                 personal.Select(new[] { Assert.Single(personal.Rows) });
                 personal.RunDefaultAction();
                 Form editor = UiSteps.PropertiesWindow();
                 items = UiSteps.GridItems(editor);
+                object editable = editor.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                editable.GetType().GetProperty("City").SetValue(editable, "Bergen");
+                editor.DialogResult = DialogResult.OK;
                 editor.Close();
             });
+            await ReportSteps.ReloadUntil(personal, () => failures.Count > 0 || Equals(ReportCells.Cell(personal, personal.Rows.Single(), "City"), "Bergen"));
+            SimplifiedServiceCall.CallFailed -= failed;
+            Assert.Empty(failures);
             Assert.Equal(new[] { "Address", "Common", "Player" }, items.Where(item => item.GridItemType == GridItemType.Category).Select(item => item.Label));
             Assert.Single(items, item => item.Label == "Language");
             Assert.Single(items, item => item.Label == "SSN");
