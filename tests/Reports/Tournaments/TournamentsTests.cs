@@ -363,32 +363,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             tables.Select(tables.Rows);
             Assert.Equal(ActionState.Enabled, tables.GetActionState(actions[1]));
 
-            AsyncCallEventArgs failed = null;
-            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
-            SimplifiedServiceCall.CallFailed += onFailure;
-            string caption = null;
-            UiSteps.OnUiThread(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                timer.Tick += (sender, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    caption = dialog.Text;
-                    UiSteps.All(dialog).OfType<TextBox>().Single().Text = "Final table in five minutes";
-                    dialog.DialogResult = DialogResult.OK;
-                };
-                timer.Start();
-                tables.RunAction(actions[1]);
-                timer.Dispose();
-                var answered = System.Diagnostics.Stopwatch.StartNew();
-                UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
-            });
-            SimplifiedServiceCall.CallFailed -= onFailure;
-            Assert.Equal("Send message to tables chat: 2", caption);
-            Assert.Null(failed);
+            Assert.Equal("Send message to tables chat: 2", SendChatMessage(tables, actions[1], "Final table in five minutes"));
         }
 
         [Fact]
@@ -405,33 +380,42 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
                 IAction send = ReportSteps.Action(tables, "Send message to tables chat");
                 Assert.Equal(ActionState.Enabled, tables.GetActionState(send));
 
-                AsyncCallEventArgs failed = null;
-                EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
-                SimplifiedServiceCall.CallFailed += onFailure;
-                string caption = null;
-                UiSteps.OnUiThread(() =>
-                {
-                    var timer = new System.Windows.Forms.Timer { Interval = 50 };
-                    timer.Tick += (sender, e) =>
-                    {
-                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
-                        if (dialog == null)
-                            return;
-                        timer.Stop();
-                        caption = dialog.Text;
-                        UiSteps.All(dialog).OfType<TextBox>().Single().Text = "Break in five minutes";
-                        dialog.DialogResult = DialogResult.OK;
-                    };
-                    timer.Start();
-                    tables.RunAction(send);
-                    timer.Dispose();
-                    var answered = System.Diagnostics.Stopwatch.StartNew();
-                    UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
-                });
-                SimplifiedServiceCall.CallFailed -= onFailure;
-                Assert.Equal("Send message to tables chat: 1", caption);
-                Assert.Null(failed);
+                Assert.Equal("Send message to tables chat: 1", SendChatMessage(tables, send, "Break in five minutes"));
             }
+        }
+
+        /// <summary>
+        /// Runs the send action on the selected tables, types the text in its dialog and presses OK;
+        /// the dialog's caption, once the call has been answered without failing.
+        /// </summary>
+        private static string SendChatMessage(ReportContext tables, IAction send, string text)
+        {
+            AsyncCallEventArgs failed = null;
+            EventHandler<AsyncCallEventArgs> onFailure = (sender, e) => failed = e;
+            SimplifiedServiceCall.CallFailed += onFailure;
+            string caption = null;
+            UiSteps.OnUiThread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 50 };
+                timer.Tick += (sender, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    caption = dialog.Text;
+                    UiSteps.All(dialog).OfType<TextBox>().Single().Text = text;
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                tables.RunAction(send);
+                timer.Dispose();
+                var answered = System.Diagnostics.Stopwatch.StartNew();
+                UiSteps.PumpUntil(() => answered.ElapsedMilliseconds > 500);
+            });
+            SimplifiedServiceCall.CallFailed -= onFailure;
+            Assert.Null(failed);
+            return caption;
         }
 
         [Fact]
