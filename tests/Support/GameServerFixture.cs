@@ -39,6 +39,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Support
 
         public string Url { get; }
 
+        /// <summary>The stand-in itself, whose log a test reads to see what calls it took.</summary>
+        public global::GameServer.RpcHost Host => host;
+
         public void Dispose()
         {
             host.Dispose();

@@ -188,7 +188,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
             var calls = new StringWriter();
-            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
+            var host = gameServer.Host;
             host.Log = TextWriter.Synchronized(calls);
             try
             {

@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal(ActionState.Enabled, mission.GetActionState(edit));
 
             var calls = new StringWriter();
-            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
+            var host = gameServer.Host;
             host.Log = TextWriter.Synchronized(calls);
             try
             {

@@ -60,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
 
             // Clone: the limits as they are, and a copy of the chosen one, are saved together.
             var calls = new StringWriter();
-            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
+            var host = gameServer.Host;
             host.Log = TextWriter.Synchronized(calls);
             try
             {

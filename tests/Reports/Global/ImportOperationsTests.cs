@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
             const string content = "login;amount\nalice;10\nnobody;5\n";
             File.WriteAllText(path, content);
             var calls = new StringWriter();
-            var host = (global::GameServer.RpcHost)typeof(GameServerFixture).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gameServer);
+            var host = gameServer.Host;
             host.Log = TextWriter.Synchronized(calls);
             try
             {
