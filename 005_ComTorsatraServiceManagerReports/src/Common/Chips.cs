@@ -80,11 +80,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// Compares the raw decimal with the argument, so passing a boxed Chips goes to decimal
-        /// comparison, not to CompareTo(Chips).
+        /// A boxed Chips goes to CompareTo(Chips); any other argument is compared with the raw
+        /// decimal.
         /// </summary>
         public int CompareTo(object value)
         {
+            if (value is Chips)
+                return CompareTo((Chips)value);
             return this.instanceValue.CompareTo(value);
         }
 
@@ -94,11 +96,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// Compares the decimal with the argument itself, so a boxed Chips is compared as an object
-        /// against a decimal, not as Chips.
+        /// A boxed Chips goes to Equals(Chips); any other argument is compared with the decimal
+        /// itself.
         /// </summary>
         public override bool Equals(object value)
         {
+            if (value is Chips)
+                return Equals((Chips)value);
             return this.instanceValue.Equals(value);
         }
 
