@@ -69,19 +69,34 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
         }
 
         /// <summary>
-        /// The readers below do not lock, so they can overlap a locked Add or Remove on another
-        /// thread. A missing server throws KeyNotFoundException.
+        /// The readers below take the same lock as Add and Remove. A missing server throws
+        /// KeyNotFoundException.
         /// </summary>
-        public BLSessionData this[IServer server] => sessionDataDictionary[server];
+        public BLSessionData this[IServer server]
+        {
+            get
+            {
+                lock(mutex)
+                {
+                    return sessionDataDictionary[server];
+                }
+            }
+        }
 
         public IFormatProvider GetServerFormatProvider(IServer server)
         {
-            return sessionDataDictionary[server].ServerFormatProvider;
+            lock(mutex)
+            {
+                return sessionDataDictionary[server].ServerFormatProvider;
+            }
         }
 
         public bool ContainsServer(IServer server)
         {
-            return sessionDataDictionary.ContainsKey(server);
+            lock(mutex)
+            {
+                return sessionDataDictionary.ContainsKey(server);
+            }
         }
 
         public void AddContestEditorConfig(IServer server, ContestEditorConfig config)
@@ -98,12 +113,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
 
         public bool ContainsContestEditorConfig(IServer server)
         {
-            return contestEditorConfigDictionary.ContainsKey(server);
+            lock(mutex)
+            {
+                return contestEditorConfigDictionary.ContainsKey(server);
+            }
         }
 
         public ContestEditorConfig GetContestEditorConfig(IServer server)
         {
-            return contestEditorConfigDictionary[server];
+            lock(mutex)
+            {
+                return contestEditorConfigDictionary[server];
+            }
         }
     }
 }
