@@ -67,7 +67,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies
 				// the server also returns the default currency or returns a duplicate.
 				bean.ExchangesDictionary = new Dictionary<BLBaseGUID, decimal>(exchangeRatesList.Count)
 				{
-					[SessionDataCache.Instance[server].Options.DefaultCurrencyId] = decimal.One
+					[bean.DefaultCurrency] = decimal.One
 				};
 				foreach (BLCurrencyExchangeRate item in exchangeRatesList)
 				{
