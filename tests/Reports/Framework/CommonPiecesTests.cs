@@ -73,6 +73,24 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
         }
 
         [Fact]
+        public void FindResults_EmptiedFooterInfo_BeforeThePopupShows_KeepsTheAddButton()
+        {
+            UiSteps.OnUiThread(() =>
+            {
+                var content = (Control)Activator.CreateInstance(Reports.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common.FindObjectResultContent", true), true);
+                var popup = (Control)content.GetType().GetProperty("PopupControl").GetValue(content);
+                content.GetType().GetProperty("InfoText").SetValue(content, string.Empty);
+                using (var form = new Form())
+                {
+                    form.Controls.Add(popup);
+                    form.Show();
+                    popup.Visible = true;
+                    Assert.True(popup.Controls.Find("addSimpleButton", true).Single().Visible);
+                }
+            });
+        }
+
+        [Fact]
         public async Task ViewList_SendsTheExplorersObjectWithTheFilter_AndLoadsOnlyItsRows()
         {
             IServer logged = await ServerManager.Instance.Login(server.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);

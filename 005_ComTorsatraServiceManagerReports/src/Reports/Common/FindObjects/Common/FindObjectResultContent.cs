@@ -35,6 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common
       {
         footerInfoLabelControl.Text = value;
         bool visible = !string.IsNullOrEmpty(value);
+        infoVisible = visible;
         // The footer panel stays visible while either the info text or the add button needs it.
         // Each setter checks the other, so call order does not matter.
         footerPanelControl.Visible = visible || AddButtonVisible;
@@ -42,14 +43,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common
       }
     }
 
-    private bool InfoVisible => footerInfoLabelControl.Visible;
+    private bool infoVisible;
+    private bool addButtonVisible = true;
+
+    private bool InfoVisible => infoVisible;
 
     public bool AddButtonVisible
     {
       // The getter is private because it exists only for InfoText's visibility check.
-      private get => addSimpleButton.Visible;
+      private get => addButtonVisible;
       set
       {
+        addButtonVisible = value;
         footerPanelControl.Visible = value || InfoVisible;
         addSimpleButton.Visible = value;
       }
