@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Reports.Common;
@@ -46,6 +49,29 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             Assert.Equal(true, sent.enable);
             Assert.Equal(1.5, sent.percent);
             Assert.Null(sent.creatorName);
+        }
+
+        [Fact]
+        public async Task Jackpot_edit_whose_raise_to_the_initial_amount_is_declined_leaves_the_jackpot_as_it_was()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            const string Namespace = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.";
+            Assembly reports = typeof(BLConstants).Assembly;
+            object jackpot = Activator.CreateInstance(reports.GetType(Namespace + "Common.BLJackpotSettings", true), new TJackpot { name = "Gold" }, server);
+            Type formType = reports.GetType(Namespace + "Games.JackpotInfo.EditJackpotInfoForm", true);
+            UiSteps.OnUiThread(() =>
+            {
+                List<string> boxes = UiSteps.AnswerMessageBoxes(DialogResult.No);
+                var form = (Form)Activator.CreateInstance(formType, Activator.CreateInstance(reports.GetType(Namespace + "Games.JackpotInfo.JackpotBean", true), true));
+                reports.GetType(Namespace + "Common.JackpotSettingsHelper", true).GetMethod("ShowEditJackpotsettingsForm", new[] { formType, jackpot.GetType(), typeof(DevExpress.XtraGrid.GridControl) })
+                    .Invoke(null, new[] { form, jackpot, new DevExpress.XtraGrid.GridControl() });
+                formType.GetProperty("InitialAmount").SetValue(form, 100m);
+                formType.GetProperty("CurrentAmount").SetValue(form, 50m);
+                ((Action)formType.GetProperty("OnSave").GetValue(form))();
+                Assert.Single(boxes);
+                Assert.Equal(new[] { 0m, 0m }, new[] { "InitialAmount", "CurrentAmount" }.Select(name => ((Money)jackpot.GetType().GetProperty(name).GetValue(jackpot)).Value));
+                form.Close();
+            });
         }
     }
 }

@@ -108,11 +108,42 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
 
             BLBaseGUID walletId = jackpot.WalletId;
 
-            jackpot.CurrentAmount = new Money(form.CurrentAmount, walletId);
-            jackpot.InitialAmount = new Money(form.InitialAmount, walletId);
+            Money currentAmount = new Money(form.CurrentAmount, walletId);
+            Money initialAmount = new Money(form.InitialAmount, walletId);
+            Money simulatedAmount = new Money(form.CurrentSimulatedAmount, walletId);
+
+            // Whichever amount is in use, simulated or real, must not be below the initial amount.
+            // The user either accepts raising it or the save is aborted.
+            if (form.Simulator)
+            {
+                if (simulatedAmount < initialAmount)
+                {
+                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Simulated")) ==
+                        System.Windows.Forms.DialogResult.Yes)
+                    {
+                        simulatedAmount = initialAmount;
+                    }
+                    else
+                        return false;
+                }
+            }
+            else
+                if (currentAmount < initialAmount)
+                {
+                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Jackpot")) ==
+                        System.Windows.Forms.DialogResult.Yes)
+                    {
+                        currentAmount = initialAmount;
+                    }
+                    else
+                        return false;
+                }
+
+            jackpot.CurrentAmount = currentAmount;
+            jackpot.InitialAmount = initialAmount;
 
             jackpot.Simulated = form.Simulator;
-            jackpot.SimulatedAmount = new Money(form.CurrentSimulatedAmount, walletId);
+            jackpot.SimulatedAmount = simulatedAmount;
 
             jackpot.SingleIncreaseByBots = form.SingleIncreaseByBots;
             jackpot.LowerBoundForBotToHitJackpot = new Money(form.MinJackpotForBot, walletId);
@@ -120,35 +151,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
             // If the bot bounds are reversed, both are reset to zero rather than swapped.
             if (jackpot.LowerBoundForBotToHitJackpot > jackpot.UpperBoundForBotToHitJackpot)
                 jackpot.LowerBoundForBotToHitJackpot = jackpot.UpperBoundForBotToHitJackpot = Money.ZERO;
-
-            Money initialAmount = jackpot.InitialAmount;
-
-            // Whichever amount is in use, simulated or real, must not be below the initial amount.
-            // The user either accepts raising it or the save is aborted.
-            if (jackpot.Simulated)
-            {
-                if (jackpot.SimulatedAmount < initialAmount)
-                {
-                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Simulated")) ==
-                        System.Windows.Forms.DialogResult.Yes)
-                    {
-                        jackpot.SimulatedAmount = initialAmount;
-                    }
-                    else
-                        return false;
-                }
-            }
-            else
-                if (jackpot.CurrentAmount < initialAmount)
-                {
-                    if (MessageHelper.ShowQuestionMessage(string.Format(Resources.INCREASE_AMOUNT_TO_INITIAL_AMOUNT, "Jackpot")) ==
-                        System.Windows.Forms.DialogResult.Yes)
-                    {
-                        jackpot.CurrentAmount = initialAmount;
-                    }
-                    else
-                        return false;
-                }
 
             form.Close();
 
