@@ -119,6 +119,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             });
         }
 
+        [Fact]
+        public async Task PotAdjustment_ClosedBeforeItsPotArrives_IgnoresTheLateAnswer()
+        {
+            IServer logged = await Login();
+            object logic = Activator.CreateInstance(typeof(BLReportBase).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games.JackpotInfo.Windfall.WindfallJackpotActionLogic", true), logged);
+            UiSteps.OnUiThread(() =>
+            {
+                logic.GetType().GetMethod("Call", new[] { typeof(BLBaseGUID) }).Invoke(logic, new object[] { Windfall5Setting });
+                Application.OpenForms.Cast<Form>().Last(form => form.Text == "Windfall pot adjustment").Close();
+                UiSteps.PumpUntil(() => Get(Get(logic, "bean"), "WindfallJackpot") != null);
+            });
+        }
+
         [Theory]
         [InlineData(3, true)]
         [InlineData(4, true)]

@@ -180,7 +180,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         public void OnSaveCompleted( bool isLoaded )
 		{
 			// Save may complete off the UI thread, so the close or re-enable is marshalled through
-			// Invoke. A failed save re-enables Save; a successful one closes the dialog.
+			// Invoke. A failed save re-enables Save; a successful one closes the dialog. A dialog
+			// closed while the save was pending ignores the answer.
+			if ( this.IsDisposed || !this.IsHandleCreated )
+				return;
 			this.Invoke( new MethodInvoker( () =>
 			                                {
 				                                if ( isLoaded )

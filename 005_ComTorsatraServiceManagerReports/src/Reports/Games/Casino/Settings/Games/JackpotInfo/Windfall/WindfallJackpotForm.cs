@@ -67,6 +67,23 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             saveSimpleButton.Enabled = enabled;
         }
 
+        private void InvokeIfOpen(MethodInvoker action)
+        {
+            if (IsDisposed || !IsHandleCreated)
+            {
+                return;
+            }
+
+            try
+            {
+                Invoke(action);
+            }
+            catch (ObjectDisposedException)
+            {
+                // The form was closed while the callback was pending.
+            }
+        }
+
         private void editWindfallSettingsHyperLinkEdit_OpenLink(object sender, OpenLinkEventArgs e)
         {
             // Marking the event handled stops the editor from opening its text as a link itself.
@@ -78,7 +95,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
             // Invoke runs the handling on the form's UI thread, because the callback comes from
             // the async repository call.
-            Invoke((MethodInvoker)(() =>
+            InvokeIfOpen((MethodInvoker)(() =>
             {
                 // On a failed load nothing changes, and Adjust stays disabled.
                 if (isLoaded)
@@ -91,7 +108,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
         public void OnSave(bool isLoaded)
         {
-            Invoke((MethodInvoker)(() =>
+            InvokeIfOpen((MethodInvoker)(() =>
             {
                 if (isLoaded)
                 {
