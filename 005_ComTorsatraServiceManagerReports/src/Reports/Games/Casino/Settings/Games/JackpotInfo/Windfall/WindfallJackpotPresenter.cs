@@ -11,6 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         private readonly WindfallJackpotForm view;
         private readonly WindfallJackpotBean bean;
         private BLWindfallJackpot windfallJackpot;
+        private decimal loadedAmount;
 
         public WindfallJackpotPresenter(WindfallJackpotForm view, WindfallJackpotBean bean)
         {
@@ -41,6 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             view.UpdateWindfallSettingsLink(bean.WindfallSettingsEdited);
             view.SetJackpotName(windfallJackpot.Name);
             view.Amount = windfallJackpot.CurrentAmount;
+            loadedAmount = windfallJackpot.CurrentAmount;
             BLBaseGUID walletId = windfallJackpot.WalletId;
             // Both indexers throw KeyNotFoundException if the jackpot's wallet is not among the
             // game wallets.
@@ -58,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 
             // An unchanged amount closes the dialog without a server call, and any comment typed
             // is dropped.
-            if (amount == windfallJackpot.CurrentAmount)
+            if (amount == loadedAmount)
             {
                 view.Close();
                 return;
