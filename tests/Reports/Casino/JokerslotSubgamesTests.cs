@@ -1,5 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
@@ -60,6 +65,28 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             {
                 await ServerManager.Instance.Logout(admin);
             }
+        }
+
+        [Fact]
+        public void Import_from_a_folder_without_the_banner_swf_fails()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(folder, "Banner"));
+            const string Jokerslot = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Jokerslot.";
+            Assembly reports = typeof(ServerExplorerDescriptor).Assembly;
+            object bean = Activator.CreateInstance(reports.GetType(Jokerslot + "JokerslotSubgameBean", true), true);
+            bean.GetType().GetProperty("Path").SetValue(bean, folder);
+            object import = Activator.CreateInstance(reports.GetType(Jokerslot + "ImportExportJokerslotMediaFiles", true), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { bean }, null);
+            bool imported = true;
+            List<string> messages = null;
+            UiSteps.OnUiThread(() =>
+            {
+                messages = UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                imported = (bool)import.GetType().GetMethod("Import").Invoke(import, null);
+            });
+            Directory.Delete(folder, true);
+            Assert.Equal(new[] { "Banner must contains one .swf file" }, messages);
+            Assert.False(imported);
         }
     }
 }

@@ -42,6 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
         #endregion Constants
 
         private readonly JokerslotSubgameBean bean;
+        private bool directoryImportComplete;
 
         public ImportExportJokerslotMediaFiles(JokerslotSubgameBean bean)
         {
@@ -185,9 +186,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
 
                 reader.ReadToNextSibling(GALLERY_ELEMENT);
                 bean.ImagesFilesDictionary = new Dictionary<BLMediaFile, BLMediaFile>();
-                // The do/while reads the current node as an image before checking, so it assumes
-                // the gallery holds at least one image.
-                reader.ReadToDescendant(IMAGE_ELEMENT);
+                // The do/while reads the current node as an image before checking, so it runs only
+                // when the gallery holds at least one image.
+                if (reader.ReadToDescendant(IMAGE_ELEMENT))
                 do
                 {
                     reader.MoveToAttribute(IMAGE_PATH_ATTRIBUTE);
@@ -240,6 +241,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
         /// </summary>
         public void ImportFromDirectoryStructure()
         {
+            directoryImportComplete = false;
             string[] bannerFiles = GetDirectoryFiles(BANNER_DIR, "*.swf");
             if (bannerFiles.Length == 0)
             {
@@ -273,8 +275,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
                 string[] flv = GetDirectoryFiles(episodePath, "*.flv");
                 if (flv.Length == 0)
                 {
-                    // An error returns early, leaving the bean partly filled while Import still
-                    // reports success.
+                    // An error returns early, leaving the bean partly filled, and Import then
+                    // reports failure.
                     MessageHelper.ShowErrorMessage(episodePath + " must contains one .flv file");
                     return;
                 }
@@ -298,6 +300,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
                 }
                 bean.EpisodeFilesDictionary.Add(flvMediaFile, teaserMediaFiles);
             }
+            directoryImportComplete = true;
         }
 
         /// <summary>
@@ -358,7 +361,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
             }
             ImportFromDirectoryStructure();
 
-            return true;
+            return directoryImportComplete;
         }
     }
 }
