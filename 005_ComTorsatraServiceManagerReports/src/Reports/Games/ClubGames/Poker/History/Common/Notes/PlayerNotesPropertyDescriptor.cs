@@ -54,8 +54,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
 		public static Image FormatIcon(PlayerNotes playerNotes)
 		{
-			// The icon shows only when both notes exist; one missing note gives no icon.
-			if (playerNotes.OpponentNote == null || playerNotes.PlayerNote == null)
+			// The icon shows when at least one note exists; no notes give no icon.
+			if (playerNotes.OpponentNote == null && playerNotes.PlayerNote == null)
 			{
 				return null;
 			}
