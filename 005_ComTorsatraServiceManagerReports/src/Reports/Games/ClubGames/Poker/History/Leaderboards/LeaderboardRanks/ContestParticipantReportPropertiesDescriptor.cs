@@ -50,9 +50,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             IsPrizeNotPaid(context) ? UserColors.GrayColor : null;
 
         /// <summary>
-        /// Excluded rows show "-". CashDrop and Lottery rows show nothing, since place is not
-        /// meaningful there. Other rows show the place with group separators, for example 1234
-        /// shows as "1,234".
+        /// Excluded rows show "-". CashDrop, CashDropV2 and Lottery rows show nothing, since place
+        /// is not meaningful there. Other rows show the place with group separators, for example
+        /// 1234 shows as "1,234".
         /// </summary>
         private static string? FormatPlace(
             (int place, bool valueIsFixed) tuple,
@@ -60,7 +60,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
         {
             return context.Status == ContestRankStatus.Excluded
                 ? "-"
-                : context.ContestType == ContestType.CashDrop || context.ContestType == ContestType.Lottery
+                : context.ContestType == ContestType.CashDrop || context.ContestType == ContestType.CashDropV2 || context.ContestType == ContestType.Lottery
                     ? null
                     : $"{tuple.place:n0}";
         }
