@@ -9,6 +9,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common.Dictionaries;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.Tests.Support;
+using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Xunit;
 
@@ -77,6 +78,37 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
             Assert.Equal(0, Get(reopened, "KickInactivePlayersFromTableAfterTime"));
             Assert.False((bool)Get(reopened, "SendNotification"));
             Assert.Equal(1, Get(reopened, "PeriodCount"));
+        }
+
+        /// <summary>
+        /// Settings stored with no ticket reminder, while ticket notifications are on, are saved.
+        /// </summary>
+        [Fact]
+        public async Task Settings_stored_without_a_ticket_reminder_are_saved()
+        {
+            IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var stored = (TPokerTimeoutsSettings)(await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_POKER_TIMEOUTS_SETTINGS, server, null, null)).Objects.Single();
+            TTicketExpirationReminderConfig reminder = stored.ticketExpirationReminderConfig;
+            stored.ticketExpirationReminderConfig = null;
+            await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_POKER_TIMEOUTS_SETTINGS, server, new object[] { stored }, null);
+            try
+            {
+                AsyncSaveViewModel window = await OpenWindow();
+                bool? saved = null;
+                UiSteps.OnUiThread(() =>
+                {
+                    UiSteps.AnswerMessageBoxes(System.Windows.Forms.DialogResult.OK);
+                    window.Saved += answer => saved = answer;
+                    window.SaveCommand.Execute(null);
+                    UiSteps.PumpUntil(() => saved != null);
+                });
+                Assert.True(saved);
+            }
+            finally
+            {
+                stored.ticketExpirationReminderConfig = reminder;
+                await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_POKER_TIMEOUTS_SETTINGS, server, new object[] { stored }, null);
+            }
         }
 
         /// <summary>

@@ -591,10 +591,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 				settings.ChineseShowWinnerCombination = null;
 			}
 
-			// Save assumes TicketExpirationReminderConfig is present whenever the service allows
-			// ticket notifications. Turning the reminder off is stored as period 0 with no period
+			// The reminder is saved only when the service allows ticket notifications and a
+			// config exists. Turning the reminder off is stored as period 0 with no period
 			// type, which Init reads back as unchecked.
-			if (service.IsTicketNotificationEnabled)
+			if (service.IsTicketNotificationEnabled && settings.TicketExpirationReminderConfig != null)
 			{
 				if (SendNotification)
 				{
@@ -636,13 +636,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 						if (TimeToShowMuckPocketCards == 0)
 							yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
 						break;
-
-				    // This field is saved only under the tournaments feature, yet its rule runs
-				    // only under the ring-games feature.
-				    case nameof(TimeoutToShowCanceledTournaments):
-				        if (TimeoutToShowCanceledTournaments == 0)
-				            yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
-				        break;
 
 					case nameof(DelayBeforeStartingFirstHand):
 						if (DelayBeforeStartingFirstHand == 0)
@@ -702,6 +695,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
 			{
 				switch (propertyName)
 				{
+				    case nameof(TimeoutToShowCanceledTournaments):
+				        if (TimeoutToShowCanceledTournaments == 0)
+				            yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
+				        break;
+
 					case nameof(UnregisterLoggedOutPlayersFromSng):
 						if (UnregisterPlayersChecked && UnregisterLoggedOutPlayersFromSng == 0)
 							yield return new ValidationError(Resources.VALUE_MUST_BE_POSITIVE);
