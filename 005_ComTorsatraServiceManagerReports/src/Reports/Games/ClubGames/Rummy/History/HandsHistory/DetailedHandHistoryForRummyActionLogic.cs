@@ -215,10 +215,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
 
 		private void LoadHandDetailes(BLBaseGUID handId)
 		{
-			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_RUMMY_HANDS_HISTORY_DETAILS, server, new object[] { tableId, handId }, typeof(BLRummyHandDetails), LoadHandDetailsCompelted);
+			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_RUMMY_HANDS_HISTORY_DETAILS, server, new object[] { tableId, handId }, typeof(BLRummyHandDetails), (sender, eventArgs) => LoadHandDetailsCompelted(sender, eventArgs, handId));
 		}
 
-		private void LoadHandDetailsCompelted(object sender, AsyncCallEventArgs eventArgs)
+		private void LoadHandDetailsCompelted(object sender, AsyncCallEventArgs eventArgs, BLBaseGUID handId)
 		{
 			BLRummyHandDetails details = null;
 			if (eventArgs.IsLoaded)
@@ -230,9 +230,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
 				else
 				{
 					details = eventArgs.Objects.GetFirstElement<BLRummyHandDetails>();
-					// Cached under the id selected now; if the selection changed while loading,
-					// the details are stored under the new hand.
-					BLBaseGUID handId = bean.SelectedHandId;
+					// Cached under the id that was requested, even if the selection changed while
+					// loading.
 					if (!handDetailsesStorage.ContainsKey(handId))
 					{
 						handDetailsesStorage.Add(handId, details);
