@@ -36,8 +36,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Hist
                                      MaxCountRecord = 100
                                  };
 
-            // Unlike the table variant, the filter object itself is sent, not its transport form.
-            Com.Torsatra.ServiceManager.CommManagers.SimplifiedServiceCall.AsyncCall(Com.Torsatra.ServiceManager.CommManagers.MethodIdCM.GET_PLAYER_RUMMY_HANDS_HISTORY, server, new Object[] { handFilter }, typeof(BLHandName), LoadHandsCompleted);
+            // As in the table variant, the filter is sent in its transport form.
+            Com.Torsatra.ServiceManager.CommManagers.SimplifiedServiceCall.AsyncCall(Com.Torsatra.ServiceManager.CommManagers.MethodIdCM.GET_PLAYER_RUMMY_HANDS_HISTORY, server, new Object[] { handFilter.GetTransport() }, typeof(BLHandName), LoadHandsCompleted);
         }
 
         protected override void LoadWinners()
