@@ -97,7 +97,12 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.ClubGames
         public async Task Windfall_history_shows_the_windfalls_run()
         {
             ReportGridContext windfalls = await Load(Report("Windfall history"));
-            Assert.Equal("Windfall 6", Cell(windfalls, Assert.Single(windfalls.Rows), "WindfallNameLink").ToString());
+            BLBase windfall = Assert.Single(windfalls.Rows);
+            Assert.Equal("Windfall 6", Cell(windfalls, windfall, "WindfallNameLink").ToString());
+            // The same run sent as a tournament info, with its state, shows its buy-in too.
+            var history = (TPokerTournamentHistory)Assert.Single((await SimplifiedServiceCall.CallAsync(MethodIdCM.GET_POKER_WINDFALL_HISTORY, windfalls.CurrentServer, new[] { windfalls.GetTransportFilter() }, null)).Objects);
+            var run = (BLBase)Activator.CreateInstance(windfalls.Descriptor.TargetObjectType, new object[] { new TPokerTournamentInfo { history = history }, windfalls.CurrentServer });
+            Assert.Equal(Cell(windfalls, windfall, "BuyInCostDetails").ToString(), Cell(windfalls, run, "BuyInCostDetails")?.ToString());
         }
 
         [Fact]

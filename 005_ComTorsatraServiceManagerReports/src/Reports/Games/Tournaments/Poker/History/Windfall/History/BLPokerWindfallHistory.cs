@@ -16,10 +16,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 	internal class BLPokerWindfallHistory : BLBaseTournamentHistory
 	{
 		/// <summary>
-		/// This path sets only the object state; prize pool, fee and buy-in details stay unset.
+		/// This path reads the history record and also sets the object state.
 		/// </summary>
 		public BLPokerWindfallHistory(TPokerTournamentInfo transport, IServer server) :
-            base(transport.history, server)
+            this(transport.history, server)
 		{
 			StatusState = (ObjectStatus)transport.objState;
 		}
