@@ -74,15 +74,18 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 					string[] line = new string[20];
 
 					BLPlayerPersonal playerPersonal = oper.PlayerPersonal;
-					// Assumes each operation has a player; a webmaster-only operation has a null
-					// PlayerPersonal and throws here.
-					line[(int)Fields.RecipientName] = oper.PlayerPersonal.Player.FullName;
-					line[(int)Fields.RecipientEmail] = oper.PlayerPersonal.Player.Account;
-					line[(int)Fields.RecipientStreet] = playerPersonal.Address;
-					line[(int)Fields.RecipientCity] = playerPersonal.City;
-					line[(int)Fields.RecipientState] = playerPersonal.State;
-					line[(int)Fields.RecipientZipCode] = playerPersonal.Zipcode;
-					line[(int)Fields.RecipientCountry] = playerPersonal.Country.ToString();
+					// A webmaster-only operation has a null PlayerPersonal; its recipient
+					// columns are left empty.
+					if (playerPersonal != null)
+					{
+						line[(int)Fields.RecipientName] = oper.PlayerPersonal.Player.FullName;
+						line[(int)Fields.RecipientEmail] = oper.PlayerPersonal.Player.Account;
+						line[(int)Fields.RecipientStreet] = playerPersonal.Address;
+						line[(int)Fields.RecipientCity] = playerPersonal.City;
+						line[(int)Fields.RecipientState] = playerPersonal.State;
+						line[(int)Fields.RecipientZipCode] = playerPersonal.Zipcode;
+						line[(int)Fields.RecipientCountry] = playerPersonal.Country.ToString();
+					}
 					// The local offset is appended because ToShortDateString alone does not say
 					// which time zone the date belongs to.
 					line[(int)Fields.CheckDate] = TimeZoneManager.Instance.GetLocal(oper.RemitDate).ToShortDateString() + " (" + TimeZoneManager.Instance.OffsetString + ")";
