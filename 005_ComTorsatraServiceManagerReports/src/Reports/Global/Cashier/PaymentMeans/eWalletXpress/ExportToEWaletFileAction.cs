@@ -46,11 +46,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 
 					line[(int)Fields.MerchantId] = cbt.MerchantExtId;
 					line[(int)Fields.UserAccountNumber] = cbt.PaymentMeansNumber;
-					line[(int)Fields.FirstName] = personalInfo.FirstName;
-					line[(int)Fields.LastName] = personalInfo.LastName;
-					line[(int)Fields.Telephone] = personalInfo.Phone.Number;
-					line[(int)Fields.EMail] = personalInfo.ActiveEmail.Email;
-					line[(int)Fields.UserAccount] = personalInfo.Account;
+					line[(int)Fields.FirstName] = personalInfo?.FirstName;
+					line[(int)Fields.LastName] = personalInfo?.LastName;
+					line[(int)Fields.Telephone] = personalInfo?.Phone.Number;
+					line[(int)Fields.EMail] = personalInfo?.ActiveEmail.Email;
+					line[(int)Fields.UserAccount] = personalInfo?.Account;
 
 					// Fixed two decimals, so 12.5 becomes "12.50".
 					line[(int)Fields.Amount] = cbt.Amount.Value.ToString("0.00");
