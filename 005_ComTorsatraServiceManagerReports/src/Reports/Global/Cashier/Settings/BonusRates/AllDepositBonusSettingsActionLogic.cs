@@ -109,7 +109,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 				depositBonusSettingsForm.Show();
 			}
 
-			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_DEPOSIT_BONUS_SETTINGS,_server, new object[] {TLConverter.PrepareGUIDArray(_playerId)},
+			SimplifiedServiceCall.AsyncCall(MethodIdCM.GET_DEPOSIT_BONUS_SETTINGS,_server, new object[] {TLConverter.PrepareGUIDArray((BLBaseGUID)null)},
 			typeof (BLDepositBonusSettingsRow), CommonDepositSettingsLoadingCompleted);
 		}
 
