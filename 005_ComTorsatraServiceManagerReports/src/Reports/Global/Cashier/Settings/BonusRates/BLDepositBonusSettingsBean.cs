@@ -93,13 +93,15 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Bo
 		}
 
 		/// <summary>
-		/// Copies only ids and Default. Clone sets MinDepositAmount and the bonus list itself.
+		/// Copies only ids and Default, with an empty bonus list. Clone sets MinDepositAmount and
+		/// copies the bonus list itself.
 		/// </summary>
 		private BLDepositBonusSettingsEditable(BLDepositBonusSettingsEditable settings)
 		{
 			PaymentSystem = settings.PaymentSystem;
 			Currency = settings.Currency;
 			Default = settings.Default;
+			bonusSettings = new List<BLBaseBonusSetting>();
 		}
 
 		public BLBaseGUID Currency { get; }
