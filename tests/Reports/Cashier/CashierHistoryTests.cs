@@ -203,7 +203,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
 
         /// <summary>
         /// The exchange rate of a currency is edited in its form from the rates report: a rate
-        /// out of the valid range cannot be saved, a valid one is sent to the server.
+        /// out of the valid range cannot be saved, a valid one is sent to the server, and no
+        /// provider rate asked for before the save overwrites it.
         /// </summary>
         [Fact]
         public void Exchange_rate_edited_in_its_form_is_saved_only_when_valid()
@@ -239,13 +240,19 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Cashier
                 Assert.Equal(1.1m, decimal.Parse(rate.Text));
                 Assert.False(save.Enabled);
 
+                controls.OfType<CheckBox>().Single().Checked = true;
+                controls.OfType<ComboBox>().Last().SelectedIndex = 0;
+                Button getRate = controls.OfType<Button>().Single(button => button.Text == "Get rate");
+                getRate.PerformClick();
+                getRate.PerformClick();
                 rate.Text = 0m.ToString();
                 Assert.False(save.Enabled);
                 rate.Text = 1.25m.ToString();
                 Assert.True(save.Enabled);
                 save.PerformClick();
-                for (int i = 0; i < 1000 && save.Enabled; i++)
+                for (int i = 0; i < 1000 && (save.Enabled || i < 100); i++)
                     ui.Pump();
+                Assert.Equal(1.25m, decimal.Parse(rate.Text));
                 Assert.False(save.Enabled);
 
                 AsyncCallEventArgs stored = Task.Run(() => SimplifiedServiceCall.CallAsync(MethodIdCM.GET_CURRENCY_EXCHANGE_RATES_FOR_EDIT, admin, null, null)).GetAwaiter().GetResult();

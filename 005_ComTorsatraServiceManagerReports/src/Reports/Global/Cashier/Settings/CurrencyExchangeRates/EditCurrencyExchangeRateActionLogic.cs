@@ -72,9 +72,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
 
                 lock (updateRateCalls)
                 {
-                    // Removing during the loop is only acceptable because the loop breaks
-                    // immediately afterwards.
-                    foreach (var call in updateRateCalls)
+                    // The loop runs over a copy, so entries can be removed while it runs.
+                    foreach (var call in updateRateCalls.ToList())
                     {
                         // Matched by reference: the entry must be the exact instance that
                         // UpdateRate registered.
@@ -83,7 +82,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
                             call.Key.Abort();
                             updateRateCalls.Remove(call.Key);
                             isOnUpdateRateCompletedHasCalled = true;
-                            break;
                         }
                     }
                 }
@@ -170,23 +168,31 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
 
         private void UpdateRateCompleted(object sender, AsyncCallEventArgs result)
         {
-            if (result.IsLoaded)
+            CasinoServiceMethodCall call = (CasinoServiceMethodCall) sender;
+            BLCurrencyExchangeRateSettings setting;
+            bool isPending;
+
+            lock (updateRateCalls)
             {
-                CasinoServiceMethodCall call = (CasinoServiceMethodCall) sender;
-                BLCurrencyExchangeRateSettings setting;
+                // The entry is removed, so the dictionary holds only pending fetches.
+                isPending = updateRateCalls.TryGetValue(call, out setting);
+                updateRateCalls.Remove(call);
+            }
 
-                lock (updateRateCalls)
+            if (isPending)
+            {
+                if (result.IsLoaded)
                 {
-                    // The entry is removed, so the dictionary holds only pending fetches.
-                    setting = updateRateCalls[call];
-                    updateRateCalls.Remove(call);
+                    // Exactly one rate is expected. Only its Rate is used; the provider's multiplier
+                    // and factors are ignored.
+                    decimal newRate = result.Objects.Cast<BLCurrencyExchangeRate>().Single().Rate;
+
+                    bean.OnUpdateRateCompleted?.Invoke(true, setting, newRate);
                 }
-
-                // Exactly one rate is expected. Only its Rate is used; the provider's multiplier
-                // and factors are ignored.
-                decimal newRate = result.Objects.Cast<BLCurrencyExchangeRate>().Single().Rate;
-
-                bean.OnUpdateRateCompleted?.Invoke(result.IsLoaded, setting, newRate);
+                else
+                {
+                    bean.OnUpdateRateCompleted?.Invoke(false, setting, 0);
+                }
             }
 
             // Logic errors are shown whether or not the call succeeded.
