@@ -48,7 +48,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
 				return;
 			foreach (var pair in templates)
 				AllTemplates.Add(pair.Key, pair.Value);
-			if (!AllTemplates.ContainsKey(TemplateId))
+			if (TemplateId != null && !AllTemplates.ContainsKey(TemplateId))
 				TemplateId = DefaultEmailTemplateId;
 		}
 

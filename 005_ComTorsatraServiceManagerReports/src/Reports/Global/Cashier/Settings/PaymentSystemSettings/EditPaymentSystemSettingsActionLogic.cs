@@ -133,7 +133,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
 
             // A stored template that is no longer in AllTemplates is left unselected instead of
             // pointing the combo at a missing item.
-            if (paymentSystemTemplatesInfo.AllTemplates
+            if (paymentSystemTemplatesInfo.TemplateId != null && paymentSystemTemplatesInfo.AllTemplates
               .ContainsKey(paymentSystemTemplatesInfo.TemplateId))
             {
               templatesViewModel.SelectedKey = paymentSystemTemplatesInfo.TemplateId;
