@@ -400,8 +400,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
         }
 
         /// <summary>
-        /// The reset request and the reload are started together. The fees shown are therefore read
-        /// in parallel with the reset, not after it.
+        /// The reset request finishes before the reload is started. The fees shown are therefore read
+        /// after the reset.
         /// </summary>
         private async void Reset()
         {
@@ -410,9 +410,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Tr
                 Task<AsyncCallEventArgs> resetUsersTransactionFeesTask = 
                     transactionFeesFromPlayersRepository.ResetUsersTransactionFees(user, bean.PaymentSystemId, bean.OperationTypeId);
 
+                await resetUsersTransactionFeesTask;
+
                 Task<AsyncCallEventArgs> userTransactionFeesTask = GetTransactionFeesForEdit();
 
-                await Task.WhenAll(resetUsersTransactionFeesTask, userTransactionFeesTask);
+                await userTransactionFeesTask;
 
                 AsyncCallEventArgs resetUsersTransactionFeesArgs = resetUsersTransactionFeesTask.Result;
                 ResetCompleted(resetUsersTransactionFeesArgs);
