@@ -111,7 +111,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.B
             // View mode locks both editors. This runs after any unticking above.
             var readOnly = bean.OperationType == OperationType.View;
             currencyCheckEdit.Properties.ReadOnly = readOnly;
-            amountTextEdit.Properties.ReadOnly = readOnly;
+            amountTextEdit.Properties.ReadOnly = readOnly || !CurrencyChecked;
             Value = value;
         }
 
