@@ -80,7 +80,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Common.G
             // unchecked lets the multiply by 397 wrap on overflow instead of throwing.
             unchecked
             {
-                int hashCode = Descriptions != null ? Descriptions.GetHashCode() : 0;
+                int hashCode = Descriptions != null ? Descriptions.Aggregate(0, (h, p) => h + ((p.Key.GetHashCode() * 397) ^ (p.Value != null ? p.Value.GetHashCode() : 0))) : 0;
                 hashCode = (hashCode * 397) ^ (Expiration != null ? Expiration.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (ReleaseSettings != null ? ReleaseSettings.GetHashCode() : 0);
                 return hashCode;
