@@ -186,6 +186,8 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                     var byPeriod = (TFaceBalanceTurnoverPerMoneyTypeFilter)Call(filter, "CreateTransport");
                     Assert.Null(byPeriod.month);
                     Assert.Equal(period.ToString(), new BLDateTimeRange(byPeriod.period).ToString());
+                    // The editor reloads the value read back in period mode (no days).
+                    Set(converter, "Value", Get(filter, "ReportBy"));
 
                     Set(control, "MonthsChecked", true);
                     Set(filter, "ReportBy", Get(converter, "Value"));

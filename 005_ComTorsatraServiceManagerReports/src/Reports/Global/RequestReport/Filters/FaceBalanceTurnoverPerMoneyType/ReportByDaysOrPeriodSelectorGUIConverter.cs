@@ -51,9 +51,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.RequestReport.Filte
 			set
 			{
 				reportByDaysOrPeriodSelector = value;
-				// Days must be non-null here; a selector read back from this getter in period mode
-				// would throw on reassignment.
-				daysOfMonthConverter.Value = reportByDaysOrPeriodSelector.Days.Date;
+				// Days is null for a selector read back from this getter in period mode.
+				daysOfMonthConverter.Value = reportByDaysOrPeriodSelector.Days?.Date;
 				periodConverter.Value = reportByDaysOrPeriodSelector.ReportPeriod;
 			}
 		}
