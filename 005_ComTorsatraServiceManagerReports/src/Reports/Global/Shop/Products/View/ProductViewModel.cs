@@ -163,11 +163,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.View
       this.ProductTypeViewModel.SetProps(product.ProductProperties);
       this.PriceType = product.PriceType;
       this.PriceTypeViewModel.SetProps(product.PriceProperties);
+      this.ActivateNow = product.Status == ProductStatus.Active;
     }
 
     /// <summary>
-    /// Status comes only from ActivateNow, which is never loaded, so editing an active product
-    /// saves it as Disabled unless the box is checked.
+    /// Status comes only from ActivateNow, which is loaded from the product's status in edit
+    /// mode.
     /// </summary>
     protected override async Task Save()
     {
