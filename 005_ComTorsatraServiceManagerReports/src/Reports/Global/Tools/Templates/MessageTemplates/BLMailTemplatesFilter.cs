@@ -60,7 +60,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         [FilterCategory]
         [DisplayText("Name")]
-        [EditMaskString(EditMaskKeys.CURRENCY)]
         public string TemplateName
         {
             get { return templateName; }
@@ -69,7 +68,6 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         [FilterCategory]
         [DisplayText("Message text")]
-        [EditMaskString(EditMaskKeys.CURRENCY)]
         public string MessageText
         {
             get { return messageText; }
