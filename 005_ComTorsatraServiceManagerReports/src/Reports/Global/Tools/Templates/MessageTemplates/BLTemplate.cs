@@ -137,7 +137,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         public bool UseFaces { get; }
 
-        public IReadOnlyList<string> EnabledOnFaces => enabledOnFaces.AsReadOnly();
+        public IReadOnlyList<string> EnabledOnFaces => enabledOnFaces?.AsReadOnly();
 
         public override string GetCaption()
         {
