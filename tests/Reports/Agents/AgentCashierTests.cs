@@ -74,6 +74,30 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
+        public async Task Transfer_between_agents_opens_its_referrer_s_explorer_by_default()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            string opened = null;
+            Action<ExplorerDescriptor, BLGUID> opening = (explorer, guid) => opened = explorer.Id + " " + guid.ToLongString();
+            ExplorerRegistry.Instance.ExplorerOpening += opening;
+            try
+            {
+                ExplorerContext explorer = await manager.OpenExplorer(new ServerExplorerDescriptor(), admin, null);
+                ReportContext report = await manager.OpenReport(explorer.Tree.Single(n => n.Title == "Cashier").Children.Single(n => n.Title == "Transfers to agents").Report, explorer);
+                Assert.True((await report.LoadAsync()).IsLoaded);
+                report.Select(new[] { Assert.Single(report.Rows) });
+                report.RunDefaultAction();
+                Assert.Equal("AgentExplorer 00000000000000000000000000000701", opened);
+            }
+            finally
+            {
+                ExplorerRegistry.Instance.ExplorerOpening -= opening;
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
         public async Task Agent_explorer_cashier_and_referring_reports_ask_for_the_explorer_s_agent_and_show_its_transfers_payments_and_referred_agents()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);

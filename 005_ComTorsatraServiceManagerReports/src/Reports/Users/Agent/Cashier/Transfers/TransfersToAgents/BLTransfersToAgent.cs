@@ -45,7 +45,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Transf
         /// Overrides the base default, which opens the referred agent, so this report opens the
         /// referrer instead.
         /// </summary>
-        public override string DefaultExplorer => nameof(this.AgentLogin);
+        public override string DefaultExplorer => nameof(this.AgentLoginLink);
 
         public override string[] GetOrderProperties()
         {
