@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BizLogic;
+using Com.Torsatra.ServiceManager.BizLogic.Interfaces;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
@@ -172,6 +173,34 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
             {
                 await ServerManager.Instance.Logout(admin);
             }
+        }
+
+        /// <summary>
+        /// The machine as "Edit game machine" sends it back: read from the server's machine, saved
+        /// unchanged.
+        /// </summary>
+        private async Task<TSlotMachine> Resent(TSlotMachine machine)
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                Assembly reports = typeof(ServerExplorerDescriptor).Assembly;
+                const string folder = "Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.GameMachinesList.";
+                object read = Activator.CreateInstance(reports.GetType(folder + "BLGameMachine"), machine, admin);
+                return ((ITransportable<TSlotMachine>)Activator.CreateInstance(reports.GetType(folder + "BLNewGameMachine"), read)).CreateTransport();
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task Game_machine_saved_unchanged_sends_its_bot_creator_s_nickname_as_the_server_sent_it()
+        {
+            var bot = new TGamer { guid = new TGuid { value = "00000000000000000000000000000501" }, nickname = "RiverBot", userType = new TGuid { value = "00000000000000000000000000000005" } };
+            TSlotMachine sent = await Resent(new TSlotMachine { guid = new TGuid { value = "0000000000000000000000000000c5c1" }, name = "Slot 1", creator = bot });
+            Assert.Equal("RiverBot", sent.creator.nickname);
         }
 
         [Fact]

@@ -17,9 +17,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 			// Bot accounts show the ¤ sign before the nickname.
 			if (SessionDataCache.Instance[server].Constants.UserTypes.Bot.Equals(userType))
 			{
-				string botSymbol = Char.ConvertFromUtf32(0x00A4); // ¤ sign
-				// The prefix stays in the field, so the converter sends the prefixed nickname back
-				// unless Nickname is overwritten.
+				botSymbol = Char.ConvertFromUtf32(0x00A4); // ¤ sign
+				// The prefix stays in the field; the converter removes it before sending
+				// the nickname back.
 				nickname = botSymbol + nickname;
 			}
 			userId = TLConverter.GetGUID(server, obj.userId);
@@ -33,6 +33,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 		}
 
 		private string nickname;
+
+		private readonly string botSymbol;
 
 		public BLGUID UserId
 		{
@@ -58,7 +60,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 		{
 			return new TGamer
 			{
-				nickname = nickname,
+				nickname = botSymbol != null && nickname != null && nickname.StartsWith(botSymbol, StringComparison.Ordinal)
+					? nickname.Substring(botSymbol.Length)
+					: nickname,
 				userId = TLConverter.PrepareGuid(userId)
 			};
 		}
