@@ -204,6 +204,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Casino
         }
 
         [Fact]
+        public async Task Game_machine_saved_unchanged_sends_its_holder_s_user_id_as_the_server_sent_it()
+        {
+            var alice = new TGamer { login = "alice", nickname = "alice", userId = new TGuid { value = "00000000000000000000000000005911" } };
+            TSlotMachine sent = await Resent(new TSlotMachine { guid = new TGuid { value = "0000000000000000000000000000c5c1" }, name = "Slot 1", holder = alice });
+            Assert.Equal("00000000000000000000000000005911", sent.holder.userId?.value);
+        }
+
+        [Fact]
         public async Task Default_game_machine_setting_is_edited_in_the_properties_window_and_switched_off()
         {
             await Run("Default game machine settings", (report, setting) =>

@@ -114,7 +114,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common
 			{
 				login = Account,
 				nickname = NickName,
-				guid = Guid.GetGuid()
+				userId = Guid.GetGuid()
 			};
 		}
 
