@@ -278,7 +278,7 @@ using static Com.Torsatra.ServiceManager.Reports.Common.GUI.ComboHelper;
             }
 
             // Runs even when no rates were loaded, so currencies and payment means still load;
-            // CurrencyChanged then depends on exchangesDictionary being set.
+            // CurrencyChanged then reports the missing exchange rate.
             this.PaymentSystemChanged();
         }
 
@@ -322,7 +322,7 @@ using static Com.Torsatra.ServiceManager.Reports.Common.GUI.ComboHelper;
             // amount is used as entered.
             if (selectedCurrencyId != null && !selectedCurrencyId.Equals(walletTypeCurrencyId))
             {
-                if (!this.exchangesDictionary.ContainsKey(selectedCurrencyId))
+                if (this.exchangesDictionary == null || !this.exchangesDictionary.ContainsKey(selectedCurrencyId))
                 {
                     throw new TorsatraException($"Unable to find exchange rate for currencyId: {selectedCurrencyId}");
                 }
