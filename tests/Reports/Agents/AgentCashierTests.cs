@@ -255,6 +255,36 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Agents
         }
 
         [Fact]
+        public async Task Manual_deposit_s_amount_cleared_and_typed_again_shows_the_amount_typed()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            try
+            {
+                await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("AgentExplorer"), admin, new BLGUID(new BLBaseGUID("00000000000000000000000000000701"), admin));
+                ReportContext summary = manager.Controllers.First();
+                summary.Select(summary.Rows);
+                UiSteps.OnUiThread(() =>
+                {
+                    UiSteps.AnswerMessageBoxes(DialogResult.OK);
+                    summary.RunAction(summary.GetActions().OfType<IAction>().Single(action => action.GetCaption() == "Manual deposit"));
+                    Form dialog = Application.OpenForms.Cast<Form>().Single(form => form.GetType().Name == "DepositForm");
+                    var means = (ComboBoxEdit)UiSteps.All(dialog).Single(control => control.Name == "bankAccountInfoComboBox");
+                    UiSteps.PumpUntil(() => means.Properties.Items.Count == 2);
+                    var amount = (TextEdit)UiSteps.All(dialog).Single(control => control.Name == "amountEdit");
+                    amount.TextBox.Text = "";
+                    amount.TextBox.Text = "15";
+                    Assert.Equal("€15.00", UiSteps.All(dialog).Single(control => control.Name == "orderAmountInCurrencyLabel").Text);
+                    dialog.Close();
+                });
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
         public async Task Transfer_to_a_referred_agent_refuses_a_zero_amount_and_more_than_the_paying_side_has_then_sends_it()
         {
             IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);

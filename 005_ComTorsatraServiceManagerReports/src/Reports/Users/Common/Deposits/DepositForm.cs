@@ -57,12 +57,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Deposits
         }
 
         /// <summary>
-        /// This assumes EditValue always holds a decimal. The designer starts it at 0, and the
-        /// currency mask keeps it numeric.
+        /// An empty editor reads as 0. The designer starts it at 0; once emptied, the editor
+        /// holds the typed text, which is read as a number.
         /// </summary>
         private decimal Amount
         {
-            get { return (decimal)amountEdit.EditValue; }
+            get { return decimal.TryParse(Convert.ToString(amountEdit.EditValue), out decimal amount) ? amount : 0m; }
             set { amountEdit.EditValue = value; }
         }
 
