@@ -89,6 +89,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.Documents
 				MessageHelper.ShowErrorMessage(exc.Message);
 				return;
 			}
+			catch (UnauthorizedAccessException exc)
+			{
+				MessageHelper.ShowErrorMessage(exc.Message);
+				return;
+			}
 			catch (OverflowException)
 			{
 				MessageHelper.ShowErrorMessage(Resources.FILE_SIZE_IS_TOO_LARGE);
