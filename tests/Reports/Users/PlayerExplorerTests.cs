@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Com.Torsatra.ServiceManager.BaseUI.TreeItems;
 using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
@@ -86,6 +87,39 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.True(loaded.IsLoaded, loaded.Error?.ToString());
             Assert.Equal(new[] { "erin Newsletter True", "erin Bonuses False" }, settings.Rows.Select(row =>
                 string.Join(" ", new[] { "PlayerLogin", "Type", "Value" }.Select(column => settings.Columns.Single(c => c.Name == column).GetDisplayValue(row)))));
+            await ServerManager.Instance.Logout(admin);
+        }
+
+        [Fact]
+        public async Task Enabling_email_settings_with_a_setting_of_no_player_selected_asks_only_about_the_players_settings()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            var manager = new ControllersManager();
+            ExplorerContext explorer = await manager.OpenExplorer(ExplorerRegistry.Instance.GetExplorer("PlayerExplorer"), admin, new BLGUID(new BLBaseGUID(0L, 0x5a21L), admin));
+            ReportContext settings = await manager.OpenReport(explorer.Tree.Single(node => node.Title == "Email settings").Report, explorer);
+            await settings.LoadAsync();
+            var noPlayer = (BLBase)System.Activator.CreateInstance(settings.Descriptor.TargetObjectType,
+                new TPlayerEmailSetting { guid = new BLBaseGUID(0L, 0xf27009L).CreateTransport(), settingType = Bonuses.CreateTransport() }, admin);
+            settings.Select(new[] { noPlayer, settings.Rows[1] });
+
+            string asked = null;
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (sender, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Enable settings");
+                if (form == null)
+                    return;
+                answer.Stop();
+                asked = UiSteps.All(form).OfType<DevExpress.XtraEditors.LabelControl>().Single().Text;
+                form.DialogResult = DialogResult.Cancel;
+            };
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            answer.Start();
+            settings.RunAction(ReportSteps.Action(settings, "Enable"));
+            answer.Dispose();
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+
+            Assert.Equal("Bonuses will be enabled.", asked);
             await ServerManager.Instance.Logout(admin);
         }
 

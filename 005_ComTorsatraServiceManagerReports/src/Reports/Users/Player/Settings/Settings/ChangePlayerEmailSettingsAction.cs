@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
         protected override bool CheckState(IList<BLBase> selectedObjects)
         {
             var playerEmailSettings = selectedObjects.Cast<BLPlayerEmailSetting>().ToList();
-            return playerEmailSettings.Any(setting => UserHelper.IsPlayerEnabled(setting.Player)) && playerEmailSettings.Any(setting => !(setting.Value == Enable));
+            return playerEmailSettings.Any(setting => setting.Player != null && UserHelper.IsPlayerEnabled(setting.Player)) && playerEmailSettings.Any(setting => !(setting.Value == Enable));
         }
 
         protected override void Execute(IReadOnlyList<BLBase> selectedObjects, IController controller)
@@ -53,7 +53,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Settings.Sett
         public ChangePlayerEmailSettingsActionLogic(bool enable, ICollection<BLPlayerEmailSetting> playerEmailSettings, IServer server, IReportContext reportContext)
         {
             this.enable = enable;
-            this.playerEmailSettings = playerEmailSettings;
+            this.playerEmailSettings = playerEmailSettings.Where(setting => setting.Player != null).ToList();
             this.server = server;
             this.reportContext = reportContext;
         }
