@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
 			}
 			else
 			{
-				OpenObjectManager.Instance.OpenObject(selectedObject, editable: true);
+				OpenObjectManager.Instance.OpenObject(selectedObject, editable: false);
 			}
 		}
 	}
