@@ -911,7 +911,10 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
 					return;
 				}
 
-				((IContextHelp)controlsDictionary[propertyName].Value).WebDocPage.Open(new WebDocPageUrl(Server.Url));
+				if (controlsDictionary[propertyName].Value is IContextHelp contextHelp)
+				{
+					contextHelp.WebDocPage.Open(new WebDocPageUrl(Server.Url));
+				}
 			}
 		}
 
