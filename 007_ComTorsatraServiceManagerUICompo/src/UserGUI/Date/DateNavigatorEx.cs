@@ -16,8 +16,11 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.Date
         {
             // The handler is added through a descriptor on the existing CalendarView property,
             // because that property's metadata cannot be changed here. Each instance stays
-            // registered for its whole lifetime.
-            DependencyPropertyDescriptor.FromProperty(CalendarViewProperty, typeof(DateNavigatorEx)).AddValueChanged(this, CalendarViewChanged);
+            // registered while it is loaded.
+            var descriptor = DependencyPropertyDescriptor.FromProperty(CalendarViewProperty, typeof(DateNavigatorEx));
+            descriptor.AddValueChanged(this, CalendarViewChanged);
+            Loaded += (s, e) => { descriptor.RemoveValueChanged(this, CalendarViewChanged); descriptor.AddValueChanged(this, CalendarViewChanged); };
+            Unloaded += (s, e) => descriptor.RemoveValueChanged(this, CalendarViewChanged);
         }
 
         public bool AllowOnlyYearNavigation
