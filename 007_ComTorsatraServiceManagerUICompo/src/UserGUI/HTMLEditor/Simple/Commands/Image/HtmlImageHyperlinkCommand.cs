@@ -111,6 +111,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.UserGUI.HTMLEditor.Simple.Com
 
             // Runs after the shape is created or replaced, so a new hyperlink wraps the current
             // image range.
+            Selection = image.Range;
             SaveHyperlink(imageViewModel.Href, image);
 
             // Selects the image so that a later GetLink or GetSelectedShape call finds it again.
