@@ -22,21 +22,18 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Commands
             GridColumn column =
                 ((TableView) gridControl.View).GridMenu.MenuInfo?.Column ?? (GridColumn) gridControl.CurrentColumn;
 
-            // Negative handles are group rows. In that case the loop starts at data row 0.
-            int startRowHandle = gridControl.GetRowHandleByVisibleIndex(0);
-            if (startRowHandle < 0)
-            {
-                startRowHandle = 0;
-            }
-
-            int endRowHandle = gridControl.GetRowHandleByVisibleIndex(gridControl.VisibleRowCount - 1);
-
             List<string> fullColumnText = new List<string>();
-            // Walks row handles rather than visible indices, so it assumes data handles run
-            // contiguously between the first and last visible rows.
-            for (int i = startRowHandle; i <= endRowHandle; i++)
+            // Walks visible indices, so rows inside collapsed groups are not included.
+            // Negative handles are group rows and are skipped.
+            for (int i = 0; i < gridControl.VisibleRowCount; i++)
             {
-                fullColumnText.Add(gridControl.GetCellDisplayText(i, column));
+                int rowHandle = gridControl.GetRowHandleByVisibleIndex(i);
+                if (rowHandle < 0)
+                {
+                    continue;
+                }
+
+                fullColumnText.Add(gridControl.GetCellDisplayText(rowHandle, column));
             }
 
             Clipboard.Clear();
