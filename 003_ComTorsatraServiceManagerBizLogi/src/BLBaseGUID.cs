@@ -85,8 +85,7 @@ namespace Com.Torsatra.ServiceManager.BizLogic
             {
                 return text;
             }
-            string digits = high != 0 ? high.ToString("X") + low.ToString("X16") : low.ToString("X");
-            return digits;
+            return high != 0 ? high.ToString("X") + low.ToString("X16") : low.ToString("X");
         }
 
         public BLBaseGUID GetBase()
