@@ -66,9 +66,9 @@ namespace Com.Torsatra.ServiceManager.CMClient
         public static bool RecoverVistaRights(string directoryFullName)
         {
             string setAppVerPath = ConfigurationManager.AppSettings[AppConstants.AU_set_app_ver_path];
-            string setAppVerShimBx = ConfigurationManager.AppSettings[AppConstants.AccessChangeTool];
+            string setAppVerFileName = ConfigurationManager.AppSettings[AppConstants.AccessChangeTool];
 
-            string setAppVerFullName = Path.Combine(setAppVerPath, setAppVerShimBx);
+            string setAppVerFullName = Path.Combine(setAppVerPath, setAppVerFileName);
 
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             if (identity == null) return false;
