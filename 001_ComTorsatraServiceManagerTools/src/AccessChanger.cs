@@ -31,7 +31,7 @@ namespace Com.Torsatra.ServiceManager.Tools
                     return;
                 }
 
-                AddFullControl(userName, directoryStr);
+                AddWriteAccess(userName, directoryStr);
             }
             catch (Exception e)
             {
@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Tools
             }
         }
 
-        private static void AddFullControl(string userName, string directoryPath)
+        private static void AddWriteAccess(string userName, string directoryPath)
         {
             // Only the folder's own access rules change; files and subfolders keep their existing
             // rules.
