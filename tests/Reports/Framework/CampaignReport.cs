@@ -18,8 +18,8 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 namespace Com.Torsatra.ServiceManager.Tests.Reports.Framework
 {
     /// <summary>
-    /// A report of the shape of the first commit's descriptors (the report areas are not built
-    /// yet): campaigns loaded by getCampaigns with a campaign filter.
+    /// A report of the shape of the program's descriptors: campaigns loaded by getCampaigns with a
+    /// campaign filter.
     /// </summary>
     public class CampaignDescriptor : ReportDescriptor, ITreeConfigReportItem
     {
