@@ -64,9 +64,9 @@ internal class TournamentActionAmount : ISummableValuesContainer, IComparable<To
         // registration type is Ticket or the prize flag is set, and otherwise zero cash.
         if (moneys.Values.All((Money money) => money.Value == 0m))
         {
-            BLBaseGUID a = constants.TournamentRegistrationTypes.Ticket;
-            BLBaseGUID other = TLConverterBase.GetBaseGUID(transport.registrationType);
-            if (((object)a).Equals((object)other))
+            BLBaseGUID ticket = constants.TournamentRegistrationTypes.Ticket;
+            BLBaseGUID registrationType = TLConverterBase.GetBaseGUID(transport.registrationType);
+            if (((object)ticket).Equals((object)registrationType))
             {
                 values.Add(new SummableValue(SummableValueType.Ticket, 1));
                 return FormatMoney(tournamentTicketAmount, "by ticket");
@@ -144,19 +144,19 @@ internal class TournamentActionAmount : ISummableValuesContainer, IComparable<To
     /// </summary>
     public int CompareTo(TournamentActionAmount other)
     {
-        (ISummableValue, ISummableValue)[] array = new (ISummableValue, ISummableValue)[4]
+        (ISummableValue, ISummableValue)[] amountPairs = new (ISummableValue, ISummableValue)[4]
         {
             (cashAmount, other.cashAmount),
             (bonusAmount, other.bonusAmount),
             (tournamentMoneyAmount, other.tournamentMoneyAmount),
             (tournamentTicketAmount, other.tournamentTicketAmount)
         };
-        foreach (var (left, right) in array)
+        foreach (var (left, right) in amountPairs)
         {
-            int num = ((IComparable)left).CompareTo(right);
-            if (num != 0)
+            int comparison = ((IComparable)left).CompareTo(right);
+            if (comparison != 0)
             {
-                return num;
+                return comparison;
             }
         }
 
