@@ -43,8 +43,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             form.WarningText = string.Format(warning, game.Caption);
             form.AddResetParameter(
                 Resources.RESET_MACHINES_ONLY_GENERAL_GAME_PARAMS);
-            var text3 = Resources.RESET_ALL_GAME_GAME_MACHINES;
-            form.AddResetParameter(string.Format(text3, game.Caption));
+            var resetAllMachines = Resources.RESET_ALL_GAME_GAME_MACHINES;
+            form.AddResetParameter(string.Format(resetAllMachines, game.Caption));
             form.OnReset = new SimpleHandler(() =>
             {
                 // Index 0 is the first parameter added, so "machines only" must stay the first
