@@ -153,10 +153,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
                 }
                 else if ( bean.FilePath != null )
                 {
-                    BLStoredFileContent result1 = result.FileContent;
+                    BLStoredFileContent fileContent = result.FileContent;
                     // Only the bytes are stored in the bean. Writing them to FilePath is left to
                     // the form.
-                    bean.FileContent = result1.Content;
+                    bean.FileContent = fileContent.Content;
                 }
             }
             // Runs for every outcome, with false for a failed call or a refused creation.
