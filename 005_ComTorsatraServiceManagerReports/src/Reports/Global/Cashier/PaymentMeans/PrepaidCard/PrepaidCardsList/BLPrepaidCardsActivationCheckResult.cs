@@ -53,9 +53,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 			// One wrapped result per range in the order given; the list must be present, since
 			// Length is read without a check.
 			this.rangeCheckResults = new List<BLPrepaidCardsRangeCheckResult>(result.rangeCheckResults.Length);
-			foreach (TPrepaidCardsRangeCheckResult result2 in result.rangeCheckResults)
+			foreach (TPrepaidCardsRangeCheckResult rangeCheckResult in result.rangeCheckResults)
 			{
-				this.rangeCheckResults.Add(new BLPrepaidCardsRangeCheckResult(result2));
+				this.rangeCheckResults.Add(new BLPrepaidCardsRangeCheckResult(rangeCheckResult));
 			}
 			this.tooManyCardsError = result.tooManyCardsError;
 			this.valid = result.valid;

@@ -43,9 +43,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 			this.invalidStatusError = result.invalidStatusError;
 			this.noCardsError = result.noCardsError;
 			this.rangeCheckResults = new List<BLPrepaidCardsRangeCheckResult>(result.rangeCheckResults.Length);
-			foreach (TPrepaidCardsRangeCheckResult result2 in result.rangeCheckResults)
+			foreach (TPrepaidCardsRangeCheckResult rangeCheckResult in result.rangeCheckResults)
 			{
-				this.rangeCheckResults.Add(new BLPrepaidCardsRangeCheckResult(result2));
+				this.rangeCheckResults.Add(new BLPrepaidCardsRangeCheckResult(rangeCheckResult));
 			}
 			this.tooManyCardsError = result.tooManyCardsError;
 			this.valid = result.valid;
