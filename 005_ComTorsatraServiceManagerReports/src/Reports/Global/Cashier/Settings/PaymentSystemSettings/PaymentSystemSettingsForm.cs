@@ -218,11 +218,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pa
 
                 forbidDuplicatedCheckEdit.Checked = settings.PaymentMeansLimits.ForbidDuplicatedPaymentMeans;
                 long counting = settings.PaymentMeansLimits.MaxPaymentMeansPerPlayer;
-                bool counting2 = counting > 0;
-                maximumCheckEdit.Checked = counting2;
+                bool hasMaximum = counting > 0;
+                maximumCheckEdit.Checked = hasMaximum;
                 // A limit of zero or less means no maximum: the Maximum box is unchecked and the
                 // count keeps its previous value of 0.
-                if (counting2) {
+                if (hasMaximum) {
                     ActiveCount = counting;
                 }
             }
