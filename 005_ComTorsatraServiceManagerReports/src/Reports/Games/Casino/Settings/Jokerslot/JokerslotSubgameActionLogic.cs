@@ -176,9 +176,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
                     // it because the same data object is sent each time.
                     if (blSessionStoredFileData.Guid == null)
                     {
-                        BLSessionStoredFile file1 = CollectionUtils.GetFirstElement<BLSessionStoredFile>(
+                        BLSessionStoredFile storedFile = CollectionUtils.GetFirstElement<BLSessionStoredFile>(
                             callFileStorage.ReturnedObjects);
-                        blSessionStoredFileData.Guid = file1.Guid;
+                        blSessionStoredFileData.Guid = storedFile.Guid;
                     }
 
                     offset += dataSize;
