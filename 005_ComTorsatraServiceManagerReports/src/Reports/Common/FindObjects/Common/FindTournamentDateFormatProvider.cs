@@ -18,9 +18,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.FindObjects.Common 
 
             // The year is dropped for dates in the current local year, e.g. "05 Mar 14:30", but
             // kept otherwise, e.g. "05 Mar 2022 14:30".
-            var format1 = (date.Year != DateTime.Now.Year) ? "dd MMM yyyy HH:mm" : "dd MMM HH:mm";
+            var dateFormat = (date.Year != DateTime.Now.Year) ? "dd MMM yyyy HH:mm" : "dd MMM HH:mm";
 
-            return date.ToString(format1, System.Globalization.CultureInfo.InvariantCulture);
+            return date.ToString(dateFormat, System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }
