@@ -143,7 +143,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             // The feature manager service is shared by this service, the game service, the sub
             // view models and the final view model, so feature flags are read from one instance
             // per window.
-            var service2 = new PokerTableGroupService(
+            var tableGroupService = new PokerTableGroupService(
                 service,
                 accessRulesService,
                 usedTagRepository, 
@@ -189,7 +189,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             var creationViewModel = new CreationViewModel();
             // Several sub view models are passed both to their parent page and straight to this
             // view model, so the same instances are reachable from both places.
-            return new PokerTableGroupViewModel(messenger, service2, gameService, badBeatJackpotAdditionalViewModel, gameViewModel, restrictionsViewModel, generalViewModel, anonymousViewModel, disconnectionAdditionalViewModel, optionsViewModel, creationViewModel, allInCashoutAdditionalViewModel);    
+            return new PokerTableGroupViewModel(messenger, tableGroupService, gameService, badBeatJackpotAdditionalViewModel, gameViewModel, restrictionsViewModel, generalViewModel, anonymousViewModel, disconnectionAdditionalViewModel, optionsViewModel, creationViewModel, allInCashoutAdditionalViewModel);    
         }
     }
 }
