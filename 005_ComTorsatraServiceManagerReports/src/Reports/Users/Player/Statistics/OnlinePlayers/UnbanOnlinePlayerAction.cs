@@ -38,17 +38,17 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       Com.Torsatra.ServiceManager.Reports.Common.BLConstants constants = SessionDataCache.Instance[server].Constants;
       Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLOnlinePlayersSessionType onlinePlayersSessionType = constants.OnlinePlayersSessionType;
       BLBaseGUID active = constants.BanStatuses.Active;
-      bool flag = false;
+      bool anyRowPassed = false;
       foreach (BLOnlinePlayer data in (IEnumerable<BLOnlinePlayer>) source)
       {
         if (!((BLBaseGUID) data.SessionType.Selected).Equals((object) onlinePlayersSessionType.Poker) && !((BLBaseGUID) data.SessionType.Selected).Equals((object) onlinePlayersSessionType.Chinese))
           return false;
         // Once one row has passed, the flag stays set, but the loop goes on so the session type of
         // every remaining row is still checked.
-        if (!flag && this.IsCorrectData((IDataForBunUnbanAction) data, active))
-          flag = true;
+        if (!anyRowPassed && this.IsCorrectData((IDataForBunUnbanAction) data, active))
+          anyRowPassed = true;
       }
-      return flag;
+      return anyRowPassed;
     }
 
     /// <summary>
