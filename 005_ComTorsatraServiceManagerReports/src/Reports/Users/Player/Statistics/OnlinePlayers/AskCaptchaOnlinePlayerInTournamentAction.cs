@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
         {
             var constants = SessionDataCache.Instance[selectedObject.Server].Constants;
             var onlinePlayersSessionType = constants.OnlinePlayersSessionType;
-            var sessionType = (BLBaseGUID)((BLOnlinePlayer)selectedObject).SessionType.Selected;
+            var sessionType = ((BLOnlinePlayer)selectedObject).SessionType.Selected;
             return onlinePlayersSessionType.IsTournamentSession(sessionType);
         }
     }

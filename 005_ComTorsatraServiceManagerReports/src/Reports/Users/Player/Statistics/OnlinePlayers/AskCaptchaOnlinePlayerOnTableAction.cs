@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
         {
             var constants = SessionDataCache.Instance[selectedObject.Server].Constants;
             var onlinePlayersSessionType = constants.OnlinePlayersSessionType;
-            var sessionType = (BLBaseGUID)((BLOnlinePlayer)selectedObject).SessionType.Selected;
+            var sessionType = ((BLOnlinePlayer)selectedObject).SessionType.Selected;
             return onlinePlayersSessionType.IsTableSession(sessionType);
         }
 
@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
             var onlinePlayersSessionType = constants.OnlinePlayersSessionType;
 
             var blOnlinePlayer = (BLOnlinePlayer)selectedObject;
-            var sessionType = (BLBaseGUID)blOnlinePlayer.SessionType.Selected;
+            var sessionType = blOnlinePlayer.SessionType.Selected;
             // Rummy goes by entity id and server; other table sessions pass the whole player. Both
             // calls pass false.
             if (onlinePlayersSessionType.Rummy.Equals(sessionType))

@@ -46,7 +46,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     private readonly BLBanInfo banInfo;
 
     public BLOnlinePlayer(TOnlinePlayer transport, Com.Torsatra.ServiceManager.BizLogic.IServer server)
-      : base((TBaseTransportObject) transport, server)
+      : base(transport, server)
     {
       this.bet = TLConverter.GetMoney(transport.bet, false);
       BLCaptcha captcha = TLConverter.GetCaptcha(transport.captcha);
@@ -59,16 +59,16 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       if (transport.currency != null)
         this.currency = SessionDataCache.Instance[server].GetWalletCurrencyCode(new BLBaseGUID(transport.currency));
       // The transport gives elapsed time in milliseconds, so 90000 becomes 1 min 30 s.
-      this.elapsedTime = TimeSpan.FromMilliseconds((double) transport.elapsedTime);
+      this.elapsedTime = TimeSpan.FromMilliseconds(transport.elapsedTime);
       this.email = TLConverter.PrepareString(transport.email);
       this.face = TLConverter.PrepareString(transport.face);
       this.gainLoss = TLConverter.GetMoney(transport.gainLoss, false);
-      this.banInfo = transport.banInfo == null ? (BLBanInfo) null : new BLBanInfo(transport.banInfo);
+      this.banInfo = transport.banInfo == null ? null : new BLBanInfo(transport.banInfo);
       this.gameName = TLConverter.PrepareString(transport.gameName);
       this.gameType = TLConverter.PrepareString(transport.gameType);
       // Several addresses are joined one per line, for example "a" and "b" become "a\nb". The
       // column is a memo field so all lines show. A null or empty list leaves the value null.
-      if (!CollectionUtils.IsEmpty<string>((ICollection<string>) transport.ipAddresses))
+      if (!CollectionUtils.IsEmpty<string>(transport.ipAddresses))
         this.ipAddress = string.Join("\n", transport.ipAddresses);
       this.login = TLConverter.PrepareString(transport.login);
       string nickname = TLConverter.PrepareString(transport.nickname);
@@ -209,7 +209,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       {
         // A new link is built on each read, pairing the player GUID with the login shown as its
         // text.
-        return new PlayerExplorerLink(this.playerGuid, (IComparable) this.login, true);
+        return new PlayerExplorerLink(this.playerGuid, this.login, true);
       }
     }
 
@@ -372,7 +372,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     {
       get
       {
-        return ((BLBase) this).Guid;
+        return this.Guid;
       }
     }
 
@@ -388,7 +388,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     {
       get
       {
-        return ((BLBase) this).Server;
+        return this.Server;
       }
     }
   }

@@ -65,7 +65,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     public override object GetTransport()
     {
       System.Collections.Generic.IReadOnlyList<Com.Torsatra.ServiceManager.BizLogic.BLBaseGUID> selectedIds = this.wallets.GetSelectedIds();
-      TPlayersOnlineFilter transport = new TPlayersOnlineFilter() { casinoGameNames = this.casinoGameNames.GetGameNames(selectedIds).ToArray<string>(), chinesePokerGameNames = this.chinesePokerGameNames.GetGameNames(selectedIds).ToArray<string>(), gameNameMask = TLConverter.PrepareString(this.gameNameMask), operatingSystems = TLConverter.PrepareGUIDArray(this.operatingSystems), pokerGameNames = this.pokerGameNames.GetGameNames(selectedIds).ToArray<string>(), rummyGameNames = this.rummyGameNames.GetGameNames(selectedIds).ToArray<string>(), remoteGames = TLConverter.PrepareGuidArray(this.remoteGameGuids.GetGameIds(selectedIds)), loginDeviceIds = TLConverter.PrepareGUIDArray(this.loginDeviceIds), sessionClientTypes = TLConverter.PrepareGUIDArray((IBaseMultiSelector<BLBaseGUID>) this.sessionClientType), sessionTypes = TLConverter.PrepareGUIDArray(this.sessionType), firstName = TLConverter.PrepareString(this.FirstName), lastName = TLConverter.PrepareString(this.LastName), fullNameMask = TLConverter.PrepareString(this.FullName), ipAddress = TLConverter.PrepareString(this.IpAddress), networkNames = TLConverter.PrepareNetworkNamesArray(this.NetworkNames), playerGroups = new TPlayerGroups() { playerGroupGuids = TLConverter.PrepareGUIDArray((BaseMultiSelector<BLBaseGUID, string>) this.PlayerGroups), permanentlyIncludedInGroups = this.PlayerGroups.PermanentlyIncludedInGroups, permanentlyExcludedFromGroups = this.PlayerGroups.PermanentlyExcludedFromGroups } };
+      TPlayersOnlineFilter transport = new TPlayersOnlineFilter() { casinoGameNames = this.casinoGameNames.GetGameNames(selectedIds).ToArray<string>(), chinesePokerGameNames = this.chinesePokerGameNames.GetGameNames(selectedIds).ToArray<string>(), gameNameMask = TLConverter.PrepareString(this.gameNameMask), operatingSystems = TLConverter.PrepareGUIDArray(this.operatingSystems), pokerGameNames = this.pokerGameNames.GetGameNames(selectedIds).ToArray<string>(), rummyGameNames = this.rummyGameNames.GetGameNames(selectedIds).ToArray<string>(), remoteGames = TLConverter.PrepareGuidArray(this.remoteGameGuids.GetGameIds(selectedIds)), loginDeviceIds = TLConverter.PrepareGUIDArray(this.loginDeviceIds), sessionClientTypes = TLConverter.PrepareGUIDArray((IBaseMultiSelector<BLBaseGUID>) this.sessionClientType), sessionTypes = TLConverter.PrepareGUIDArray(this.sessionType), firstName = TLConverter.PrepareString(this.FirstName), lastName = TLConverter.PrepareString(this.LastName), fullNameMask = TLConverter.PrepareString(this.FullName), ipAddress = TLConverter.PrepareString(this.IpAddress), networkNames = TLConverter.PrepareNetworkNamesArray(this.NetworkNames), playerGroups = new TPlayerGroups() { playerGroupGuids = TLConverter.PrepareGUIDArray(this.PlayerGroups), permanentlyIncludedInGroups = this.PlayerGroups.PermanentlyIncludedInGroups, permanentlyExcludedFromGroups = this.PlayerGroups.PermanentlyExcludedFromGroups } };
       // Each player criterion gets a fresh transport object before SetUploadFilterData fills it
       // from the matching filter value.
       transport.playerLogin = new TPlayerLogin();
@@ -77,7 +77,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       transport.playerShortId = new TPlayerShortId();
       this.SetUploadFilterData(this.ShortId, transport.playerShortId);
       // InitFilter is applied last so that the base fields are set on the finished transport.
-      return this.InitFilter((TBaseFilter) transport);
+      return this.InitFilter(transport);
     }
 
     [FilterCategory]
@@ -199,7 +199,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       }
       set
       {
-        this.loginDeviceIds = value != null ? new BLBaseGUID(value) : (BLBaseGUID) null;
+        this.loginDeviceIds = value != null ? new BLBaseGUID(value) : null;
       }
     }
 

@@ -39,13 +39,13 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       Com.Torsatra.ServiceManager.Reports.Common.ServerConstants.BLOnlinePlayersSessionType onlinePlayersSessionType = constants.OnlinePlayersSessionType;
       foreach (BLOnlinePlayer blOnlinePlayer in list)
       {
-        if (!onlinePlayersSessionType.IsTournamentSession((BLBaseGUID) blOnlinePlayer.SessionType.Selected))
+        if (!onlinePlayersSessionType.IsTournamentSession(blOnlinePlayer.SessionType.Selected))
           return false;
       }
       BLBaseGUID active = constants.BanStatuses.Active;
       foreach (BLOnlinePlayer data in list)
       {
-        if (this.IsCorrectData((IDataForBunUnbanAction) data, active))
+        if (this.IsCorrectData(data, active))
           return true;
       }
       return false;
@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     /// </summary>
     protected override void Execute(IList<BLBase> selectedObjects, Com.Torsatra.ServiceManager.BizLogic.IServer server)
     {
-      new Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.BanInTournamentActionLogic((IEnumerable<IDataForBunUnbanAction>) selectedObjects.Cast<Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.IDataForBunUnbanAction>(), server).Call(false);
+      new Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.BanInTournamentActionLogic(selectedObjects.Cast<Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.IDataForBunUnbanAction>(), server).Call(false);
     }
   }
 }

@@ -41,11 +41,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
       bool anyRowPassed = false;
       foreach (BLOnlinePlayer data in (IEnumerable<BLOnlinePlayer>) source)
       {
-        if (!((BLBaseGUID) data.SessionType.Selected).Equals((object) onlinePlayersSessionType.Poker) && !((BLBaseGUID) data.SessionType.Selected).Equals((object) onlinePlayersSessionType.Chinese))
+        if (!data.SessionType.Selected.Equals(onlinePlayersSessionType.Poker) && !data.SessionType.Selected.Equals(onlinePlayersSessionType.Chinese))
           return false;
         // Once one row has passed, the flag stays set, but the loop goes on so the session type of
         // every remaining row is still checked.
-        if (!anyRowPassed && this.IsCorrectData((IDataForBunUnbanAction) data, active))
+        if (!anyRowPassed && this.IsCorrectData(data, active))
           anyRowPassed = true;
       }
       return anyRowPassed;
@@ -57,7 +57,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Statistics.On
     /// </summary>
     protected override void Execute(IList<BLBase> selectedObjects, Com.Torsatra.ServiceManager.BizLogic.IServer server)
     {
-      new Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.UnbanOnTableActionLogic((IEnumerable<IDataForBunUnbanAction>) selectedObjects.Cast<Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.IDataForBunUnbanAction>(), server).Call();
+      new Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.UnbanOnTableActionLogic(selectedObjects.Cast<Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.FraudControl.BanList.IDataForBunUnbanAction>(), server).Call();
     }
   }
 }
