@@ -18,7 +18,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Af
         private readonly BLWebmaster webmaster;
 
         protected BLAffiliateAnalizerRecord(TWebmasterAnalizerRecord record, IServer server)
-          : base((TBaseTransportObject)record, server)
+          : base(record, server)
         {
             // The player field is set here, not declared here; the base class owns it, so
             // PlayerName depends on this assignment happening in the constructor.
@@ -49,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Af
             {
                 // A new link is built on every read; the affiliate's display name is the
                 // comparable value, so sorting the column sorts by name.
-                return new AffiliateExplorerLink(this.webmaster, (IComparable)this.webmaster.IdentifyName);
+                return new AffiliateExplorerLink(this.webmaster, this.webmaster.IdentifyName);
             }
         }
 

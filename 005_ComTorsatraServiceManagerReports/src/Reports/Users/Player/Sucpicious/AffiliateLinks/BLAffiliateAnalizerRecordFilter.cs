@@ -58,9 +58,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Af
             webmasterAnalizerFilter.webmasterAccount = TLConverter.PrepareString(this.accountMask);
             webmasterAnalizerFilter.webmasterStatuses = TLConverter.PrepareGUIDArray(this.statuses);
             // Cast to the transport base type so InitFilter can work on any report filter.
-            TransportLayer.TBaseFilter filter = (TransportLayer.TBaseFilter)webmasterAnalizerFilter;
+            TransportLayer.TBaseFilter filter = webmasterAnalizerFilter;
             this.InitFilter(filter);
-            return (object)filter;
+            return filter;
         }
 
         [DescriptionText("Date range")]

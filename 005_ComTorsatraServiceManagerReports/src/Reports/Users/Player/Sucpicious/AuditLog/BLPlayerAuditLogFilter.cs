@@ -53,9 +53,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Au
                 playerGuids = TLConverter.PrepareGUIDArray(this.Ids),
                 detailsMask = TLConverter.PrepareString(this.Details)
             };
-            TransportLayer.TBaseFilter filter = (TransportLayer.TBaseFilter)playerAuditLogFilter;
+            TransportLayer.TBaseFilter filter = playerAuditLogFilter;
             this.InitFilter(filter);
-            return (object)filter;
+            return filter;
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Au
             // When the player acted on themselves, or an admin did, the initiator keeps its text
             // but loses its link button (false). The && binds first, so an admin check only
             // happens when Initiator is not null.
-            if (this.InitiatorLink.Value.Equals(this.ObjectLink.Value) || this.Initiator != null && initiatorTypes.Admin.Equals((object)this.Initiator.Type))
+            if (this.InitiatorLink.Value.Equals(this.ObjectLink.Value) || this.Initiator != null && initiatorTypes.Admin.Equals(this.Initiator.Type))
                 this.PlayerInitiatorLink = new LinkValue(this.InitiatorLink.Value, false);
             else
                 this.PlayerInitiatorLink = this.InitiatorLink;

@@ -35,10 +35,10 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.De
             // Only the inherited Ids are sent; an empty or null list is handled however
             // PrepareGUIDArray handles it.
             depositAnalizerFilter.players = TLConverter.PrepareGUIDArray(this.Ids);
-            TransportLayer.TBaseFilter filter = (TransportLayer.TBaseFilter)depositAnalizerFilter;
+            TransportLayer.TBaseFilter filter = depositAnalizerFilter;
             // InitFilter runs after players is set, so the base only adds its shared fields.
             this.InitFilter(filter);
-            return (object)filter;
+            return filter;
         }
 
         protected BLDepositAnalizerFilter()

@@ -25,26 +25,26 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.De
         private readonly BLUser player;
 
         protected BLDepositAnalizerRecord(TPlayerDeposit info, IServer server)
-          : base((TBaseTransportObject)info, server)
+          : base(info, server)
         {
             this.player = TLConverter.GetUser(info.player, server);
             // The payment system is resolved from the SYNTH_PAYMENT_SYSTEMS dictionary by the
             // transport type value.
             this.TransTypeSelector = TLConverter.GetTypesSelector("SYNTH_PAYMENT_SYSTEMS", server, info.transType);
-            this.Date = TLConverterBase.GetDateTime(((TAbstractDeposit)info).date);
-            this.CCNum = ((TAbstractDeposit)info).ccNum;
-            this.ExtID = ((TAbstractDeposit)info).externalId;
-            this.IntID = TLConverterBase.GetBaseGUID(((TAbstractDeposit)info).internalId);
+            this.Date = TLConverterBase.GetDateTime(info.date);
+            this.CCNum = info.ccNum;
+            this.ExtID = info.externalId;
+            this.IntID = TLConverterBase.GetBaseGUID(info.internalId);
             // The order amount is in the payment currency; the top-up amount is what reached the
             // wallet, so the two can differ.
-            this.CurrencyAmount = new CurrencyMoney(((TAbstractDeposit)info).currencyAmount);
-            this.WalletAmount = TLConverter.GetMoney(((TAbstractDeposit)info).walletAmount);
+            this.CurrencyAmount = new CurrencyMoney(info.currencyAmount);
+            this.WalletAmount = TLConverter.GetMoney(info.walletAmount);
             // Without promotions the list stays null, not empty, so the column and its descriptor
             // have to cope with null.
-            if (((TAbstractDeposit)info).promoUsages != null)
-                this.PromoUsages = (IReadOnlyList<BLPromoUsageGuidAndType>)((IEnumerable<TPromoUsageGuidAndType>)((TAbstractDeposit)info).promoUsages).Select<TPromoUsageGuidAndType, BLPromoUsageGuidAndType>((Func<TPromoUsageGuidAndType, BLPromoUsageGuidAndType>)(promoUsageGuidAndType => new BLPromoUsageGuidAndType(promoUsageGuidAndType, server))).ToList<BLPromoUsageGuidAndType>();
+            if (info.promoUsages != null)
+                this.PromoUsages = info.promoUsages.Select<TPromoUsageGuidAndType, BLPromoUsageGuidAndType>(promoUsageGuidAndType => new BLPromoUsageGuidAndType(promoUsageGuidAndType, server)).ToList<BLPromoUsageGuidAndType>();
             // Kept for the row colour even though the column starts hidden.
-            this.IsFraud = ((TAbstractDeposit)info).fraud;
+            this.IsFraud = info.fraud;
         }
 
         [CommonCategory]

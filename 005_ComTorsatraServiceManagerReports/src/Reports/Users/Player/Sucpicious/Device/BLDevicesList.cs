@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.De
             string name = TLConverter.PrepareString(transport.loginName);
             // The link is built from the id and login name alone, with the login name as its sort
             // value; no player object is loaded.
-            this.PlayerLink = new PlayerExplorerLink(id, (System.IComparable)name, true);
+            this.PlayerLink = new PlayerExplorerLink(id, name, true);
         }
 
         [DisplayText("Face")]
