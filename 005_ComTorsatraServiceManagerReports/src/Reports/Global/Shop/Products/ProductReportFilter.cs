@@ -88,7 +88,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
         status = TLConverter.PrepareGUIDArray(status)
       };
       // InitFilter fills the common base filter fields on the same object before it is sent.
-      return this.InitFilter((TBaseFilter) tproductListFilter);
+      return this.InitFilter(tproductListFilter);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products
   public class ProductStatusEnumConverter : GuidEnumConverter<ProductStatus>
   {
     public ProductStatusEnumConverter(ProductStatusIds productStatusIds)
-      : base((IReadOnlyDictionary<ProductStatus, BLBaseGUID>) new Dictionary<ProductStatus, BLBaseGUID>()
+      : base(new Dictionary<ProductStatus, BLBaseGUID>()
       {
         [ProductStatus.Active] = productStatusIds.Active,
         [ProductStatus.Disabled] = productStatusIds.Disabled

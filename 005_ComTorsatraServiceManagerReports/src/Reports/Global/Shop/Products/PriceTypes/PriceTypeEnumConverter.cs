@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Price
   public class PriceTypeEnumConverter : GuidEnumConverter<PriceType>
   {
     public PriceTypeEnumConverter(PriceTypeIds priceTypeIds)
-      : base((IReadOnlyDictionary<PriceType, BLBaseGUID>) new Dictionary<PriceType, BLBaseGUID>()
+      : base(new Dictionary<PriceType, BLBaseGUID>()
       {
         [PriceType.Dia] = priceTypeIds.Dia,
         [PriceType.AppStore] = priceTypeIds.AppStore,

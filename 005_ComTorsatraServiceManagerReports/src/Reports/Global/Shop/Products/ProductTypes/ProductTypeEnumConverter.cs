@@ -11,7 +11,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Produ
     public class ProductTypeEnumConverter : GuidEnumConverter<ProductType>
     {
         public ProductTypeEnumConverter(ProductTypeIds productTypeIds)
-          : base((IReadOnlyDictionary<ProductType, BLBaseGUID>)new Dictionary<ProductType, BLBaseGUID>()
+          : base(new Dictionary<ProductType, BLBaseGUID>()
           {
               [ProductType.Clc] = productTypeIds.Clc,
               [ProductType.Dia] = productTypeIds.Dia

@@ -10,7 +10,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.View
     /// handling.
     /// </summary>
     public ProductWindow(ProductViewModel viewModel)
-      : base((BaseViewModel) viewModel)
+      : base(viewModel)
     {
       this.InitializeComponent();
     }

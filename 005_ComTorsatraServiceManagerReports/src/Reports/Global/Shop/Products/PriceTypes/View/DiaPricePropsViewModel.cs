@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Price
             this.Amount = generalProperties.Amount;
         }
 
-        public override PriceGeneralProperties Save() => (PriceGeneralProperties)new DiaPriceGeneralProperties()
+        public override PriceGeneralProperties Save() => new DiaPriceGeneralProperties()
         {
             Amount = this.amount
         };
@@ -40,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Price
         {
             if (!(propertyName == "Amount") || this.Amount != 0M)
                 yield break;
-            yield return new ValidationError((object)"Value must be positive", false);
+            yield return new ValidationError("Value must be positive", false);
         }
     }
 }

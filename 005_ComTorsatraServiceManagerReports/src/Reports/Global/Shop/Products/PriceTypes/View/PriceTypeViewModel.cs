@@ -17,9 +17,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Price
     public static PriceTypeViewModel Create(PriceType type)
     {
       if (type == PriceType.Dia)
-        return (PriceTypeViewModel) new DiaPricePropsViewModel();
+        return new DiaPricePropsViewModel();
       PriceType plainType = type;
-      throw new ArgumentOutOfRangeException(nameof (type), (object) plainType, (string) null);
+      throw new ArgumentOutOfRangeException(nameof (type), plainType, null);
     }
   }
 }

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Produ
       this.Amount = generalProperties.Amount;
     }
 
-    public override ProductGeneralProperties Save() => (ProductGeneralProperties) new ClcProductGeneralProperties()
+    public override ProductGeneralProperties Save() => new ClcProductGeneralProperties()
     {
       Amount = this.amount
     };
@@ -39,7 +39,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Produ
     {
       if (!(propertyName == "Amount") || this.Amount != 0M)
         yield break;
-      yield return new ValidationError((object) "Value must be positive", false);
+      yield return new ValidationError("Value must be positive", false);
     }
   }
 }

@@ -16,9 +16,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.Produ
     public static ProductTypeViewModel Create(ProductType type)
     {
       if (type == ProductType.Clc)
-        return (ProductTypeViewModel) new ClcProductPropsViewModel();
+        return new ClcProductPropsViewModel();
       ProductType plainType = type;
-      throw new ArgumentOutOfRangeException(nameof (type), (object) plainType, (string) null);
+      throw new ArgumentOutOfRangeException(nameof (type), plainType, null);
     }
   }
 }
