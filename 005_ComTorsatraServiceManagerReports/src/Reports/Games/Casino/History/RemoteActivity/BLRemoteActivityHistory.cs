@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.History.Remot
         // ReSharper disable UnusedAutoPropertyAccessor.Global
 
         [CommonCategory, DisplayText("Internal ID")]
-        public string Id => BLHelper.GuidToShortString((BLBaseGUID)base.Guid);
+        public string Id => BLHelper.GuidToShortString(base.Guid);
 
         [CommonCategory, DisplayText("Player"), ShowLinkButton]
         public PlayerExplorerLink PlayerLogin { get; }

@@ -21,11 +21,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Comm
         private readonly BLContestJackpotSettings settings;
 
         public BLContestJackpot(BLJackpotInfo jackpotInfo)
-            : base((BLBaseGUID)jackpotInfo.Guid)
+            : base(jackpotInfo.Guid)
         {
             // Wraps the selected type in a new BLBaseGUID rather than keeping the selector's own
             // instance.
-            jackpotType = new BLBaseGUID((BLBaseGUID)jackpotInfo.JackpotType.Selected);
+            jackpotType = new BLBaseGUID(jackpotInfo.JackpotType.Selected);
             name = jackpotInfo.Name;
             moneyType = jackpotInfo.WalletId;
             currentAmount = jackpotInfo.CurrentAmount;

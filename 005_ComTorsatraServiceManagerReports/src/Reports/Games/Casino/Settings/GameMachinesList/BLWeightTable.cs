@@ -18,8 +18,8 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             // kept.
             foreach ( var weightItem in transport.parameters )
             {
-                if ((( TIdentifiableTransportObject)weightItem).guid != null && !weightTableItems.ContainsKey( new BLBaseGUID( ( (TIdentifiableTransportObject) weightItem).guid ) ) )
-                    weightTableItems.Add( new BLBaseGUID(( (TIdentifiableTransportObject)weightItem).guid ), weightItem.value );
+                if (weightItem.guid != null && !weightTableItems.ContainsKey( new BLBaseGUID( weightItem.guid ) ) )
+                    weightTableItems.Add( new BLBaseGUID(weightItem.guid ), weightItem.value );
             }
         }
         

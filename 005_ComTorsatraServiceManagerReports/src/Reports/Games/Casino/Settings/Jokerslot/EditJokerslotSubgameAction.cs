@@ -24,7 +24,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
         {
             // The cast throws if the selection is anything other than a BLJokerslotSubgame.
             BLJokerslotSubgame subgame = (BLJokerslotSubgame) selectedObject;
-            new JokerslotSubgameActionLogic(subgame.Server, (BLBaseGUID)subgame.Guid, subgame.Active, GetCaption()).Call();
+            new JokerslotSubgameActionLogic(subgame.Server, subgame.Guid, subgame.Active, GetCaption()).Call();
         }
     }
 }

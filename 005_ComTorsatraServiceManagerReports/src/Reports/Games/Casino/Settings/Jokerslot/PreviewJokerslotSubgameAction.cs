@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
             BLJokerslotSubgame subgame = (BLJokerslotSubgame)selectedObject;
 
             // The subgame GUID goes in as the table parameter in its long string form.
-            SystemHelpers.OpenUrl(server.Url + string.Format("/redirect?to=gamesdemo&table={0}&adminsessionId={1}", ((BLBaseGUID)subgame.Guid).ToLongString(), server.SessionGUID));
+            SystemHelpers.OpenUrl(server.Url + string.Format("/redirect?to=gamesdemo&table={0}&adminsessionId={1}", subgame.Guid.ToLongString(), server.SessionGUID));
         }
     }
 

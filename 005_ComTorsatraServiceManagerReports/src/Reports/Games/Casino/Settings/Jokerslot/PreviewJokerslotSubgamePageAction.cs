@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Joke
 
             // This page takes the subgame GUID as the id parameter, while the game preview passes
             // it as table.
-            SystemHelpers.OpenUrl(server.Url + string.Format("/redirect?to=jokerslotadmingamepage&id={0}&adminsessionId={1}", ((BLBaseGUID)subgame.Guid).ToLongString(), server.SessionGUID));
+            SystemHelpers.OpenUrl(server.Url + string.Format("/redirect?to=jokerslotadmingamepage&id={0}&adminsessionId={1}", subgame.Guid.ToLongString(), server.SessionGUID));
         }
     }
 }

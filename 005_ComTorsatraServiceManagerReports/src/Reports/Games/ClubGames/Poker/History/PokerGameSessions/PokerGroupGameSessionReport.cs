@@ -33,7 +33,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
     protected PokerGroupGameSessionReport(TPokerSession transport, IServer server) : base(transport, server)
     {
-      SessionIdString = ((BLBaseGUID)Guid).ToShortString();
+      SessionIdString = Guid.ToShortString();
       BLUser user = TLConverter.GetUser(transport.user, server);
       Face = user?.Face;
       ShortId = user?.ShortId;

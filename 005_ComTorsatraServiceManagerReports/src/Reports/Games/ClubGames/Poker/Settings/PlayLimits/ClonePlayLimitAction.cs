@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         protected override void Execute(BLBase selectedObject)
         {
             // Passing true opens the manage window in clone mode, seeded from the selected limit.
-            new ManagePlayLimitsActionLogic((BLBaseGUID) selectedObject.Guid, selectedObject.Server, true).Call();
+            new ManagePlayLimitsActionLogic(selectedObject.Guid, selectedObject.Server, true).Call();
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         protected override void Execute(BLBase selectedObject)
         {
             // The manage window opens for the selected limit without cloning.
-            new ManagePlayLimitsActionLogic((BLBaseGUID) selectedObject.Guid, selectedObject.Server).Call();
+            new ManagePlayLimitsActionLogic(selectedObject.Guid, selectedObject.Server).Call();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             var args = new TSetPokerTableGroupStatusArgs
             {
                 active = enable,
-                ids = selectedObjects.Select(selected => TLConverter.PrepareGuid((BLBaseGUID)selected.Guid)).ToArray(),
+                ids = selectedObjects.Select(selected => TLConverter.PrepareGuid(selected.Guid)).ToArray(),
             };
             AsyncCallEventArgs result = await SimplifiedServiceCall.CallAsync(MethodIdCM.SET_POKER_TABLE_GROUP_STATUS, controller.CurrentServer, new object[] { args }, null);
             if (result.IsLoaded)

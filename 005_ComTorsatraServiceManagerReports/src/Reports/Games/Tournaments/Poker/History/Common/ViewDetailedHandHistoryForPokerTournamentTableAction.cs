@@ -13,7 +13,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
         protected override bool CheckState(BLBase selectedObject)
         {
             // Enabled only when the table's Hands link is marked as shown.
-            return ((LinkValue)((BLBasePokerTournamentTable)selectedObject).Hands).Showlink;
+            return ((BLBasePokerTournamentTable)selectedObject).Hands.Showlink;
         }
 
         protected override void Execute(BLBase selectedObject, ReportsBase.IController controller)

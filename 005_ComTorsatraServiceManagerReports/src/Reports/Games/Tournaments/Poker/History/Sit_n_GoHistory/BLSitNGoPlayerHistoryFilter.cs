@@ -230,7 +230,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 				thirdPartySoft = TLConverter.PrepareGUIDArray(ThirdPartySoft),
 				banned = WasBanned.Selected
 			};
-			((TAbstractTournamentFilter)filter).attributes = TLConverter.PrepareAttributeStates(Attribute.States);
+			filter.attributes = TLConverter.PrepareAttributeStates(Attribute.States);
 
 			// The base call runs last, after all player-level fields are set, and its result is
 			// what this method returns.

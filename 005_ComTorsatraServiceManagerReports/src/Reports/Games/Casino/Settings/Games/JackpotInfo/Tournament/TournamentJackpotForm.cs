@@ -157,7 +157,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
 			// Needs walletCurrencyCodes and a selected wallet whose key is in it, or the lookup
 			// throws. A positive amount gives text like "500 EUR"; zero or below falls back to the
 			// generic wording.
-			string initialAmountText = this.InitialAmount > 0 ? $"{this.InitialAmount} {this.walletCurrencyCodes[( BLBaseGUID )this.Wallet]}" : "initial amount";
+			string initialAmountText = this.InitialAmount > 0 ? $"{this.InitialAmount} {this.walletCurrencyCodes[this.Wallet]}" : "initial amount";
 			string text              = $"If jackpot is less than {initialAmountText} system will automatically add money to jackpot";
 			this.initialLayoutControlItem.OptionsToolTip.IconToolTip = text;
 		}
@@ -209,7 +209,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
 			// Both currency labels follow the selected wallet. The tooltip is rebuilt here too,
 			// since it embeds the currency code.
-			string currencyCode = this.walletCurrencyCodes[( BLBaseGUID )this.Wallet];
+			string currencyCode = this.walletCurrencyCodes[this.Wallet];
 			this.currentCurrencyCodeLabelItem.Text = currencyCode;
 			this.initialCurrencyCodeLabelItem.Text = currencyCode;
 

@@ -26,7 +26,7 @@ internal class SuspiciousPokerGameSessionReport : BLReportBase
     protected SuspiciousPokerGameSessionReport(TSuspiciousPokerGameSession transport, IServer server)
         : base(transport, server)
     {
-        SessionIdString = ((BLBaseGUID)base.Guid).ToShortString();
+        SessionIdString = base.Guid.ToShortString();
 
         StartDate = TLConverterBase.GetDateTime(transport.startDate);
 
@@ -94,7 +94,7 @@ internal class SuspiciousPokerGameSessionReport : BLReportBase
 
         // The hands count is cast to int. The link is enabled only for a positive count, and the
         // hand history action uses this flag to decide whether it is available.
-        var hands = (int)transport.hands;
+        var hands = transport.hands;
 
         Hands = new NumericLinkValue(hands, hands > 0);
 

@@ -31,7 +31,7 @@ internal class PokerTableStatisticsByPositionReport : PokerGameStatisticsReport
     /// <summary>
     /// This cast assumes that the selector's Selected value is a BLBaseGUID.
     /// </summary>
-    public BLBaseGUID PlayerPositionId => (BLBaseGUID)PlayerPosition.Selected;
+    public BLBaseGUID PlayerPositionId => PlayerPosition.Selected;
 
     public override string GetCaption()
     {

@@ -62,7 +62,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
         [FilterCategory]
         [DisplayText("Contest name")]
-        [EditMaskString((EditMaskKeys)(EditMaskKeys.GoodDigitals|EditMaskKeys.LettersRus|EditMaskKeys.LettersLat))]
+        [EditMaskString(EditMaskKeys.GoodDigitals|EditMaskKeys.LettersRus|EditMaskKeys.LettersLat)]
         public string LeaderboardName
         {
             get { return name; }
@@ -87,7 +87,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
 
         [FilterCategory]
         [DisplayText("Player")]
-        [EditMaskString((EditMaskKeys)(EditMaskKeys.GoodDigitals | EditMaskKeys.LettersRus | EditMaskKeys.LettersLat))]
+        [EditMaskString(EditMaskKeys.GoodDigitals | EditMaskKeys.LettersRus | EditMaskKeys.LettersLat)]
         [UploadFilterDataText("logins")]
         public UploadFilterData<string> UserLoginMask
         {

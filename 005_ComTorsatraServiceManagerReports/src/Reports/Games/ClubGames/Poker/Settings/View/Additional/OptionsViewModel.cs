@@ -90,11 +90,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             // Each child, and the jackpot selector inside its view model, is set read-only one by
             // one because setting it on this view model does not reach them.
             IsReadOnly = true;
-            ((BaseViewModel)BadBeatJackpotViewModel.BadBeatJackpotSingleSelectionViewModel).IsReadOnly = true;
-            ((BaseViewModel)BadBeatJackpotViewModel).IsReadOnly = true;
-            ((BaseViewModel)AnonymousViewModel).IsReadOnly = true;
-            ((BaseViewModel)DisconnectionViewModel).IsReadOnly = true;
-            ((BaseViewModel)AllInCashoutViewModel).IsReadOnly = true;
+            BadBeatJackpotViewModel.BadBeatJackpotSingleSelectionViewModel.IsReadOnly = true;
+            BadBeatJackpotViewModel.IsReadOnly = true;
+            AnonymousViewModel.IsReadOnly = true;
+            DisconnectionViewModel.IsReadOnly = true;
+            AllInCashoutViewModel.IsReadOnly = true;
         }
 
         /// <summary>

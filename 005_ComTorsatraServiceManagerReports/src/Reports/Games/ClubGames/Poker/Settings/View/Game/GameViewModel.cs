@@ -271,7 +271,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
             RakeStructureEditor.IsReadOnly = true;
             foreach (var option in Options)
             {
-                ((BaseViewModel)option).IsReadOnly = true;
+                option.IsReadOnly = true;
             }
         }
 

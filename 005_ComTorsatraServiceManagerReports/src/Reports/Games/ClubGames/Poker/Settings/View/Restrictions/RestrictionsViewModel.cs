@@ -109,7 +109,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Sett
         public override void SetViewMode()
         {
             base.SetViewMode();
-            ((BaseViewModel)PasswordViewModel).IsReadOnly = true;
+            PasswordViewModel.IsReadOnly = true;
         }
 
         /// <summary>

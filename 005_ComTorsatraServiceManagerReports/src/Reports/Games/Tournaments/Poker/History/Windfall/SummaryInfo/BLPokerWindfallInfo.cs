@@ -17,12 +17,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 		/// Wraps the transport's history in a windfall history before the shared constructor runs.
 		/// </summary>
 		protected BLPokerWindfallInfo(TPokerTournamentInfo transport, IServer server)
-			:this(new BLPokerWindfallHistory(transport.history, server), transport as TAbstractTournamentInfo, server)
+			:this(new BLPokerWindfallHistory(transport.history, server), transport, server)
 		{
 		}
 
 		protected BLPokerWindfallInfo(TChinesePokerTournamentInfo transport, IServer server)
-			: this(new BLPokerWindfallHistory((TPokerTournamentHistory)transport.history, server), transport as TAbstractTournamentInfo, server)
+			: this(new BLPokerWindfallHistory((TPokerTournamentHistory)transport.history, server), transport, server)
 		{
 		}
 

@@ -73,7 +73,7 @@ internal abstract class BLBaseTournamentAction : BLReportBase
     }
 
     protected BLBaseTournamentAction(TTournamentAction transport, IServer server)
-        : base((TBaseTransportObject)transport, server)
+        : base(transport, server)
     {
         Date = TLConverterBase.GetDateTime(transport.date);
         Details = StringUtils.ReplaceEndsOfLines(transport.details);

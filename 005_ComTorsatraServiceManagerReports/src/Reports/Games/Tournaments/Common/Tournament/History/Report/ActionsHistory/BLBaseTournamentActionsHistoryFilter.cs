@@ -144,7 +144,7 @@ internal abstract class BLBaseTournamentActionsHistoryFilter : BLReportBaseFilte
         tTournamentActionsHistoryFilter.login = new TPlayerLogin();
         SetUploadFilterData(PlayerMask, tTournamentActionsHistoryFilter.login);
         // InitFilter fills the base filter fields last, after the report-specific ones are set.
-        InitFilter((TBaseFilter)tTournamentActionsHistoryFilter);
+        InitFilter(tTournamentActionsHistoryFilter);
         return tTournamentActionsHistoryFilter;
     }
 }

@@ -66,7 +66,7 @@ internal class TournamentActionAmount : ISummableValuesContainer, IComparable<To
         {
             BLBaseGUID ticket = constants.TournamentRegistrationTypes.Ticket;
             BLBaseGUID registrationType = TLConverterBase.GetBaseGUID(transport.registrationType);
-            if (((object)ticket).Equals((object)registrationType))
+            if (ticket.Equals(registrationType))
             {
                 values.Add(new SummableValue(SummableValueType.Ticket, 1));
                 return FormatMoney(tournamentTicketAmount, "by ticket");
