@@ -34,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.TamperToken
         {
             BLTamperToken tamperToken = (BLTamperToken) selectedObject;
             BLTamperTokenStatuses tTokenStatuses = SessionDataCache.Instance[tamperToken.Server].Constants.TamperTokenStatuses;
-            BLBaseGUID tStatus = (BLBaseGUID) tamperToken.Status.Selected;
+            BLBaseGUID tStatus = tamperToken.Status.Selected;
             return tStatus.Equals(tTokenStatuses.Active) || tStatus.Equals(tTokenStatuses.CannotObtainNewTokenActive);
         }
 

@@ -25,7 +25,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.TamperToken
         /// </summary>
         private static Color? FormatStatusColor(TypesSelector status, BLReportBase context)
         {
-            BLBaseGUID selected = (BLBaseGUID) status.Selected;
+            BLBaseGUID selected = status.Selected;
             BLTamperTokenStatuses tTokenStatuses = context.Constants.TamperTokenStatuses;
             if (selected.Equals(tTokenStatuses.Active))
             {

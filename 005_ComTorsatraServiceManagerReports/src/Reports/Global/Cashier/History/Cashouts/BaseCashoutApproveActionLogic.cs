@@ -55,7 +55,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cas
         }
 
         protected BaseCashoutApproveActionLogic(BLUser user, Money amount, string comment, IServer server, IReadOnlyList<PlayerAttribute> playerAttributes)
-            : this(user.UserType, (BLBaseGUID)user.Guid, user.Name, user.FullName, user.Status, amount, comment, server, CashoutBean.CashoutOperationType.Cashout, playerAttributes)
+            : this(user.UserType, user.Guid, user.Name, user.FullName, user.Status, amount, comment, server, CashoutBean.CashoutOperationType.Cashout, playerAttributes)
         {
         }
 

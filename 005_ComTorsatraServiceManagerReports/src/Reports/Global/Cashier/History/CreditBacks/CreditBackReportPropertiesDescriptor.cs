@@ -27,7 +27,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Cre
         {
             // The status selector's Selected value is expected to be a BLBaseGUID; the cast throws
             // if it is anything else.
-            BLBaseGUID statusId = (BLBaseGUID)context.Status.Selected;
+            BLBaseGUID statusId = context.Status.Selected;
             BLPaymentOperationStatuses statuses = context.Constants.PaymentOperationStatuses;
 
             if (statusId.Equals(statuses.Failed))

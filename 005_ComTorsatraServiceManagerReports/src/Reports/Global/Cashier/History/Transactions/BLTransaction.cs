@@ -42,7 +42,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.History.Tra
 
             var internalId = TLConverterBase.GetBaseGUID(transaction.internalId);
             var oper = Constants.TransactionOperations;
-            var operValue = (BLBaseGUID) OperationsSelector.Selected;
+            var operValue = OperationsSelector.Selected;
             // The Internal ID link is active only for deposits and withdrawals; other operation
             // types show the id as plain text.
             InternalId = new LinkValue(internalId, operValue.Equals(oper.Deposit) || operValue.Equals(oper.Withdrawal));

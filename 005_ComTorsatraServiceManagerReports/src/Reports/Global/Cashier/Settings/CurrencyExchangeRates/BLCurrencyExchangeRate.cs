@@ -73,7 +73,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Cu
 
         public BLBaseGUID CurrencyId
         {
-            get => (BLBaseGUID) currency.Selected;
+            get => currency.Selected;
         }
 
         public decimal Rate

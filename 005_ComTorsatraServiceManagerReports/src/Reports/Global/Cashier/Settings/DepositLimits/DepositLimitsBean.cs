@@ -87,7 +87,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
             /// </summary>
             public BLBaseGUID PaymentSystemId
             {
-                get { return (BLBaseGUID)this.baseLimit.PaymentSystemType.Selected; }
+                get { return this.baseLimit.PaymentSystemType.Selected; }
             }
 
             public string PaymentSystemName
@@ -97,7 +97,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
 
             public BLBaseGUID CurrencyId
             {
-                get { return (BLBaseGUID)this.baseLimit.Currency.Selected; }
+                get { return this.baseLimit.Currency.Selected; }
             }
 
             public string CurrencyName

@@ -40,7 +40,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.De
 			var depositLimits = (BLDepositLimitsForPlayer)selectedObject;
 			var server = depositLimits.Server;
 			if (PermissionsUtils.Check(GetPermissions(), server))
-				new DepositLimitsActionLogic((BLDepositLimits)depositLimits, depositLimits.User, server, controller.CurrentReportContext)
+				new DepositLimitsActionLogic(depositLimits, depositLimits.User, server, controller.CurrentReportContext)
 					.Call();
 			else
 				OpenObjectManager.Instance.OpenObject(depositLimits);

@@ -75,7 +75,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.Settings.Pr
             // The old players filter is present only when the server sent one; otherwise it stays
             // null.
             OldPlayersFilter = limits.oldPlayersFilter is not null ?
-                PromoCodeLimitsOldPlayersFilterTransportConverter.Create( (TPromoCodeLimitsOldPlayersFilter) limits.oldPlayersFilter, server ) : null;
+                PromoCodeLimitsOldPlayersFilterTransportConverter.Create( limits.oldPlayersFilter, server ) : null;
 
             PlayersFilterId = limits.playersFilterId.GetBaseGUID();
 

@@ -21,7 +21,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Tools.Templates.Mes
 
         protected override async void Execute(BLBase selectedObject)
         {
-            MethodCallInfo call = new EmailTemplateRepository(selectedObject.Server).GetMailTemplateForEdit((BLBaseGUID)selectedObject.Guid);
+            MethodCallInfo call = new EmailTemplateRepository(selectedObject.Server).GetMailTemplateForEdit(selectedObject.Guid);
             AsyncCallEventArgs args = await new MethodsSerialCall(selectedObject.Server, null, call).CallAsync();
             BLEmailTemplateEditable template = args.IsLoaded ? args.Objects.OfType<BLEmailTemplateEditable>().FirstOrDefault() : null;
             if (template != null)

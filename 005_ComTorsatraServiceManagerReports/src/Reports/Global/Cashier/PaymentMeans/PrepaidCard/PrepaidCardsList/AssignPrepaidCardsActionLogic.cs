@@ -63,7 +63,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
 				check.InactiveCost == null ? string.Empty : ", inactive cost " + check.InactiveCost, agent.Login);
 			if (MessageHelper.ShowQuestionMessage(question) != DialogResult.Yes)
 				return;
-			var args = new BLAssignPrepaidCardsArgs(form.ActivateCards, (BLBaseGUID)agent.User.Guid, identifiers, form.PaymentType);
+			var args = new BLAssignPrepaidCardsArgs(form.ActivateCards, agent.User.Guid, identifiers, form.PaymentType);
 			AsyncCallEventArgs assignCall = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.ASSIGN_PREPAID_CARDS, server,
 				new object[] { args.CreateTransport() }, typeof(BLPrepaidCard));
 			if (assignCall.IsLoaded)

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             {
                 // Status.Selected is cast to BLBaseGUID so that it can be compared with the
                 // server's status constants.
-                BLBaseGUID status = ( BLBaseGUID ) selectedObject.Status.Selected;
+                BLBaseGUID status = selectedObject.Status.Selected;
                 if ( status.Equals( statuses.Active ) == false && status.Equals( statuses.Inactive ) == false )
                 {
                     return false;

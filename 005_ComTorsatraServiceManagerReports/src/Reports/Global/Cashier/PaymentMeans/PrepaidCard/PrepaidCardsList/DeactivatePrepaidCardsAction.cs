@@ -49,7 +49,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Cashier.PaymentMean
             foreach ( BLBase selectedObject in selectedObjects )
             {
                 // The cast assumes every selected object carries a BLBaseGUID id.
-                prepaidCardsIds.Add( ( BLBaseGUID ) selectedObject.Guid );
+                prepaidCardsIds.Add( selectedObject.Guid );
             }
             new DeactivatePrepaidCardsActionLogic( server, prepaidCardsIds ).Call();
         }
