@@ -23,7 +23,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Clan
 
         [CommonCategory]
         [DisplayText("Clan ID")]
-        public string ClanId => ((BLBaseGUID)Guid).ToShortString();
+        public string ClanId => Guid.ToShortString();
 
         public override string GetCaption()
         {

@@ -36,7 +36,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Common.ResetPassword
         }
 
         public ResetUserPasswordActionLogic(BLAdmin admin, IServer server)
-            : this((BLBaseGUID)admin.Guid, admin.LoginName, admin.FullName, server)
+            : this(admin.Guid, admin.LoginName, admin.FullName, server)
         {
         }
 

@@ -276,7 +276,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo
             Player.NickName = Nickname;
             // Sex may be null when built by the parameterless constructor, so the cast yields null
             // instead of throwing.
-            Player.Sex = (BLBaseGUID) Sex?.Selected;
+            Player.Sex = Sex?.Selected;
 
             info.player = Player.GetPlayer();
             info.firstName = FirstName;
@@ -305,7 +305,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.PersonalInfo
             if (FeatureManager.Instance.HasFeature(new Feature(FeatureKeys.AUTHORIZATION_BY_EMAIL), Server))
             {
                 BLCustomFields customFields = Constants.CustomFields;
-                BLBooleanCustomFieldValue customField = new BLBooleanCustomFieldValue((bool?) AuthorizationByEmail.SelectedId,
+                BLBooleanCustomFieldValue customField = new BLBooleanCustomFieldValue(AuthorizationByEmail.SelectedId,
                     customFields.AuthorizationByEmail);
                 info.customFieldValues = new []
                 { 

@@ -43,7 +43,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.SummaryInfo
                 new object[] { massMode }, typeof(BLPromoCode));
             if (!args.IsLoaded)
                 return null;
-            var codes = args.Objects.OfType<BLPromoCode>().ToDictionary(code => (BLBaseGUID)code.Guid, code => code.Name);
+            var codes = args.Objects.OfType<BLPromoCode>().ToDictionary(code => code.Guid, code => code.Name);
             if (codes.Count == 0)
             {
                 MessageHelper.ShowWarningMessage("There is no promotional code to give a bonus by.");

@@ -26,7 +26,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.SummaryInf
         {
             // The selected status must be a BLBaseGUID; another type throws an
             // InvalidCastException here.
-            BLBaseGUID webmasterStatus = (BLBaseGUID)status.Selected;
+            BLBaseGUID webmasterStatus = status.Selected;
             BLWebmasterStatuses webmasterStatuses = context.Constants.WebmasterStatuses;
 
 

@@ -32,7 +32,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
             BLBaseGUID openedStatus = SessionDataCache.Instance[cashoutRequest.Server].Constants.CashoutStatus.Opened;
             // The selected status is cast to BLBaseGUID; equality is compared against the
             // session's constant for Opened.
-            return ((BLBaseGUID) cashoutRequest.Status.Selected).Equals(openedStatus);
+            return cashoutRequest.Status.Selected.Equals(openedStatus);
         }
 
         protected override void Execute(BLBase selectedObject)

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
 		{
 			BLAgentCashout cashoutRequest = (BLAgentCashout)selectedObject;
 			BLBaseGUID openedStatus = SessionDataCache.Instance[cashoutRequest.Server].Constants.CashoutStatus.Opened;
-			return ((BLBaseGUID)cashoutRequest.Status.Selected).Equals(openedStatus);
+			return cashoutRequest.Status.Selected.Equals(openedStatus);
 		}
 
 		protected override void Execute(BLBase selectedObject)

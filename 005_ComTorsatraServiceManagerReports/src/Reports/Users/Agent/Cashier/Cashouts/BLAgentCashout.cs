@@ -51,7 +51,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
         {
             get
             {
-                return ((BLBaseGUID)this.Guid).ToShortString();
+                return this.Guid.ToShortString();
             }
         }
 

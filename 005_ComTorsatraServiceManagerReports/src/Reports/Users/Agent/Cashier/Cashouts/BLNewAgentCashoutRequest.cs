@@ -97,7 +97,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Agent.Cashier.Cashou
         {
             var transport = new TAgentCashoutRequest();
             // The agent is sent as a bare TAgentInfo carrying only its guid.
-            transport.agent = new TAgentInfo { guid = TLConverter.PrepareGuid((BLBaseGUID)this.user.Guid) };
+            transport.agent = new TAgentInfo { guid = TLConverter.PrepareGuid(this.user.Guid) };
             transport.pendingAmount = TLConverter.PrepareMoney(this.pendingAmount);
 
             return transport;

@@ -30,7 +30,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.Detai
         {
             get
             {
-                return BLHelper.GuidToShortString((BLBaseGUID)Guid);
+                return BLHelper.GuidToShortString(Guid);
             }
         }
 

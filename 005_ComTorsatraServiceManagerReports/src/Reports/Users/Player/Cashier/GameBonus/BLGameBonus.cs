@@ -157,7 +157,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Cashier.GameB
             Source = new LinkValue(promotionType[promotionTypeId], true);
 
             PromoUsageId = TLConverterBase.GetBaseGUID(transport.promoUsageGuid);
-            GameBonusIdString = ((BLBaseGUID)Guid).ToShortString();
+            GameBonusIdString = Guid.ToShortString();
 
             // The player is built once and used for both the short ID and the login link.
             var tPlayer = new BLPlayer(transport.player, server);

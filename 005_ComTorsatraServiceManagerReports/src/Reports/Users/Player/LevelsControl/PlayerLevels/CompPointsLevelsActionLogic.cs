@@ -127,7 +127,7 @@ internal class CompPointsLevelsActionLogic
     {
         List<BLBaseGUID> languages = bean.Languages.Keys.ToList();
         List<CompPointsLevel> levels = Converters
-            .ToGenericList<PlayerLevelsTransportConverter>((IEnumerable)eventArgs.Objects)
+            .ToGenericList<PlayerLevelsTransportConverter>(eventArgs.Objects)
             .Select(converter => converter.CompPointsLevel).ToList();
         foreach (var level in levels)
         {

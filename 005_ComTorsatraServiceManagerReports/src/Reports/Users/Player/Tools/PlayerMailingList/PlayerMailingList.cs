@@ -191,7 +191,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Tools.PlayerM
             transportFilter.networkNames = TLConverter.PrepareNetworkNamesArray(this.networkNames);
             // The cast picks the BaseMultiSelector overload of PrepareGUIDArray for the group
             // selector.
-            transportFilter.playerGroupGuids = TLConverter.PrepareGUIDArray((BaseMultiSelector<BLBaseGUID, string>)this.playerGroups);
+            transportFilter.playerGroupGuids = TLConverter.PrepareGUIDArray(this.playerGroups);
             // The permanent include and exclude flags are read straight from playerGroups, so the
             // group selector must be set before a transport is built.
             transportFilter.permanentlyIncludedInGroups = this.playerGroups.PermanentlyIncludedInGroups;

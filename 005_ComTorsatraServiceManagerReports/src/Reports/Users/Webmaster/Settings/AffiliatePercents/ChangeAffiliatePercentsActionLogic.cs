@@ -89,7 +89,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Webmaster.Settings.A
 						// whole load.
 						if (!(affiliatePercentParameter is BLAffiliateMoneyParameter))
 						{
-							throw new TorsatraException("Unsupported type: " + ((object)affiliatePercentParameter).GetType());
+							throw new TorsatraException("Unsupported type: " + affiliatePercentParameter.GetType());
 						}
 						moneyParameters.Add((BLAffiliateMoneyParameter)(object)affiliatePercentParameter);
 					}

@@ -35,7 +35,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Cashier
 
 		public override async Task Load()
 		{
-			var filter = new TRepPeriodFilter { idList = TLConverter.PrepareGUIDArray((BLBaseGUID)strategy.Guid) };
+			var filter = new TRepPeriodFilter { idList = TLConverter.PrepareGUIDArray(strategy.Guid) };
 			AsyncCallEventArgs args = await SimplifiedServiceCall.AsyncCallTask(MethodIdCM.GET_BOT_STRATEGY_BALANCE, strategy.Server,
 				new object[] { filter }, typeof(BLSimulatorStrategyBalance));
 			if (args.IsLoaded)
@@ -47,7 +47,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Bot.Strategy.Cashier
 			BLBaseGUID wallet = Balance?.Wallet ?? SessionDataCache.Instance[strategy.Server].Options.DefaultWalletId;
 			var adjustment = new TSetBotStrategyBalanceAdjustmentArgs
 			{
-				strategy = ((BLBaseGUID)strategy.Guid).CreateTransport(),
+				strategy = strategy.Guid.CreateTransport(),
 				amount = TLConverter.PrepareMoney(new Money(value, wallet)),
 				comment = comment
 			};
