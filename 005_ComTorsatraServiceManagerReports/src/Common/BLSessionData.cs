@@ -66,7 +66,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Common
             casinoGameWizardConfigs = (sessionData?.casinoGameWizardConfigs ?? new TGameParametersWizardConfig[0])
                 .ToDictionary(config => config.gameName, config => new BLGameParametersWizardConfig(config));
             EmailTemplateTypes = (sessionData?.emailTemplateTypes ?? new TEmailTemplateType[0]).Select(type => new BLEmailTemplateType(type))
-                .ToDictionary(type => (BLBaseGUID) type.Guid);
+                .ToDictionary(type => type.Guid);
             PlayerTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.playerTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
             AgentTransactionHistoryFilter = new BLTransactionHistoryFilterItems(sessionData?.agentTransactionHistoryFilter ?? new TTransactionHistoryFilterItems());
             QuickSeatCategories = (sessionData?.quickSeatCategories ?? new TQuickSeatCategoryConfig[0])

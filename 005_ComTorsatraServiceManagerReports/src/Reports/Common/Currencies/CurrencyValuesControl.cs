@@ -41,11 +41,11 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies
 			{
 				// The edit value must be a boxed decimal. The constructor sets zero so the first
 				// read succeeds.
-				return (decimal)((BaseEdit)depositTextEdit).EditValue;
+				return (decimal)depositTextEdit.EditValue;
 			}
 			set
 			{
-				((BaseEdit)depositTextEdit).EditValue = value;
+				depositTextEdit.EditValue = value;
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.Currencies
 			// Call this before the editor can lose focus, because the Validated handler uses the
 			// stored provider.
 			validationProvider.SetValidationRule(depositTextEdit, new NullValidationRule());
-			((Control)(object)depositTextEdit).Validated += (EventHandler)depositTextEdit_Validated;
+			((Control)(object)depositTextEdit).Validated += depositTextEdit_Validated;
 		}
 
 		public void Init(CurrenciesBean bean, CurrencyMoney? depositSum)

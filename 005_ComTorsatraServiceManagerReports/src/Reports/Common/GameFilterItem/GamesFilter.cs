@@ -78,7 +78,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
             set
             {
                 selectedGameItems.Clear();
-                selectedGameItems.AddRange(((IEnumerable)value).Cast<GameItem<string>>());
+                selectedGameItems.AddRange(value.Cast<GameItem<string>>());
             }
         }
 

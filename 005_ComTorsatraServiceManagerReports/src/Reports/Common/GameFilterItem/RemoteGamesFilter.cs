@@ -135,7 +135,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.GameFilterItem
             {
                 this.selectedGameItems.Clear();
                 // The cast throws if the UI passes anything other than remote game items.
-                this.selectedGameItems.AddRange(((IEnumerable)value).Cast<GameItem<BLBaseGUID>>().ToList());
+                this.selectedGameItems.AddRange(value.Cast<GameItem<BLBaseGUID>>().ToList());
             }
         }
 

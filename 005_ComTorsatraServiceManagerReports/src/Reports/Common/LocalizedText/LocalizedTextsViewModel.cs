@@ -58,7 +58,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Common.LocalizedText
 
             // Replaces the collection instead of sorting in place, so bindings see one property
             // change rather than many moves.
-            LocalizedTextViewModels = new ObservableCollection<LocalizedTextViewModel>(this.localizedTextViewModels.OrderBy(model => model, (IComparer<LocalizedTextViewModel>)this.comparer));
+            LocalizedTextViewModels = new ObservableCollection<LocalizedTextViewModel>(this.localizedTextViewModels.OrderBy(model => model, this.comparer));
         }
     }
 }
