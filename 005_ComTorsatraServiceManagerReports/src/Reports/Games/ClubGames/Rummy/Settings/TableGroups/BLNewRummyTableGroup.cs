@@ -4,6 +4,7 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Properties;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
@@ -235,9 +236,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
                 names = TLConverter.PrepareLocalizedStrings(names),
                 seats = seats,
                 active = active,
-                actionTimeout = actionTimeout*1000,
-                initialTimeBank = initialTimeBank*1000,
-                additionalTimeBank = additionalTimeBank*1000,
+                actionTimeout = actionTimeout*ConversionConsts.MILLISECONDS,
+                initialTimeBank = initialTimeBank*ConversionConsts.MILLISECONDS,
+                additionalTimeBank = additionalTimeBank*ConversionConsts.MILLISECONDS,
                 password = TLConverter.PrepareString(password),
                 shareType = TLConverter.PrepareGuid(sessionData.Constants.SharedTypes.Shared),
             };

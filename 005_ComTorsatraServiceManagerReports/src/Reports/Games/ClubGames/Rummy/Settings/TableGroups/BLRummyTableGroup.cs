@@ -8,6 +8,7 @@ using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Common.Games;
 using Com.Torsatra.ServiceManager.Reports.Reports.Common;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.TransportLayer;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Settings.TableGroups
@@ -74,9 +75,9 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Rummy.Sett
             status = active ? "Enabled" : "Disabled";
             // Server values are milliseconds; integer division drops any remainder, so 1500 ms
             // shows as 1 s.
-            actionTimeout = transport.actionTimeout/1000;
-            initialTimeBank = transport.initialTimeBank / 1000;
-            additionalTimeBank = transport.additionalTimeBank / 1000;
+            actionTimeout = transport.actionTimeout/ConversionConsts.MILLISECONDS;
+            initialTimeBank = transport.initialTimeBank / ConversionConsts.MILLISECONDS;
+            additionalTimeBank = transport.additionalTimeBank / ConversionConsts.MILLISECONDS;
             password = transport.password;
         }
 
