@@ -6,6 +6,7 @@ using Com.Torsatra.ServiceManager.TransportLayer;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Common;
 using Com.Torsatra.ServiceManager.Reports.Registrators;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Games
 {
@@ -33,7 +34,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
             // The value is a fraction, so 0.955 is shown as "95.5".
             if (transport.usePayoutPercent)
             {
-                PayoutPercent = (transport.payoutPercent*100).ToString("n1");
+                PayoutPercent = (transport.payoutPercent*ConversionConsts.PERCENTS).ToString("n1");
             }
             // The currency comes from the session's wallet mapping, not from the transport, so it
             // reflects the session data loaded for this server.

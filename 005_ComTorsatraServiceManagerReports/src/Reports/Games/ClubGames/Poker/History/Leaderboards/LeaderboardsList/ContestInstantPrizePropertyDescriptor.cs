@@ -2,6 +2,7 @@ using System.Drawing;
 using Com.Torsatra.ServiceManager.BaseUI;
 using Com.Torsatra.ServiceManager.Reports.Base;
 using Com.Torsatra.ServiceManager.Reports.Base.Property;
+using Com.Torsatra.ServiceManager.Reports.Reports.Common.Constants;
 using Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Common.Leaderboards;
 
 namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.History.Leaderboards.LeaderboardsList
@@ -58,7 +59,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.ClubGames.Poker.Hist
             var totalLimit = (decimal)value.InstantPrizesCountTotalLimit;
             // The bar fills only when both counts are positive, so a zero limit never divides. For
             // example, 3 of 12 gives 25.
-            var completeness = limitToDistribute > 0 && totalLimit > 0 ? (limitToDistribute / totalLimit) * 100 : 0;
+            var completeness = limitToDistribute > 0 && totalLimit > 0 ? (limitToDistribute / totalLimit) * ConversionConsts.PERCENTS : 0;
             // Completed contests get a gray bar so they stand apart from running ones.
             var color = value.ContestStatus == ContestStatus.Completed ? Color.LightGray : Color.LightBlue;
             return new ProgressValue(completeness, color);
