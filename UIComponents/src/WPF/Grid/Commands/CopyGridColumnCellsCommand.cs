@@ -20,7 +20,7 @@ namespace Com.Torsatra.ServiceManager.UIComponents.WPF.Grid.Commands
             // Prefers the column whose context menu was opened, and otherwise uses the current
             // column.
             GridColumn column =
-                ((TableView) gridControl.View).GridMenu.MenuInfo?.Column ?? (GridColumn) gridControl.CurrentColumn;
+                ((TableView) gridControl.View).GridMenu.MenuInfo?.Column ?? gridControl.CurrentColumn;
 
             List<string> fullColumnText = new List<string>();
             // Walks visible indices, so rows inside collapsed groups are not included.

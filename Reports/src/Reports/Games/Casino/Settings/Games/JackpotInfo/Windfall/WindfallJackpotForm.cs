@@ -95,7 +95,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
         {
             // Invoke runs the handling on the form's UI thread, because the callback comes from
             // the async repository call.
-            InvokeIfOpen((MethodInvoker)(() =>
+            InvokeIfOpen(() =>
             {
                 // On a failed load nothing changes, and Adjust stays disabled.
                 if (isLoaded)
@@ -103,12 +103,12 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                     EnableSave(true);
                     presenter.Load();
                 }
-            }));
+            });
         }
 
         public void OnSave(bool isLoaded)
         {
-            InvokeIfOpen((MethodInvoker)(() =>
+            InvokeIfOpen(() =>
             {
                 if (isLoaded)
                 {
@@ -120,7 +120,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Casino.Settings.Game
                     // closes the dialog.
                     EnableSave(true);
                 }
-            }));
+            });
         }
 
         private void saveSimpleButton_Click(object sender, EventArgs e)
