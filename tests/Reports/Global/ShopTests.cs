@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -9,12 +10,16 @@ using Com.Torsatra.ServiceManager.BizLogic;
 using Com.Torsatra.ServiceManager.CMClient;
 using Com.Torsatra.ServiceManager.CommManagers;
 using Com.Torsatra.ServiceManager.Managers;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.PriceTypes;
+using Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.Products.ProductTypes;
 using Com.Torsatra.ServiceManager.Reports.Registrators.Descriptors.ServerExplorer;
 using Com.Torsatra.ServiceManager.ReportsBase;
 using Com.Torsatra.ServiceManager.ReportsBase.Descriptors;
 using Com.Torsatra.ServiceManager.ReportsBase.Selectors;
 using Com.Torsatra.ServiceManager.Tests.Support;
 using Com.Torsatra.ServiceManager.TransportLayer;
+using Com.Torsatra.ServiceManager.UIComponents.WPF;
 using Xunit;
 using static Com.Torsatra.ServiceManager.Tests.Support.ReportCells;
 
@@ -105,6 +110,43 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Global
                 Assert.Equal("1 EUR", Cell(report, purchase, "Price"));
                 Assert.Equal("Approved", Cell(report, purchase, "Status"));
                 Assert.NotNull(Cell(report, purchase, "PlayerLink"));
+            }
+            finally
+            {
+                await ServerManager.Instance.Logout(admin);
+            }
+        }
+
+        [Fact]
+        public async Task An_active_product_edited_and_saved_unchanged_stays_active()
+        {
+            IServer admin = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
+            try
+            {
+                // The view model of the product window (WPF), built as ProductActionLogic builds it.
+                Assembly reports = typeof(Product).Assembly;
+                const string shop = "Com.Torsatra.ServiceManager.Reports.Reports.Global.Shop.";
+                var id = new BLBaseGUID("901");
+                object repository = Activator.CreateInstance(reports.GetType(shop + "ShopRepository"), admin);
+                Task<AsyncCallEventArgs> Call(string method, params object[] args) =>
+                    (Task<AsyncCallEventArgs>)repository.GetType().GetMethod(method).Invoke(repository, args);
+                // Active again, whichever of this class's tests ran first.
+                await Call("UpdateProductStatus", new[] { id }, ProductStatus.Active);
+                object data = Activator.CreateInstance(reports.GetType(shop + "Products.ProductData"));
+                data.GetType().GetProperty("FacesByDomains").SetValue(data, new Dictionary<string, IReadOnlyList<string>>());
+                data.GetType().GetProperty("ProductTypeNames").SetValue(data, new Dictionary<ProductType, string>());
+                data.GetType().GetProperty("PriceTypeNames").SetValue(data, new Dictionary<PriceType, string>());
+                var editor = (AsyncSaveViewModel)Activator.CreateInstance(reports.GetType(shop + "Products.View.ProductViewModel"),
+                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new[] { id, repository, data }, null);
+                await ((IAsyncLoadViewModel)editor).Load();
+                var saved = new TaskCompletionSource<bool>();
+                editor.Saved += ok => saved.TrySetResult(ok);
+                editor.SaveCommand.Execute(null);
+                Assert.Same(saved.Task, await Task.WhenAny(saved.Task, Task.Delay(10000)));
+                Assert.True(saved.Task.Result);
+
+                AsyncCallEventArgs held = await Call("GetProduct", id);
+                Assert.Equal(ProductStatus.Active, ((Product)Assert.Single(held.Objects)).Status);
             }
             finally
             {
