@@ -323,6 +323,9 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Tournaments
             var filter = (TPokerWindfallPlayerHistoryFilter)history.GetTransportFilter();
             Assert.Equal(new BLBaseGUID(0L, 4L), new BLBaseGUID(filter.tourneyType));
             Assert.Equal(player.Guid, new BLBaseGUID(Assert.Single(filter.playerIdList)));
+            // A device id typed in the filter is sent too.
+            history.CurrentFilter.GetType().GetProperty("LoginDeviceIds").SetValue(history.CurrentFilter, "d42");
+            Assert.Equal(new BLBaseGUID("d42"), new BLBaseGUID(Assert.Single(((TPokerWindfallPlayerHistoryFilter)history.GetTransportFilter()).loginDeviceIds)));
             BLBase run = Assert.Single(history.Rows);
             Assert.Equal("Windfall 5", Cell(history, run, "WindfallNameLink").ToString());
 

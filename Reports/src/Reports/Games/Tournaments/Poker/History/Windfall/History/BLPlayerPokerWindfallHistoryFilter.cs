@@ -156,6 +156,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Games.Tournaments.Poker.Hi
 			filter.clients = TLConverter.PrepareGUIDArray(this.clients);
 			filter.operatingSystems = TLConverter.PrepareGUIDArray(this.operatingSystems);
 			filter.ipAddress = TLConverter.PrepareString(this.ipAddress);
+			filter.loginDeviceIds = TLConverter.PrepareGUIDArray(this.loginDeviceIds);
 			filter.playerIdList = TLConverter.PrepareGUIDArray(this.playersIds);
 			filter.playerStatus = TLConverter.PrepareGUIDArray(this.tournamentPlayerStatus);
 			// Captcha, third-party soft and ban state travel together in one fraud sub-filter,
