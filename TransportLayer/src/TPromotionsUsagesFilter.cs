@@ -45,6 +45,10 @@ namespace Com.Torsatra.ServiceManager.TransportLayer
     public TGuid[] ownerGuids;
 
     [TOptionalField]
+    [TField(name = "ownerLoginMaskSearchForReferrerAlso", type = FieldType.Xsi)]
+    public bool ownerLoginMaskSearchForReferrerAlso;
+
+    [TOptionalField]
     [TField(name = "promoTypes", type = FieldType.Xsi)]
     public TGuid[] promoTypes;
 

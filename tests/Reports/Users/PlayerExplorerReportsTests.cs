@@ -168,7 +168,10 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             IServer server = await ServerManager.Instance.Login(gameServer.Url, GameServerFixture.AdminLogin, GameServerFixture.AdminPassword);
             var manager = new ControllersManager();
             ReportContext usages = await OpenErinsReport(manager, server, "Promotion usages");
-            Assert.Equal(Erin, new BLBaseGUID(((TPromotionsUsagesFilter)usages.GetTransportFilter()).ownerGuids.Single()));
+            var usagesSent = (TPromotionsUsagesFilter)usages.GetTransportFilter();
+            Assert.Equal(Erin, new BLBaseGUID(usagesSent.ownerGuids.Single()));
+            // The player's usages include those of the players they referred.
+            Assert.True(usagesSent.ownerLoginMaskSearchForReferrerAlso);
             usages.Select(new[] { usages.Rows.Single(row => (string)ReportCells.Cell(usages, row, "PlayerLogin") == "erin") });
             Assert.Equal(ActionState.Enabled, usages.GetActionState(ReportSteps.Action(usages, "Approve usage")));
 

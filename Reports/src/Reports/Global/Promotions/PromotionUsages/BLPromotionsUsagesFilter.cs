@@ -83,6 +83,7 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Global.Promotions.Promotio
                 faces = TLConverter.PrepareNetworkNamesArray(Faces),
                 initiatorLoginMask = TLConverter.PrepareString(InitiatorLoginMask),
                 ownerGuids = TLConverter.PrepareGUIDArray(ownerGuids),
+                ownerLoginMaskSearchForReferrerAlso = OwnerLoginMaskSearchForReferrerAlso,
                 promoTypes = TLConverter.PrepareGUIDArray(PromoTypes),
                 promotionGuid = TLConverter.PrepareGUIDArray(promotionGuid),
                 promotionName = TLConverter.PrepareString(PromotionName),
