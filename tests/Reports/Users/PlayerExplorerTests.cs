@@ -195,6 +195,14 @@ namespace Com.Torsatra.ServiceManager.Tests.Reports.Users
             Assert.Equal("Android", history.Columns.Single(c => c.Name == "Client").GetValue(row));
             Assert.Equal("Linux", history.Columns.Single(c => c.Name == "OperatingSystem").GetValue(row));
             Assert.Equal(new System.DateTime(2026, 12, 6, 9, 30, 0), history.Columns.Single(c => c.Name == "LogoutDate").GetValue(row));
+
+            // The login history filter of its own login date and uploadable player logins sends both.
+            object own = System.Activator.CreateInstance(typeof(PlayerLoginHistoryDescriptor).Assembly.GetType("Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.LoginHistory.BLLoginHistoryFilter"), server);
+            own.GetType().GetProperty("LoginDatePeriod").SetValue(own, new BLDateTimeRange(new System.DateTime(2026, 12, 6), new System.DateTime(2026, 12, 7)));
+            ((Com.Torsatra.ServiceManager.Reports.Common.UploadFilter.UploadFilterData<string>)own.GetType().GetProperty("PlayerLogin").GetValue(own)).Value = "jdoe";
+            var ownSent = (TPlayerLoginHistoryFilter)((BLReportBaseFilter)own).GetTransport();
+            Assert.Equal(new System.DateTime(2026, 12, 6), ownSent.loginDate?.start);
+            Assert.Equal("jdoe", ownSent.login?.mask);
             await ServerManager.Instance.Logout(server);
         }
 

@@ -59,6 +59,19 @@ namespace Com.Torsatra.ServiceManager.Reports.Reports.Users.Player.Sucpicious.Lo
     }
 
     /// <summary>
+    /// Sends this filter's own login date period, in place of the inherited login date, and its
+    /// player logins.
+    /// </summary>
+    public override object GetTransport()
+    {
+      var filter = (TPlayerLoginHistoryFilter) base.GetTransport();
+      filter.loginDate = TLConverter.PrepareDateRange(loginDatePeriod);
+      filter.login = new TLoggedSessionPlayerLogin();
+      SetUploadFilterData(playerLogin, filter.login);
+      return filter;
+    }
+
+    /// <summary>
     /// Many of these names are inherited from BLPlayerLoginHistoryFilter, and this array decides
     /// the order of the fields in the editor.
     /// </summary>

@@ -74,7 +74,7 @@ internal class BLPlayerLoginHistoryFilter : Base.BLReportBaseFilter, IGUIDListFi
 
     /// <summary>
     /// loginDate is set in the initializer, before InitFilter runs. InitFilter never touches
-    /// loginDate, so this is its only assignment.
+    /// loginDate; only BLLoginHistoryFilter sets it again, from its own login date period.
     /// </summary>
     public override object? GetTransport()
     {
