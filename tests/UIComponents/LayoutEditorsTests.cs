@@ -94,5 +94,28 @@ namespace Com.Torsatra.ServiceManager.Tests.UIComponents
                 Assert.Throws<ArgumentException>(() => model.CheckSameObjectType(new object()));
             }
         }
+
+        /// <summary>
+        /// Reloaded with another object of the same type, a read-only layout shows that object's values.
+        /// </summary>
+        [Fact]
+        public void Read_only_editors_reloaded_with_another_object_show_its_values()
+        {
+            using (var form = new Form())
+            using (var editors = new Editors { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(editors);
+                form.Show();
+                editors.SetGuiConvertersFactory(new Factory());
+                editors.SetReadOnly();
+                editors.LoadObject(new BaseLayoutEditorsModel(null, new Filter { Login = "bob" }));
+                var login = (TextEdit)((LayoutControl)editors.Controls[0]).Items.OfType<LayoutControlItem>().Single(item => item.Text == "Login").Control;
+                Assert.Equal("bob", login.EditValue);
+
+                typeof(LayoutEditorsControl).GetMethod("Reload", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(object) }, null)
+                    .Invoke(editors, new object[] { new Filter { Login = "amy" } });
+                Assert.Equal("amy", login.EditValue);
+            }
+        }
     }
 }

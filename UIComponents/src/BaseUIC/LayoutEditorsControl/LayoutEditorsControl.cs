@@ -436,20 +436,16 @@ namespace Com.Torsatra.ServiceManager.UIComponents.BaseUIC.LayoutEditorsControl
 				{
 					var propertyDescriptor = propertyDescriptorsDictionary[item.Key];
 
-					// Read-only fields are skipped, so they keep the value they showed when the
-					// object was loaded.
-					if (!isReadonlyObject && !model.IsReadOnlyProperty(propertyDescriptor))
-					{
-						var descriptor = GetPropertyDescriptor(item.Key);
+					// Read-only fields are filled too, so a reloaded object shows its own values.
+					var descriptor = GetPropertyDescriptor(item.Key);
 
-						var control = item.Value;
+					var control = item.Value;
 
-						// The handler is detached while the value is set, so filling from the
-						// object does not raise EditorValueChanged or mark the form as changed.
-						control.EditValueChanged -= Control_EditValueChanged;
-						control.Value = ConvertValue(descriptor, propertyDescriptor.GetValue(obj), obj);
-						control.EditValueChanged += Control_EditValueChanged;
-					}
+					// The handler is detached while the value is set, so filling from the
+					// object does not raise EditorValueChanged or mark the form as changed.
+					control.EditValueChanged -= Control_EditValueChanged;
+					control.Value = ConvertValue(descriptor, propertyDescriptor.GetValue(obj), obj);
+					control.EditValueChanged += Control_EditValueChanged;
 				}
 			}
 			finally
